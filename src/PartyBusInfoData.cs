@@ -1,0 +1,6 @@
+using System;
+
+[System.Serializable]
+public class PartyBusInfoData {
+	public bool isInfoOnBoardingSeen;
+}
