@@ -13,7 +13,9 @@ public class TacoCooking : MonoBehaviour
 		raw_ready,
 		cooking,
 		cooked,
-		burnt
+		burnt,
+		none,
+		been_used
 	}
 
 	public enum e_TacoCookerState

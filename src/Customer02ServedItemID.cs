@@ -1,0 +1,7 @@
+/// <summary>
+/// The second tutorial customer is served coffee, product 4 (SingleDishID.COFFEE).
+/// </summary>
+public enum Customer02ServedItemID
+{
+	COFFEE = 4
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Scene names, used through ToString.
+/// </summary>
+public enum SceneNames
+{
+	MainMenu
+}
