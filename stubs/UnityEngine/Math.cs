@@ -240,7 +240,7 @@ namespace UnityEngine
             double d = rad * (180.0 / Math.PI);
             d %= 360.0;
             if (d < 0) d += 360.0;
-            if (d >= 359.9999) d = 0;
+            if (d >= 359.9999 || d == 0) d = 0;
             return (float)d;
         }
 

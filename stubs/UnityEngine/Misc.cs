@@ -25,9 +25,10 @@ namespace UnityEngine
     }
 
     // ---- attributes ----
-    [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
-    [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)] public sealed class HideInInspector : Attribute { }
+    public sealed class SerializeField : Attribute { }
+    public sealed class HideInInspector : Attribute { }
     [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)] public abstract class PropertyAttribute : Attribute { public int order { get; set; } }
+    [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = true)]
     public class HeaderAttribute : PropertyAttribute { public readonly string header; public HeaderAttribute(string header) { this.header = header; } }
     [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = true)]
     public class SpaceAttribute : PropertyAttribute { public readonly float height; public SpaceAttribute() { height = 8f; } public SpaceAttribute(float height) { this.height = height; } }
@@ -353,5 +354,24 @@ namespace UnityEngine
     public static class Handheld
     {
         public static void Vibrate() { }
+    }
+}
+
+namespace UnityEngine.Playables
+{
+    public enum PlayState { Paused = 0, Playing = 1 }
+
+    // A timeline player with nothing to play: it holds its play state and time.
+    public class PlayableDirector : Behaviour
+    {
+        public PlayState state { get; private set; }
+        public double time { get; set; }
+        public double duration => 0;
+        public bool playOnAwake { get; set; } = true;
+        public void Play() => state = PlayState.Playing;
+        public void Pause() => state = PlayState.Paused;
+        public void Resume() => state = PlayState.Playing;
+        public void Stop() { state = PlayState.Paused; time = 0; }
+        public void Evaluate() { }
     }
 }

@@ -288,6 +288,11 @@ namespace UnityEngine
                 if (ct == null || (game && ft.IsAbstract)) return null;
                 var child = NewChild(owner, name, false);
                 var c = child.AddComponent(ct);
+                // a placeholder collider has no extent, so it never takes a ray meant for an object the host built
+                if (c is BoxCollider box) box.size = Vector3.zero;
+                else if (c is SphereCollider sphere) sphere.radius = 0f;
+                else if (c is BoxCollider2D box2) box2.size = Vector2.zero;
+                else if (c is CircleCollider2D circle) circle.radius = 0f;
                 if (c is MonoBehaviour mb && IsGameComponent(c) && depth + 1 < MaxDepth) queue.Enqueue(new KeyValuePair<MonoBehaviour, int>(mb, depth + 1));
                 return c;
             }

@@ -266,6 +266,7 @@ namespace UnityEngine.UI
         public override Texture mainTexture => texture;
     }
 
+    [RequireComponent(typeof(RectTransform))]
     public class Selectable : UIBehaviour
     {
         public enum Transition { None = 0, ColorTint = 1, SpriteSwap = 2, Animation = 3 }
@@ -294,6 +295,7 @@ namespace UnityEngine.UI
         }
     }
 
+    [RequireComponent(typeof(RectTransform))]
     public class ScrollRect : UIBehaviour
     {
         public enum MovementType { Unrestricted = 0, Elastic = 1, Clamped = 2 }
