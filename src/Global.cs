@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Firebase.Analytics;
 using System.Linq;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
@@ -989,6 +988,26 @@ public partial class Global
     }
 
     /// <summary>
+    /// Loads the notification date for challenge of every city.
+    /// </summary>
+    public static void LoadnotificationDateForChallenge()
+    {
+        for (int i = 0; i < notificationDateForChallenge.Length; i++)
+        {
+            // An empty string means no challenge notification date has been saved for the city.
+            notificationDateForChallenge[i] = PlayerPrefs.GetString("notificationDateForChallenge" + i, string.Empty);
+        }
+    }
+
+    /// <summary>
+    /// Saves the day of the player's latest level-up.
+    /// </summary>
+    public static void SavePlayerLevelUpDay()
+    {
+        PlayerPrefs.SetString("PlayerLevelUpDay", DateTime.Now.ToString());
+    }
+
+    /// <summary>
     /// Loads the level bonus index.
     /// </summary>
     public static void LoadLevelBonusIndex()
@@ -1163,6 +1182,22 @@ public partial class Global
         // Only a raw value greater than defaultValue is unshuffled. Anything else, a missing key
         // included, returns defaultValue itself unchanged.
         if (PlayerPrefs.GetInt(name, defaultValue) <= defaultValue)
+            return defaultValue;
+        return Unshuffle(PlayerPrefs.GetInt(name, defaultValue));
+    }
+
+    /// <summary>
+    /// Gets the secure int of a counter using name - given as parameter. With the default value as
+    /// fallback
+    /// </summary>
+    /// <param name="name">The name.</param>
+    /// <param name="defaultValue">The default value.</param>
+    /// <returns></returns>
+    public static int GetSecureInt2(string name, int defaultValue)
+    {
+        // Only a missing key returns defaultValue. Any stored value is unshuffled, so a count whose
+        // shuffled form is small or negative still reads back as written.
+        if (!PlayerPrefs.HasKey(name))
             return defaultValue;
         return Unshuffle(PlayerPrefs.GetInt(name, defaultValue));
     }
