@@ -23,8 +23,8 @@ public partial class Global
     #region Cities, levels and stars (one entry per city slot unless noted)
 
     public static int cityID = 0;
-    // Highest playable city id: scenes City1..City17 are cities 0..16, CitySelectionState lets city 16 open only
-    // when this is at least 16, and UpgradeMenuState.4 localizes ids 0..16 with it at 16.
+    // Highest playable city id: scenes City1..City17 are cities 0..16, CitySelectionState opens
+    // city 16 only when this is at least 16, and UpgradeMenuState.4 localizes ids 0..16 with it at 16.
     public static int totalCitiesImplemented = 16;
     // Language the texts are shown in; only "Arabic" changes how the code lays text out.
     public static string oldLanguageSelected = "English";
@@ -60,10 +60,10 @@ public partial class Global
     public static bool[] Lfirebase_Unlocked = new bool[citySlots];
     public static bool[] Lfirebase_Enabled = new bool[citySlots];
     public static bool[] Lfirebase_Completed = new bool[citySlots];
-    // Nothing in the code gives the size of these two; Load/Save walk them by their own length.
-    public static bool[] seg_container = new bool[0];
     public static int seasonalEventCurrentLevelNo;
     public static int seasonalEventNextLevelNo;
+    // Nothing in the code gives the size of these two; Load/Save walk them by their own length.
+    public static bool[] seg_container = new bool[0];
     public static int[] starsAchievedPerSeasonalEvent = new int[0];
     public static string characterFrontLayer = string.Empty;
     // One sorting layer per customer model (indexed by customerNumber, set in the inspector); the
