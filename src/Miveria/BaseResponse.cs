@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Miveria.Events;
-using Miveria.MiniJSON;
 
 namespace Miveria
 {

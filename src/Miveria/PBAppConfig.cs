@@ -1,7 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using Miveria.MiniJSON;
-using Miveria.Internal.Modules;
 
 namespace Miveria
 {

@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using Miveria.Groups;
 using Miveria.Events;
-using Miveria.Internal.Modules.States;
-using Miveria.MiniJSON;
 
 namespace Miveria
 {

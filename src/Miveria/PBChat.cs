@@ -1,8 +1,6 @@
-using Miveria.MiniJSON;
 using System.Collections;
 using System.Collections.Generic;
 using Miveria.Events;
-using Miveria.Internal.Modules.Chat;
 using UnityEngine;
 
 namespace Miveria

@@ -2,9 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using Miveria.Events;
-using Miveria.MiniJSON;
-using Miveria.Internal.Modules.Gifts;
-using Miveria.Internal.Modules.WalletMgmt;
 
 namespace Miveria
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Miveria.Internal.Modules.Timer;
 
 namespace Miveria
 {

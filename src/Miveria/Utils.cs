@@ -1,5 +1,4 @@
 using UnityEngine;
-using Miveria.Internal.Modules.Utils.Image;
 
 namespace Miveria
 {

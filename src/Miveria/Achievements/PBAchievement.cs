@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Miveria.MiniJSON;
 using Miveria.Events;
-using Miveria.Internal.Modules.Achievements;
 using UnityEngine;
 
 namespace Miveria.Achievements

@@ -1,9 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using Miveria.Events;
-using Miveria.Internal.Modules.Groups;
-using Miveria.Internal.Modules.Groups.Scores;
-using Miveria.MiniJSON;
 
 namespace Miveria.Groups
 {

@@ -1,8 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using Miveria.Events;
-using Miveria.MiniJSON;
-using Miveria.Internal.Modules.Groups.Wallet;
 
 namespace Miveria.Groups
 {
