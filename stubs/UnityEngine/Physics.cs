@@ -40,7 +40,7 @@ namespace UnityEngine
         internal bool Intersect(Ray ray, out float distance, out Vector3 normal)
         {
             distance = 0f; normal = Vector3.zero;
-            if (!LocalBox(out var min, out var max)) return false;
+            if (!LocalBox(out var min, out var max) || max - min == Vector3.zero) return false; // a point has nothing to hit
             Transform t = transform;
             Vector3 s = t.lossyScale;
             if (Math.Abs(s.x) < 1e-9f || Math.Abs(s.y) < 1e-9f || Math.Abs(s.z) < 1e-9f) return false;
@@ -179,6 +179,7 @@ namespace UnityEngine
 
         public bool OverlapPoint(Vector2 point)
         {
+            if (LocalRect.size == Vector2.zero) return false;
             Transform t = transform;
             Vector3 s = t.lossyScale;
             if (Math.Abs(s.x) < 1e-9f || Math.Abs(s.y) < 1e-9f) return false;
@@ -310,6 +311,7 @@ namespace UnityEngine
                 Vector3 o = t.InverseTransformPoint(new Vector3(origin.x, origin.y, z));
                 Vector3 d = t.InverseTransformPoint(new Vector3(origin.x + dir.x, origin.y + dir.y, z)) - o;
                 Rect r = c.LocalRect;
+                if (r.size == Vector2.zero) continue;
                 if (!Geometry.RaySlab(new Vector3(o.x, o.y, 0f), new Vector3(d.x, d.y, 0f), new Vector3(r.xMin, r.yMin, -1f), new Vector3(r.xMax, r.yMax, 1f), out float tmin, out float tmax, out _)) continue;
                 if (tmax < 0f) continue;
                 if (tmin < 0f) { if (!queriesStartInColliders) continue; tmin = 0f; }
