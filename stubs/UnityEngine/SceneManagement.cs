@@ -259,10 +259,15 @@ namespace UnityEngine
             return null;
         }
 
-        static GameObject NewChild(GameObject owner, string name, bool rect)
+        // Each placeholder sits under a holder of its own below the owner, as a scene's panel sits under its own canvas,
+        // so that code which shows or hides a panel's parent touches that panel alone, never the owner's object.
+        static GameObject NewChild(GameObject owner, string name, bool rect, bool canvas = false)
         {
+            var holder = new GameObject(name + " (parent)", rect, false);
+            holder.transform.SetParentNoNotify(owner.transform);
+            if (canvas) holder.AddComponent<Canvas>();
             var go = new GameObject(name, rect, false);
-            go.transform.SetParentNoNotify(owner.transform);
+            go.transform.SetParentNoNotify(holder.transform);
             return go;
         }
 
@@ -270,7 +275,7 @@ namespace UnityEngine
         {
             if (ft == typeof(GameObject) || ft == typeof(Object))
             {
-                var go = NewChild(owner, name, owner.transform is RectTransform);
+                var go = NewChild(owner, name, owner.transform is RectTransform, true);
                 go.m_ActiveSelf = PlayerLoop.PlaceholderGameObjectsActive;
                 return go;
             }
