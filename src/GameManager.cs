@@ -5,7 +5,7 @@ using UnityEngine.UI;
 /// <summary>
 /// Level-wide state of a city scene, and the player's wallet. TC (coins) and TG (gems) live in
 /// PlayerPrefs like Global's other guarded values: written as Global.Shuffle(value) and read back
-/// through Global.GetSecureInt, so every read sees the saved balance.
+/// through Global.GetSecureInt2 (the counters' reader), so every read sees the saved balance.
 /// </summary>
 public class GameManager : MonoBehaviour
 {
@@ -26,7 +26,7 @@ public class GameManager : MonoBehaviour
     /// </summary>
     public static int TC
     {
-        get { return Global.GetSecureInt("TC", 0); }
+        get { return Global.GetSecureInt2("TC", 0); }
         set { PlayerPrefs.SetInt("TC", Global.Shuffle(value)); }
     }
 
@@ -35,7 +35,7 @@ public class GameManager : MonoBehaviour
     /// </summary>
     public static int TG
     {
-        get { return Global.GetSecureInt("TG", 0); }
+        get { return Global.GetSecureInt2("TG", 0); }
         set { PlayerPrefs.SetInt("TG", Global.Shuffle(value)); }
     }
 

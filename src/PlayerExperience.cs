@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// The player's level (PL) and the experience gathered towards the next level (PX), kept in
-/// PlayerPrefs the guarded way (Global.Shuffle / Global.GetSecureInt). A new player is level 1
+/// PlayerPrefs the guarded way (Global.Shuffle / Global.GetSecureInt2). A new player is level 1
 /// with 0 experience and needs 50 to reach level 2. Reaching a level pays the reward in
 /// UpgradeManager.playerXP and shows the level-up screen.
 /// </summary>
@@ -10,7 +10,7 @@ public static class PlayerExperience
 {
     public static int PL
     {
-        get { return Global.GetSecureInt("PL", 1); }
+        get { return Global.GetSecureInt2("PL", 1); }
         set { PlayerPrefs.SetInt("PL", Global.Shuffle(value)); }
     }
 
@@ -19,7 +19,7 @@ public static class PlayerExperience
     /// </summary>
     public static int PX
     {
-        get { return Global.GetSecureInt("PX", 0); }
+        get { return Global.GetSecureInt2("PX", 0); }
         set { PlayerPrefs.SetInt("PX", Global.Shuffle(value)); }
     }
 

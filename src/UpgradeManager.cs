@@ -240,7 +240,7 @@ public static class UpgradeManager
 
     static int SavedLevel(string kind, int city, int item)
     {
-        return Global.GetSecureInt(LevelKey(kind, city, item), 0);
+        return Global.GetSecureInt2(LevelKey(kind, city, item), 0);
     }
 
     static string[] CityLevelKeys(string kind, int city, int count)
