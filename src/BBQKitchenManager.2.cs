@@ -2,7 +2,6 @@ using UnityEngine;
 using Facebook.Unity;
 using System;
 using UnityEngine.SceneManagement;
-using Amazon.CognitoIdentity;
 using Amazon;
 
 public partial class BBQKitchenManager : MonoBehaviour

@@ -1,5 +1,3 @@
-using GameAnalyticsSDK;
-using Tapjoy;
 using UnityEngine;
 using DG.Tweening;
 using UnityEngine.SceneManagement;

@@ -7,12 +7,10 @@ using UnityEngine.SceneManagement;
 
 #region Purchasing Header File
 using UnityEngine.Purchasing;
-using CallBackReceipt;
 using CompleteProject;
 #endregion
 
 #region Swrve Header File
-using IXTADOR.SwrveUtils;
 #endregion
 
 #region Facebook Header File

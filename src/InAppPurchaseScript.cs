@@ -1,22 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Data;
-using Data.Events;
 using Facebook.Unity;
-using GameAnalyticsSDK;
-using HutongGames.PlayMaker.Actions;
-using Modules.Analytics;
-using Modules.Analytics.Log;
-using Peldaren.SystemComponents;
-using SoccerWorldLeague;
-using Swrve.Messaging;
 using Tapdaq;
 using TiltingPoint;
 using UnityEngine;
 using UnityEngine.UI;
-using ServerSide;
-using Soccer;
 using CompleteProject;
 
 public partial class InAppPurchaseScript : MonoBehaviour

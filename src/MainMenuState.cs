@@ -11,7 +11,7 @@ using ArabicSupport;
 	Description : This file contains methods used to initialize various MainMenuState variables .
 */
 
-public class MainMenuState : MenuState
+public partial class MainMenuState : MenuState
 {
     public static MainMenuState instance = null;
 

@@ -1,11 +1,8 @@
 using System;
 using UnityEngine;
-using BestHTTP;
 using Facebook.Unity;
 using UnityEngine.UI;
-using I2.Loc;
 using TopicsAndProperties;
-using Stores;
 using Firebase.Analytics;
 
 

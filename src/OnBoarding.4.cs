@@ -2,7 +2,6 @@ using UnityEngine;
 
 
 using UnityEngine.UI;
-using HedgehogTeam.EasyTouch;
 
 public partial class OnBoarding : MonoBehaviour
 {

@@ -1,7 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Spine;
-using Spine.Unity;
 using DG.Tweening;
 
 public partial class OnBoarding : MonoBehaviour

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Scene-wide holder of onboarding state and the list of onboarding images, reached through the
 /// static instance.
 /// </summary>
-public class OnBoarding : MonoBehaviour
+public partial class OnBoarding : MonoBehaviour
 {
 	public static OnBoarding instance;
 
@@ -13,7 +13,7 @@ public class OnBoarding : MonoBehaviour
 	public InGameOnBoardingDetails[] inGameOnBoardingDetails;
 
 	[HideInInspector]
-	public string currentBoardingID;
+	public InGameBoardingIDs currentBoardingID;
 
 	//Variables to store Quests details in campaign Mode
 	[HideInInspector]

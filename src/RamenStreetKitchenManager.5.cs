@@ -1,7 +1,6 @@
 using UnityEngine;
 using DG.Tweening;
 using System.Linq;
-using TapjoyUnity;
 
 public partial class RamenStreetKitchenManager : MonoBehaviour
 {

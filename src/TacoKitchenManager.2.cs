@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using UnityEngine.SceneManagement;
-using Tapjoy;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;

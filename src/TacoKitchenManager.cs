@@ -1,13 +1,9 @@
 using System;
 using System.Linq;
 using DG.Tweening;
-using TordeVan.PirateRestaurant;
-using TordeVan.RestaurantUniverse;
-using TapjoyUnity;
 using UnityEngine;
 using UnityEngine.Purchasing;
 using Random = UnityEngine.Random;
-using Tapjoy;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 

@@ -8,7 +8,6 @@ using SimpleJSON;
 using System.ComponentModel;
 using UnityEngine.SceneManagement;
 using CompleteProject;
-using Payment;
 
 
 //This script will be attached to Purchaser GameObject
