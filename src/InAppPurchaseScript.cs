@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Facebook.Unity;
-using Tapdaq;
 using TiltingPoint;
 using UnityEngine;
 using UnityEngine.UI;
