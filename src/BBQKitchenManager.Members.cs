@@ -93,5 +93,5 @@ public partial class BBQKitchenManager : MonoBehaviour
 	public bool dontCheckForAppetizer;
 	bool isRefillButtonPressed;
 	bool startCornDogFryer;
-	bool startMacNCheeseOven;
+	public bool startMacNCheeseOven;
 }

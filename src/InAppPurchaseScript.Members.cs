@@ -58,9 +58,10 @@ public partial class InAppPurchaseScript : MonoBehaviour
 
 	// Kept while running.
 	int offerPercent;
-	IAPElementData purchasedElement;
-	int OfferBuyCount;
-	PackRequested packRequested;
+	[System.NonSerialized]
+	public IAPElementData purchasedElement;
+	public int OfferBuyCount;
+	public PackRequested packRequested;
 	bool isOperationTimerStart;
 	DateTime operationStartTime;
 	int presentCascadeCoins;

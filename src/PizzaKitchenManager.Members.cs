@@ -18,6 +18,7 @@ public partial class PizzaKitchenManager : MonoBehaviour
 	public GameObject dustbin;
 	public float scaleOffset;
 	public float scaleOnDrag;
+	public float maxScaledSizeOfDeliveryItem;
 	public Transform[] pizzaOven;
 	public Text scoreDeduction;
 	public Animator scoreDeductionAnimator;
@@ -114,7 +115,6 @@ public partial class PizzaKitchenManager : MonoBehaviour
 	bool checkWithPlate;
 	bool isOliveOnboarding;
 	bool shouldPlaySFX;
-	float maxScaledSizeOfDeliveryItem;
 	Vector3 destinationPos;
 	bool isRefillButtonPressed;
 	Vector3 mousePositionMoved;

@@ -87,6 +87,7 @@ public partial class RamenStreetKitchenManager : MonoBehaviour
 	public GameObject[] takoyakiMakerObject;
 	public Sprite[] takoyakiSprites;
 	public GameObject[] trayLock;
+	public GameObject BrothPotSprite;
 
 	// Kept while running.
 	GameObject selectedObject;

@@ -29,7 +29,7 @@ public partial class UpgradeMenuState : MenuState
 	public GameObject storeOkButton;
 
 	// Kept while running.
-	private static int availableIngredients;
+	private int availableIngredients;
 	bool isToggleClicked;
 	private Vector3 ingredientsGridPos;
 }
