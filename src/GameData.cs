@@ -440,6 +440,6 @@ public class GameData : MonoBehaviour
 
         // Sends the finished record to the backend; every field above must be set before this
         // call.
-        PBManager.instance.PostAppData("appData", "-1");
+        Miveria.Events.PBManager.instance.PostAppData("appData", "-1");
     }
 }

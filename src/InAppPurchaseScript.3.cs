@@ -1921,7 +1921,7 @@ public partial class InAppPurchaseScript : MonoBehaviour
 			// The buy count is saved right after it is incremented, on its own, apart from the
 			// currency.
 			OfferBuyCount++;
-			Miveria.PBManager.instance.SaveOfferCountData();
+			Miveria.Events.PBManager.instance.SaveOfferCountData();
 			npu_monthly_Fortnightly_offer_coins  = rewardCoins - 15000;
 			npu_monthly_Fortnightly_offer_gems = rewardGems;
 			if(isTransactionPending)
@@ -1944,7 +1944,7 @@ public partial class InAppPurchaseScript : MonoBehaviour
 			Global.totalCoinsEarnedThroughoutTheGame += rewardCoins;
 			Global.totalGemsEarnedThroughoutTheGame += rewardGems;
 			OfferBuyCount++;
-			Miveria.PBManager.instance.SaveOfferCountData();
+			Miveria.Events.PBManager.instance.SaveOfferCountData();
 			npu_monthly_Fortnightly_offer_coins  = rewardCoins - 35000;
 			npu_monthly_Fortnightly_offer_gems = rewardGems;
 			if(isTransactionPending)
@@ -1967,7 +1967,7 @@ public partial class InAppPurchaseScript : MonoBehaviour
 			Global.totalCoinsEarnedThroughoutTheGame += rewardCoins;
 			Global.totalGemsEarnedThroughoutTheGame += rewardGems;
 			OfferBuyCount++;
-			Miveria.PBManager.instance.SaveOfferCountData();
+			Miveria.Events.PBManager.instance.SaveOfferCountData();
 			npu_monthly_Fortnightly_offer_coins  = rewardCoins - 100000;
 			npu_monthly_Fortnightly_offer_gems = rewardGems;
 			if(isTransactionPending)
@@ -1992,7 +1992,7 @@ public partial class InAppPurchaseScript : MonoBehaviour
 			Global.totalCoinsEarnedThroughoutTheGame += rewardCoins;
 			Global.totalGemsEarnedThroughoutTheGame += rewardGems;
 			OfferBuyCount++;
-			Miveria.PBManager.instance.SaveOfferCountData();
+			Miveria.Events.PBManager.instance.SaveOfferCountData();
 			npu_monthly_Fortnightly_offer_coins  = rewardCoins - 1000000;
 			npu_monthly_Fortnightly_offer_gems = rewardGems;
 			if(isTransactionPending)
@@ -2017,7 +2017,7 @@ public partial class InAppPurchaseScript : MonoBehaviour
 			Global.totalCoinsEarnedThroughoutTheGame += rewardCoins;
 			Global.totalGemsEarnedThroughoutTheGame += rewardGems;
 			OfferBuyCount++;
-			Miveria.PBManager.instance.SaveOfferCountData();
+			Miveria.Events.PBManager.instance.SaveOfferCountData();
 			npu_monthly_Fortnightly_offer_coins  = rewardCoins;
 			npu_monthly_Fortnightly_offer_gems = rewardGems - 60;
 			if(isTransactionPending)
@@ -2040,7 +2040,7 @@ public partial class InAppPurchaseScript : MonoBehaviour
 			Global.totalCoinsEarnedThroughoutTheGame += rewardCoins;
 			Global.totalGemsEarnedThroughoutTheGame += rewardGems;
 			OfferBuyCount++;
-			Miveria.PBManager.instance.SaveOfferCountData();
+			Miveria.Events.PBManager.instance.SaveOfferCountData();
 			npu_monthly_Fortnightly_offer_coins  = rewardCoins;
 			npu_monthly_Fortnightly_offer_gems = rewardGems - 300;
 			if(isTransactionPending)
@@ -2063,7 +2063,7 @@ public partial class InAppPurchaseScript : MonoBehaviour
 			Global.totalCoinsEarnedThroughoutTheGame += rewardCoins;
 			Global.totalGemsEarnedThroughoutTheGame += rewardGems;
 			OfferBuyCount++;
-			Miveria.PBManager.instance.SaveOfferCountData();
+			Miveria.Events.PBManager.instance.SaveOfferCountData();
 			npu_monthly_Fortnightly_offer_coins  = rewardCoins;
 			npu_monthly_Fortnightly_offer_gems = rewardGems - 125;
 			if(isTransactionPending)
@@ -2087,7 +2087,7 @@ public partial class InAppPurchaseScript : MonoBehaviour
 			Global.totalCoinsEarnedThroughoutTheGame += rewardCoins;
 			Global.totalGemsEarnedThroughoutTheGame += rewardGems;
 			OfferBuyCount++;
-			Miveria.PBManager.instance.SaveOfferCountData();
+			Miveria.Events.PBManager.instance.SaveOfferCountData();
 			npu_monthly_Fortnightly_offer_coins  = rewardCoins;
 			npu_monthly_Fortnightly_offer_gems = rewardGems - 5000;
 			if(isTransactionPending)
@@ -2112,7 +2112,7 @@ public partial class InAppPurchaseScript : MonoBehaviour
 			Global.totalCoinsEarnedThroughoutTheGame += rewardCoins;
 			Global.totalGemsEarnedThroughoutTheGame += rewardGems;
 			OfferBuyCount++;
-			Miveria.PBManager.instance.SaveOfferCountData();
+			Miveria.Events.PBManager.instance.SaveOfferCountData();
 			npu_monthly_Fortnightly_offer_coins  = rewardCoins - 100000;
 			npu_monthly_Fortnightly_offer_gems = rewardGems - 750;
 			if(isTransactionPending)
@@ -2175,7 +2175,7 @@ public partial class InAppPurchaseScript : MonoBehaviour
 					Global.TotalOffersRemaining = maxCountTemp;
 					Global.CurrentOfferID = elements[i].id;
 					IAPMenuUIElements.elementDataList.list[i].maxCount = maxCountTemp.ToString();
-					Miveria.PBManager.instance.SaveOfferData();
+					Miveria.Events.PBManager.instance.SaveOfferData();
 				}
 			}
 			

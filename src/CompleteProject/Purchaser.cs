@@ -1045,7 +1045,7 @@ namespace CompleteProject
 
 
 			TopicsAndProperties.PropertiesManager.GetInstance().SetPlayerTotalRevenue((double)Global.totalUsdSpentOnIap);
-			Miveria.PBManager.instance.SavePropertiesData(true);
+			Miveria.Events.PBManager.instance.SavePropertiesData(true);
 			
 			// Total Revenue
 			if (AnalyticsManager.instance)

@@ -7,7 +7,7 @@ namespace Miveria.Events
     /// <summary>
     /// List of all Events raised by PBManager.
     /// </summary>
-    public class PBManager
+    public partial class PBManager
     {
         public static event System.Action<PBException, string> OnNetworkError;
         public static event System.Action<PBException, string> OnServerError;

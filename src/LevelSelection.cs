@@ -1,0 +1,89 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// The level selection screen of a city. It shows the level list, or the challenge list when the
+/// city was opened for its challenge (Play not pressed), and starts the level-selection tutorial
+/// steps of the first city.
+/// </summary>
+public class LevelSelection : MenuState
+{
+    public GameObject levelSelectScreen;
+    public GameObject levelSelectChallangeScreen;
+    public GameObject dailyQuestSystemScreen;
+    public ScrollRect levelSelectionScrollRect;
+
+    /// <summary>
+    /// Event 3 of the screen's buttons: leave level selection for city selection.
+    /// </summary>
+    const int backToCitySelection = 3;
+
+    void Awake()
+    {
+        stateID = StateID.LevelSelectionState;
+        backID = StateID.CitySelectionState;
+    }
+
+    public override void OnEnter()
+    {
+        this.enabled = true;
+        levelSelectScreen.transform.parent.gameObject.SetActive(true);
+        levelSelectScreen.SetActive(CitySelectionState.isPlayButtonClicked);
+        levelSelectChallangeScreen.SetActive(!CitySelectionState.isPlayButtonClicked);
+        CheckForOnBoarding();
+        CheckForLevel2OnBoarding();
+    }
+
+    public override void OnExit()
+    {
+        this.enabled = false;
+        levelSelectScreen.SetActive(false);
+        levelSelectChallangeScreen.SetActive(false);
+    }
+
+    public override void OnBack()
+    {
+        OnClickLevelSelectionEvents(backToCitySelection);
+    }
+
+    public void OnClickLevelSelectionEvents(int eventID)
+    {
+        switch (eventID)
+        {
+            case backToCitySelection:
+                if (MenuSystem.isBackDisabled)
+                    return;
+                SoundManager.instance.PlaySFX(SoundState.SFX_BUTTON_TAP);
+                CitySelectionState.challengeOfflinePopupActive = false;
+                MainMenuState.instance.DisplayNotificationPopUp(false, string.Empty, string.Empty);
+                MenuSystem.instance.changeState(backID, false);
+                break;
+        }
+    }
+
+    /// <summary>
+    /// First visit of the first city: point at level 1.
+    /// </summary>
+    public void CheckForOnBoarding()
+    {
+        if (Global.cityID == 0 && Global.latestLevelUnlocked[0] == 1 && Global.starsAchievedPerLevel[0] == 0
+            && !OnBoarding.instance.onBoardingPlaying)
+        {
+            OnBoarding.instance.onBoardingPlaying = true;
+            OnBoarding.instance.DisplayInGameOnBoarding(InGameBoardingIDs.LevelSelectionTapLevel1);
+        }
+    }
+
+    /// <summary>
+    /// Level 1 of the first city done and level 2 not yet played: point at level 2.
+    /// </summary>
+    public void CheckForLevel2OnBoarding()
+    {
+        if (Global.cityID == 0 && Global.latestLevelUnlocked[0] == 2 && Global.starsAchievedPerLevel[1] == 0
+            && !OnBoarding.instance.onBoardingPlaying)
+        {
+            OnBoarding.instance.onBoardingPlaying = true;
+            OnBoarding.instance.DisplayInGameOnBoarding(InGameBoardingIDs.LevelSelectionTapLevel2);
+        }
+    }
+}

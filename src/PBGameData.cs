@@ -1,0 +1,105 @@
+using System;
+
+/// <summary>
+/// The player's save record as it is posted to the cloud backend (PBManager.PostAppData). GameData
+/// fills it from the live game state; field names are the keys of the saved JSON.
+/// </summary>
+[Serializable]
+public class PBGameData
+{
+	public int[] starsInEachLevel;
+	public int[] latestLevelUnlockedPerCity;
+	public bool[] citiesUnlocked;
+	public SaveCityAchievements[] saveCityAchievements;
+	public bool[] isChallangeTimerEnd;
+	public int coins;
+	public int gems;
+	public int playerExperience;
+	public int playerExperienceTarget;
+	public int playerLevel;
+	public bool isAutoCookerUnlockedForPasta;
+	public bool isAutoCookerEnabledForPasta;
+	public bool isAutoCookerPurchased;
+	public bool isAutoCookerEnabledForLorrara;
+	public bool isAutoCookerUnlockedForLorrara;
+	public bool isAutoCookerPurchasedForLorrara;
+	public bool isAutoCookerEnabledForAsian;
+	public bool isAutoCookerUnlockedForAsian;
+	public bool isAutoCookerPurchasedForAsian;
+	public bool isAutoCookerEnabledForBreakfast;
+	public bool isAutoCookerPurchasedForBreakFast;
+	public bool isAutoCookerUnlockedForBreakFast;
+	public bool isAutoCookerEnabledForIceCream;
+	public bool isAutoCookerPurchasedForIceCream;
+	public bool isAutoCookerUnlockedForIceCream;
+	public bool isAutoCookerEnabledForBubbleTea;
+	public bool isAutoCookerPurchasedForBubbleTea;
+	public bool isAutoCookerUnlockedForBubbleTea;
+	public bool IsCityUnlockOnboardingDone;
+	public bool isAutoOvenEnabledForBBQ;
+	public bool isAutoOvenPurchasedForBBQ;
+	public bool isAutoOvenUnlockedForBBQ;
+	public bool canShowPitchingSystem;
+	public bool isPitchingSystemVariableSet;
+	public bool IsStarterPackShown;
+	public bool IsPurchasedHigherThanStarterPack;
+	public int PurchasedIAP_ID;
+	public bool IsPurchasedStarterPack;
+	public string CityIDStr;
+	public bool IsStarterPackTimerEnded;
+	public bool IsStarterPackTimerStarted;
+	public bool isCollectAllCoinsOnBoardingDone;
+	public int IsSpecialItem_1_Unlocked;
+	public int IsSpecialItem_2_Unlocked;
+	public int ChocolateTruffleUnlocked;
+	public int ChurrosUnlocked;
+	public int DonutUnlocked;
+	public int BBQKeyLimePieUnlock;
+	public int asianPuddingUnlocked;
+	public int BreakfastDanishPastryUnlock;
+	public int[] starsAchievedPerChallangeLevel;
+	public bool[] isChallengeEnabled;
+	public bool[] isChallangeUnlocked;
+	public bool[] isChallangeCompleted;
+	public bool[] isChallangeRewardClaimed;
+	public int[] latestChallangeLevelUnlocked;
+	public string[] challangeTimer;
+	public int challangeElapsedTime;
+	public int challangeStartDate;
+	public int challangeStartMonth;
+	public int challangeStartYear;
+	public string challangeStartTime;
+	public bool challengeFirstTime;
+	public int roundRobinIndexForChallenge;
+	public int CookiesUnlocked;
+	public int CupCakeUnlocked;
+	public int cherryTartUnlocked;
+	public int CakePopUnlocked;
+	public int FortuneCookiesUnlocked;
+	public bool isFBLaunchedOnce;
+	public bool isTwitterFollowed;
+	public bool twitterFollowedPopShown;
+	public bool isFBLikedOnce;
+	public bool fbLikePopShown;
+	public bool isExteriorUpgradeOnBoardingDone;
+	public string startDateAutoCookerAvailableForPasta;
+	public string startDateAutoCookerAvailableForTexMex;
+	public string startDateAutoOvenAvailableForBBQ;
+	public string startDateAutoCookerAvailableForAsian;
+	public string startDateAutoCookerAvailableForIceCream;
+	public string startDateAutoCookerAvailableForBubbleTea;
+	public string[] dailyBonusTimer;
+	public bool isRewardGivenForDataLoss;
+	public TypeOfPayer playerTypePB;
+	public int offerBuyCounterDuringChineseEventPB;
+	public int noOfPurchasesDonePB;
+	public int sessionCount;
+	public int challengeCountForAnalytics;
+	public int totalOffersCompleted;
+	public int statPastaLevel;
+	public int totalPartiesStarted;
+	public IapData iapData;
+	public string lastPartyStartTime;
+	public string lastPartyClaimTime;
+	public float totalUsdSpentOnIap;
+}
