@@ -12,7 +12,7 @@ public class ProductOrderDetails : UnityEngine.MonoBehaviour {
 	public bool _isIngredient,_isProduct;
 
 	public ProductDetails _orderedProduct;
-	public IngredientsDetails _orderedIngredient;
+	public IngredientDetails _orderedIngredient;
 
 	void Start () {
 	}
