@@ -1,11 +1,9 @@
 using System;
 using System.Linq;
 using UnityEngine.SceneManagement;
-using Tapjoy;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using UnityEngine.Playables;
 using Firebase.Analytics;
 using Facebook.Unity;
 
