@@ -19,8 +19,10 @@ public static class CustSupport
         if (node == null || Global.isRewardGivenForDataLoss)
             return;
 
-        int coins = node["coins"].AsInt;
-        int gems = node["gems"].AsInt;
+        int coins;
+        int gems;
+        int.TryParse(node["coins"].Value, out coins);
+        int.TryParse(node["gems"].Value, out gems);
         if (coins <= 0 && gems <= 0)
             return;
 

@@ -88,7 +88,7 @@ public class GPAchievementManager : MonoBehaviour
             case GPAchievementID.serveACustomers:
             case GPAchievementID.serve700Customers:
             case GPAchievementID.serve1500Customers:
-                return Global.totalNoOfCustomersServed;
+                return (int)Global.totalNoOfCustomersServed;
             case GPAchievementID.Earn20000Coins:
                 return Global.totalCoinsEarnedThroughoutTheGame;
             case GPAchievementID.earn1000CoinsInTips:

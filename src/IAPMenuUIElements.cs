@@ -94,7 +94,13 @@ public class IAPMenuUIElements : MonoBehaviour
             if (elementDataList.list[i].id == offer["id"].Value)
                 return int.Parse(elementDataList.list[i].maxCount);
         }
-        return offer["maxCount"].AsInt;
+        return ToInt(offer["maxCount"]);
+    }
+
+    static int ToInt(JSONNode value)
+    {
+        int result;
+        return value != null && int.TryParse(value.Value, out result) ? result : 0;
     }
 
     /// <summary>
@@ -111,7 +117,7 @@ public class IAPMenuUIElements : MonoBehaviour
         {
             JSONNode offer = node["offerData"][i];
             bool enabled = string.IsNullOrEmpty(offer["isEnabled"].Value) || offer["isEnabled"].Value == "1" || offer["isEnabled"].Value == "true";
-            if (enabled && RemainingCount(offer) > 0 && offer["minLevel"].AsInt <= PlayerExperience.PL)
+            if (enabled && RemainingCount(offer) > 0 && ToInt(offer["minLevel"]) <= PlayerExperience.PL)
                 finalList.Add(offer);
         }
 
@@ -196,7 +202,17 @@ public class IAPMenuUIElements : MonoBehaviour
     /// </summary>
     public void PurchaseSuccess(int index, string receipt, OfferStackElement element)
     {
-        InAppPurchaseScript.instance.purchasedElement = element;
+        // The purchase is credited from the element's entry in elementDataList, which also holds
+        // how many purchases of the offer are left.
+        IAPElementData data = null;
+        for (int i = 0; i < elementDataList.list.Count; i++)
+        {
+            if (elementDataList.list[i].id == element.id)
+                data = elementDataList.list[i];
+        }
+        if (data == null)
+            data = JsonUtility.FromJson<IAPElementData>(JsonUtility.ToJson(element));
+        InAppPurchaseScript.instance.purchasedElement = data;
         InAppPurchaseScript.instance.packRequested = PackRequested.cascade;
     }
 }

@@ -58,7 +58,13 @@ public class MiniStoreScript : MonoBehaviour
 
     static int Reward(JSONNode pack, string rewardKey, string extraKey)
     {
-        return pack[rewardKey].AsInt * pack["offerMultipier"].AsInt + pack[extraKey].AsInt;
+        return ToInt(pack[rewardKey]) * ToInt(pack["offerMultipier"]) + ToInt(pack[extraKey]);
+    }
+
+    static int ToInt(JSONNode value)
+    {
+        int result;
+        return value != null && int.TryParse(value.Value, out result) ? result : 0;
     }
 
     public void DisplayMiniStore()

@@ -165,7 +165,8 @@ public class PersistentStarterPackSystem : MonoBehaviour
         PackRequested pack;
         if (Enum.TryParse(element.skuName, out pack))
             InAppPurchaseScript.instance.packRequested = pack;
-        InAppPurchaseScript.instance.purchasedElement = element;
+        // The offer element and the purchase record share their field names.
+        InAppPurchaseScript.instance.purchasedElement = JsonUtility.FromJson<IAPElementData>(JsonUtility.ToJson(element));
     }
 
     /// <summary>
