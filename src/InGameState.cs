@@ -30,7 +30,6 @@ public class InGameState : MenuState
     {
         instance = this;
         stateID = StateID.InGameState;
-        backID = StateID.PauseMenuState;
     }
 
     public override void OnEnter()

@@ -56,7 +56,7 @@ public class LevelSelection : MenuState
                 SoundManager.instance.PlaySFX(SoundState.SFX_BUTTON_TAP);
                 CitySelectionState.challengeOfflinePopupActive = false;
                 MainMenuState.instance.DisplayNotificationPopUp(false, string.Empty, string.Empty);
-                MenuSystem.instance.changeState(backID, false);
+                MenuSystem.instance.changeState(backID, true);
                 break;
         }
     }

@@ -4,6 +4,7 @@ using UnityEngine;
 /// The store screen state. It shows the IAP screen with one of its tabs (storeID 0 coins, 1 gems)
 /// and remembers the state it was opened from, to go back to. It also keeps the free-pack rewards
 /// (index 0 Facebook login, 1 friend invite) and the social flags that go into the cloud record.
+/// The state is enabled only while the store is open.
 /// </summary>
 public class StoreMenuState : MenuState
 {
@@ -48,17 +49,17 @@ public class StoreMenuState : MenuState
     public override void OnBack()
     {
         SoundManager.instance.PlaySFX(SoundState.SFX_BUTTON_TAP);
-        MenuSystem.instance.changeState(backID, false);
+        MenuSystem.instance.changeState(backID, true);
     }
 
     /// <summary>
-    /// Opens the store from the current screen, which becomes the screen to go back to.
+    /// Opens the store from the current screen; MenuSystem records that screen as the one to go
+    /// back to.
     /// </summary>
     public void OnClickStoreState()
     {
         if (MenuSystem.instance.CurrentStateID == StateID.StoreMenuState)
             return;
-        backID = MenuSystem.instance.CurrentStateID;
         MenuSystem.instance.changeState(StateID.StoreMenuState, false);
     }
 
