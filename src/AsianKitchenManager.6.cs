@@ -4,14 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 
-[System.Serializable]
-public class AutoCookerPan
-{
-	public Transform redSaucePan, whiteSaucePan;
-	public ParticleSystem friedParticleRedSauce, friedParticleWhiteSauce, fryingParticleRedSauce, fryingParticleWhiteSauce;
-	public Transform[] redSaucePanTarget, whiteSaucePanTarget;
-}
-
 public partial class AsianKitchenManager : MonoBehaviour
 {
 	/// <summary>

@@ -1,6 +1,8 @@
 using UnityEngine;
 using System;
 
+// A second TypeOfPayer with other values; the code uses the one in TypeOfPayer.cs, so this copy stays out of the build.
+#if DUPLICATE_TYPEOFPAYER
 public enum TypeOfPayer
 {
     whalePayer,
@@ -8,6 +10,7 @@ public enum TypeOfPayer
     unknown
 
 }
+#endif
 /// <summary>
 /// Parallel arrays: offerPercent lines up by index with offerPack, and the store-only percent and
 /// value arrays line up with offerPackInStoreOnly.

@@ -6,7 +6,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 using SwrveUnity;
-using SwrveUnity.Device;
+
 using SwrveUnity.Messaging;
 using SwrveUnity.ResourceManager;
 
