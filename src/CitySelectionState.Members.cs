@@ -25,6 +25,14 @@ public partial class CitySelectionState : MenuState
 	public CityDetails[] cities;
 	public GameObject citySelectionObj;
 	public GameObject gridPos;
+	// The city map; the unlock and not-implemented popups hide it while they are open.
+	public GameObject CityMapScreenCanvas;
+	// The stats screen of a city, opened over the map; its Play button is OnClickStatPlayButton.
+	public GameObject statScreen;
+	public Text statScreenCityName;
+	public Text statScreenLevelsCompleted;
+	public Text statScreenStars;
+	public GameObject allLevelsCompletePopUp;
 
 	// Kept while running.
 	CityStateID cityStateID;
