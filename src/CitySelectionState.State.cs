@@ -29,7 +29,10 @@ public partial class CitySelectionState : MenuState
 		this.enabled = false;
 		// The stats screen and the popups belong to this screen, so none of them stays open over the
 		// next one.
-		HideStatScreen();
+		if (statScreen.activeSelf)
+		{
+			HideStatScreen();
+		}
 		cityUnlockInfoObjects.cityLockedPopUp.SetActive(false);
 		cityNotUnlockedPopUp.SetActive(false);
 		allLevelsCompletePopUp.SetActive(false);
