@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Clock_It_CookingGame;
 
 [System.Serializable]
 public class IcedTeaSprite

@@ -1166,7 +1166,7 @@ public class ProductManager : MonoBehaviour
 	/// stackID picks the target. 0 is the serving plate, which accepts toppings or a whole slab
 	/// moved onto it. 1 builds a slab from 57 or 64 upward. 2 copies a slab onto an empty holder.
 	/// </summary>
-	public void SetPlateItemsForWaffle(int ingredientId, int stackID, Transform selectedItem)
+	public void SetPlateItemsForWaffle(int ingredientId, int stackID = 1, Transform selectedItem = null)
 	{
 		switch (stackID)
 		{
