@@ -8,7 +8,6 @@ using SimpleJSON;
 using System.ComponentModel;
 using UnityEngine.SceneManagement;
 using CompleteProject;
-using Payment;
 
 
 //This script will be attached to Purchaser GameObject
@@ -1045,7 +1044,7 @@ namespace CompleteProject
 
 
 			TopicsAndProperties.PropertiesManager.GetInstance().SetPlayerTotalRevenue((double)Global.totalUsdSpentOnIap);
-			Miveria.PBManager.instance.SavePropertiesData(true);
+			Miveria.Events.PBManager.instance.SavePropertiesData(true);
 			
 			// Total Revenue
 			if (AnalyticsManager.instance)
