@@ -4,6 +4,31 @@ using UnityEngine;
 
 public partial class RamenStreetKitchenManager : MonoBehaviour
 {
+    void Awake()
+    {
+        instance = this;
+    }
+
+    /// <summary>
+    /// Unlocks what the level being played has reached, then sets the kitchen up for it.
+    /// </summary>
+    void Start()
+    {
+        CheckForItemUnlocking(Global.levelNumber);
+        StartGameplay();
+    }
+
+    // The per-frame work runs from MenuSystem.OnUpdate, as for the customers and the ovens.
+    void OnEnable()
+    {
+        MenuSystem.OnUpdate += RamenStreetKitchenManagerUpdate;
+    }
+
+    void OnDisable()
+    {
+        MenuSystem.OnUpdate -= RamenStreetKitchenManagerUpdate;
+    }
+
     /// <summary>
     /// Shift setup for this city: shows only the stations, plates and items that are unlocked, and
     /// picks every sprite by the current upgrade level. It ends by calling

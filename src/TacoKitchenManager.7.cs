@@ -8,6 +8,20 @@ public partial class TacoKitchenManager : MonoBehaviour
 {
     public static int selectedSlab = -1;
 
+    void Awake()
+    {
+        instance = this;
+    }
+
+    /// <summary>
+    /// Shows the kitchen for the level being played, then picks the item sprites by upgrade level.
+    /// </summary>
+    void Start()
+    {
+        CheckForItemUnlocking(Global.levelNumber);
+        ChangeItemSpriteAccordingToUpgradeLevel();
+    }
+
     /// <summary>
     /// Runs every unlock check against the current city's thresholds, then shows the kitchen
     /// objects for what is unlocked. Each flag is only ever raised from 0 to 1 here, so calling
