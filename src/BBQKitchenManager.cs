@@ -4,6 +4,21 @@ using UnityEngine;
 
 public partial class BBQKitchenManager : MonoBehaviour {
 
+    void Awake ()
+    {
+        instance = this;
+    }
+
+    /// <summary>
+    /// When the street opens, the items already standing on the slabs and trays take the sprites
+    /// of their upgrade levels, and the root beer dispensers that are shown start pouring.
+    /// </summary>
+    void Start ()
+    {
+        ChangeItemSpriteAccordingToUpgradeLevel ();
+        StartPreparingMainBeverage ();
+    }
+
     /// <summary>
     /// Only child 0 of each slab and tray is searched. Each ingredient ID maps to a fixed slot in
     /// the current city's ingredientUpgrade list, and upgradeLevel indexes the sprite array, so

@@ -8,6 +8,56 @@ public partial class PizzaKitchenManager : MonoBehaviour
 	public static int selectedSlab = -1;
 	public static float[] increaseWaitingTime = new float[]{0, 10, 15};
 	public static bool isPizzaWithOliveServedToCustomer = false;
+
+	void Awake()
+	{
+		instance = this;
+	}
+
+	/// <summary>
+	/// Fills the two lookups PizzaOven reads for the pizza it bakes. Their key is the plate's
+	/// spriteName: ingredient IDs in ascending order, each followed by a comma, as ProductManager
+	/// builds it. An oven takes only a pizza with cheese (10) on one base (7 round, 8 square,
+	/// 9 triangle) and any of olive (11), pepperoni (12) and jalapeno (13): 8 combinations per base.
+	/// productIDsDictionaryDelivery numbers them 0 to 7 round, 8 to 15 square and 16 to 23
+	/// triangle, the bands PizzaOven picks the base level by. productIDsDictionary gives the ID of
+	/// the order with the same ingredients among this street's orders (items 0 to 26 of
+	/// CustomerHandler.instance.item, as ProductManager.CheckProduct reads them), or -1 when no
+	/// order has them.
+	/// </summary>
+	void Start()
+	{
+		Dictionary<string, int> orders = new Dictionary<string, int>();
+		for (int i = 0; i < 27 && i < CustomerHandler.instance.item.Length; i++)
+		{
+			ProductDetails order = CustomerHandler.instance.item[i].GetComponent<ProductDetails>();
+			string orderKey = string.Empty;
+			for (int j = 0; j < order.ingredientsContains.Length; j++)
+			{
+				orderKey = orderKey + order.ingredientsContains[j] + ",";
+			}
+			// The first order with these ingredients wins, as in ProductManager.CheckProduct.
+			if (!orders.ContainsKey(orderKey))
+				orders.Add(orderKey, order.ID);
+		}
+
+		int[] pizzaBases = new int[]{7, 8, 9};
+		int[] toppings = new int[]{11, 12, 13};
+		for (int b = 0; b < pizzaBases.Length; b++)
+		{
+			for (int combination = 0; combination < 8; combination++)
+			{
+				string key = pizzaBases[b] + "," + 10 + ",";
+				for (int t = 0; t < toppings.Length; t++)
+				{
+					if ((combination & (1 << t)) != 0)
+						key = key + toppings[t] + ",";
+				}
+				productIDsDictionaryDelivery[key] = b * 8 + combination;
+				productIDsDictionary[key] = orders.ContainsKey(key) ? orders[key] : -1;
+			}
+		}
+	}
 	
 	public void EnableItem()
 	{
