@@ -651,11 +651,11 @@ public partial class InAppPurchaseScript : MonoBehaviour
                 // is reported by its type name.
                 if (skuData.type.Equals("bonus") || skuData.type.Equals("gem") || skuData.type.Equals("coin") || skuData.type.Equals("gemAndCoin"))
                 {
-                    this.skuCategory = skuData.id;
+                    skuCategory = skuData.id;
                 }
                 else
                 {
-                    this.skuCategory = skuData.type;
+                    skuCategory = skuData.type;
                 }
             }
         }

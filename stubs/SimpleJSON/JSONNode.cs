@@ -228,6 +228,12 @@ namespace SimpleJSON
             return d == null ? null : d.Value;
         }
 
+        /// <summary>A string value node, e.g. to write a text into an object: node["key"] = "text".</summary>
+        public static implicit operator JSONNode(string s)
+        {
+            return new JSONNode(new JValue(s), null, null);
+        }
+
         public static bool operator ==(JSONNode a, object b)
         {
             if (ReferenceEquals(a, b))
