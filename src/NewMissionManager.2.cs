@@ -633,6 +633,41 @@ public partial class NewMissionManager : MonoBehaviour
 
 	#endregion
 
+	#region Load Mission Data
+
+	/// <summary>
+	/// Reads back what SaveMissions wrote for every mission of one city (unlocked, claimed,
+	/// progress), under the same keys: an underscore after the prefix for city index 10, one
+	/// between city and mission for 13 and 14, none for the others. A mission never saved keeps
+	/// the defaults (locked, unclaimed, no progress).
+	/// </summary>
+	static void LoadMission(int cityID)
+	{
+		for (int missionId = 0; missionId < _newMissionLIst[cityID].Length; missionId++)
+		{
+			if (cityID == 10)
+			{
+				_newMissionLIst[cityID][missionId].isUnlocked = PlayerPrefsX.GetBool("MissionIsUnlocked_" + (cityID + 1) + string.Empty + (missionId + 1), false);
+				_newMissionLIst[cityID][missionId].isClaimed = PlayerPrefsX.GetBool("MissionIsClaimed_" + (cityID + 1) + string.Empty + (missionId + 1), false);
+				_newMissionLIst[cityID][missionId].currentProgress = PlayerPrefs.GetInt("MissionCurrentProgress_" + (cityID + 1) + string.Empty + (missionId + 1), 0);
+			}
+			else if (cityID == 13 || cityID == 14)
+			{
+				_newMissionLIst[cityID][missionId].isUnlocked = PlayerPrefsX.GetBool("MissionIsUnlocked" + (cityID + 1) + "_" + (missionId + 1), false);
+				_newMissionLIst[cityID][missionId].isClaimed = PlayerPrefsX.GetBool("MissionIsClaimed" + (cityID + 1) + "_" + (missionId + 1), false);
+				_newMissionLIst[cityID][missionId].currentProgress = PlayerPrefs.GetInt("MissionCurrentProgress" + (cityID + 1) + "_" + (missionId + 1), 0);
+			}
+			else
+			{
+				_newMissionLIst[cityID][missionId].isUnlocked = PlayerPrefsX.GetBool("MissionIsUnlocked" + (cityID + 1) + string.Empty + (missionId + 1), false);
+				_newMissionLIst[cityID][missionId].isClaimed = PlayerPrefsX.GetBool("MissionIsClaimed" + (cityID + 1) + string.Empty + (missionId + 1), false);
+				_newMissionLIst[cityID][missionId].currentProgress = PlayerPrefs.GetInt("MissionCurrentProgress" + (cityID + 1) + string.Empty + (missionId + 1), 0);
+			}
+		}
+	}
+
+	#endregion
+
 	#region JSON Parsing
 
 	private static readonly string[] missionDataKey = new string[]

@@ -28,7 +28,7 @@ public partial class NewMissionManager : MonoBehaviour
 					// follows the served count up to and including the target value.
 					if (_newMissionLIst[CityID][0].isUnlocked == false && _newMissionLIst[CityID][0].currentProgress <= _newMissionLIst[CityID][0].targetProgress)
 					{
-						_newMissionLIst[CityID][0].currentProgress = Global.totalNoOfRedPastaServed;
+						_newMissionLIst[CityID][0].currentProgress = (int) Global.totalNoOfRedPastaServed;
 					}
 
 					break;
@@ -40,7 +40,7 @@ public partial class NewMissionManager : MonoBehaviour
 					}
 					if (_newMissionLIst[CityID][1].isUnlocked == false && _newMissionLIst[CityID][1].currentProgress <= _newMissionLIst[CityID][1].targetProgress)
 					{
-						_newMissionLIst[CityID][1].currentProgress = Global.totalNoOfWhitePastaServed;
+						_newMissionLIst[CityID][1].currentProgress = (int) Global.totalNoOfWhitePastaServed;
 					}
 
 					break;
@@ -388,7 +388,7 @@ public partial class NewMissionManager : MonoBehaviour
 						// Writing false here has no effect, because the guard already requires
 						// isUnlocked to be false. The state is left the same.
 						_newMissionLIst[CityID][6].isUnlocked = false;
-						_newMissionLIst[CityID][6].currentProgress = Global.TotalNoOfPeachIcedTeaServed;
+						_newMissionLIst[CityID][6].currentProgress = (int) Global.TotalNoOfPeachIcedTeaServed;
 					}
 
 					break;

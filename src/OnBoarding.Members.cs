@@ -49,4 +49,8 @@ public partial class OnBoarding : MonoBehaviour
 	[HideInInspector]
 	public bool orderedMashPotatoFirstTime;
 	bool levelUpFirstTime;
+	bool dragAnimationOn;
+	bool handTapDefaultPositionsKept;
+	Vector3 handTapDefaultPosition;
+	Vector3 handTap2DefaultPosition;
 }
