@@ -30,9 +30,9 @@ public partial class AsianKitchenManager : MonoBehaviour
 	public GameObject[] noodles;
 	public GameObject[] soyGravy;
 	public Transform targetPosForCollectable;
-	public SpriteRenderer[] fryingPanFishCombination;
-	public SpriteRenderer[] fryingPanSteakCombination;
-	public SpriteRenderer[] fryingPanTofuCombination;
+	public PizzaProductSpriteCombination[] fryingPanFishCombination;
+	public PizzaProductSpriteCombination[] fryingPanSteakCombination;
+	public PizzaProductSpriteCombination[] fryingPanTofuCombination;
 	public SpriteRenderer puddingTray;
 	public Transform[] storage;
 	public GameObject[] appetizerRaw;

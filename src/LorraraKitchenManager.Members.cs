@@ -29,9 +29,9 @@ public partial class LorraraKitchenManager : MonoBehaviour
 	public GameObject[] salad;
 	public GameObject[] sourCream;
 	public Transform targetPosForCollectable;
-	public SpriteRenderer[] fryingPanChickenChimichangaCombination;
-	public SpriteRenderer[] fryingPanChickenSteakCombination;
-	public SpriteRenderer[] fryingPanQuesadillaCombination;
+	public PizzaProductSpriteCombination[] fryingPanChickenChimichangaCombination;
+	public PizzaProductSpriteCombination[] fryingPanChickenSteakCombination;
+	public PizzaProductSpriteCombination[] fryingPanQuesadillaCombination;
 	public Sprite[] churrosDeliverySprite;
 	public GameObject[] cornForCheckMission;
 	public PizzaMainDishDeliverySprite[] mainDishDeliverySprite;
