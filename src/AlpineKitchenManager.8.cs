@@ -5,7 +5,7 @@ using UnityEngine.UI;
 /// Holds the level's sprite names, timers and waiting-time bonuses as statics, so every value is
 /// shared across instances and survives scene reloads until reassigned.
 /// </summary>
-public class AlpineKitchenManager : MonoBehaviour
+public partial class AlpineKitchenManager : MonoBehaviour
 {
     public static string blackForestShadowName = "Tart_Shadow";
     /// <summary>
