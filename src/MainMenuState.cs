@@ -538,7 +538,7 @@ public partial class MainMenuState : MenuState
         DisplayNotificationPopUp(true, Localization.Get("oops"), Localization.Get("checkInternetConnection2"));
     }
 
-    public void DisplayTextPopUp(bool show, string textToDisplay, bool placeButton, int okButtonIndex)
+    public void DisplayTextPopUp(bool show, string textToDisplay, bool placeButton, int okButtonIndex = 0)
     {
         // Both plain and Arabic-fixed forms of the out-of-coins and out-of-gems messages are
         // checked. These go to the mini store when it is enabled, and the popup is not shown.

@@ -574,6 +574,19 @@ public partial class UpgradeMenuState : MenuState
 
 
 	/// <summary>
+	/// Brings the game's own achievements up to date after a purchase on this screen, as the
+	/// kitchens re-check them after a dish is thrown away: each one re-reads its counter, progress
+	/// never goes back, and one that reaches its target is unlocked.
+	/// </summary>
+	void CheckAchievement()
+	{
+		foreach (CustomAchievementsIDs id in System.Enum.GetValues(typeof(CustomAchievementsIDs)))
+		{
+			CustomAchievementsManager.instance.CheckAchievements(id);
+		}
+	}
+
+	/// <summary>
 	/// This recounts affordable upgrades and shows or hides the "!" indicators. It runs after every
 	/// successful refill.
 	/// </summary>

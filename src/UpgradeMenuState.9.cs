@@ -71,6 +71,15 @@ public partial class UpgradeMenuState : MenuState
 		}
 	}
 
+	/// <summary>
+	/// The appliance row is given room for every one of its slots again, 210 wide each and 300
+	/// high; the lock checks and the auto-cooker panel narrow it to the shown slots afterwards.
+	/// </summary>
+	void ResetGrid()
+	{
+		appliancesGrid.sizeDelta = new Vector2(appliancesGrid.transform.childCount * 210, 300);
+	}
+
 	void SetSequence()
 	{
 		// Only the first entry of each details array is used for ordering.

@@ -4,6 +4,30 @@ using DG.Tweening;
 
 public partial class UpgradeMenuState : MenuState
 {
+	/// <summary>
+	/// Shows each appliance, ingredient and product slot of the current city as usable or locked.
+	/// Space Street follows its recipes' unlock flags; in the other cities a slot is usable once
+	/// the city's latest unlocked level has reached the slot's unlock level, the level its lock
+	/// label shows.
+	/// </summary>
+	void CheckLockedItems()
+	{
+		if (Global.cityID == (int)MainMenuState.Cities.SPACE_STREET) {
+			CheckLockedItemsForSpaceStreet ();
+			return;
+		}
+		int levelReached = Global.latestLevelUnlocked [Global.cityID];
+		for (int i = 0; i < kitchenUpgradeDetails [0].upgradeDetailsForKitchen.Length; i++) {
+			SetKitchenApplianceAvailabilty (i, levelReached >= UpgradeManager.applianceUpgradePerCity [Global.cityID].applianceUpgrade [i].unlockLevel);
+		}
+		for (int i = 0; i < ingredientUpgradeDetails [0].upgradeDetailsForIngredients.Length; i++) {
+			SetIngredientsAvailabilty (i, levelReached >= UpgradeManager.ingredientUpgardePerCity [Global.cityID].ingredientUpgrade [i].unlockLevel);
+		}
+		for (int i = 0; i < productUpgradeDetails [0].upgradeDetailsForProduct.Length; i++) {
+			SetProductAvailabilty (i, levelReached >= UpgradeManager.productUpgradePerCity [Global.cityID].productUpgrade [i].unlockLevel);
+		}
+	}
+
 	void CheckLockedItemsForSpaceStreet()
 	{
 		// Appliances 1 and 2 are never locked in this city; the other items follow their recipe's
