@@ -1,7 +1,6 @@
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
-using Telnovel;
 
 public partial class AsianKitchenManager : MonoBehaviour {
     /// <summary>

@@ -1,5 +1,4 @@
 using DG.Tweening;
-using HutongGames.PlayMaker;
 using System;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using enums;
 
 public partial class BubbleTeaKitchenManager : MonoBehaviour
 {

@@ -1,10 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
-using PowerUp;
 using DG.Tweening;
-using STATE;
 using System;
-using SCION.Native.Analytics;
 
 /// <summary>
 /// Bubble tea kitchen manager.

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using DG.Tweening;
-using TapjoyUnity;
 using UnityEngine.UI;
 using Facebook.Unity;
 using Firebase.Analytics;

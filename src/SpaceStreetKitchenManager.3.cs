@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using MoreMountains.NiceVibrations;
-using PigeonCoopToolkit.Effects.Trails;
 using Facebook.Unity;
 using DG.Tweening;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using DG.Tweening;
 using DG.Tweening.Core;
-using DG.Tweening.Core.Easing;
 using DG.Tweening.Plugins.Options;
 using DG.Tweening.Plugins;
 using System;

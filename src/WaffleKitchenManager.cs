@@ -1,4 +1,3 @@
-using AmazonCore.ResultModels;
 using System;
 using System.Collections.Generic;
 using DG.Tweening;
