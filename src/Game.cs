@@ -24,7 +24,8 @@ public class Game : MonoBehaviour
     public static int downloadCounter;
     public static Dictionary<string, Sprite>[] spriteDict = new Dictionary<string, Sprite>[17];
 
-    public string[] bundleFileName = new string[17];
+    public string[] bundleFileName = { "city1", "city2", "city3", "city4", "city5", "city6", "city7", "city8", "city9",
+        "city10", "city11", "city12", "city13", "city14", "city15", "city16", "city17" };
     /// <summary>
     /// The bundle versions this build needs, as set on the component; copied into bundleVersion.
     /// </summary>

@@ -49,6 +49,9 @@ public class MenuSystem : MonoBehaviour
 
     void Start()
     {
+        // The HUD shows the saved level, experience, coins and gems from the first frame.
+        PlayerExperience.CalculatePlayerExperience();
+        PlayerExperience.SetHUDValue();
         // Every scene with a menu opens on the main menu screen.
         changeState(global::StateID.MainMenuState, false);
     }
