@@ -350,6 +350,27 @@ public partial class BubbleTeaKitchenManager : MonoBehaviour
 		this.isItemSelected = false;
 	}
 
+	private void Awake()
+	{
+		BubbleTeaKitchenManager.instance = this;
+	}
+
+	/// <summary>
+	/// Unlocks what the level being played has reached and gives the items the prices of their
+	/// upgrade levels. With the auto cooker on, the steamer starts by itself, as it does whenever a
+	/// boba slot is freed, since a tap on it then does nothing.
+	/// </summary>
+	private void Start()
+	{
+		this.CheckForItemUnlocking(Global.levelNumber);
+		this.ChangeItemSpriteAccordingToUpgradeLevel();
+		if (Global.isAutoCookerEnabledForBubbleTea)
+		{
+			this.targetBobaSteamer = 1f;
+			this.StartAutomaticallyBobaSteamer();
+		}
+	}
+
 	/// <summary>
 	/// Each item unlocks once, when levelNo reaches its unlock level for the current city and its
 	/// flag is still 0. totalNumberOfItemsUnlocked rises once per newly set flag, so calling this

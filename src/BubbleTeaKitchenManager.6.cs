@@ -597,6 +597,24 @@ public partial class BubbleTeaKitchenManager : MonoBehaviour
         yield return new WaitForSeconds(1f);
     }
 
+    /// <summary>
+    /// Slides a dragged item that was dropped where it cannot stay back towards destinationPos,
+    /// where it was picked up, then finishes the drop through OnMouseUpCustom1, which puts the
+    /// source back in place and destroys the dragged copy.
+    /// </summary>
+    IEnumerator TraverseBack()
+    {
+        if (selectedObject != null)
+        {
+            while (Vector2.Distance(selectedObject.transform.position, destinationPos) > 0.5f)
+            {
+                selectedObject.transform.position = Vector2.MoveTowards(selectedObject.transform.position, destinationPos, Time.deltaTime * Global.traverseBackSpeed);
+                yield return new WaitForEndOfFrame();
+            }
+            OnMouseUpCustom1();
+        }
+    }
+
 
 
     private void DisablePlateParticle()
@@ -856,6 +874,41 @@ public partial class BubbleTeaKitchenManager : MonoBehaviour
         {
             StartCoroutine(AnimnateInregrdientPicker(JuiceMaker.instance.juiceMakers[id].paritcledrag.transform, id));
             JuiceMaker.instance.isjuiceMakersReady[id] = false;
+        }
+    }
+
+    /// <summary>
+    /// Blender id at work: the fruit picked into it (picker) shows while it blends, for the
+    /// blender appliance's preparation time at its upgrade level. Then the juice stands ready in
+    /// place of the empty blender, to be dragged onto a glass. In the tutorial this ends the wait
+    /// for the lime juice and asks for a glass.
+    /// </summary>
+    IEnumerator AnimnateInregrdientPicker(Transform picker, int id)
+    {
+        picker.gameObject.SetActive(true);
+        // Appliance 0 of this city is the blender (UMApplianceId.bubbleTeaBlender).
+        ApplianceUpgrade blender = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0];
+        yield return new WaitForSeconds(blender.preprationTime[blender.upgradeLevel]);
+        picker.gameObject.SetActive(false);
+
+        GameObject juice = JuiceMaker.instance.juiceMakers[id].juiceMakerJuice;
+        JuiceMaker.instance.juiceMakers[id].juiceMakerJuiceEmpty.SetActive(false);
+        // Taking the last juice hid it and switched its collider off; the new one shows and can be
+        // taken.
+        juice.SetActive(true);
+        juice.GetComponent<SpriteRenderer>().enabled = true;
+        juice.GetComponent<BoxCollider>().enabled = true;
+        juice.transform.GetChild(0).gameObject.SetActive(true);
+        juice.transform.parent.GetComponent<JuiceDetails>().isItemReady = true;
+
+        if (MenuSystem.instance.CurrentStateID == StateID.InGameState)
+        {
+            SoundManager.instance.PlaySFX(SoundState.SFX_ITEM_PREPARED);
+        }
+        if (OnBoarding.instance.onBoardingPlaying && OnBoarding.instance.currentBoardingID == InGameBoardingIDs.WaitForLimeJuice)
+        {
+            OnBoarding.instance.HideInGameOnBoarding(InGameBoardingIDs.WaitForLimeJuice);
+            OnBoarding.instance.DisplayInGameOnBoarding(InGameBoardingIDs.TapOnglass);
         }
     }
 
