@@ -2,6 +2,19 @@ using UnityEngine;
 
 public partial class AlpineKitchenManager : MonoBehaviour {
 
+	void Awake () {
+		instance = this;
+	}
+
+	/// <summary>
+	/// When the street opens, the items that the level being played has reached are unlocked, and
+	/// the items standing on the slabs and potato plates take the sprites of their upgrade levels.
+	/// </summary>
+	void Start () {
+		CheckForItemUnlocking (Global.levelNumber);
+		ChangeItemSpriteAccordingToUpgradeLevel ();
+	}
+
 	#region Actions
 
 	/// <summary>

@@ -744,6 +744,14 @@ public partial class AlpineKitchenManager : MonoBehaviour
 	}
 
 	/// <summary>
+	/// The grill and rösti pan lights follow their pans every frame.
+	/// </summary>
+	private void Update()
+	{
+		SwitchInductionLight();
+	}
+
+	/// <summary>
 	/// A station shows red while any of its pans holds food and green only when every pan is empty.
 	/// An empty pan array counts as all empty, so it shows green.
 	/// </summary>

@@ -2,6 +2,19 @@ using UnityEngine;
 
 public partial class BreakfastKitchenManager : MonoBehaviour {
 
+	void Awake(){
+		instance = this;
+	}
+
+	/// <summary>
+	/// Unlocks what the level being played has reached (which also opens the food warmer slots and
+	/// appetizer plates), then picks the slab item sprites by upgrade level.
+	/// </summary>
+	void Start(){
+		CheckForItemUnlocking (Global.levelNumber);
+		ChangeItemSpriteAccordingToUpgradeLevel ();
+	}
+
 	/// <summary>
 	/// Each child's IngredientDetails.ID from 51 to 56 maps to ingredientUpgrade index 0 to 5, and
 	/// that upgrade's level picks the sprite. So each sprite array needs more entries than the

@@ -2,6 +2,23 @@ using UnityEngine;
 
 public partial class SandwichKitchenManager : MonoBehaviour
 {
+    void Awake()
+    {
+        instance = this;
+    }
+
+    /// <summary>
+    /// Unlocks what the level being played has reached, picks the item sprites by upgrade level,
+    /// and starts the main beverage dispensers that are shown (which also starts the empty-grill
+    /// check).
+    /// </summary>
+    void Start()
+    {
+        CheckForItemUnlocking(Global.levelNumber);
+        ChangeItemSpriteAccordingToUpgradeLevel();
+        StartPreparingMainBeverage();
+    }
+
     public void CheckForItemUnlocking(int levelNo) {
         // Plate scale is reset before unlocking so a leftover drag highlight does not persist into
         // the new level layout.

@@ -10,6 +10,21 @@ using DG.Tweening;
 public partial class SpaceStreetKitchenManager : MonoBehaviour
 {
 
+	void Awake ()
+	{
+		instance = this;
+	}
+
+	/// <summary>
+	/// Unlocks what the level being played has reached (which also opens the food warmer slots and
+	/// appetizer plates), then picks the slab item sprites by upgrade level.
+	/// </summary>
+	void Start ()
+	{
+		CheckForItemUnlocking (Global.levelNumber);
+		ChangeItemSpriteAccordingToUpgradeLevel ();
+	}
+
 	/**
 	 * Col PickUp-2
 	 * Change the item sprite according to it's upgradation 

@@ -4,6 +4,21 @@ using UnityEngine.SceneManagement;
 
 public partial class TapasKitchenManager : MonoBehaviour {
 
+    void Awake()
+    {
+        instance = this;
+    }
+
+    /// <summary>
+    /// Unlocks what the level being played has reached, then picks the slab, appetizer and fresca
+    /// dispenser sprites by upgrade level.
+    /// </summary>
+    void Start()
+    {
+        CheckForItemUnlocking(Global.levelNumber);
+        ChangeItemSpriteAccordingToUpgradeLevel();
+    }
+
     /// <summary>
     /// Restores the item hidden by SelectItemFromSlab and re-enables its renderers. When nothing is
     /// held it only clears isItemSelected.
