@@ -679,6 +679,23 @@ public partial class AsianKitchenManager : MonoBehaviour {
 		}
 		isItemSelected = false;
 	}
+    void Awake()
+    {
+        instance = this;
+    }
+
+    /// <summary>
+    /// When the street opens, unlocks what the level being played has reached and shows the
+    /// stations for it, then picks the item sprites by upgrade level, and the green tea
+    /// dispensers that are shown start pouring.
+    /// </summary>
+    void Start()
+    {
+        CheckForItemUnlocking(Global.levelNumber);
+        ChangeItemSpriteAccordingToUpgradeLevel();
+        StartPreparingMainBeverage();
+    }
+
     /// <summary>
     /// Refreshes ingredient sprites for the current city's upgrade levels. Ingredient IDs 35 to 40
     /// map to upgrade slots 0 to 5, so 38 uses slot 3 and 39 uses slot 4.

@@ -339,6 +339,22 @@ public partial class BakeryKitchenManager : MonoBehaviour {
         isItemSelected = false;
     }
 
+    void Awake() {
+        instance = this;
+    }
+
+    /// <summary>
+    /// When the street opens, unlocks what the level being played has reached and shows the
+    /// stations and ovens for it, and the hot chocolate dispensers that are shown start pouring.
+    /// The waffle-on-the-table count for this street's mission starts with the level, as the
+    /// sandwich street starts its grill count with its beverages.
+    /// </summary>
+    void Start() {
+        CheckForItemUnlocking(Global.levelNumber);
+        StartPreparingMainBeverage();
+        StartCoroutine(CheckTimeForWafflePuttingOnTheTable());
+    }
+
     /// <summary>
     /// Each unlock happens only once: the flag guards the counter. Calling this again for the same
     /// or a lower level never adds to totalNumberOfItemsUnlocked twice.

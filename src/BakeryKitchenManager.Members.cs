@@ -62,6 +62,7 @@ public partial class BakeryKitchenManager : MonoBehaviour
 	public float offsetY;
 	public GameObject[] ovenGreenLight;
 	public GameObject[] ovenRedLight;
+	public bool[] isCakeBaking;
 	public ParticleSystem[] pastaReadyParticleObject;
 	public GameObject[] pineapple;
 	public GameObject[] plateParticleObject;
@@ -106,7 +107,6 @@ public partial class BakeryKitchenManager : MonoBehaviour
 	bool checkWithPlate;
 	bool shouldPlaySFX;
 	int coinIndex;
-	bool[] isCakeBaking;
 	Vector3 mousePositionMoved;
 	Vector3 mousePositionMoved1;
 	Vector2 destinationPos;

@@ -480,8 +480,9 @@ public partial class DailyQuestManager : MonoBehaviour
     /// Something the player did: value is the amount (coins, tip, stars), -1 for one; levelNumber
     /// is the level for the level quests, -1 otherwise. A tip event is sent once per customer
     /// whose order is complete, so it also counts the customer for the serve-customer quests.
+    /// A caller that names no sub type (the oriental street's) means None.
     /// </summary>
-    public static void OnEventForQuest(e_QUEST_TYPE questType, e_QUEST_SUB_TYPE questSubType, int value = -1, int levelNumber = -1)
+    public static void OnEventForQuest(e_QUEST_TYPE questType, e_QUEST_SUB_TYPE questSubType = e_QUEST_SUB_TYPE.None, int value = -1, int levelNumber = -1)
     {
         bool isChanged = false;
         int amount = value < 0 ? 1 : value;

@@ -671,6 +671,22 @@ public partial class KitchenManager : MonoBehaviour
     }
 
     /// <summary>
+    /// Ends the white sauce pasta tutorial, as the burned pasta tutorial ends in HandleDustBin: the
+    /// tutorial is marked done, its flags are cleared and the timer runs again. The customer timer
+    /// is moved forward by the time the tutorial took, so the paused span does not count against
+    /// customers.
+    /// </summary>
+    void OnFinishWhitePastaOnBoarding()
+    {
+        Global.isWhitePastaOnBoardingDone = true;
+        isWhiteSauceOnBoardingPart1Done = false;
+        OnBoarding.instance.disableTimer = false;
+        OnBoarding.instance.onBoardingPlaying = false;
+        OnBoarding.instance.currentBoardingID = InGameBoardingIDs.defaultID;
+        CustomerHandler.instance.startTime += Time.time - OnBoarding.instance.timeBeforeOnBoarding;
+    }
+
+    /// <summary>
     /// Starts the collect all coins tutorial once three active coins sit on placed spots (placeID
     /// not -1) at the same moment. A count of 2 or 4 does not trigger it.
     /// </summary>
@@ -712,6 +728,17 @@ public partial class KitchenManager : MonoBehaviour
     #endregion
 
     #region invoke   
+    /// <summary>
+    /// The sauce poured on plate id shows its ready effect for one second of scaled time; the
+    /// effect and its children are then stopped and hidden.
+    /// </summary>
+    IEnumerator StopParticle(int id)
+    {
+        yield return new WaitForSeconds(1f);
+        pastaReadyParticleObject[id].Stop(true);
+        pastaReadyParticleObject[id].gameObject.SetActive(false);
+    }
+
     /// <summary>
     /// Slides the dragged item back toward destinationPos at Global.traverseBackSpeed units per
     /// second. At speed 10 and 60 fps it moves about 0.17 units per frame. It stops within 0.5

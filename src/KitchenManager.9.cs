@@ -5,6 +5,11 @@ public partial class KitchenManager : MonoBehaviour {
 
     public static float[] increaseWaitingTime = { 0f, 10f, 15f};
 
+    void Awake()
+    {
+        instance = this;
+    }
+
     public void EnableItem()
     {
         if (itemSelected != null)

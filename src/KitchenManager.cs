@@ -4,6 +4,29 @@ using UnityEngine;
 public partial class KitchenManager : MonoBehaviour
 {
     /// <summary>
+    /// The held copy is only destroyed when a plate has just taken its ingredient and the drop was
+    /// made on a plate. Otherwise shouldMove sends it back to where it was picked up. Plates grown
+    /// during the drag go back to platesOrignalScale.
+    /// </summary>
+    private void resetSelected()
+    {
+        if (ProductManager.added && checkWithPlate)
+        {
+            ProductManager.added = false;
+            checkWithPlate = false;
+            DestroySelected();
+        }
+        else
+        {
+            shouldMove = true;
+        }
+        for (int i = 0; i < slab.Length; i++)
+        {
+            slab[i].transform.localScale = new Vector3(platesOrignalScale, platesOrignalScale, slab[i].transform.localScale.z);
+        }
+    }
+
+    /// <summary>
     /// Puts the held item back after a drop that hit no target. Cooked or burnt Ingredient1 and
     /// Ingredient5 go back to the pan or cooker they sit in; anything else is destroyed. Assumes
     /// selectedObject is set and that scaleX and scaleY still hold the scale it had before it was

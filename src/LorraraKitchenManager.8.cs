@@ -8,6 +8,11 @@ public partial class LorraraKitchenManager : MonoBehaviour {
 	public static int selectedSlab = -1;
 	public static float[] increaseWaitingTime = { 0, 10, 15 };
 
+	void Awake()
+	{
+		instance = this;
+	}
+
     public void HandleDustBin() {
 		if (selectedObject != null) {
 
@@ -357,6 +362,15 @@ public partial class LorraraKitchenManager : MonoBehaviour {
         }
     }
 
+    /// <summary>
+    /// This coroutine only waits one second and does nothing with id: this kitchen has no ready
+    /// effect on its plates.
+    /// </summary>
+    IEnumerator StopParticle(int id)
+    {
+        yield return new WaitForSeconds(1f);
+    }
+
     IEnumerator TraverseBack()
     {
         if (selectedObject != null)
@@ -407,6 +421,73 @@ public partial class LorraraKitchenManager : MonoBehaviour {
 		isItemSelected = false;
 
 	
+	}
+
+	/// <summary>
+	/// Cooked dishes from the pans, burnt or not, are always sent back by setting shouldMove. Other
+	/// items are destroyed only when both ProductManager.added and checkWithPlate are set. Both
+	/// flags are consumed here so they cannot trigger a second destroy.
+	/// </summary>
+	private void resetSelected()
+	{
+		if (selectedObject.name.Equals("Quesadilla") || selectedObject.name.Equals("Quesadilla_Burnt") || selectedObject.name.Equals("ChickenSteak") || selectedObject.name.Equals("ChickenSteak_Burnt") || selectedObject.name.Equals("Chimichanga") || selectedObject.name.Equals("Chimichanga_Burnt"))
+		{
+			shouldMove = true;
+		}
+		else
+		{
+			if (ProductManager.added && checkWithPlate)
+			{
+				ProductManager.added = false;
+				checkWithPlate = false;
+				DestroySelected();
+			}
+			else
+			{
+				shouldMove = true;
+			}
+			// Every plate goes back to platesOrignalScale, undoing any enlargement made while
+			// dragging over the plates.
+			for (int i = 0; i < slab.Length; i++)
+			{
+				slab[i].transform.localScale = new Vector3(platesOrignalScale, platesOrignalScale, slab[i].transform.localScale.z);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Cooked dishes are returned to itemPos, and the pan is reset with the coaster sound when they
+	/// came from a pan. Any other item is destroyed. Plates are restored only in the destroy case.
+	/// </summary>
+	private void resetSelected1()
+	{
+		if (selectedObject.name.Equals("Quesadilla") || selectedObject.name.Equals("Quesadilla_Burnt") || selectedObject.name.Equals("ChickenSteak") || selectedObject.name.Equals("ChickenSteak_Burnt") || selectedObject.name.Equals("Chimichanga") || selectedObject.name.Equals("Chimichanga_Burnt"))
+		{
+			if (selectedObject.transform.parent.GetComponent<FryingPanDetails>())
+			{
+				selectedObject.transform.parent.GetComponent<FryingPanDetails>().ResetAfterPuttingInWrongPlace();
+				SoundManager.instance.PlaySFX(SoundState.SFX_MEX_COSTER);
+			}
+			selectedObject.transform.position = itemPos;
+			selectedObject.transform.localScale = new Vector3(scaleX, scaleY, selectedObject.transform.localScale.z);
+			scaleX = 0;
+			scaleY = 0;
+			selectedObject = null;
+			doScale = true;
+		}
+		else
+		{
+			selectedObject.transform.localScale = new Vector3(scaleX, scaleY, selectedObject.transform.localScale.z);
+			Destroy(selectedObject);
+			scaleX = 0;
+			scaleY = 0;
+			selectedObject = null;
+			doScale = true;
+			for (int i = 0; i < slab.Length; i++)
+			{
+				slab[i].transform.localScale = new Vector3(platesOrignalScale, platesOrignalScale, slab[i].transform.localScale.z);
+			}
+		}
 	}
 
 	/// <summary>
