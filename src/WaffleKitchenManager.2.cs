@@ -695,4 +695,14 @@ public partial class WaffleKitchenManager : MonoBehaviour
 			EnablePlateParticle();
 		}
 	}
+
+	/// <summary>
+	/// Runs when a slab was stored and every dome now holds a waffle dish, after
+	/// Global.isAlldoomFilled has been set: the missions are checked again, so the
+	/// fill-all-domes mission of this street can be completed.
+	/// </summary>
+	void CheckAllDoomplateFilld()
+	{
+		MissionSystemManager.instance.CheckMissions();
+	}
 }

@@ -412,6 +412,22 @@ public partial class WaffleKitchenManager : MonoBehaviour {
 		isItemSelected = false;
 	}
 
+	void Awake()
+	{
+		instance = this;
+	}
+
+	/// <summary>
+	/// When the street opens: unlocks what the level being played has reached, shows the unlocked
+	/// items at their upgrade levels, and starts the hot chocolate dispensers that are shown.
+	/// </summary>
+	void Start()
+	{
+		CheckForItemUnlocking(Global.levelNumber);
+		ChangeItemSpriteAccordingToUpgradeLevel();
+		StartPreparingMainBeverage();
+	}
+
 	/// <summary>
 	/// Refreshes unlocked content to the current upgrade levels. It sets milkshake chunks, prices
 	/// and XP, storage sprites for the slots allowed by the current capacity, and the sprites of

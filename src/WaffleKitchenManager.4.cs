@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 public partial class WaffleKitchenManager : MonoBehaviour
@@ -63,6 +64,14 @@ public partial class WaffleKitchenManager : MonoBehaviour
 	/// Disables the plate particle.
 	/// </summary>
 	private void DisablePlateParticle()
+	{
+	}
+
+	/// <summary>
+	/// Runs after a drop that was not sent back. This street has no plate particle to show, as
+	/// DisablePlateParticle and DisableAllParticles have none to hide.
+	/// </summary>
+	private void EnablePlateParticle()
 	{
 	}
 
@@ -151,6 +160,23 @@ public partial class WaffleKitchenManager : MonoBehaviour
 	}
 
 	public void DisableAllParticles(){
+	}
+
+	/// <summary>
+	/// Slides the dragged object back towards destinationPos, where it was picked up, until it is
+	/// within 0.5 units, then completes the release through OnMouseUpCustom1.
+	/// </summary>
+	IEnumerator TraverseBack()
+	{
+		if (selectedObject != null)
+		{
+			while (Vector2.Distance(selectedObject.transform.position, destinationPos) > 0.5f)
+			{
+				selectedObject.transform.position = Vector2.MoveTowards(selectedObject.transform.position, destinationPos, Time.deltaTime * Global.traverseBackSpeed);
+				yield return new WaitForEndOfFrame();
+			}
+			OnMouseUpCustom1();
+		}
 	}
 
 	/// <summary>

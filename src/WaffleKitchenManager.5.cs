@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -629,5 +630,526 @@ public partial class WaffleKitchenManager : MonoBehaviour
         }
         return scaledItems;
     }    
+    #endregion
+    #region CheckProduct
+
+    /// <summary>
+    /// Matches a handed-over item against the order icons of a customer: the children past
+    /// CustomerHandler.customerDefaultChildCount, each carrying the ProductDetails of an ordered
+    /// product. A waffle dish from a plate (ProductManager) matches by its productID; the red velvet
+    /// hot chocolate (368), the vanilla (369) and chocolate (370) milkshakes and the cupcake (371)
+    /// match by their ProductDetails ID. A match bills the customer, updates quests and counters,
+    /// removes the icon and sends the customer away once nothing is left to serve. One item serves
+    /// one icon. Sets matched, which the callers read right after.
+    /// </summary>
+    void CheckProduct(Transform customer, Transform item)
+    {
+        if (customer.childCount > CustomerHandler.customerDefaultChildCount)
+        {
+            // Walks the order icons from the last one down, so destroying a matched icon does not
+            // shift the ones still to be visited.
+            for (int i = customer.childCount - 1; i > CustomerHandler.customerDefaultChildCount - 1; i--)
+            {
+                if (matched)
+                {
+                    break;
+                }
+                int no = customer.GetChild(i).GetComponent<ProductDetails>().ID;
+                if (item.GetComponent<ProductManager>())
+                {
+                    if (item.GetComponent<ProductManager>().productID == no)
+                    {
+                        DailyQuestManager.OnEventForQuest(e_QUEST_TYPE.Dishes, e_QUEST_SUB_TYPE.None, -1, -1);
+                        // Every waffle dish is served on a plate, which is free again.
+                        item.parent.GetComponent<PlateDetails>().ResetPlate();
+
+                        SoundManager.instance.PlaySFX(SoundState.SFX_FOOD_DELIVERY); //Food delivery audio played
+                        ServeOrderedItem(customer, no, item.GetComponent<ProductManager>().productPrice, item.GetComponent<ProductManager>().XP);
+
+                        // Serving the dish ends the serve step of the street's lessons: level 1
+                        // goes on to collecting the coins, level 5 to the dome plates, and level 15
+                        // is over.
+                        if (OnBoarding.instance.currentBoardingID == InGameBoardingIDs.ServeWaffleToCustomer && OnBoarding.instance.onBoardingPlaying)
+                        {
+                            OnBoarding.instance.HideInGameOnBoarding(InGameBoardingIDs.ServeWaffleToCustomer);
+                            OnBoarding.instance.DisplayInGameOnBoarding(InGameBoardingIDs.firstEarningMsg);
+                            Global.isLevel_1_OnboardingInWaffleStreetDone = true;
+                        }
+                        else if (OnBoarding.instance.currentBoardingID == InGameBoardingIDs.DragIceCreamDishToCustomer && OnBoarding.instance.onBoardingPlaying)
+                        {
+                            OnBoarding.instance.HideInGameOnBoarding(InGameBoardingIDs.DragIceCreamDishToCustomer);
+                            OnBoarding.instance.DisplayInGameOnBoarding(InGameBoardingIDs.DomePlate);
+                        }
+                        else if (OnBoarding.instance.currentBoardingID == InGameBoardingIDs.ServeWaffleToCustomer_level15 && OnBoarding.instance.onBoardingPlaying)
+                        {
+                            OnBoarding.instance.HideInGameOnBoarding(InGameBoardingIDs.ServeWaffleToCustomer_level15);
+                            OnBoarding.instance.onBoardingPlaying = false;
+                            OnBoarding.instance.disableTimer = false;
+                            dustbin.GetComponent<BoxCollider>().enabled = true;
+                            CustomerHandler.instance.startTime = Time.time - OnBoarding.instance.timeBeforeOnBoarding - 2f;
+                            Global.isLevel_15_OnboardingInWaffleStreetDone = true;
+                        }
+
+                        // The dish is taken off the plate: the plate item is shown again empty,
+                        // its layers hidden, and the order icon removed.
+                        item.gameObject.SetActive(true);
+                        ResetCustomerOrderScale();
+                        for (int j = 0; j < item.childCount; j++)
+                        {
+                            item.GetChild(j).gameObject.SetActive(false);
+                        }
+                        item.GetComponent<SpriteRenderer>().sprite = null;
+                        Destroy(customer.GetChild(i).transform.gameObject);
+                        isItemSelected = false;
+
+                        if (selectedObject != null)
+                        {
+                            selectedObject.transform.localScale = new Vector3(scaleX, scaleY, selectedObject.transform.localScale.z);
+                            Destroy(selectedObject);
+                            scaleX = 0;
+                            scaleY = 0;
+                            doScale = true;
+                            selectedObject = null;
+                        }
+                        matched = true;
+                        item.GetComponent<ProductManager>().Reset();
+                    }
+                }
+                else if (item.GetComponent<ProductDetails>())
+                {
+                    switch (no)
+                    {
+                        // Red velvet hot chocolate from a dispenser.
+                        case 368:
+                            if (item.GetComponent<ProductDetails>().ID == 368)
+                            {
+                                DailyQuestManager.OnEventForQuest(e_QUEST_TYPE.Beverages, e_QUEST_SUB_TYPE.None, -1, -1);
+                                Global.totalNoOfDrinksServed++;
+                                if (CustomQuestManager.isEligibleForQuest && MenuSystem.CheckInternetConnection() && PlayerPrefs.GetInt("levelCompletedForQuest", 0) >= 6 && Global.IsQuestActivatedOnBoardingDone)
+                                {
+                                    CustomQuestManager.totalDrinksServed++;
+                                    if (CustomQuestManager.specificQuestLocation[Global.specificQuestLocationIndex] == Global.cityID)
+                                        CustomQuestManager.totalDrinksServedInLoc++;
+                                }
+                                SoundManager.instance.PlaySFX(SoundState.SFX_MAIN_BEVERAGE_DELIVERY); //Beverage delivery audio played
+                                ServeOrderedItem(customer, no, item.GetComponent<ProductDetails>().price, item.GetComponent<ProductDetails>().XP);
+                                Global.itemServed = "red_velvet_hot_chocolate";
+
+                                item.gameObject.SetActive(true);
+                                ResetCustomerOrderScale();
+                                for (int j = 0; j < item.childCount; j++)
+                                {
+                                    Destroy(item.GetChild(j).gameObject);
+                                }
+                                Destroy(customer.GetChild(i).transform.gameObject);
+                                isItemSelected = false;
+
+                                if (itemSelected != null)
+                                {
+                                    // The dispenser the drink came from is reset by its ID through
+                                    // the BeverageManager two parents up.
+                                    itemSelected.transform.parent.parent.GetComponent<BeverageManager>().ResetAfterRightDelivery(itemSelected.GetComponent<BeverageDispenser>().ID);
+                                    itemSelected.SetActive(true);
+                                    itemSelected.GetComponent<SpriteRenderer>().enabled = true;
+                                    itemSelected = null;
+                                }
+
+                                if (selectedObject != null)
+                                {
+                                    selectedObject.transform.localScale = new Vector3(scaleX, scaleY, selectedObject.transform.localScale.z);
+                                    Destroy(selectedObject);
+                                    scaleX = 0;
+                                    scaleY = 0;
+                                    doScale = true;
+                                    selectedObject = null;
+                                }
+                                matched = true;
+                            }
+                            break;
+
+                        // Milkshakes are taken from the menu, which stays as it is: only the
+                        // carried copy is used up.
+                        case 369:
+                        case 370:
+                            if (item.GetComponent<ProductDetails>().ID == no)
+                            {
+                                DailyQuestManager.OnEventForQuest(e_QUEST_TYPE.Beverages, e_QUEST_SUB_TYPE.None, -1, -1);
+                                Global.totalNoOfDrinksServed++;
+                                if (CustomQuestManager.isEligibleForQuest && MenuSystem.CheckInternetConnection() && PlayerPrefs.GetInt("levelCompletedForQuest", 0) >= 6 && Global.IsQuestActivatedOnBoardingDone)
+                                {
+                                    CustomQuestManager.totalDrinksServed++;
+                                    if (CustomQuestManager.specificQuestLocation[Global.specificQuestLocationIndex] == Global.cityID)
+                                        CustomQuestManager.totalDrinksServedInLoc++;
+                                }
+                                if (no == 369)
+                                {
+                                    Global.NoOfVanillaShakesServed++;
+                                    Global.itemServed = "vanilla_milkshake";
+                                }
+                                else
+                                {
+                                    Global.itemServed = "chocolate_milkshake";
+                                }
+                                SoundManager.instance.PlaySFX(SoundState.SFX_MILKSHAKE_SERVED);
+                                ServeOrderedItem(customer, no, item.GetComponent<ProductDetails>().price, item.GetComponent<ProductDetails>().XP);
+
+                                ResetCustomerOrderScale();
+                                Destroy(customer.GetChild(i).transform.gameObject);
+                                isItemSelected = false;
+                                itemSelected = null;
+
+                                if (selectedObject != null)
+                                {
+                                    selectedObject.transform.localScale = new Vector3(scaleX, scaleY, selectedObject.transform.localScale.z);
+                                    Destroy(selectedObject);
+                                    scaleX = 0;
+                                    scaleY = 0;
+                                    doScale = true;
+                                    selectedObject = null;
+                                }
+                                matched = true;
+                            }
+                            break;
+
+                        // Cupcake, the street's special item. It is credited only while it is
+                        // ordered and its time is not over, and it never touches the outstanding
+                        // item count or sends the customer away.
+                        case 371:
+                            if (item.GetComponent<ProductDetails>().ID == 371)
+                            {
+                                DailyQuestManager.OnEventForQuest(e_QUEST_TYPE.SpecialItems, e_QUEST_SUB_TYPE.None, -1, -1);
+                                AnalyticsManager.instance.SendAnalyticsEvent(AnalyticsManager.AnalyticsEventName.special_item_sold);
+                                MoveCustomer moveCustomer = customer.GetComponent<MoveCustomer>();
+                                if (moveCustomer.customerOrderedSpecialItem != null)
+                                {
+                                    if (moveCustomer.customerOrderedSpecialItem[0].IsOrdered && !moveCustomer.customerOrderedSpecialItem[0].IsTimeOver)
+                                    {
+                                        moveCustomer.customerOrderedSpecialItem[0].IsServed = true;
+                                        CustomerHandler.instance.customerDetails[moveCustomer.customerID].IsServedSpecialItem = true;
+                                        CustomerHandler.instance.customerDetailsForTotal[moveCustomer.customerID].IsServedSpecialItem = true;
+
+                                        int cID = customer.GetComponent<CustomerID>().ID;
+                                        DailyQuestManager.iCurrentCustomerServed = customer.GetComponent<CustomerID>().iCustomerDailyQuestID;
+                                        int noOfCoins = item.GetComponent<ProductDetails>().price;
+                                        int NoOfExperiencePoint = item.GetComponent<ProductDetails>().XP;
+                                        CustomerHandler.instance.customerDetails[cID].BillAmount += noOfCoins;
+                                        CustomerHandler.instance.customerDetailsForTotal[cID].BillAmount += noOfCoins;
+                                        CustomerHandler.instance.customerDetails[cID].XP += NoOfExperiencePoint;
+                                        CustomerHandler.instance.customerDetailsForTotal[cID].XP += NoOfExperiencePoint;
+                                        wrongDelivery = false;
+                                        Global.NoOfCupCakesServed++;
+
+                                        SoundManager.instance.PlaySFX(SoundState.SFX_SELECT_APPETIZER); //Appetizers delivery audio played
+
+                                        moveCustomer.DestroySpecialItem();
+
+                                        Global.totalItemsOrdered = CustomerHandler.instance.customerDetailsForTotal[cID].NumberOfItemOrdered;
+                                        Global.totalItemsServed = CustomerHandler.instance.customerDetailsForTotal[cID].NumberOfItemOrdered - CustomerHandler.instance.customerDetails[cID].NumberOfItemOrdered;
+                                        Global.orderedItemsList = CustomerHandler.instance.customerDetails[cID].ItemName;
+                                        Global.itemServed = "cupcake";
+                                    }
+                                }
+
+                                // The carried cupcake is used up whether or not it was credited.
+                                item.gameObject.SetActive(true);
+                                ResetCustomerOrderScale();
+                                for (int k = 0; k < item.childCount; k++)
+                                {
+                                    Destroy(item.GetChild(k).gameObject);
+                                }
+                                isItemSelected = false;
+
+                                if (itemSelected != null)
+                                {
+                                    itemSelected.SetActive(false);
+                                    itemSelected.transform.parent.GetComponent<SpecialItem2>().ResetAfterRightDelivery();
+                                    itemSelected.GetComponent<SpriteRenderer>().enabled = true;
+                                    itemSelected = null;
+                                }
+
+                                if (selectedObject != null)
+                                {
+                                    selectedObject.transform.localScale = new Vector3(scaleX, scaleY, selectedObject.transform.localScale.z);
+                                    Destroy(selectedObject);
+                                    scaleX = 0;
+                                    scaleY = 0;
+                                    doScale = true;
+                                    selectedObject = null;
+                                }
+                                matched = true;
+                            }
+                            break;
+                    }
+                }
+            }
+        }
+        // After any match, every scaled customer gets its original scale back.
+        if (matched == true)
+        {
+            for (int i = 0; i < scaleCustomers.Length; i++)
+            {
+                scaleCustomers[i].customerobj.localScale = new Vector3(scaleCustomers[i].originalScaleX, scaleCustomers[i].originalScaleY, 1);
+                customerScaledObj = null;
+            }
+            ResetCustomerOrderScale();
+        }
+    }
+
+    /// <summary>
+    /// Bills one ordered item to the customer and takes it off the order. While items remain, the
+    /// customer gets back increaseWaitingTime[items left] of patience, capped at the patience the
+    /// order started with. Once nothing is left the customer is served: counters, quests, a tip of
+    /// 4 when more than half of the patience is left, a voice line, and then either the special
+    /// item is offered or the customer leaves.
+    /// </summary>
+    void ServeOrderedItem(Transform customer, int no, int noOfCoins, int NoOfExperiencePoint)
+    {
+        int amountOfTip = 0;
+        int cID = customer.GetComponent<CustomerID>().ID;
+        DailyQuestManager.iCurrentCustomerServed = customer.GetComponent<CustomerID>().iCustomerDailyQuestID;
+        CustomerHandler.instance.customerDetails[cID].BillAmount += noOfCoins;
+        CustomerHandler.instance.customerDetails[cID].XP += NoOfExperiencePoint;
+        CustomerHandler.instance.customerDetailsForTotal[cID].BillAmount += noOfCoins;
+        CustomerHandler.instance.customerDetailsForTotal[cID].XP += NoOfExperiencePoint;
+
+        int size = CustomerHandler.instance.customerDetails[cID].NumberOfItemOrdered;
+        if (size > 0)
+        {
+            // Only the first matching ID is removed, so an order holding the same item twice needs
+            // two deliveries.
+            for (int j = 0; j < size; j++)
+            {
+                if (CustomerHandler.instance.customerDetails[cID].ItemID[j] == no)
+                {
+                    CustomerHandler.instance.customerDetails[cID].ItemID.RemoveAt(j);
+                    break;
+                }
+            }
+            size--;
+
+            if (size != 0)
+            {
+                CustomerHandler.instance.customerDetails[cID].WaitingTime += increaseWaitingTime[size];
+                customer.GetComponent<MoveCustomer>().increaseBy = increaseWaitingTime[size] * customer.GetComponent<MoveCustomer>().decreamentAmount;
+                if (CustomerHandler.instance.customerDetails[cID].WaitingTime > CustomerHandler.instance.customerDetailsForTotal[cID].WaitingTime)
+                    CustomerHandler.instance.customerDetails[cID].WaitingTime = CustomerHandler.instance.customerDetailsForTotal[cID].WaitingTime;
+            }
+            CustomerHandler.instance.customerDetails[cID].NumberOfItemOrdered = size;
+        }
+
+        if (size == 0)
+        {
+            Global.totalNoOfCustomersServed++;
+            if (CustomQuestManager.isEligibleForQuest && MenuSystem.CheckInternetConnection() && PlayerPrefs.GetInt("levelCompletedForQuest", 0) >= 6 && Global.IsQuestActivatedOnBoardingDone)
+            {
+                CustomQuestManager.totalCustServed++;
+                if (CustomQuestManager.specificQuestLocation[Global.specificQuestLocationIndex] == Global.cityID)
+                    CustomQuestManager.totalCustServedInLoc++;
+                if (CustomerHandler.instance.customerDetailsForTotal[cID].NumberOfItemOrdered >= 2)
+                {
+                    if (CustomQuestManager.specificQuestLocation[Global.specificQuestLocationIndex] == Global.cityID)
+                        CustomQuestManager.served2orMoreOrderInLoc++;
+                    CustomQuestManager.served2orMoreOrder++;
+                }
+            }
+            GPAchievementManager.instance.CheckGPAchievement(GPAchievementID.serveACustomers);
+            GPAchievementManager.instance.CheckGPAchievement(GPAchievementID.serve700Customers);
+            GPAchievementManager.instance.CheckGPAchievement(GPAchievementID.serve1500Customers);
+
+            if ((float)CustomerHandler.instance.customerDetailsForTotal[cID].WaitingTime / 2 < CustomerHandler.instance.customerDetails[cID].WaitingTime)
+            {
+                amountOfTip = 4;
+                Global.noOfCustomersGaveTipInALevel = Global.noOfCustomersGaveTipInALevel + 1;
+                if (Global.noOfCustomersGaveTipInALevel >= CustomerHandler.instance.customerDetails.Count)
+                {
+                    Global.isCollectTipFromEveryCustomer = true;
+                    MissionSystemManager.instance.CheckMissions();
+                }
+            }
+
+            CustomerHandler.instance.customerDetails[cID].IsServed = true;
+            CustomerHandler.instance.customerDetailsForTotal[cID].IsServed = true;
+            CustomerHandler.instance.customerDetails[cID].TipAmount = amountOfTip;
+            CustomerHandler.instance.customerDetailsForTotal[cID].TipAmount = amountOfTip;
+            Global.tipEarnedInCurrentLevel = Global.tipEarnedInCurrentLevel + amountOfTip;
+            Global.noOfCustomersServedInCurrentLevel = Global.noOfCustomersServedInCurrentLevel + 1;
+
+            DailyQuestManager.OnEventForQuest(e_QUEST_TYPE.TipsCollect, e_QUEST_SUB_TYPE.None, amountOfTip, -1);
+
+            if (CustomQuestManager.isEligibleForQuest && MenuSystem.CheckInternetConnection() && PlayerPrefs.GetInt("levelCompletedForQuest", 0) >= 6 && Global.IsQuestActivatedOnBoardingDone && (CustomerHandler.instance.customerDetailsForTotal[cID].WaitingTime - CustomerHandler.instance.customerDetails[cID].WaitingTime) <= 3)
+            {
+                if (CustomQuestManager.specificQuestLocation[Global.specificQuestLocationIndex] == Global.cityID)
+                    CustomQuestManager.servedWithin3SecInLoc++;
+                CustomQuestManager.servedWithin3Sec++;
+            }
+            Global.totalTipsEarned += amountOfTip;
+
+            if (amountOfTip > 0)
+            {
+                if (CustomQuestManager.isEligibleForQuest && MenuSystem.CheckInternetConnection() && PlayerPrefs.GetInt("levelCompletedForQuest", 0) >= 6 && Global.IsQuestActivatedOnBoardingDone)
+                {
+                    CustomQuestManager.noOfCustGaveTips++;
+                    if (CustomQuestManager.specificQuestLocation[Global.specificQuestLocationIndex] == Global.cityID)
+                        CustomQuestManager.noOfCustGaveTipsInLoc++;
+                }
+                Global.noOfCustomerWhoPayedTipInALevel = Global.noOfCustomerWhoPayedTipInALevel + 1;
+            }
+            Global.totalTipRecievedInALevel += amountOfTip;
+
+            GPAchievementManager.instance.CheckGPAchievement(GPAchievementID.earn1000CoinsInTips);
+            GPAchievementManager.instance.CheckGPAchievement(GPAchievementID.earn3000CoinsInTips);
+            GPAchievementManager.instance.CheckGPAchievement(GPAchievementID.Earn20000Coins);
+
+            MoveCustomer moveCustomer = customer.GetComponent<MoveCustomer>();
+            // About half the time a voice line plays: the happy line (4) for a calm face, the
+            // thank-you line (5) for any other.
+            if (GameManager.instance.RandomBoolean())
+            {
+                if (moveCustomer.customerAnimator.GetCurrentAnimatorStateInfo(0).IsName("Normal") || moveCustomer.customerAnimator.GetCurrentAnimatorStateInfo(0).IsName("NoExpression"))
+                    SoundManager.instance.PlayCustomerVoice(moveCustomer.customerVoices[4]);
+                else
+                    SoundManager.instance.PlayCustomerVoice(moveCustomer.customerVoices[5]);
+            }
+
+            if (CustomQuestManager.isEligibleForQuest && MenuSystem.CheckInternetConnection() && PlayerPrefs.GetInt("levelCompletedForQuest", 0) >= 6 && Global.IsQuestActivatedOnBoardingDone)
+            {
+                if (moveCustomer.customerAnimator.GetCurrentAnimatorStateInfo(0).IsName("Angry") || moveCustomer.customerAnimator.GetCurrentAnimatorStateInfo(0).IsName("Furious"))
+                {
+                    if (CustomQuestManager.specificQuestLocation[Global.specificQuestLocationIndex] == Global.cityID)
+                        CustomQuestManager.totalNoOfAngryCustServedInLoc++;
+                    CustomQuestManager.totalNoOfAngryCustServed++;
+                }
+            }
+
+            wrongDelivery = false;
+
+            // A customer offered the cupcake stays and orders it if it has not been ordered yet;
+            // any other customer leaves.
+            if (moveCustomer.customerOrderedSpecialItem != null)
+            {
+                SpecialItemDetail specialItem = moveCustomer.customerOrderedSpecialItem[0];
+                if (!specialItem.IsTimeOver || !specialItem.IsServed)
+                {
+                    if (!specialItem.IsOrdered)
+                    {
+                        switch (specialItem.ItemId)
+                        {
+                            case 371:
+                                moveCustomer.InstantiateCupCake();
+                                break;
+
+                            default:
+                                break;
+                        }
+                    }
+                }
+                if (customer.GetComponent<CustomerCharacterstics>().isWearingGlasses)
+                    Global.noOfCustomerServedWearingGlasses++;
+            }
+            else
+            {
+                int go = UnityEngine.Random.Range(0, 2);
+                moveCustomer.isGoing = true;
+
+                if (customer.GetComponent<CustomerCharacterstics>().isWearingGlasses)
+                    Global.noOfCustomerServedWearingGlasses++;
+
+                for (int z = 0; z < GameManager.instance.customerSpriteHandler[moveCustomer.customerNumber].sprites.Length; z++)
+                {
+                    GameManager.instance.customerSpriteHandler[moveCustomer.customerNumber].sprites[z].sortingLayerName = Global.defaultCharacterLayer[moveCustomer.customerNumber];
+                }
+                moveCustomer.target = moveCustomer.customerGoingTarget[go];
+            }
+            CheckAllCoinsCollected();
+
+            Global.delayInDelivery = (CustomerHandler.instance.customerDetailsForTotal[cID].WaitingTime - CustomerHandler.instance.customerDetails[cID].WaitingTime);
+            Global.tipAmount = amountOfTip;
+        }
+        Global.totalItemsOrdered = CustomerHandler.instance.customerDetailsForTotal[cID].NumberOfItemOrdered;
+        Global.totalItemsServed = CustomerHandler.instance.customerDetailsForTotal[cID].NumberOfItemOrdered - CustomerHandler.instance.customerDetails[cID].NumberOfItemOrdered;
+        Global.orderedItemsList = CustomerHandler.instance.customerDetails[cID].ItemName;
+    }
+
+    /// <summary>
+    /// Order icons past customerDefaultChildCount go back to the size they have when not
+    /// highlighted, by the same slots CheckProductDelivery enlarges them from: a waffle dish slot
+    /// 0, the hot chocolate 1, the vanilla milkshake 2, the chocolate milkshake 3 and the cupcake 4.
+    /// </summary>
+    private void ResetCustomerOrderScale()
+    {
+        for (int i = 0; i < CustomerHandler.instance.Customers.Length; i++)
+        {
+            ResetCustomerOrderScale(i);
+        }
+    }
+
+    /// <summary>
+    /// The same reset for one customer; customers with no order, or an empty one, are skipped.
+    /// customerID must be a valid index into Customers.
+    /// </summary>
+    public void ResetCustomerOrderScale(int customerID)
+    {
+        Transform customer = CustomerHandler.instance.Customers[customerID];
+        if (customer.GetComponent<MoveCustomer>().customerDetail != null && customer.GetComponent<MoveCustomer>().customerDetail.Count > 0)
+        {
+            for (int j = customer.childCount - 1; j >= CustomerHandler.customerDefaultChildCount; j--)
+            {
+                float scale;
+                switch (customer.GetChild(j).GetComponent<ProductDetails>().ID)
+                {
+                    case 368:
+                        scale = deliveryItemOrignalScale[1];
+                        break;
+                    case 369:
+                        scale = deliveryItemOrignalScale[2];
+                        break;
+                    case 370:
+                        scale = deliveryItemOrignalScale[3];
+                        break;
+                    case 371:
+                        scale = deliveryItemOrignalScale[4];
+                        break;
+                    default:
+                        scale = deliveryItemOrignalScale[0];
+                        break;
+                }
+                customer.GetChild(j).localScale = new Vector3(scale, scale, 1f);
+            }
+        }
+    }
+
+    /// <summary>
+    /// For onboarding: once exactly three coins lie uncollected, the collect-all-coins lesson
+    /// starts (until it has been done once).
+    /// </summary>
+    void CheckAllCoinsCollected()
+    {
+        if (!Global.isCollectAllCoinsOnBoardingDone)
+        {
+            int collectedCoinCount = 0;
+            for (int i = 0; i < CustomerSpawnHandler.instance.coinObj.Length; i++)
+            {
+                if (CustomerSpawnHandler.instance.coinObj[i].GetComponent<CoinValue>().placeID != -1 && CustomerSpawnHandler.instance.coinObj[i].gameObject.activeSelf)
+                {
+                    collectedCoinCount++;
+                }
+            }
+
+            if (collectedCoinCount == 3 && !Global.isCollectAllCoinsOnBoardingDone)
+            {
+                StartCoroutine(DelayCoinCollect());
+                OnBoarding.instance.onBoardingPlaying = true;
+                OnBoarding.instance.disableTimer = true;
+                OnBoarding.instance.timeBeforeOnBoarding = Time.time;
+            }
+        }
+    }
+
+    IEnumerator DelayCoinCollect()
+    {
+        StartCoroutine(OnBoarding.instance.DisplayOnBoardingAfterDelay(InGameBoardingIDs.collectAllCoins, 1f));
+        yield return new WaitForSeconds(0.25f);
+        Time.timeScale = 0f;
+    }
     #endregion
 }

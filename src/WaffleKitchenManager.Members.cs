@@ -9,10 +9,15 @@ public partial class WaffleKitchenManager : MonoBehaviour
 {
 	public static WaffleKitchenManager instance;
 	public static int selectedSlab = -1;
+	// Patience given back to a customer who still waits for items, by the number of items left.
+	public static float[] increaseWaitingTime = { 0f, 10, 15 };
 
 	// Set in the inspector.
 	public ScaleCustomersPizza[] scaleCustomers;
 	public Transform[] slab;
+	// The slab the waffle stack (waffle, ice cream, syrup) is built on; it carries a ProductManager
+	// and one child per layer, each with IngredientDetails.
+	public GameObject WaffleSlab;
 	public float[] deliveryItemOrignalScale;
 	public GameObject[] storageContainerTop;
 	public float scaleOffset;
