@@ -1,0 +1,135 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Plays Unity's part for the game: loads Splash, runs frames until the game's own start has reached the main menu,
+/// then takes the player's taps as commands (arguments, else lines on standard input) and prints what changed.
+/// </summary>
+public static class Program
+{
+    const int framesPerCommand = 90;
+    static StateID lastState;
+    static string lastHud;
+    static int exceptionsShown;
+
+    public static int Main(string[] args)
+    {
+        PlayerLoop.SceneBuilder = Scenes.Build;
+        SceneManager.sceneLoaded += (scene, mode) => Console.WriteLine("scene loaded: " + scene.name);
+        SceneManager.LoadScene("Splash");
+        PlayerLoop.Frame();
+
+        bool reached = RunFrames(3000, () => MenuSystem.instance != null && MenuSystem.instance.CurrentStateID == StateID.MainMenuState);
+        PrintChanges();
+        if (!reached)
+        {
+            Console.WriteLine("the game did not reach MainMenuState");
+            return 1;
+        }
+
+        IEnumerable<string> commands = args.Length > 0 ? args : ReadLines();
+        foreach (string line in commands)
+        {
+            if (string.IsNullOrWhiteSpace(line)) continue;
+            Console.WriteLine("> " + line);
+            try { Run(line.Split(' ', StringSplitOptions.RemoveEmptyEntries)); }
+            catch (Exception e) { Console.WriteLine("command failed: " + (e.InnerException ?? e).Message); }
+            RunFrames(framesPerCommand, null);
+            PrintChanges();
+        }
+        return 0;
+    }
+
+    static IEnumerable<string> ReadLines()
+    {
+        string line;
+        while ((line = Console.ReadLine()) != null) yield return line;
+    }
+
+    /// <summary>Runs frames, printing each state change as it happens, until the condition holds or the count is spent.</summary>
+    static bool RunFrames(int count, Func<bool> until)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            if (until != null && until()) return true;
+            PlayerLoop.Frame();
+            PrintStateChange();
+        }
+        return until != null && until();
+    }
+
+    static void PrintStateChange()
+    {
+        if (MenuSystem.instance == null) return;
+        StateID state = MenuSystem.instance.CurrentStateID;
+        if (state != lastState) Console.WriteLine("state: " + state);
+        lastState = state;
+    }
+
+    static void PrintChanges()
+    {
+        PrintStateChange();
+        for (; exceptionsShown < PlayerLoop.Exceptions.Count; exceptionsShown++)
+        {
+            Exception e = PlayerLoop.Exceptions[exceptionsShown];
+            Console.WriteLine("script error: " + e.GetType().Name + ": " + e.Message + " at " + e.StackTrace?.Split('\n').FirstOrDefault()?.Trim());
+        }
+        MainMenuState menu = MainMenuState.instance;
+        if (menu == null || menu.menuHudTotalCoins == null) return;
+        string hud = "HUD coins " + menu.menuHudTotalCoins.text + ", gems " + menu.menuHudTotalGolds.text + ", level " + menu.menuHudPlayerXpLevel.text;
+        if (hud != lastHud) Console.WriteLine(hud);
+        lastHud = hud;
+    }
+
+    static void Run(string[] words)
+    {
+        switch (words[0])
+        {
+            case "tap":
+                Vector3 at = ScreenPointOf(words[1]);
+                PlayerLoop.SetMouse(at, true);
+                PlayerLoop.SetMouse(at, false);
+                break;
+            case "drag":
+                Vector3 from = ScreenPointOf(words[1]), to = ScreenPointOf(words[2]);
+                PlayerLoop.SetMouse(from, true);
+                for (int i = 1; i <= 5; i++) PlayerLoop.SetMouse(Vector3.Lerp(from, to, i / 5f), true);
+                PlayerLoop.SetMouse(to, false);
+                break;
+            default:
+                InvokeHandler(words);
+                break;
+        }
+    }
+
+    /// <summary>A gameplay tap: the screen point over the named object's collider.</summary>
+    static Vector3 ScreenPointOf(string name)
+    {
+        Collider collider = UnityEngine.Object.FindObjectsOfType<Collider>().FirstOrDefault(c => c.name == name && c.gameObject.activeInHierarchy);
+        if (collider == null) throw new ArgumentException("no active collider named " + name);
+        return Camera.main.WorldToScreenPoint(collider.bounds.center);
+    }
+
+    /// <summary>A UI tap: calls the public handler a scene's button would call, on the live instance, as Unity's persistent listener does.</summary>
+    static void InvokeHandler(string[] words)
+    {
+        int dot = words[0].LastIndexOf('.');
+        if (dot < 0) throw new ArgumentException("unknown command " + words[0]);
+        Type type = Scenes.Find(words[0].Substring(0, dot)) ?? throw new ArgumentException("no type " + words[0].Substring(0, dot));
+        string[] args = words.Skip(1).ToArray();
+        MethodInfo method = type.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
+            .FirstOrDefault(m => m.Name == words[0].Substring(dot + 1) && m.GetParameters().Length == args.Length)
+            ?? throw new ArgumentException("no public handler " + words[0] + " taking " + args.Length + " arguments");
+        MonoBehaviour target = method.IsStatic ? null : (MonoBehaviour)UnityEngine.Object.FindObjectOfType(type)
+            ?? throw new ArgumentException("no live " + type.Name);
+        object[] values = method.GetParameters().Select((p, i) => p.ParameterType.IsEnum
+            ? Enum.Parse(p.ParameterType, args[i]) : Convert.ChangeType(args[i], p.ParameterType, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+        object result = method.Invoke(target, values);
+        if (result is IEnumerator routine) (target ?? UnityEngine.Object.FindObjectOfType<MenuSystem>()).StartCoroutine(routine);
+    }
+}

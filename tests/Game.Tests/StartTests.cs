@@ -1,0 +1,58 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+/// <summary>The game's start as the host runs it: Splash, the game's own conductor, then the main menu.</summary>
+public class StartTests : GameTest
+{
+    static void Boot()
+    {
+        PlayerLoop.SceneBuilder = Scenes.Build;
+        SceneManager.LoadScene("Splash");
+        Assert.True(PlayerLoop.RunUntil(() => MenuSystem.instance != null && MenuSystem.instance.CurrentStateID == StateID.MainMenuState, 3000));
+    }
+
+    [Fact]
+    public void BootReachesTheMainMenuWithTheSavedCoinsGemsAndLevel()
+    {
+        GameManager.TC = 1234;
+        GameManager.TG = 56;
+        PlayerExperience.PL = 7;
+        Restart();
+
+        Boot();
+        Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
+        Assert.Equal("1234", MainMenuState.instance.menuHudTotalCoins.text);
+        Assert.Equal("56", MainMenuState.instance.menuHudTotalGolds.text);
+        Assert.Equal("7", MainMenuState.instance.menuHudPlayerXpLevel.text);
+    }
+
+    [Fact]
+    public void ChangeStateLeavesTheOldScreenEntersTheNewAndGoesBack()
+    {
+        Boot();
+        MainMenuState menu = MainMenuState.instance;
+        Assert.True(menu.enabled);
+
+        MenuSystem.instance.changeState(StateID.CitySelectionState, false);
+        Assert.Equal(StateID.CitySelectionState, MenuSystem.instance.CurrentStateID);
+        Assert.False(menu.enabled);                       // MainMenuState.OnExit ran
+        Assert.False(menu.mainMenuScreen.activeSelf);
+        MenuState city = MenuSystem.instance.GetComponent<CitySelectionState>();
+        Assert.Equal(StateID.MainMenuState, city.backID);
+
+        MenuSystem.instance.changeState(city.backID, true);
+        Assert.Equal(StateID.MainMenuState, MenuSystem.instance.CurrentStateID);
+        Assert.True(menu.enabled);                        // MainMenuState.OnEnter ran
+        Assert.True(menu.mainMenuScreen.activeSelf);
+    }
+
+    [Fact]
+    public void PlayButtonTakesANewPlayerToCitySelection()
+    {
+        Boot();
+        MainMenuState.instance.StartCoroutine(MainMenuState.instance.OnClickPlayButton(0));
+        Assert.True(PlayerLoop.RunUntil(() => MenuSystem.instance.CurrentStateID != StateID.MainMenuState, 30));
+        Assert.Equal(StateID.CitySelectionState, MenuSystem.instance.CurrentStateID);
+    }
+}
