@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Wrapper over the device's local notifications. Each SendNotification schedules one
+/// Stand-in for the wrapper over the device's local notifications (there is no device here): it
+/// keeps what is scheduled in a list. Each SendNotification schedules one
 /// notification under its ID; sending again with an ID already scheduled replaces that entry, which
 /// is how NotificationManager.CancelAllNotification pushes every known ID out of the way.
 /// </summary>
