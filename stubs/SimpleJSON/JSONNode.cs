@@ -10,8 +10,9 @@ namespace SimpleJSON
 {
     /// <summary>
     /// A node of a parsed document. Looking up a key or index that is not there gives a "missing"
-    /// node: it compares equal to null, has Count 0, an empty Value, prints "null", and is created in
-    /// its parent when it is written to (Value, AsArray).
+    /// node: it compares equal to null, has Count 0, an empty Value, prints as empty text (ToString;
+    /// a null stored in a document prints "null"), and is created in its parent when it is written
+    /// to (Value, AsArray).
     /// </summary>
     public class JSONNode
     {
@@ -204,7 +205,7 @@ namespace SimpleJSON
 
         public override string ToString()
         {
-            return token == null ? "null" : token.ToString(Formatting.None);
+            return token == null ? string.Empty : token.ToString(Formatting.None);
         }
 
         /// <summary>Indented text, aIndent spaces a level.</summary>
