@@ -20,6 +20,10 @@ public static class Scenes
             new[] { "FirebaseAnalyticsEvents", "FirebaseAnalyticsEvents" },
             new[] { "SoundManagerForSplash", "SoundManagerForSplash" },
             new[] { "ServerDataHandler", "ServerDataHandler" },
+            // kept across scenes: the analytics hub, the session clock and the device's notifications
+            new[] { "AnalyticsManager", "AnalyticsManager" },
+            new[] { "SessionHandler", "SessionHandler" },
+            new[] { "AndroidNative", "AndroidNative" },
         },
         ["MainMenu"] = new[]
         {

@@ -12,7 +12,8 @@ public partial class CitySelectionState : MenuState
 	public static bool challengeOfflinePopupActive;
 	public static int LastPlayedCityID;
 	public static int levelCompleted;
-	public static int[] defaultDailyBonusAmount;
+	// The daily bonus per city before any change; NotificationManager compares Global.dailyBonusAmount with it.
+	public static int[] defaultDailyBonusAmount = new int[Global.dailyBonusAmount.Length];
 
 	// Set in the inspector.
 	public CityUnlockInfoObjects cityUnlockInfoObjects;
