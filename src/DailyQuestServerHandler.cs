@@ -28,8 +28,6 @@ public class DailyQuestServerHandler : MonoBehaviour
     public List<DailyQuestDataFromServer> lis_dailyQuestDataFromServer = new List<DailyQuestDataFromServer>();
     public List<DailyQuestMilestoneData> lis_dailyQuestMilestoneData = new List<DailyQuestMilestoneData>();
 
-    public bool isDownloadDone;
-
     void Awake()
     {
         Instance = this;
@@ -38,7 +36,6 @@ public class DailyQuestServerHandler : MonoBehaviour
 
     public void DownloadDataFromServer()
     {
-        isDownloadDone = false;
         if (string.IsNullOrEmpty(dataUrl))
         {
             Debug.Log("Daily quest server not set; the built-in quests are used.");
@@ -68,7 +65,6 @@ public class DailyQuestServerHandler : MonoBehaviour
                 lis_dailyQuestDataFromServer = data.lis_dailyQuestDataFromServer;
             if (data.lis_dailyQuestMilestoneData != null && data.lis_dailyQuestMilestoneData.Count > 0)
                 lis_dailyQuestMilestoneData = data.lis_dailyQuestMilestoneData;
-            isDownloadDone = true;
         }
     }
 }

@@ -13,12 +13,6 @@ public class ExteriorUpgradeState : MenuState
 	public GameObject itemInfoPopUp;
 	public GameObject storeOkButton;
 
-	/// <summary>
-	/// The item last tapped, -1 before any.
-	/// </summary>
-	[HideInInspector]
-	public int selectedItemID = -1;
-
 	private void Awake()
 	{
 		instance = this;
@@ -39,7 +33,6 @@ public class ExteriorUpgradeState : MenuState
 	public void OnClickItemSelect(int itemID)
 	{
 		SoundManager.instance.PlaySFX(SoundState.SFX_BUTTON_TAP);
-		selectedItemID = itemID;
 	}
 
 	public void OnClickInfoButton()

@@ -9,8 +9,6 @@ using UnityEngine;
 /// </summary>
 public class FryingPanDetails : MonoBehaviour
 {
-    public int ID;
-
     public bool isEmpty = true;
     public bool isUnlocked = true;
     /// <summary>

@@ -21,11 +21,6 @@ namespace TopicsAndProperties
             return instance;
         }
 
-        public List<string> SubscribedTopics
-        {
-            get { return subscribedTopics; }
-        }
-
         public void SubscribeToTopic(string topic)
         {
             if (!subscribedTopics.Contains(topic))
