@@ -111,7 +111,10 @@ public static class Localization
 		}
 	}
 
-	static List<List<string>> ReadCSV(string text)
+	/// <summary>
+	/// Splits CSV text into rows of fields; ServerControlLocalization reads its data with it too.
+	/// </summary>
+	public static List<List<string>> ReadCSV(string text)
 	{
 		List<List<string>> rows = new List<List<string>>();
 		List<string> fields = new List<string>();

@@ -20,7 +20,7 @@ public static class ServerControlLocalization
     /// </summary>
     public static void LoadCSV(byte[] bytes, bool merge)
     {
-        List<List<string>> rows = Parse(Encoding.UTF8.GetString(bytes));
+        List<List<string>> rows = Localization.ReadCSV(Encoding.UTF8.GetString(bytes));
         if (rows.Count == 0)
             return;
 
@@ -57,57 +57,5 @@ public static class ServerControlLocalization
         if (column >= values.Length || string.IsNullOrEmpty(values[column]))
             return key;
         return values[column];
-    }
-
-    static List<List<string>> Parse(string csv)
-    {
-        List<List<string>> rows = new List<List<string>>();
-        List<string> row = new List<string>();
-        StringBuilder field = new StringBuilder();
-        bool quoted = false;
-
-        for (int i = 0; i < csv.Length; i++)
-        {
-            char ch = csv[i];
-            if (quoted)
-            {
-                if (ch == '"')
-                {
-                    if (i + 1 < csv.Length && csv[i + 1] == '"')
-                    {
-                        field.Append('"');
-                        i++;
-                    }
-                    else
-                        quoted = false;
-                }
-                else
-                    field.Append(ch);
-            }
-            else if (ch == '"')
-                quoted = true;
-            else if (ch == ',')
-            {
-                row.Add(field.ToString());
-                field.Length = 0;
-            }
-            else if (ch == '\n' || ch == '\r')
-            {
-                if (ch == '\r' && i + 1 < csv.Length && csv[i + 1] == '\n')
-                    i++;
-                row.Add(field.ToString());
-                field.Length = 0;
-                rows.Add(row);
-                row = new List<string>();
-            }
-            else
-                field.Append(ch);
-        }
-        if (field.Length > 0 || row.Count > 0)
-        {
-            row.Add(field.ToString());
-            rows.Add(row);
-        }
-        return rows;
     }
 }
