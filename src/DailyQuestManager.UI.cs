@@ -2,7 +2,8 @@ using System;
 
 /// <summary>
 /// The quest panel's part of DailyQuestManager: the refresh and grand reward timers, and the
-/// quest badges after a refresh or after progress. In the build together with DailyQuestUIHandler.
+/// quest badges after a refresh or after progress. Enters the build together with DailyQuestUIHandler
+/// (both are out of it for now).
 /// </summary>
 public partial class DailyQuestManager
 {

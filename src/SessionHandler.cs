@@ -122,8 +122,9 @@ public class SessionHandler : MonoBehaviour
 
     /// <summary>
     /// Seconds from now until a notification meant for the given day should fire: on that day, at
-    /// the hour the player's saved sessions most often started, or at the given time itself when
-    /// no session has been saved yet. A time already past moves to the next day.
+    /// the hour the player's saved sessions most often started (moved to the next day when that
+    /// hour is already past), or at the given time itself when no session has been saved yet
+    /// (0 when that time is past).
     /// </summary>
     public int CalculateOptimalTime(DateTime date)
     {

@@ -79,8 +79,8 @@ namespace Miveria.Events
         }
 
         /// <summary>
-        /// Posts the player's purchase properties; with immediate, the record is also flushed to
-        /// PlayerPrefs right away.
+        /// Posts the player's purchase properties; with immediate, PlayerPrefs are also written to
+        /// disk right away.
         /// </summary>
         public void SavePropertiesData(bool immediate)
         {
