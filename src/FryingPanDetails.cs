@@ -226,7 +226,6 @@ public class FryingPanDetails : MonoBehaviour
         Item.gameObject.SetActive(false);
         PlayParticle(friedParticle, false);
         PlayParticle(burntParticle, false);
-        this.enabled = false;
     }
 
     /// <summary>
