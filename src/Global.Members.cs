@@ -36,10 +36,12 @@ public partial class Global
     public static bool[] citiesDownloaded = Enumerable.Range(0, citySlots).Select(i => i < 2).ToArray();
     public static int[] bundleVersion = new int[citySlots];
     // Player level at which each city opens. SwrveManager sets 36 for city 15 and 38 for city 16 when
-    // they are switched on (2000 keeps them shut); the other levels are not in the code and stay 0.
-    public static int[] unlockCityExperienceLevel = Enumerable.Range(0, citySlots).Select(i => i == 15 ? 36 : i == 16 ? 38 : 0).ToArray();
-    public static int[] unlockCityCoinsRequired = new int[citySlots];
-    public static int[] unlockCityGemsRequired = new int[citySlots];
+    // they are switched on (2000 keeps them shut); the other levels are not in the code, so every city
+    // after the first opens two levels after the one before, on the same line (2 * city + 6).
+    public static int[] unlockCityExperienceLevel = Enumerable.Range(0, citySlots).Select(i => i == 0 ? 0 : 2 * i + 6).ToArray();
+    // The unlock prices are not in the code: plain ascending placeholders for the design data.
+    public static int[] unlockCityCoinsRequired = Enumerable.Range(0, citySlots).Select(i => 1000 * i).ToArray();
+    public static int[] unlockCityGemsRequired = Enumerable.Range(0, citySlots).Select(i => 10 * i).ToArray();
     // "casino will be active after 11" (SwrveManager).
     public static int unlockCasinoExperienceLevel = 11;
     public static int[] totalLevelsPerCity = Enumerable.Repeat(levelsPerCity, citySlots).ToArray();
