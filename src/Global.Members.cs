@@ -1,10 +1,13 @@
 using System.Collections.Generic;
 using System.Linq;
+using UnityEngine;
 
 /// <summary>
-/// The state part of Global: plain static fields that the game keeps in memory while it runs. The
-/// PlayerPrefs-backed properties and the Load/Save helpers that persist some of these are in
-/// Global.cs, Global.2.cs and Global.3.cs.
+/// The state part of Global: plain static fields that the game keeps in memory while it runs, and
+/// the PlayerPrefs-backed properties of the members whose siblings for another city, item or step
+/// are saved properties in Global.cs, Global.2.cs and Global.3.cs. Each of those is written in its
+/// siblings' form, keyed by its own name. The Load/Save helpers that persist some of the fields
+/// are in Global.cs, Global.2.cs and Global.3.cs.
 /// </summary>
 public partial class Global
 {
@@ -250,30 +253,33 @@ public partial class Global
 
     #region Auto cookers and auto ovens
 
-    public static bool isAutoCookerEnabledForAsian;
-    public static bool isAutoCookerEnabledForLorrara;
-    public static bool isAutoCookerEnabledForPasta;
-    public static bool isAutoCookerEnabledForSpaceStreet;
-    public static bool IsAutoCookerEnabledForTacoStreet;
-    public static bool isAutoCookerEnabledForTapas;
-    public static bool isAutoCookerPurchased;
-    public static bool isAutoCookerPurchasedForAsian;
-    public static bool isAutoCookerPurchasedForLorrara;
-    public static bool isAutoCookerPurchasedForSpaceStreet;
-    public static bool isAutoCookerPurchasedForTaco;
-    public static bool isAutoCookerPurchasedForTapas;
-    public static bool isAutoCookerUnlockedForAsian;
-    public static bool isAutoCookerUnlockedForLorrara;
-    public static bool isAutoCookerUnlockedForPasta;
-    public static bool isAutoCookerUnlockedForSpaceStreet;
-    public static bool isAutoCookerUnlockedForTaco;
-    public static bool isAutoCookerUnlockedForTapas;
-    public static bool isAutoOvenEnabledForBBQ;
-    public static bool isAutoOvenEnabledForRamen;
-    public static bool isAutoOvenPurchasedForBBQ;
-    public static bool isAutoOvenPurchasedForRamen;
-    public static bool isAutoOvenUnlockedForBBQ;
-    public static bool isAutoOvenUnlockedForRamenStreet;
+    // Saved like isAutoCookerEnabledForBreakfast, isAutoCookerPurchasedForBreakFast and
+    // isAutoCookerUnlockedForBreakFast (and the IceCream, BubbleTea, Alpine ones); the auto oven is
+    // the auto cooker of the BBQ and Ramen cities (UpgradeMenuState shows it as one).
+    public static bool isAutoCookerEnabledForAsian { get { return PlayerPrefsX.GetBool("isAutoCookerEnabledForAsian", false); } set { PlayerPrefsX.SetBool("isAutoCookerEnabledForAsian", value); } }
+    public static bool isAutoCookerEnabledForLorrara { get { return PlayerPrefsX.GetBool("isAutoCookerEnabledForLorrara", false); } set { PlayerPrefsX.SetBool("isAutoCookerEnabledForLorrara", value); } }
+    public static bool isAutoCookerEnabledForPasta { get { return PlayerPrefsX.GetBool("isAutoCookerEnabledForPasta", false); } set { PlayerPrefsX.SetBool("isAutoCookerEnabledForPasta", value); } }
+    public static bool isAutoCookerEnabledForSpaceStreet { get { return PlayerPrefsX.GetBool("isAutoCookerEnabledForSpaceStreet", false); } set { PlayerPrefsX.SetBool("isAutoCookerEnabledForSpaceStreet", value); } }
+    public static bool IsAutoCookerEnabledForTacoStreet { get { return PlayerPrefsX.GetBool("IsAutoCookerEnabledForTacoStreet", false); } set { PlayerPrefsX.SetBool("IsAutoCookerEnabledForTacoStreet", value); } }
+    public static bool isAutoCookerEnabledForTapas { get { return PlayerPrefsX.GetBool("isAutoCookerEnabledForTapas", false); } set { PlayerPrefsX.SetBool("isAutoCookerEnabledForTapas", value); } }
+    public static bool isAutoCookerPurchased { get { return PlayerPrefsX.GetBool("isAutoCookerPurchased", false); } set { PlayerPrefsX.SetBool("isAutoCookerPurchased", value); } }
+    public static bool isAutoCookerPurchasedForAsian { get { return PlayerPrefsX.GetBool("isAutoCookerPurchasedForAsian", false); } set { PlayerPrefsX.SetBool("isAutoCookerPurchasedForAsian", value); } }
+    public static bool isAutoCookerPurchasedForLorrara { get { return PlayerPrefsX.GetBool("isAutoCookerPurchasedForLorrara", false); } set { PlayerPrefsX.SetBool("isAutoCookerPurchasedForLorrara", value); } }
+    public static bool isAutoCookerPurchasedForSpaceStreet { get { return PlayerPrefsX.GetBool("isAutoCookerPurchasedForSpaceStreet", false); } set { PlayerPrefsX.SetBool("isAutoCookerPurchasedForSpaceStreet", value); } }
+    public static bool isAutoCookerPurchasedForTaco { get { return PlayerPrefsX.GetBool("isAutoCookerPurchasedForTaco", false); } set { PlayerPrefsX.SetBool("isAutoCookerPurchasedForTaco", value); } }
+    public static bool isAutoCookerPurchasedForTapas { get { return PlayerPrefsX.GetBool("isAutoCookerPurchasedForTapas", false); } set { PlayerPrefsX.SetBool("isAutoCookerPurchasedForTapas", value); } }
+    public static bool isAutoCookerUnlockedForAsian { get { return PlayerPrefsX.GetBool("isAutoCookerUnlockedForAsian", false); } set { PlayerPrefsX.SetBool("isAutoCookerUnlockedForAsian", value); } }
+    public static bool isAutoCookerUnlockedForLorrara { get { return PlayerPrefsX.GetBool("isAutoCookerUnlockedForLorrara", false); } set { PlayerPrefsX.SetBool("isAutoCookerUnlockedForLorrara", value); } }
+    public static bool isAutoCookerUnlockedForPasta { get { return PlayerPrefsX.GetBool("isAutoCookerUnlockedForPasta", false); } set { PlayerPrefsX.SetBool("isAutoCookerUnlockedForPasta", value); } }
+    public static bool isAutoCookerUnlockedForSpaceStreet { get { return PlayerPrefsX.GetBool("isAutoCookerUnlockedForSpaceStreet", false); } set { PlayerPrefsX.SetBool("isAutoCookerUnlockedForSpaceStreet", value); } }
+    public static bool isAutoCookerUnlockedForTaco { get { return PlayerPrefsX.GetBool("isAutoCookerUnlockedForTaco", false); } set { PlayerPrefsX.SetBool("isAutoCookerUnlockedForTaco", value); } }
+    public static bool isAutoCookerUnlockedForTapas { get { return PlayerPrefsX.GetBool("isAutoCookerUnlockedForTapas", false); } set { PlayerPrefsX.SetBool("isAutoCookerUnlockedForTapas", value); } }
+    public static bool isAutoOvenEnabledForBBQ { get { return PlayerPrefsX.GetBool("isAutoOvenEnabledForBBQ", false); } set { PlayerPrefsX.SetBool("isAutoOvenEnabledForBBQ", value); } }
+    public static bool isAutoOvenEnabledForRamen { get { return PlayerPrefsX.GetBool("isAutoOvenEnabledForRamen", false); } set { PlayerPrefsX.SetBool("isAutoOvenEnabledForRamen", value); } }
+    public static bool isAutoOvenPurchasedForBBQ { get { return PlayerPrefsX.GetBool("isAutoOvenPurchasedForBBQ", false); } set { PlayerPrefsX.SetBool("isAutoOvenPurchasedForBBQ", value); } }
+    public static bool isAutoOvenPurchasedForRamen { get { return PlayerPrefsX.GetBool("isAutoOvenPurchasedForRamen", false); } set { PlayerPrefsX.SetBool("isAutoOvenPurchasedForRamen", value); } }
+    public static bool isAutoOvenUnlockedForBBQ { get { return PlayerPrefsX.GetBool("isAutoOvenUnlockedForBBQ", false); } set { PlayerPrefsX.SetBool("isAutoOvenUnlockedForBBQ", value); } }
+    public static bool isAutoOvenUnlockedForRamenStreet { get { return PlayerPrefsX.GetBool("isAutoOvenUnlockedForRamenStreet", false); } set { PlayerPrefsX.SetBool("isAutoOvenUnlockedForRamenStreet", value); } }
 
     #endregion
 
@@ -281,121 +287,125 @@ public partial class Global
 
     // Slots 1 to 3 are used.
     public static bool[] ftue_temp_container = new bool[4];
-    public static bool isCoffeeOnBoardingDone;
-    public static bool isDailyQuestAfterClaimInstructionOnBoardingDone;
-    public static bool isDailyQuestClaimOnBoardingDone;
+    // The *OnBoardingDone and IsFTUE* step flags are saved like the is*OnBoardingDone flags of
+    // Global.cs (once done, done for good); the other flags here are kept in memory.
+    public static bool isCoffeeOnBoardingDone { get { return PlayerPrefsX.GetBool("isCoffeeOnBoardingDone", false); } set { PlayerPrefsX.SetBool("isCoffeeOnBoardingDone", value); } }
+    public static bool isDailyQuestAfterClaimInstructionOnBoardingDone { get { return PlayerPrefsX.GetBool("isDailyQuestAfterClaimInstructionOnBoardingDone", false); } set { PlayerPrefsX.SetBool("isDailyQuestAfterClaimInstructionOnBoardingDone", value); } }
+    public static bool isDailyQuestClaimOnBoardingDone { get { return PlayerPrefsX.GetBool("isDailyQuestClaimOnBoardingDone", false); } set { PlayerPrefsX.SetBool("isDailyQuestClaimOnBoardingDone", value); } }
     public static bool isDailyQuestClaimProgressReward;
-    public static bool isDailyQuestGeneralOnBoardingDone;
+    public static bool isDailyQuestGeneralOnBoardingDone { get { return PlayerPrefsX.GetBool("isDailyQuestGeneralOnBoardingDone", false); } set { PlayerPrefsX.SetBool("isDailyQuestGeneralOnBoardingDone", value); } }
     public static bool isDailyQuestGrandRewardInstruction;
     public static bool isDailyQuestOpenFromOnBoarding;
     public static bool IsDemoLevelCompleted;
-    public static bool IsFTUE008_SecondPrompt;
-    public static bool IsFTUE009;
-    public static bool IsFTUE010;
-    public static bool IsFTUE015;
-    public static bool IsFTUE019;
-    public static bool IsFTUE022;
-    public static bool IsFTUE024;
-    public static bool IsFTUE026_SecondUpgradeDone;
-    public static bool IsFTUE027_WhiteSaucePastaFTUEPrompt;
-    public static bool IsFTUE028_WhiteSaucePastaFTUEDone;
-    public static bool IsFTUE029_L2_FTUETapOnPizzaBase_Done;
-    public static bool IsFTUE030_L2_FTUEPutSomeCheese_Done;
-    public static bool IsFTUE031_L2_FTUEPutItInTheOven_DragStart;
-    public static bool IsFTUE032_L2_FTUEPutItInTheOven_Done;
-    public static bool IsFTUE033_L2_FTUEPizzaBaking_Done;
-    public static bool IsFTUE034_L2_FTUEPizzaServeToCustomer_DragStart;
-    public static bool IsFTUE035_L2_FTUEPizzaServeToCustomer_Done;
-    public static bool IsFTUE036_L2_FTUECollectTip_Done;
-    public static bool IsFTUE037_L2_FTUEStartMakingChickenWings_Done;
-    public static bool IsFTUE038_L2_FTUETapOnPizzaBase2_Done;
-    public static bool IsFTUE039_L2_FTUEPutSomeCheese2_Done;
-    public static bool IsFTUE040_L2_FTUEPutItInTheOven2_DragStart;
-    public static bool IsFTUE041_L2_FTUEPutItInTheOven2_Done;
-    public static bool IsFTUE042_L2_FTUEPizzaBaking2_Done;
-    public static bool IsFTUE045_L2_FTUEPizza2DragToEmptySLot_DragStart;
-    public static bool IsFTUE046_L2_FTUEPizza2DragToEmptySLot_Done;
-    public static bool IsFTUE047_L2_FTUEPizza2ServeToCustomer_DragStart;
-    public static bool IsFTUE048_L2_FTUEPizza2ServeToCustomer_Done;
-    public static bool IsFTUE049_L2_FTUETapOnPizzaBase3_Done;
-    public static bool IsFTUE050_L2_FTUEPutSomeCheese3_Done;
-    public static bool IsFTUE051_L2_FTUEAddSomeTomatoSauce_Done;
-    public static bool IsFTUE052_L2_FTUEPutItInTheOven3_DragStart;
-    public static bool IsFTUE053_L2_FTUEPutItInTheOven3_Done;
-    public static bool IsFTUE054_L2_FTUEPizzaBaking3_Done;
-    public static bool IsFTUE055_L2_FTUEPizzaServeToCustomer3_Done;
-    public static bool IsFTUE056_L2_FTUENonLinearPizzaBurned;
-    public static bool IsFTUECustomer01CookedPastaDragSuccessEventRegistered;
-    public static bool IsFTUECustomer01SauceDragSuccessEventRegistered;
-    public static bool IsFTUECustomer01TipPickupEventRegistered;
-    public static bool IsFTUECustomer02CoffeeDragSuccessEventRegistered;
-    public static bool IsFTUENonLinear_FTUELevelUp;
-    public static bool IsFTUENonLinear_MissionFTUE;
-    public static bool IsFTUENonLinear_SauceBurntCompleted;
-    public static bool isGarlicBreadOnBoardingDone;
-    public static bool IsPartyBusInfoOnBoardingDone;
-    public static bool IsPartyBusOnBoardingDone;
-    public static bool isPastaOnBoardingDone;
-    public static bool isRamenStreetLevel11OnBoardingDone;
-    public static bool isRamenStreetLevel1OnBoardingDone;
-    public static bool isRamenStreetLevel27OnBoardingDone;
-    public static bool isRamenStreetLevel3OnBoardingDone;
-    public static bool IsSpaceStreetGamePlayBoardingDone;
-    public static bool IsSpaceStreetLevelResultBoardingDone;
-    public static bool isTacoStreetLevel14MexicanRiceOnBoardingDone;
-    public static bool isTacoStreetLevel1ChipsOnBoardingDone;
-    public static bool isTacoStreetLevel1TacoOnBoardingDone;
-    public static bool isWhitePastaOnBoardingDone;
+    public static bool IsFTUE008_SecondPrompt { get { return PlayerPrefsX.GetBool("IsFTUE008_SecondPrompt", false); } set { PlayerPrefsX.SetBool("IsFTUE008_SecondPrompt", value); } }
+    public static bool IsFTUE009 { get { return PlayerPrefsX.GetBool("IsFTUE009", false); } set { PlayerPrefsX.SetBool("IsFTUE009", value); } }
+    public static bool IsFTUE010 { get { return PlayerPrefsX.GetBool("IsFTUE010", false); } set { PlayerPrefsX.SetBool("IsFTUE010", value); } }
+    public static bool IsFTUE015 { get { return PlayerPrefsX.GetBool("IsFTUE015", false); } set { PlayerPrefsX.SetBool("IsFTUE015", value); } }
+    public static bool IsFTUE019 { get { return PlayerPrefsX.GetBool("IsFTUE019", false); } set { PlayerPrefsX.SetBool("IsFTUE019", value); } }
+    public static bool IsFTUE022 { get { return PlayerPrefsX.GetBool("IsFTUE022", false); } set { PlayerPrefsX.SetBool("IsFTUE022", value); } }
+    public static bool IsFTUE024 { get { return PlayerPrefsX.GetBool("IsFTUE024", false); } set { PlayerPrefsX.SetBool("IsFTUE024", value); } }
+    public static bool IsFTUE026_SecondUpgradeDone { get { return PlayerPrefsX.GetBool("IsFTUE026_SecondUpgradeDone", false); } set { PlayerPrefsX.SetBool("IsFTUE026_SecondUpgradeDone", value); } }
+    public static bool IsFTUE027_WhiteSaucePastaFTUEPrompt { get { return PlayerPrefsX.GetBool("IsFTUE027_WhiteSaucePastaFTUEPrompt", false); } set { PlayerPrefsX.SetBool("IsFTUE027_WhiteSaucePastaFTUEPrompt", value); } }
+    public static bool IsFTUE028_WhiteSaucePastaFTUEDone { get { return PlayerPrefsX.GetBool("IsFTUE028_WhiteSaucePastaFTUEDone", false); } set { PlayerPrefsX.SetBool("IsFTUE028_WhiteSaucePastaFTUEDone", value); } }
+    public static bool IsFTUE029_L2_FTUETapOnPizzaBase_Done { get { return PlayerPrefsX.GetBool("IsFTUE029_L2_FTUETapOnPizzaBase_Done", false); } set { PlayerPrefsX.SetBool("IsFTUE029_L2_FTUETapOnPizzaBase_Done", value); } }
+    public static bool IsFTUE030_L2_FTUEPutSomeCheese_Done { get { return PlayerPrefsX.GetBool("IsFTUE030_L2_FTUEPutSomeCheese_Done", false); } set { PlayerPrefsX.SetBool("IsFTUE030_L2_FTUEPutSomeCheese_Done", value); } }
+    public static bool IsFTUE031_L2_FTUEPutItInTheOven_DragStart { get { return PlayerPrefsX.GetBool("IsFTUE031_L2_FTUEPutItInTheOven_DragStart", false); } set { PlayerPrefsX.SetBool("IsFTUE031_L2_FTUEPutItInTheOven_DragStart", value); } }
+    public static bool IsFTUE032_L2_FTUEPutItInTheOven_Done { get { return PlayerPrefsX.GetBool("IsFTUE032_L2_FTUEPutItInTheOven_Done", false); } set { PlayerPrefsX.SetBool("IsFTUE032_L2_FTUEPutItInTheOven_Done", value); } }
+    public static bool IsFTUE033_L2_FTUEPizzaBaking_Done { get { return PlayerPrefsX.GetBool("IsFTUE033_L2_FTUEPizzaBaking_Done", false); } set { PlayerPrefsX.SetBool("IsFTUE033_L2_FTUEPizzaBaking_Done", value); } }
+    public static bool IsFTUE034_L2_FTUEPizzaServeToCustomer_DragStart { get { return PlayerPrefsX.GetBool("IsFTUE034_L2_FTUEPizzaServeToCustomer_DragStart", false); } set { PlayerPrefsX.SetBool("IsFTUE034_L2_FTUEPizzaServeToCustomer_DragStart", value); } }
+    public static bool IsFTUE035_L2_FTUEPizzaServeToCustomer_Done { get { return PlayerPrefsX.GetBool("IsFTUE035_L2_FTUEPizzaServeToCustomer_Done", false); } set { PlayerPrefsX.SetBool("IsFTUE035_L2_FTUEPizzaServeToCustomer_Done", value); } }
+    public static bool IsFTUE036_L2_FTUECollectTip_Done { get { return PlayerPrefsX.GetBool("IsFTUE036_L2_FTUECollectTip_Done", false); } set { PlayerPrefsX.SetBool("IsFTUE036_L2_FTUECollectTip_Done", value); } }
+    public static bool IsFTUE037_L2_FTUEStartMakingChickenWings_Done { get { return PlayerPrefsX.GetBool("IsFTUE037_L2_FTUEStartMakingChickenWings_Done", false); } set { PlayerPrefsX.SetBool("IsFTUE037_L2_FTUEStartMakingChickenWings_Done", value); } }
+    public static bool IsFTUE038_L2_FTUETapOnPizzaBase2_Done { get { return PlayerPrefsX.GetBool("IsFTUE038_L2_FTUETapOnPizzaBase2_Done", false); } set { PlayerPrefsX.SetBool("IsFTUE038_L2_FTUETapOnPizzaBase2_Done", value); } }
+    public static bool IsFTUE039_L2_FTUEPutSomeCheese2_Done { get { return PlayerPrefsX.GetBool("IsFTUE039_L2_FTUEPutSomeCheese2_Done", false); } set { PlayerPrefsX.SetBool("IsFTUE039_L2_FTUEPutSomeCheese2_Done", value); } }
+    public static bool IsFTUE040_L2_FTUEPutItInTheOven2_DragStart { get { return PlayerPrefsX.GetBool("IsFTUE040_L2_FTUEPutItInTheOven2_DragStart", false); } set { PlayerPrefsX.SetBool("IsFTUE040_L2_FTUEPutItInTheOven2_DragStart", value); } }
+    public static bool IsFTUE041_L2_FTUEPutItInTheOven2_Done { get { return PlayerPrefsX.GetBool("IsFTUE041_L2_FTUEPutItInTheOven2_Done", false); } set { PlayerPrefsX.SetBool("IsFTUE041_L2_FTUEPutItInTheOven2_Done", value); } }
+    public static bool IsFTUE042_L2_FTUEPizzaBaking2_Done { get { return PlayerPrefsX.GetBool("IsFTUE042_L2_FTUEPizzaBaking2_Done", false); } set { PlayerPrefsX.SetBool("IsFTUE042_L2_FTUEPizzaBaking2_Done", value); } }
+    public static bool IsFTUE045_L2_FTUEPizza2DragToEmptySLot_DragStart { get { return PlayerPrefsX.GetBool("IsFTUE045_L2_FTUEPizza2DragToEmptySLot_DragStart", false); } set { PlayerPrefsX.SetBool("IsFTUE045_L2_FTUEPizza2DragToEmptySLot_DragStart", value); } }
+    public static bool IsFTUE046_L2_FTUEPizza2DragToEmptySLot_Done { get { return PlayerPrefsX.GetBool("IsFTUE046_L2_FTUEPizza2DragToEmptySLot_Done", false); } set { PlayerPrefsX.SetBool("IsFTUE046_L2_FTUEPizza2DragToEmptySLot_Done", value); } }
+    public static bool IsFTUE047_L2_FTUEPizza2ServeToCustomer_DragStart { get { return PlayerPrefsX.GetBool("IsFTUE047_L2_FTUEPizza2ServeToCustomer_DragStart", false); } set { PlayerPrefsX.SetBool("IsFTUE047_L2_FTUEPizza2ServeToCustomer_DragStart", value); } }
+    public static bool IsFTUE048_L2_FTUEPizza2ServeToCustomer_Done { get { return PlayerPrefsX.GetBool("IsFTUE048_L2_FTUEPizza2ServeToCustomer_Done", false); } set { PlayerPrefsX.SetBool("IsFTUE048_L2_FTUEPizza2ServeToCustomer_Done", value); } }
+    public static bool IsFTUE049_L2_FTUETapOnPizzaBase3_Done { get { return PlayerPrefsX.GetBool("IsFTUE049_L2_FTUETapOnPizzaBase3_Done", false); } set { PlayerPrefsX.SetBool("IsFTUE049_L2_FTUETapOnPizzaBase3_Done", value); } }
+    public static bool IsFTUE050_L2_FTUEPutSomeCheese3_Done { get { return PlayerPrefsX.GetBool("IsFTUE050_L2_FTUEPutSomeCheese3_Done", false); } set { PlayerPrefsX.SetBool("IsFTUE050_L2_FTUEPutSomeCheese3_Done", value); } }
+    public static bool IsFTUE051_L2_FTUEAddSomeTomatoSauce_Done { get { return PlayerPrefsX.GetBool("IsFTUE051_L2_FTUEAddSomeTomatoSauce_Done", false); } set { PlayerPrefsX.SetBool("IsFTUE051_L2_FTUEAddSomeTomatoSauce_Done", value); } }
+    public static bool IsFTUE052_L2_FTUEPutItInTheOven3_DragStart { get { return PlayerPrefsX.GetBool("IsFTUE052_L2_FTUEPutItInTheOven3_DragStart", false); } set { PlayerPrefsX.SetBool("IsFTUE052_L2_FTUEPutItInTheOven3_DragStart", value); } }
+    public static bool IsFTUE053_L2_FTUEPutItInTheOven3_Done { get { return PlayerPrefsX.GetBool("IsFTUE053_L2_FTUEPutItInTheOven3_Done", false); } set { PlayerPrefsX.SetBool("IsFTUE053_L2_FTUEPutItInTheOven3_Done", value); } }
+    public static bool IsFTUE054_L2_FTUEPizzaBaking3_Done { get { return PlayerPrefsX.GetBool("IsFTUE054_L2_FTUEPizzaBaking3_Done", false); } set { PlayerPrefsX.SetBool("IsFTUE054_L2_FTUEPizzaBaking3_Done", value); } }
+    public static bool IsFTUE055_L2_FTUEPizzaServeToCustomer3_Done { get { return PlayerPrefsX.GetBool("IsFTUE055_L2_FTUEPizzaServeToCustomer3_Done", false); } set { PlayerPrefsX.SetBool("IsFTUE055_L2_FTUEPizzaServeToCustomer3_Done", value); } }
+    public static bool IsFTUE056_L2_FTUENonLinearPizzaBurned { get { return PlayerPrefsX.GetBool("IsFTUE056_L2_FTUENonLinearPizzaBurned", false); } set { PlayerPrefsX.SetBool("IsFTUE056_L2_FTUENonLinearPizzaBurned", value); } }
+    public static bool IsFTUECustomer01CookedPastaDragSuccessEventRegistered { get { return PlayerPrefsX.GetBool("IsFTUECustomer01CookedPastaDragSuccessEventRegistered", false); } set { PlayerPrefsX.SetBool("IsFTUECustomer01CookedPastaDragSuccessEventRegistered", value); } }
+    public static bool IsFTUECustomer01SauceDragSuccessEventRegistered { get { return PlayerPrefsX.GetBool("IsFTUECustomer01SauceDragSuccessEventRegistered", false); } set { PlayerPrefsX.SetBool("IsFTUECustomer01SauceDragSuccessEventRegistered", value); } }
+    public static bool IsFTUECustomer01TipPickupEventRegistered { get { return PlayerPrefsX.GetBool("IsFTUECustomer01TipPickupEventRegistered", false); } set { PlayerPrefsX.SetBool("IsFTUECustomer01TipPickupEventRegistered", value); } }
+    public static bool IsFTUECustomer02CoffeeDragSuccessEventRegistered { get { return PlayerPrefsX.GetBool("IsFTUECustomer02CoffeeDragSuccessEventRegistered", false); } set { PlayerPrefsX.SetBool("IsFTUECustomer02CoffeeDragSuccessEventRegistered", value); } }
+    public static bool IsFTUENonLinear_FTUELevelUp { get { return PlayerPrefsX.GetBool("IsFTUENonLinear_FTUELevelUp", false); } set { PlayerPrefsX.SetBool("IsFTUENonLinear_FTUELevelUp", value); } }
+    public static bool IsFTUENonLinear_MissionFTUE { get { return PlayerPrefsX.GetBool("IsFTUENonLinear_MissionFTUE", false); } set { PlayerPrefsX.SetBool("IsFTUENonLinear_MissionFTUE", value); } }
+    public static bool IsFTUENonLinear_SauceBurntCompleted { get { return PlayerPrefsX.GetBool("IsFTUENonLinear_SauceBurntCompleted", false); } set { PlayerPrefsX.SetBool("IsFTUENonLinear_SauceBurntCompleted", value); } }
+    public static bool isGarlicBreadOnBoardingDone { get { return PlayerPrefsX.GetBool("isGarlicBreadOnBoardingDone", false); } set { PlayerPrefsX.SetBool("isGarlicBreadOnBoardingDone", value); } }
+    public static bool IsPartyBusInfoOnBoardingDone { get { return PlayerPrefsX.GetBool("IsPartyBusInfoOnBoardingDone", false); } set { PlayerPrefsX.SetBool("IsPartyBusInfoOnBoardingDone", value); } }
+    public static bool IsPartyBusOnBoardingDone { get { return PlayerPrefsX.GetBool("IsPartyBusOnBoardingDone", false); } set { PlayerPrefsX.SetBool("IsPartyBusOnBoardingDone", value); } }
+    public static bool isPastaOnBoardingDone { get { return PlayerPrefsX.GetBool("isPastaOnBoardingDone", false); } set { PlayerPrefsX.SetBool("isPastaOnBoardingDone", value); } }
+    public static bool isRamenStreetLevel11OnBoardingDone { get { return PlayerPrefsX.GetBool("isRamenStreetLevel11OnBoardingDone", false); } set { PlayerPrefsX.SetBool("isRamenStreetLevel11OnBoardingDone", value); } }
+    public static bool isRamenStreetLevel1OnBoardingDone { get { return PlayerPrefsX.GetBool("isRamenStreetLevel1OnBoardingDone", false); } set { PlayerPrefsX.SetBool("isRamenStreetLevel1OnBoardingDone", value); } }
+    public static bool isRamenStreetLevel27OnBoardingDone { get { return PlayerPrefsX.GetBool("isRamenStreetLevel27OnBoardingDone", false); } set { PlayerPrefsX.SetBool("isRamenStreetLevel27OnBoardingDone", value); } }
+    public static bool isRamenStreetLevel3OnBoardingDone { get { return PlayerPrefsX.GetBool("isRamenStreetLevel3OnBoardingDone", false); } set { PlayerPrefsX.SetBool("isRamenStreetLevel3OnBoardingDone", value); } }
+    public static bool IsSpaceStreetGamePlayBoardingDone { get { return PlayerPrefsX.GetBool("IsSpaceStreetGamePlayBoardingDone", false); } set { PlayerPrefsX.SetBool("IsSpaceStreetGamePlayBoardingDone", value); } }
+    public static bool IsSpaceStreetLevelResultBoardingDone { get { return PlayerPrefsX.GetBool("IsSpaceStreetLevelResultBoardingDone", false); } set { PlayerPrefsX.SetBool("IsSpaceStreetLevelResultBoardingDone", value); } }
+    public static bool isTacoStreetLevel14MexicanRiceOnBoardingDone { get { return PlayerPrefsX.GetBool("isTacoStreetLevel14MexicanRiceOnBoardingDone", false); } set { PlayerPrefsX.SetBool("isTacoStreetLevel14MexicanRiceOnBoardingDone", value); } }
+    public static bool isTacoStreetLevel1ChipsOnBoardingDone { get { return PlayerPrefsX.GetBool("isTacoStreetLevel1ChipsOnBoardingDone", false); } set { PlayerPrefsX.SetBool("isTacoStreetLevel1ChipsOnBoardingDone", value); } }
+    public static bool isTacoStreetLevel1TacoOnBoardingDone { get { return PlayerPrefsX.GetBool("isTacoStreetLevel1TacoOnBoardingDone", false); } set { PlayerPrefsX.SetBool("isTacoStreetLevel1TacoOnBoardingDone", value); } }
+    public static bool isWhitePastaOnBoardingDone { get { return PlayerPrefsX.GetBool("isWhitePastaOnBoardingDone", false); } set { PlayerPrefsX.SetBool("isWhitePastaOnBoardingDone", value); } }
     public static bool m_bIsAchievementOnBoarding;
     public static bool pizzaFirstOrder;
     public static bool pizzaUnlockCheese;
     public static bool showOnBoardingForDailyQuest;
     public static bool showOnBoardingForMissions;
-    public static bool tacoLevel18OnBoardingDone;
-    public static bool tacoLevel7OnBoardingDone;
+    public static bool tacoLevel18OnBoardingDone { get { return PlayerPrefsX.GetBool("tacoLevel18OnBoardingDone", false); } set { PlayerPrefsX.SetBool("tacoLevel18OnBoardingDone", value); } }
+    public static bool tacoLevel7OnBoardingDone { get { return PlayerPrefsX.GetBool("tacoLevel7OnBoardingDone", false); } set { PlayerPrefsX.SetBool("tacoLevel7OnBoardingDone", value); } }
     public static bool tacoSecondCustomerCame;
 
     #endregion
 
     #region Item unlocks and special item stock
 
-    public static int AstroBurritoUnlocked;
-    public static int BakeryGlazeUnlocked;
-    public static int BakeryRoundCakeBaseUnlocked;
-    public static int ChocolateTruffleUnlocked;
-    public static int ChurrosUnlocked;
-    public static int CornUnlocked;
-    public static int DonutUnlocked;
-    public static int GrilledSpaceCrabUnlocked;
-    public static int IsTapasBechamelSauceUnlock;
-    public static int IsTapasCroquetteUnlock;
-    public static bool isTapasFoodWormerUnlocked;
-    public static int IsTapasTresLechesCakeUnlock;
-    public static int SpaceKababUnlocked;
-    public static int TacoBowlMakerUnlocked;
-    public static int TacoCheeseUnlocked;
-    public static int TacoChipsMakerUnlocked;
-    public static int TacoEmpanadaOvenUnlocked;
-    public static int TacoEmpanadaUnlocked;
+    // The *Unlocked, IsTapas*Unlock and isTapasFoodWormerUnlocked values are saved like their
+    // siblings (CupCakeUnlocked, IsTapasChorizoUnlock, isFoodWarmerUnlocked).
+    public static int AstroBurritoUnlocked { get { return GetSecureInt("AstroBurritoUnlocked", 0); } set { PlayerPrefs.SetInt("AstroBurritoUnlocked", Shuffle(value)); } }
+    public static int BakeryGlazeUnlocked { get { return GetSecureInt("BakeryGlazeUnlocked", 0); } set { PlayerPrefs.SetInt("BakeryGlazeUnlocked", Shuffle(value)); } }
+    public static int BakeryRoundCakeBaseUnlocked { get { return GetSecureInt("BakeryRoundCakeBaseUnlocked", 0); } set { PlayerPrefs.SetInt("BakeryRoundCakeBaseUnlocked", Shuffle(value)); } }
+    public static int ChocolateTruffleUnlocked { get { return GetSecureInt("ChocolateTruffleUnlocked", 0); } set { PlayerPrefs.SetInt("ChocolateTruffleUnlocked", Shuffle(value)); } }
+    public static int ChurrosUnlocked { get { return GetSecureInt("ChurrosUnlocked", 0); } set { PlayerPrefs.SetInt("ChurrosUnlocked", Shuffle(value)); } }
+    public static int CornUnlocked { get { return GetSecureInt("CornUnlocked", 0); } set { PlayerPrefs.SetInt("CornUnlocked", Shuffle(value)); } }
+    public static int DonutUnlocked { get { return GetSecureInt("DonutUnlocked", 0); } set { PlayerPrefs.SetInt("DonutUnlocked", Shuffle(value)); } }
+    public static int GrilledSpaceCrabUnlocked { get { return GetSecureInt("GrilledSpaceCrabUnlocked", 0); } set { PlayerPrefs.SetInt("GrilledSpaceCrabUnlocked", Shuffle(value)); } }
+    public static int IsTapasBechamelSauceUnlock { get { return GetSecureInt("IsTapasBechamelSauceUnlock", 0); } set { PlayerPrefs.SetInt("IsTapasBechamelSauceUnlock", Shuffle(value)); } }
+    public static int IsTapasCroquetteUnlock { get { return GetSecureInt("IsTapasCroquetteUnlock", 0); } set { PlayerPrefs.SetInt("IsTapasCroquetteUnlock", Shuffle(value)); } }
+    public static bool isTapasFoodWormerUnlocked { get { return PlayerPrefsX.GetBool("isTapasFoodWormerUnlocked", false); } set { PlayerPrefsX.SetBool("isTapasFoodWormerUnlocked", value); } }
+    public static int IsTapasTresLechesCakeUnlock { get { return GetSecureInt("IsTapasTresLechesCakeUnlock", 0); } set { PlayerPrefs.SetInt("IsTapasTresLechesCakeUnlock", Shuffle(value)); } }
+    public static int SpaceKababUnlocked { get { return GetSecureInt("SpaceKababUnlocked", 0); } set { PlayerPrefs.SetInt("SpaceKababUnlocked", Shuffle(value)); } }
+    public static int TacoBowlMakerUnlocked { get { return GetSecureInt("TacoBowlMakerUnlocked", 0); } set { PlayerPrefs.SetInt("TacoBowlMakerUnlocked", Shuffle(value)); } }
+    public static int TacoCheeseUnlocked { get { return GetSecureInt("TacoCheeseUnlocked", 0); } set { PlayerPrefs.SetInt("TacoCheeseUnlocked", Shuffle(value)); } }
+    public static int TacoChipsMakerUnlocked { get { return GetSecureInt("TacoChipsMakerUnlocked", 0); } set { PlayerPrefs.SetInt("TacoChipsMakerUnlocked", Shuffle(value)); } }
+    public static int TacoEmpanadaOvenUnlocked { get { return GetSecureInt("TacoEmpanadaOvenUnlocked", 0); } set { PlayerPrefs.SetInt("TacoEmpanadaOvenUnlocked", Shuffle(value)); } }
+    public static int TacoEmpanadaUnlocked { get { return GetSecureInt("TacoEmpanadaUnlocked", 0); } set { PlayerPrefs.SetInt("TacoEmpanadaUnlocked", Shuffle(value)); } }
     public static int TacoFlanCount = 8;
-    public static int TacoFlanUnlocked;
-    public static int TacoGuacamoleUnlocked;
-    public static int TacoHardShellTacoMakerUnlocked;
-    public static int TacoMexicanaRiceMakerUnlocked;
-    public static int TacoMexicanRiceUnlocked;
-    public static int TacoPlainTortillaUnlocked;
-    public static int TacoRefriedBeansUnlocked;
-    public static int TacoSalsaUnlocked;
-    public static int TacoTableTopPlatesUnlocked;
+    public static int TacoFlanUnlocked { get { return GetSecureInt("TacoFlanUnlocked", 0); } set { PlayerPrefs.SetInt("TacoFlanUnlocked", Shuffle(value)); } }
+    public static int TacoGuacamoleUnlocked { get { return GetSecureInt("TacoGuacamoleUnlocked", 0); } set { PlayerPrefs.SetInt("TacoGuacamoleUnlocked", Shuffle(value)); } }
+    public static int TacoHardShellTacoMakerUnlocked { get { return GetSecureInt("TacoHardShellTacoMakerUnlocked", 0); } set { PlayerPrefs.SetInt("TacoHardShellTacoMakerUnlocked", Shuffle(value)); } }
+    public static int TacoMexicanaRiceMakerUnlocked { get { return GetSecureInt("TacoMexicanaRiceMakerUnlocked", 0); } set { PlayerPrefs.SetInt("TacoMexicanaRiceMakerUnlocked", Shuffle(value)); } }
+    public static int TacoMexicanRiceUnlocked { get { return GetSecureInt("TacoMexicanRiceUnlocked", 0); } set { PlayerPrefs.SetInt("TacoMexicanRiceUnlocked", Shuffle(value)); } }
+    public static int TacoPlainTortillaUnlocked { get { return GetSecureInt("TacoPlainTortillaUnlocked", 0); } set { PlayerPrefs.SetInt("TacoPlainTortillaUnlocked", Shuffle(value)); } }
+    public static int TacoRefriedBeansUnlocked { get { return GetSecureInt("TacoRefriedBeansUnlocked", 0); } set { PlayerPrefs.SetInt("TacoRefriedBeansUnlocked", Shuffle(value)); } }
+    public static int TacoSalsaUnlocked { get { return GetSecureInt("TacoSalsaUnlocked", 0); } set { PlayerPrefs.SetInt("TacoSalsaUnlocked", Shuffle(value)); } }
+    public static int TacoTableTopPlatesUnlocked { get { return GetSecureInt("TacoTableTopPlatesUnlocked", 0); } set { PlayerPrefs.SetInt("TacoTableTopPlatesUnlocked", Shuffle(value)); } }
     public static int TapasTresLechesCakeCount = 8;
     public static int TessaractChurrosCount = 8;
-    public static int TessaractChurrosUnlocked;
+    public static int TessaractChurrosUnlocked { get { return GetSecureInt("TessaractChurrosUnlocked", 0); } set { PlayerPrefs.SetInt("TessaractChurrosUnlocked", Shuffle(value)); } }
     // Slots on a special-item stand; stock counts start full at 8 (the GetSecureInt2 default for counts).
     public static int totalCakeSlices = 8;
     public static int totalChocolateTruffle = 8;
     public static int totalDonut = 8;
     public static int totalNumberOfItemsUnlocked;
-    public static int WhiteRiceWithChopStickUnlocked;
+    public static int WhiteRiceWithChopStickUnlocked { get { return GetSecureInt("WhiteRiceWithChopStickUnlocked", 0); } set { PlayerPrefs.SetInt("WhiteRiceWithChopStickUnlocked", Shuffle(value)); } }
 
     #endregion
 
@@ -423,6 +433,9 @@ public partial class Global
 
     #region Level play: customers, tips, dishes and mission trackers
 
+    // The mission counters that a saved sibling counts for another city or item (NoOfCherryTartServed,
+    // NoOfCustomersServedInBreakfast, noOfCustomerServerdInRamenStreetIn8Secs, totalNoOfWaffleServed,
+    // MakeEverySingleAsianDish) are saved in that sibling's form.
     public static int customersComingOrederInAsianStreat;
     public static int discardDishesIntoDustbinInALevel;
     public static bool is4CoinsPickedInASec;
@@ -459,14 +472,14 @@ public partial class Global
     public static bool isPastasInAllPlates;
     public static bool isSandwichMadewithAllIngredients;
     public static bool isTapped;
-    public static int MakeEverySingleDish;
+    public static int MakeEverySingleDish { get { return PlayerPrefs.GetInt("MakeEverySingleDish", 0); } set { PlayerPrefs.SetInt("MakeEverySingleDish", value); } }
     public static int noOfAstroBurritoServedIn6Seconds;
     public static int noOfBBQCornDogsServe3In6Seconds;
     public static int noOfBBQMac_N_CheeseServe3In6Seconds;
     public static int noOfBBQPork_N_ZucchiniServedIn10Seconds;
     public static int noOfBBQRootBeersServe3In6Seconds;
-    public static int NoOfBeansAndChipsServed;
-    public static int NoOfBowlTacoserved;
+    public static int NoOfBeansAndChipsServed { get { return GetSecureInt("NoOfBeansAndChipsServed", 0); } set { PlayerPrefs.SetInt("NoOfBeansAndChipsServed", Shuffle(value)); } }
+    public static int NoOfBowlTacoserved { get { return GetSecureInt("NoOfBowlTacoserved", 0); } set { PlayerPrefs.SetInt("NoOfBowlTacoserved", Shuffle(value)); } }
     public static int noOfBreakfast2EggsServeIn3Seconds;
     public static int noOfBreakfast2JuiceServeIn2Seconds;
     public static int noOfBreakfast2PancakeServeIn7Seconds;
@@ -479,31 +492,31 @@ public partial class Global
     public static int noOfChimichangaServedIn6Seconds;
     public static int noOfChocolateTruffleOrderedInALevel;
     public static int noOfChocolateTruffleServedInALevel;
-    public static int NoOfChurrosServed;
+    public static int NoOfChurrosServed { get { return GetSecureInt("NoOfChurrosServed", 0); } set { PlayerPrefs.SetInt("NoOfChurrosServed", Shuffle(value)); } }
     public static int noOfCoffeeServedIn3Seconds;
     public static int noOfCoffeeServedIn5Seconds;
-    public static int NoOfCornDishesServed;
+    public static int NoOfCornDishesServed { get { return GetSecureInt("NoOfCornDishesServed", 0); } set { PlayerPrefs.SetInt("NoOfCornDishesServed", Shuffle(value)); } }
     public static int noOfCroquetteServerdWithBechamelSauce;
-    public static int NoOfCucumberFrescaServed;
+    public static int NoOfCucumberFrescaServed { get { return GetSecureInt("NoOfCucumberFrescaServed", 0); } set { PlayerPrefs.SetInt("NoOfCucumberFrescaServed", Shuffle(value)); } }
     public static int noOfCustomerServedIn3Seconds;
-    public static int NoOfCustomerServedInSpaceStreet;
+    public static int NoOfCustomerServedInSpaceStreet { get { return GetSecureInt("NoOfCustomerServedInSpaceStreet", 0); } set { PlayerPrefs.SetInt("NoOfCustomerServedInSpaceStreet", Shuffle(value)); } }
     public static int noOfCustomerServedWearingGlasses;
-    public static int noOfCustomerServerdInTapasIn8Secs;
+    public static int noOfCustomerServerdInTapasIn8Secs { get { return GetSecureInt2("noOfCustomerServerdInTapasIn8Secs", 0); } set { PlayerPrefs.SetInt("noOfCustomerServerdInTapasIn8Secs", Shuffle(value)); } }
     public static int noOfCustomersGaveTipInALevel;
     public static int noOfCustomersLostInALevel;
-    public static int NoOfCustomersServedIn7SecondsTaco;
+    public static int NoOfCustomersServedIn7SecondsTaco { get { return GetSecureInt("NoOfCustomersServedIn7SecondsTaco", 0); } set { PlayerPrefs.SetInt("NoOfCustomersServedIn7SecondsTaco", Shuffle(value)); } }
     public static int noOfCustomersServedInCurrentLevel;
-    public static int NoOfCustomersServedInTexMex;
+    public static int NoOfCustomersServedInTexMex { get { return GetSecureInt("NoOfCustomersServedInTexMex", 0); } set { PlayerPrefs.SetInt("NoOfCustomersServedInTexMex", Shuffle(value)); } }
     public static int noOfCustomerWhoPayedTipInALevel;
     public static int noOfGarlicBreadServedInALevel;
-    public static int NoOfGlucomoleAndChipsServed;
+    public static int NoOfGlucomoleAndChipsServed { get { return GetSecureInt("NoOfGlucomoleAndChipsServed", 0); } set { PlayerPrefs.SetInt("NoOfGlucomoleAndChipsServed", Shuffle(value)); } }
     public static int noOfGreenTeaServedIn8Seconds;
     public static int noOfHappyCustomer;
-    public static int NoOfHardShellserved;
+    public static int NoOfHardShellserved { get { return GetSecureInt("NoOfHardShellserved", 0); } set { PlayerPrefs.SetInt("NoOfHardShellserved", Shuffle(value)); } }
     public static int noOfHotCholteServedIn5sec;
     public static int noOfKidServedInALevel;
     public static int noOfKidServedInSandwichStreetALevel;
-    public static int NoOfKobuchaTeaServed;
+    public static int NoOfKobuchaTeaServed { get { return GetSecureInt("NoOfKobuchaTeaServed", 0); } set { PlayerPrefs.SetInt("NoOfKobuchaTeaServed", Shuffle(value)); } }
     public static int noOfLemonIcedTeaServedIn7Seconds;
     public static int noOfLevelClearedWithoutBurningDishInARow;
     public static int noOfLevelsClearedWithoutLosingCustomerConsecutively;
@@ -511,8 +524,8 @@ public partial class Global
     public static int noOfLevelsClearedWithoutLosingCustomerConsecutivelyRamenStreet;
     public static int noOfLevelsClearedWithoutLosingCustomerConsecutivelyTacoStreet;
     public static int noOfLevelsClearedWithoutLosingCustomerTapas;
-    public static int NoOfMainDishesServedInSpaceStreet;
-    public static int NoOfMainDishesServedInTexMex;
+    public static int NoOfMainDishesServedInSpaceStreet { get { return GetSecureInt("NoOfMainDishesServedInSpaceStreet", 0); } set { PlayerPrefs.SetInt("NoOfMainDishesServedInSpaceStreet", Shuffle(value)); } }
+    public static int NoOfMainDishesServedInTexMex { get { return GetSecureInt("NoOfMainDishesServedInTexMex", 0); } set { PlayerPrefs.SetInt("NoOfMainDishesServedInTexMex", Shuffle(value)); } }
     public static int noOfNeutronZingServedIn7Seconds;
     public static int noOfPastaServedInALevel;
     public static int noOfPizzaServedIn10Seconds;
@@ -521,14 +534,14 @@ public partial class Global
     public static int noOfQuesadillaServedIn10Seconds;
     public static int noOfQuesadillaServedIn4Seconds;
     public static int noOframenGyozaServe3In6Seconds;
-    public static int NoOfRamenServed;
-    public static int NoOfSalsaAndChipsServed;
+    public static int NoOfRamenServed { get { return GetSecureInt("NoOfRamenServed", 0); } set { PlayerPrefs.SetInt("NoOfRamenServed", Shuffle(value)); } }
+    public static int NoOfSalsaAndChipsServed { get { return GetSecureInt("NoOfSalsaAndChipsServed", 0); } set { PlayerPrefs.SetInt("NoOfSalsaAndChipsServed", Shuffle(value)); } }
     public static int noOfServe3BubbleTeasIn5Seconds;
     public static int noOfSmoothiesServedIn7Seconds;
-    public static int NoOfSpaceKababServed;
+    public static int NoOfSpaceKababServed { get { return GetSecureInt("NoOfSpaceKababServed", 0); } set { PlayerPrefs.SetInt("NoOfSpaceKababServed", Shuffle(value)); } }
     public static int noOfStartSteakServedIn10Seconds;
     public static int noOfStartSteakServedIn4Seconds;
-    public static int NoOfTessaractChurrosServed;
+    public static int NoOfTessaractChurrosServed { get { return GetSecureInt("NoOfTessaractChurrosServed", 0); } set { PlayerPrefs.SetInt("NoOfTessaractChurrosServed", Shuffle(value)); } }
     public static int noOfTofuServedIn7Seconds;
     public static int noOfWomenServedInALevelBreakFast;
     public static int NumberOfUpgardesDoneThroughoutTheGame;
@@ -538,22 +551,22 @@ public partial class Global
     public static int totalCoinsCollectedByCompletingTask;
     public static int totalNoCustomersLost;
     public static int TotalNoOfCakesServedIn8Sec;
-    public static int totalNoOfCheeseCakeServed;
+    public static int totalNoOfCheeseCakeServed { get { return GetSecureInt2("totalNoOfCheeseCakeServed", 0); } set { PlayerPrefs.SetInt("totalNoOfCheeseCakeServed", Shuffle(value)); } }
     public static float totalNoOfCheesePastaServed;
-    public static int totalNoOfChickenWingsServed;
-    public static int totalNoOfChocolateTruffleServed;
+    public static int totalNoOfChickenWingsServed { get { return GetSecureInt2("totalNoOfChickenWingsServed", 0); } set { PlayerPrefs.SetInt("totalNoOfChickenWingsServed", Shuffle(value)); } }
+    public static int totalNoOfChocolateTruffleServed { get { return GetSecureInt2("totalNoOfChocolateTruffleServed", 0); } set { PlayerPrefs.SetInt("totalNoOfChocolateTruffleServed", Shuffle(value)); } }
     public static int totalNoOfClientsServedIn3SecondsInSandwich;
-    public static int totalNoOfCoffeeServed;
+    public static int totalNoOfCoffeeServed { get { return GetSecureInt2("totalNoOfCoffeeServed", 0); } set { PlayerPrefs.SetInt("totalNoOfCoffeeServed", Shuffle(value)); } }
     public static int TotalNoOfCoinsCollectedFromRTtoLT;
     public static int totalNoOfCoinsEarnedFromServingCheeseCake;
     public static float totalNoOfCoinsEarnedFromServingPasta;
     public static float totalNoOfCustomersServed;
     public static int totalNoOfDishesBurned;
-    public static int totalNoOfDrinksServed;
+    public static int totalNoOfDrinksServed { get { return GetSecureInt2("totalNoOfDrinksServed", 0); } set { PlayerPrefs.SetInt("totalNoOfDrinksServed", Shuffle(value)); } }
     public static int totalNoOfDrinksServedInSandwichStreet;
-    public static int totalNoOfGarlicBreadServed;
+    public static int totalNoOfGarlicBreadServed { get { return GetSecureInt2("totalNoOfGarlicBreadServed", 0); } set { PlayerPrefs.SetInt("totalNoOfGarlicBreadServed", Shuffle(value)); } }
     public static int TotalNoOfGlucamoleServedin5Second;
-    public static int totalNoOfPastaServed;
+    public static int totalNoOfPastaServed { get { return GetSecureInt2("totalNoOfPastaServed", 0); } set { PlayerPrefs.SetInt("totalNoOfPastaServed", Shuffle(value)); } }
     public static float TotalNoOfPeachIcedTeaServed;
     public static float totalNoOfRedPastaServed;
     public static int TotalNoOfSandWichServedIn3Sec;
