@@ -97,7 +97,8 @@ public class IAPMenuUIElements : MonoBehaviour
         return ToInt(offer["maxCount"]);
     }
 
-    static int ToInt(JSONNode value)
+    /// <summary>A catalogue number kept as text; 0 where it is missing or not a number.</summary>
+    internal static int ToInt(JSONNode value)
     {
         int result;
         return value != null && int.TryParse(value.Value, out result) ? result : 0;

@@ -58,13 +58,7 @@ public class MiniStoreScript : MonoBehaviour
 
     static int Reward(JSONNode pack, string rewardKey, string extraKey)
     {
-        return ToInt(pack[rewardKey]) * ToInt(pack["offerMultipier"]) + ToInt(pack[extraKey]);
-    }
-
-    static int ToInt(JSONNode value)
-    {
-        int result;
-        return value != null && int.TryParse(value.Value, out result) ? result : 0;
+        return IAPMenuUIElements.ToInt(pack[rewardKey]) * IAPMenuUIElements.ToInt(pack["offerMultipier"]) + IAPMenuUIElements.ToInt(pack[extraKey]);
     }
 
     public void DisplayMiniStore()
