@@ -38,7 +38,7 @@ public static class Program
             if (string.IsNullOrWhiteSpace(line)) continue;
             Console.WriteLine("> " + line);
             try { Run(line.Split(' ', StringSplitOptions.RemoveEmptyEntries)); }
-            catch (Exception e) { Console.WriteLine("command failed: " + (e.InnerException ?? e).Message); }
+            catch (Exception e) { e = e.InnerException ?? e; Console.WriteLine("command failed: " + e.Message + " " + e.StackTrace?.Split('\n').FirstOrDefault()?.Trim()); }
             RunFrames(framesPerCommand, null);
             PrintChanges();
         }
@@ -100,6 +100,15 @@ public static class Program
                 PlayerLoop.SetMouse(from, true);
                 for (int i = 1; i <= 5; i++) PlayerLoop.SetMouse(Vector3.Lerp(from, to, i / 5f), true);
                 PlayerLoop.SetMouse(to, false);
+                break;
+            case "pause":
+                // the app goes to the background, as Unity tells the scripts on a device
+                PlayerLoop.SendApplicationFocus(false);
+                PlayerLoop.SendApplicationPause(true);
+                break;
+            case "resume":
+                PlayerLoop.SendApplicationPause(false);
+                PlayerLoop.SendApplicationFocus(true);
                 break;
             default:
                 InvokeHandler(words);

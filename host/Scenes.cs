@@ -24,12 +24,13 @@ public static class Scenes
             new[] { "AnalyticsManager", "AnalyticsManager" },
             new[] { "SessionHandler", "SessionHandler" },
             new[] { "AndroidNative", "AndroidNative" },
+            new[] { "PBManager", "Miveria.Events.PBManager" },
         },
         ["MainMenu"] = new[]
         {
             // MainMenuState.Awake reads the Canvas above notificationPopUp, a child of this object
             new[] { "MenuSystem", "Canvas", "MenuSystem", "MainMenuState", "CitySelectionState", "CareerState", "StoreMenuState",
-                    "AchievementsState", "SlotMachineState", "UpgradeMenuState", "LevelResultState" },
+                    "AchievementsState", "SlotMachineState", "UpgradeMenuState", "LevelResultState", "ExteriorUpgradeState", "LevelSelection", "InGameState" },
             new[] { "SoundManager", "SoundManager" },
             new[] { "OnBoarding", "OnBoarding" },
             new[] { "DailyQuestUIHandler", "DailyQuestUIHandler" },
@@ -38,6 +39,13 @@ public static class Scenes
             new[] { "InAppPurchaseScript", "InAppPurchaseScript" },
             new[] { "Purchaser", "CompleteProject.Purchaser" },
             new[] { "Game", "Game" },
+            new[] { "ChristmasOffer", "ChristmasOffer" },
+            new[] { "ChineseNewYearEvent", "ChineseNewYearEvent" },
+            new[] { "GenerateCollectableCoins", "GenerateCollectableCoins" },
+            new[] { "MiniStore", "MiniStoreScript" },
+            new[] { "PersistentStarterPackSystem", "PersistentStarterPackSystem" },
+            new[] { "GoogleCloudSave", "GoogleCloudSave" },
+            new[] { "CustomAchievementsManager", "CustomAchievementsManager" },
         },
     };
 
@@ -50,9 +58,61 @@ public static class Scenes
         "SpaceStreetKitchenManager", "RamenStreetKitchenManager", "TacoKitchenManager",
     };
 
+    /// <summary>Scene data of the first kind: the length of an inspector array or list that the code indexes, by "Type.field".</summary>
+    static readonly Dictionary<string, int> lengths = new Dictionary<string, int>
+    {
+        ["SoundManager.audioClips"] = 158,
+        ["OnBoarding.inGameOnBoardingObjs"] = 343,
+        ["MainMenuState.textPopUpOkButtons"] = 1,
+        ["StoreMenuState.storePanels"] = 2,
+        // the store's slots: as many extra slots as the catalogue's longest slot list, seven coin and gem packs
+        ["IAPMenuUIElements.elementExtraSlot"] = 5,
+        ["IAPMenuUIElements.coinElements"] = 7,
+        ["IAPMenuUIElements.gemElements"] = 7,
+        // the notification texts, each as long as its highest index
+        ["NotificationManager.EventReminderNotification"] = 7,
+        ["NotificationManager.autoCookerNotification"] = 1,
+        ["NotificationManager.challengeNotification"] = 1,
+        ["NotificationManager.christmasOfferAnnouncementNotification"] = 2,
+        ["NotificationManager.christmasOfferReminderNotification"] = 10,
+        ["NotificationManager.converterNotification"] = 3,
+        ["NotificationManager.cyberMondayAnnouncementNotification"] = 2,
+        ["NotificationManager.dailyRewardNotification"] = 1,
+        ["NotificationManager.incompleteOnboardingNotification"] = 1,
+        ["NotificationManager.seasonalEventNotification"] = 2,
+        ["NotificationManager.thanksgivingEventAnnouncementNotification"] = 3,
+        ["NotificationManager.thanksgivingEventReminderNotification"] = 4,
+        ["NotificationManager.upgradeNotification"] = 1,
+    };
+
+    /// <summary>
+    /// Scene data of the second kind: what the code finds by name or child index under the placeholder made for a field
+    /// ("Type.field", each slot of an array, or "Type.field[i]", one slot): a path below it ("#n" the child at index n, "" the placeholder itself, "=Name"
+    /// the placeholder itself by the name the code compares), then its components;
+    /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach.
+    /// </summary>
+    static readonly Dictionary<string, string[][]> children = new Dictionary<string, string[][]>
+    {
+        // DisplayMiniStore reaches the two pack buttons by child index
+        ["MainMenuState.miniStore"] = new[] { new[] { "#0/#3/#4", "Button" }, new[] { "#0/#4/#4", "Button" } },
+    };
+
+    static int nextCell;
+
     public static void Build(string scene)
     {
-        Add(new[] { "Main Camera", "Camera" }).tag = "MainCamera";
+        PlayerLoop.ArrayLength = (type, field) => lengths.TryGetValue(type.Name + "." + field, out int n) ? n : 0;
+        PlayerLoop.PlaceholderMade = (key, go) =>
+        {
+            // an array's slot "Type.field[i]" takes what every slot of the field takes, then its own
+            int slot = key.IndexOf('[');
+            foreach (string k in slot < 0 ? new[] { key } : new[] { key.Substring(0, slot), key })
+                if (children.TryGetValue(k, out var list)) foreach (var child in list) Add(go.transform, child);
+        };
+        nextCell = 0;
+        GameObject camera = Add(new[] { "Main Camera", "Camera" });
+        camera.tag = "MainCamera";
+        camera.transform.position = new Vector3(0f, 0f, -10f);
         if (roots.TryGetValue(scene, out var list))
         {
             foreach (var root in list) Add(root);
@@ -68,15 +128,53 @@ public static class Scenes
         }
     }
 
-    static GameObject Add(string[] root)
+    static GameObject Add(string[] root) => Add(null, root);
+
+    /// <summary>Makes the object at the path below parent (a root where parent is null; "=Name" names parent itself), with its components.</summary>
+    static GameObject Add(Transform parent, string[] spec)
     {
-        var go = new GameObject(root[0]);
-        for (int i = 1; i < root.Length; i++)
+        GameObject go = parent?.gameObject;
+        if (spec[0].StartsWith("=")) go.name = spec[0].Substring(1);
+        else if (spec[0] != "")
         {
-            Type type = Find(root[i]);
-            if (type != null && go.GetComponent(type) == null) go.AddComponent(type);
+            string[] path = spec[0].Split('/');
+            for (int i = 0; i < path.Length; i++)
+            {
+                if (path[i].StartsWith("#"))
+                {
+                    // the child at that index, after blank siblings where the scene has others before it
+                    int index = int.Parse(path[i].Substring(1));
+                    while (parent.childCount <= index) new GameObject("child " + parent.childCount).transform.SetParent(parent, false);
+                    go = parent.GetChild(index).gameObject;
+                }
+                else
+                {
+                    // the objects above the last one on the path are those made before
+                    Transform above = i == path.Length - 1 ? null : parent == null ? GameObject.Find(path[i])?.transform : parent.Find(path[i]);
+                    go = above != null ? above.gameObject : new GameObject(path[i]);
+                    if (parent != null && go.transform.parent != parent) go.transform.SetParent(parent, false);
+                }
+                parent = go.transform;
+            }
+        }
+        for (int i = 1; i < spec.Length; i++)
+        {
+            string[] part = spec[i].Split(':');
+            Type type = Find(part[0]);
+            if (type == null) continue;
+            Component c = go.GetComponent(type) ?? go.AddComponent(type);
+            if (part.Length > 1) Size(c, Array.ConvertAll(part[1].Split(','), v => float.Parse(v, System.Globalization.CultureInfo.InvariantCulture)));
         }
         return go;
+    }
+
+    /// <summary>A collider that a tap must reach: its size, and a cell of its own in the camera's view so that no other collider covers it.</summary>
+    static void Size(Component collider, float[] size)
+    {
+        if (collider is BoxCollider box) box.size = new Vector3(size[0], size[1], size[2]);
+        else if (collider is BoxCollider2D box2) box2.size = new Vector2(size[0], size[1]);
+        int cell = nextCell++;
+        collider.transform.position = new Vector3(-8f + 1.2f * (cell % 14), 4f - 1.2f * (cell / 14 % 7), 0f);
     }
 
     public static Type Find(string name)

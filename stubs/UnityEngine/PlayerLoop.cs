@@ -12,6 +12,11 @@ namespace UnityEngine
         // Builds the root objects of the named scene (new GameObject + AddComponent); set by the host or a test.
         public static Action<string> SceneBuilder;
 
+        // Scene data the host holds (design.md): the length of an inspector array or list, by the declaring type and field
+        // (0: left empty), and what a scene puts under the placeholder made for a field ("Type.field"; each slot of an array).
+        public static Func<Type, string, int> ArrayLength;
+        public static Action<string, GameObject> PlaceholderMade;
+
         // Whether a GameObject field filled with a placeholder child starts active (a scene's panels and popups mostly start hidden).
         public static bool PlaceholderGameObjectsActive;
 

@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using UnityEngine.Events;
@@ -205,15 +206,36 @@ namespace UnityEngine
         internal static void Fill(int sceneHandle, long firstSeq)
         {
             var queue = new Queue<KeyValuePair<MonoBehaviour, int>>();
-            foreach (var c in Engine.Components.ToArray())
-                if (c.m_Seq > firstSeq && !c.m_Destroyed && IsGameComponent(c) && c.m_GameObject.Root.m_SceneHandle == sceneHandle)
-                    queue.Enqueue(new KeyValuePair<MonoBehaviour, int>((MonoBehaviour)c, 0));
-            while (queue.Count > 0)
+            var filled = new HashSet<Component>();
+            do
             {
-                var item = queue.Dequeue();
-                if (item.Key.m_Destroyed) continue;
-                FillFields(item.Key, item.Key.GetType(), item.Key.m_GameObject, item.Value, 0, sceneHandle, firstSeq, queue);
+                // the scene's own objects, then those that the host put under a placeholder
+                foreach (var c in Engine.Components.ToArray())
+                    if (c.m_Seq > firstSeq && !c.m_Destroyed && IsGameComponent(c) && c.m_GameObject.Root.m_SceneHandle == sceneHandle && !filled.Contains(c))
+                        queue.Enqueue(new KeyValuePair<MonoBehaviour, int>((MonoBehaviour)c, 0));
+                while (queue.Count > 0)
+                {
+                    var item = queue.Dequeue();
+                    if (item.Key.m_Destroyed || !filled.Add(item.Key)) continue;
+                    FillFields(item.Key, item.Key.GetType(), item.Key.m_GameObject, item.Value, 0, sceneHandle, firstSeq, queue);
+                }
+            } while (Engine.Components.Any(c => c.m_Seq > firstSeq && !c.m_Destroyed && IsGameComponent(c) && c.m_GameObject.Root.m_SceneHandle == sceneHandle && !filled.Contains(c)));
+        }
+
+        static int LengthOf(Type type, string field) => PlayerLoop.ArrayLength == null ? 0 : PlayerLoop.ArrayLength(type, field);
+
+        // One slot of an inspector array or list, made as a single reference of the element's type would be.
+        static object NewSlot(Type et, string key, string name, GameObject owner, int depth, int classDepth, int sceneHandle, long firstSeq, Queue<KeyValuePair<MonoBehaviour, int>> queue)
+        {
+            if (typeof(Object).IsAssignableFrom(et)) return MakeObject(et, key, name, owner, depth, sceneHandle, firstSeq, queue);
+            if (et == typeof(string)) return "";
+            if (Serialization.IsCustomSerializable(et) && classDepth < MaxDepth)
+            {
+                object slot = NewInstance(et);
+                FillFields(slot, et, owner, depth, classDepth + 1, sceneHandle, firstSeq, queue);
+                return slot;
             }
+            return et.IsValueType ? Activator.CreateInstance(et) : null;
         }
 
         static void FillFields(object target, Type type, GameObject owner, int depth, int classDepth, int sceneHandle, long firstSeq, Queue<KeyValuePair<MonoBehaviour, int>> queue)
@@ -222,6 +244,20 @@ namespace UnityEngine
             {
                 Type ft = f.FieldType;
                 object v = f.GetValue(target);
+                string key = type.Name + "." + f.Name;
+                int length = (ft.IsArray || (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))) && !f.IsDefined(typeof(HideInInspector), true) ? LengthOf(type, f.Name) : 0;
+                if (length > 0 && (v == null || ((System.Collections.ICollection)v).Count < length))
+                {
+                    // an inspector array of the length the scene data gives, each slot filled with a placeholder
+                    Type et = ft.IsArray ? ft.GetElementType() : ft.GetGenericArguments()[0];
+                    var old = (System.Collections.IList)v;
+                    var slots = Array.CreateInstance(et, length);
+                    for (int i = 0; i < length; i++)
+                        slots.SetValue(old != null && i < old.Count && old[i] != null ? old[i] : NewSlot(et, key + "[" + i + "]", f.Name + " " + i, owner, depth, classDepth, sceneHandle, firstSeq, queue), i);
+                    if (ft.IsArray) f.SetValue(target, slots);
+                    else { var list = (System.Collections.IList)Activator.CreateInstance(ft); foreach (var o in slots) list.Add(o); f.SetValue(target, list); }
+                    continue;
+                }
                 if (v != null)
                 {
                     if (!(v is Object) && !(v is UnityEventBase) && Serialization.IsCustomSerializable(v.GetType()) && classDepth < MaxDepth)
@@ -232,7 +268,7 @@ namespace UnityEngine
                 if (typeof(Object).IsAssignableFrom(ft))
                 {
                     if (f.IsDefined(typeof(HideInInspector), true)) continue; // not settable in a scene
-                    fill = MakeObject(ft, f.Name, owner, depth, sceneHandle, firstSeq, queue);
+                    fill = MakeObject(ft, key, f.Name, owner, depth, sceneHandle, firstSeq, queue);
                 }
                 else if (ft == typeof(string)) fill = "";
                 else if (ft.IsArray) fill = Array.CreateInstance(ft.GetElementType(), 0);
@@ -270,6 +306,18 @@ namespace UnityEngine
             go.transform.SetParentNoNotify(holder.transform);
             return go;
         }
+
+        // A placeholder for the field "key", with what the scene data puts under it.
+        static object MakeObject(Type ft, string key, string name, GameObject owner, int depth, int sceneHandle, long firstSeq, Queue<KeyValuePair<MonoBehaviour, int>> queue)
+        {
+            object made = MakeObject(ft, name, owner, depth, sceneHandle, firstSeq, queue);
+            // a component that the scene already held is referenced, not made, and gets nothing
+            GameObject go = made is GameObject g ? g : made is Component c && IsPlaceholder(c, owner) ? c.m_GameObject : null;
+            if (!(go is null)) PlayerLoop.PlaceholderMade?.Invoke(key, go);
+            return made;
+        }
+
+        static bool IsPlaceholder(Component c, GameObject owner) => c.m_GameObject.transform.parent != null && c.m_GameObject.transform.parent.parent == owner.transform;
 
         static object MakeObject(Type ft, string name, GameObject owner, int depth, int sceneHandle, long firstSeq, Queue<KeyValuePair<MonoBehaviour, int>> queue)
         {

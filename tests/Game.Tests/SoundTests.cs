@@ -15,9 +15,7 @@ public class SoundTests : GameTest
         Assert.True(PlayerLoop.RunUntil(() => MenuSystem.instance != null && MenuSystem.instance.CurrentStateID == StateID.MainMenuState, 3000));
 
         SoundManager sound = SoundManager.instance;
-        Assert.NotNull(sound);
-        // the clips the scene's inspector holds (a tenth of a second each)
-        sound.audioClips = Enumerable.Range(0, 120).Select(i => AudioClip.Create("clip" + i, 4410, 1, 44100, false)).ToArray();
+        Assert.Equal(158, sound.audioClips.Length);   // the clips the scene's inspector holds
 
         sound.PlaySFX(SoundState.SFX_COIN_PICK);
         AudioSource off = Assert.Single(SoundManager.sfxSourceList);

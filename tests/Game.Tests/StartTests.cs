@@ -28,6 +28,34 @@ public class StartTests : GameTest
     }
 
     [Fact]
+    public void BootRunsWithNoScriptError()
+    {
+        Boot();
+        PlayerLoop.RunFrames(300);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void NotEnoughCoinsPopupClosesWithItsTapSoundAndTheStoreOpensAndGoesBack()
+    {
+        Boot();
+        MainMenuState menu = MainMenuState.instance;
+        menu.DisplayTextPopUp(true, Localization.Get("notEnoughCoins"), true);
+        Assert.True(menu.textPopUpOkButtons[0].activeSelf);
+        menu.DisableTextPopUp();                                  // asks each holiday offer whether it pitches
+        Assert.Contains(SoundManager.instance.audioClips[12], SoundManager.instance.sfxSource.OneShots);
+        Assert.False(menu.textPopUpOkButtons[0].activeSelf);
+
+        StoreMenuState store = MenuSystem.instance.GetComponent<StoreMenuState>();
+        store.OnClickStoreState();
+        Assert.Equal(StateID.StoreMenuState, MenuSystem.instance.CurrentStateID);
+        store.OnBack();
+        PlayerLoop.RunFrames(10);
+        Assert.Equal(StateID.MainMenuState, MenuSystem.instance.CurrentStateID);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
     public void ChangeStateLeavesTheOldScreenEntersTheNewAndGoesBack()
     {
         Boot();
