@@ -31,6 +31,9 @@ public static class Program
             Console.WriteLine("the game did not reach MainMenuState");
             return 1;
         }
+        // the menu's first frames run before a player's first tap can come
+        RunFrames(framesPerCommand, null);
+        PrintChanges();
 
         IEnumerable<string> commands = args.Length > 0 ? args : ReadLines();
         foreach (string line in commands)
@@ -39,6 +42,7 @@ public static class Program
             Console.WriteLine("> " + line);
             try { Run(line.Split(' ', StringSplitOptions.RemoveEmptyEntries)); }
             catch (Exception e) { e = e.InnerException ?? e; Console.WriteLine("command failed: " + e.Message + " " + e.StackTrace?.Split('\n').FirstOrDefault()?.Trim()); }
+            PrintScreens();
             RunFrames(framesPerCommand, null);
             PrintChanges();
         }
@@ -69,6 +73,31 @@ public static class Program
         StateID state = MenuSystem.instance.CurrentStateID;
         if (state != lastState) Console.WriteLine("state: " + state);
         lastState = state;
+        PrintScreens();
+    }
+
+    // the level-up screens, the onboarding step and the holiday offer popup, printed as they open and close
+    static readonly string[] screens =
+    {
+        "MainMenuState.playerLevelUpScreen", "MainMenuState.newCityUnlockLevelUpScreen", "ThanksGivingEvent.thanksGivingOfferPopUp",
+        "ThanksGivingEvent.cyberMondayOfferPopUp", "ThanksGivingEvent.loadingScreen",
+    };
+    static readonly Dictionary<string, bool> shown = new Dictionary<string, bool>();
+    static InGameBoardingIDs lastStep;
+
+    static void PrintScreens()
+    {
+        foreach (string screen in screens)
+        {
+            int dot = screen.IndexOf('.');
+            UnityEngine.Object owner = UnityEngine.Object.FindObjectOfType(Scenes.Find(screen.Substring(0, dot)));
+            bool active = owner != null && owner.GetType().GetField(screen.Substring(dot + 1)).GetValue(owner) is GameObject go && go != null && go.activeSelf;
+            if (shown.TryGetValue(screen, out bool was) ? was != active : active) Console.WriteLine((active ? "shown: " : "hidden: ") + screen);
+            shown[screen] = active;
+        }
+        InGameBoardingIDs step = OnBoarding.instance == null ? InGameBoardingIDs.defaultID : OnBoarding.instance.currentBoardingID;
+        if (step != lastStep) Console.WriteLine("onboarding step: " + step);
+        lastStep = step;
     }
 
     static void PrintChanges()

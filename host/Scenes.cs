@@ -25,6 +25,9 @@ public static class Scenes
             new[] { "SessionHandler", "SessionHandler" },
             new[] { "AndroidNative", "AndroidNative" },
             new[] { "PBManager", "Miveria.Events.PBManager" },
+            // Onboarding, level-up, wheel, party bus, holiday offers (J03, J31, J35, J36)
+            // Facebook sign-in keeps itself across scenes; the level-up screen reaches it on city selection
+            new[] { "FacebookManager", "FacebookManager" },
         },
         ["MainMenu"] = new[]
         {
@@ -46,6 +49,10 @@ public static class Scenes
             new[] { "PersistentStarterPackSystem", "PersistentStarterPackSystem" },
             new[] { "GoogleCloudSave", "GoogleCloudSave" },
             new[] { "CustomAchievementsManager", "CustomAchievementsManager" },
+            // Onboarding, level-up, wheel, party bus, holiday offers (J03, J31, J35, J36)
+            new[] { "DailyRewardSystem", "DailyRewardSystem" },
+            new[] { "SeasonalEventManager", "SeasonalEventManager" },
+            new[] { "PartyBus", "CoinToGemConverter" },
         },
     };
 
@@ -83,6 +90,11 @@ public static class Scenes
         ["NotificationManager.thanksgivingEventAnnouncementNotification"] = 3,
         ["NotificationManager.thanksgivingEventReminderNotification"] = 4,
         ["NotificationManager.upgradeNotification"] = 1,
+        // Onboarding, level-up, wheel, party bus, holiday offers (J03, J31, J35, J36)
+        // the wheel's 28 sectors (maxCirclePoint), a combo picture for each of the 8 reward sectors, one filler picture
+        ["RandomRewardPosition.imageOfRewardss"] = 28,
+        ["RandomRewardPosition.comboImages"] = 8,
+        ["RandomRewardPosition.noComboImages"] = 1,
     };
 
     /// <summary>
@@ -95,6 +107,25 @@ public static class Scenes
     {
         // DisplayMiniStore reaches the two pack buttons by child index
         ["MainMenuState.miniStore"] = new[] { new[] { "#0/#3/#4", "Button" }, new[] { "#0/#4/#4", "Button" } },
+        // Onboarding, level-up, wheel, party bus, holiday offers (J03, J31, J35, J36)
+        // the casino screen holds the wheel, the machine that steers and pays it, and the reward layout
+        ["SlotMachineState.slotMachineScreen"] = new[] { new[] { "FortuneWheel", "FortuneWheelManager", "SlotMachine", "RandomRewardPosition" } },
+        // the bus animator's object receives its animation events
+        ["CoinToGemConverter.doubleDeckerTruckAnimator"] = new[] { new[] { "", "AnimationEventsDoubleDecker" } },
+        // onboarding panels: the step text, the hand and its label by index, the girl, hand, background and claim button by name
+        // with their Arabic layout twins, the last two children of the quest claim panel its message boxes
+        ["OnBoarding.inGameOnBoardingObjs[2]"] = new[] { new[] { "Text", "Text" } },
+        ["OnBoarding.inGameOnBoardingObjs[39]"] = new[] { new[] { "#1", "RectTransform" }, new[] { "#2" } },
+        ["OnBoarding.inGameOnBoardingObjs[66]"] = new[]
+        {
+            new[] { "Claim_Button" }, new[] { "Claim_Button_Arabic" }, new[] { "Girl Object_Left" }, new[] { "Girl Object_Left_Arabic" },
+            new[] { "PopupBg" }, new[] { "Tapping_Hand_Right" }, new[] { "Tapping_Hand_Right_Arabic" },
+        },
+        ["OnBoarding.inGameOnBoardingObjs[279]"] = new[]
+        {
+            new[] { "Girl Object_Right" }, new[] { "Girl Object_Right_Arabic" }, new[] { "PopupBg" }, new[] { "PopupBg/#0" },
+            new[] { "Tapping_Hand_Left" }, new[] { "Tapping_Hand_Left_Arabic" }, new[] { "#5" }, new[] { "#6" },
+        },
     };
 
     static int nextCell;

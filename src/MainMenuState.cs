@@ -728,6 +728,17 @@ public partial class MainMenuState : MenuState
         SceneManager.LoadScene("Splash");
     }
 
+    /// <summary>
+    /// The cruise button beside cruiseRoyalObject: opens the casino (the fortune wheel screen) while the casino is on.
+    /// </summary>
+    public void OnClickCruiseRoyale()
+    {
+        if (!Global.isCasinoEnabled)
+            return;
+        SoundManager.instance.PlaySFX(SoundState.SFX_BUTTON_TAP);
+        MenuSystem.instance.changeState(StateID.SlotMachineState, false);
+    }
+
     public void DisplayMiniStore()
     {
         miniStore.transform.GetChild(0).GetChild(3).GetChild(4).GetComponent<UnityEngine.UI.Button>().onClick.AddListener(()=> { return; });

@@ -9,8 +9,9 @@ public partial class OnBoarding : MonoBehaviour
 	// Set in the inspector.
 	public GameObject[] inGameOnBoardingObjs;
 	public Animator dragAnimator;
-	public float maxWaitTime;
-	public float onBoardingWaitTime;
+	// Seconds a timed step lasts at most, and before a tap may end it (placeholders for the inspector values).
+	public float maxWaitTime = 5f;
+	public float onBoardingWaitTime = 1f;
 	public GameObject hourGlassObject;
 	public GameObject handTapObject;
 	public GameObject customerHandler;

@@ -12,14 +12,14 @@ public class SlotMachine : MonoBehaviour
 	public RandomRewardPosition randomRewardPosition;
 
 	/// <summary>
-	/// Chance, 0 to 1, that a spin lands on a reward sector.
+	/// Chance, 0 to 1, that a spin lands on a reward sector. A placeholder for the design value.
 	/// </summary>
-	public float rewardProbability;
+	public float rewardProbability = 0.5f;
 
 	/// <summary>
-	/// Coins paid for landing on a reward sector.
+	/// Coins paid for landing on a reward sector. A placeholder for the design value.
 	/// </summary>
-	public int rewardCoins;
+	public int rewardCoins = 500;
 
 	[HideInInspector]
 	public bool isRewardSector;
@@ -49,6 +49,8 @@ public class SlotMachine : MonoBehaviour
 		if (isRewardSector)
 		{
 			GameManager.TC += rewardCoins;
+			// the menu and casino counters (UpdateTreasury refreshes the casino's while it is open)
+			MainMenuState.instance.UpdateTreasury();
 		}
 	}
 }

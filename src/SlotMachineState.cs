@@ -31,6 +31,12 @@ public class SlotMachineState : MenuState
             slotMachineScreen.SetActive(false);
     }
 
+    public override void OnBack()
+    {
+        SoundManager.instance.PlaySFX(SoundState.SFX_BUTTON_TAP);
+        MenuSystem.instance.changeState(backID, true);
+    }
+
     public void UpdateCoinsAndGemsInSlotMachineHUD()
     {
         slotMachineCoinsText.text = GameManager.TC.ToString();

@@ -16,7 +16,7 @@ public class StoreTests : GameTest
         Payload = JsonConvert.SerializeObject(new { json = JsonConvert.SerializeObject(new { orderId = "GPA.1", productId = "gem_pack6", purchaseToken = "token1" }), signature = "sig" })
     });
 
-    static void Boot()
+    internal static void Boot()
     {
         // as the process starts them: game statics outlive the engine reset between tests
         ServerControlPurchaser.serverControlStoreController = null;

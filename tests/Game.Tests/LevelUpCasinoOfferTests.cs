@@ -1,0 +1,79 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>The player's level-up and its tutorial, the casino's wheel and a holiday offer, from the main menu the game's own start opens.</summary>
+public class LevelUpCasinoOfferTests : GameTest
+{
+    [Fact]
+    public void ALevelUpToACitysUnlockLevelShowsTheCityUnlockScreen()
+    {
+        PlayerExperience.PL = Global.unlockCityExperienceLevel[1] - 1;
+        PlayerExperience.PX = 300;                        // one level's experience and a part of the next
+        Restart();
+
+        StoreTests.Boot();
+        MainMenuState menu = MainMenuState.instance;
+        Assert.Equal(Global.unlockCityExperienceLevel[1], PlayerExperience.PL);
+        Assert.True(menu.newCityUnlockLevelUpScreen.activeSelf);
+        Assert.False(menu.playerLevelUpScreen.activeSelf);
+        Assert.Equal(1, EnableCityBanner.index);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void AWheelSpinLandsOnItsSectorAndPaysThatSectorsRewardOnce()
+    {
+        StoreTests.Boot();
+        Global.isCasinoEnabled = true;                    // the A/B answer
+        MainMenuState.instance.OnClickCruiseRoyale();
+        Assert.Equal(StateID.SlotMachineState, MenuSystem.instance.CurrentStateID);
+        PlayerLoop.RunFrames(2);
+        FortuneWheelManager wheel = Object.FindObjectOfType<FortuneWheelManager>();
+
+        // a reward sector pays its coins once, when the wheel stops on it
+        wheel.slotMachine.rewardProbability = 1f;
+        int coins = GameManager.TC;
+        wheel.TurnWheel();
+        PlayerLoop.RunFrames(90);                         // 3 s of the 4 s spin
+        Assert.Equal(coins, GameManager.TC);
+        PlayerLoop.RunFrames(60);
+        int sector = FortuneWheelManager.indexAngle - 1;
+        Assert.Contains(sector, wheel.randomrewardPosition.indexes);
+        Assert.Equal(0f, Mathf.DeltaAngle(wheel.Circle.transform.eulerAngles.z, -sector * 360f / 28f), 2);
+        Assert.Equal(coins + wheel.slotMachine.rewardCoins, GameManager.TC);
+        Assert.Equal(GameManager.TC.ToString(), MenuSystem.instance.GetComponent<SlotMachineState>().slotMachineCoinsText.text);
+
+        // a plain sector pays nothing
+        wheel.slotMachine.rewardProbability = 0f;
+        wheel.TurnWheel();
+        PlayerLoop.RunFrames(150);
+        Assert.DoesNotContain(FortuneWheelManager.indexAngle - 1, wheel.randomrewardPosition.indexes);
+        Assert.Equal(coins + wheel.slotMachine.rewardCoins, GameManager.TC);
+
+        MenuSystem.instance.GetComponent<SlotMachineState>().OnBack();
+        Assert.Equal(StateID.MainMenuState, MenuSystem.instance.CurrentStateID);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void AHolidayOfferBuyButtonAsksTheStoreWithTheStoresPackAndStaysUnpaid()
+    {
+        StoreTests.Boot();
+        PlayerLoop.RunFrames(10);                         // the store's catalogue reaches the menu's scene
+        ThanksGivingEvent offer = Object.FindObjectOfType<ThanksGivingEvent>();
+        offer.DisplayThanksGivingPopUp();
+        Assert.True(offer.thanksGivingOfferPopUp.activeSelf);
+        // a new non-payer sees offer 2: the ten-dollar coin pack
+        Assert.Equal(InAppPurchaseScript.purchaseValueForCoinPack[3].coins.ToString("N0"), offer.thanksGivingOfferPackCoinValue.text);
+
+        int coins = GameManager.TC, gems = GameManager.TG;
+        offer.PurchaseCoinItem();
+        Assert.True(offer.loadingScreen.activeSelf);      // waiting for the store
+        PlayerLoop.RunFrames(10);
+        Assert.Equal(InAppPurchaseScript.SKU_coinpack4, InAppPurchaseScript.productSKU);
+        Assert.False(offer.loadingScreen.activeSelf);     // the store declined: nobody paid
+        Assert.Equal(coins, GameManager.TC);
+        Assert.Equal(gems, GameManager.TG);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+}
