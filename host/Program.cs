@@ -16,6 +16,8 @@ public static class Program
     static StateID lastState;
     static string lastHud;
     static int exceptionsShown;
+    static int purchasesShown;
+    static HashSet<AndroidNative.ScheduledNotification> notificationsShown = new HashSet<AndroidNative.ScheduledNotification>();
 
     public static int Main(string[] args)
     {
@@ -79,11 +81,29 @@ public static class Program
             Exception e = PlayerLoop.Exceptions[exceptionsShown];
             Console.WriteLine("script error: " + e.GetType().Name + ": " + e.Message + " at " + e.StackTrace?.Split('\n').FirstOrDefault()?.Trim());
         }
+        PrintStoreAndNotifications();
         MainMenuState menu = MainMenuState.instance;
         if (menu == null || menu.menuHudTotalCoins == null) return;
         string hud = "HUD coins " + menu.menuHudTotalCoins.text + ", gems " + menu.menuHudTotalGolds.text + ", level " + menu.menuHudPlayerXpLevel.text;
         if (hud != lastHud) Console.WriteLine(hud);
         lastHud = hud;
+    }
+
+    /// <summary>
+    /// What the device shows the player outside the game: the store's payment sheet for each purchase the game asked
+    /// for (the store stand-in answers unpaid), and the local notifications set since the last print, by delay (an id
+    /// set again replaces the one pending under it).
+    /// </summary>
+    static void PrintStoreAndNotifications()
+    {
+        for (; purchasesShown < UnityEngine.Purchasing.StoreStandIn.Asked.Count; purchasesShown++)
+            Console.WriteLine("store: purchase of " + UnityEngine.Purchasing.StoreStandIn.Asked[purchasesShown] + " asked for, left unpaid");
+        if (AndroidNative.instance == null) return;
+        var set = AndroidNative.instance.scheduledNotifications.Where(n => !notificationsShown.Contains(n)).ToList();
+        foreach (var group in set.GroupBy(n => n.delay))
+            Console.WriteLine("notifications set, delay " + group.Key + ": " + string.Join(", ", group.Select(n => "id " + n.id
+                + (n.name == "" ? "" : " " + n.name) + (notificationsShown.Any(o => o.id == n.id) ? " (replaces the pending one)" : ""))));
+        notificationsShown = new HashSet<AndroidNative.ScheduledNotification>(AndroidNative.instance.scheduledNotifications);
     }
 
     static void Run(string[] words)

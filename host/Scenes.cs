@@ -25,6 +25,8 @@ public static class Scenes
             new[] { "SessionHandler", "SessionHandler" },
             new[] { "AndroidNative", "AndroidNative" },
             new[] { "PBManager", "Miveria.Events.PBManager" },
+            // Store and services (J32-J41): the quest server the A/B answer asks when it turns daily quests on
+            new[] { "DailyQuestServerHandler", "DailyQuestServerHandler" },
         },
         ["MainMenu"] = new[]
         {
@@ -95,6 +97,8 @@ public static class Scenes
     {
         // DisplayMiniStore reaches the two pack buttons by child index
         ["MainMenuState.miniStore"] = new[] { new[] { "#0/#3/#4", "Button" }, new[] { "#0/#4/#4", "Button" } },
+        // Store and services (J32-J41): the card of each store slot, found from the slot's title, that buys the slot's offer
+        ["ExtraSlot.title"] = new[] { new[] { "", "OfferStack" } },
     };
 
     static int nextCell;

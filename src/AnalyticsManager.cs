@@ -4,7 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// The game's analytics hub. Screens and kitchens report what happened through
-/// SendAnalyticsEvent and the two Send* helpers; every call is kept, in order, in sentEvents.
+/// SendAnalyticsEvent and the two Send* helpers; every call is kept, in order, in sentEvents, and
+/// events and user properties go on to Swrve through SwrveManager.
 /// </summary>
 public class AnalyticsManager : MonoBehaviour
 {
@@ -118,9 +119,29 @@ public class AnalyticsManager : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// Currency spent goes to Swrve as a purchase of currencySunkNameForSwrve, currency earned as
+    /// currency given, with the amounts the Param3 carriers read.
+    /// </summary>
     public void SendAnalyticsEvent(AnalyticsEventName eventName)
     {
         sentEvents.Add("event:" + eventName);
+        SwrveManager swrve = SwrveManager.GetInstance();
+        swrve.LogEvent(eventName.ToString());
+        if (eventName == AnalyticsEventName.currency_sunk)
+        {
+            if (Global.gcSunkDouble > 0)
+                swrve.LogPurchase(Global.currencySunkNameForSwrve, SwrveCurrency.Coin, (int)Global.gcSunkDouble, 1);
+            if (Global.pcSunkDouble > 0)
+                swrve.LogPurchase(Global.currencySunkNameForSwrve, SwrveCurrency.Gem, (int)Global.pcSunkDouble, 1);
+        }
+        else if (eventName == AnalyticsEventName.currency_sourced)
+        {
+            if (Global.gcSourcedDouble > 0)
+                swrve.LogCurrencyGiven(SwrveCurrency.Coin, Global.gcSourcedDouble);
+            if (Global.pcSourcedDouble > 0)
+                swrve.LogCurrencyGiven(SwrveCurrency.Gem, Global.pcSourcedDouble);
+        }
     }
 
     /// <summary>
@@ -142,6 +163,7 @@ public class AnalyticsManager : MonoBehaviour
     public void SendSwrveUserProperties(SwrveUserProperties property, string value)
     {
         sentEvents.Add("swrve_user:" + property + "=" + value);
+        SwrveManager.GetInstance().SetUserProperties(new Dictionary<string, string> { { property.ToString(), value } });
     }
 
     /// <summary>

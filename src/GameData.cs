@@ -51,14 +51,24 @@ public class GameData : MonoBehaviour
         // while the reset loop walks Global.isChallangedtimerEnd; if that array grows past 24 the
         // reset throws an index error.
         pBGameData.isChallangeTimerEnd=new bool[24];
+        pBGameData.starsAchievedPerChallangeLevel = new int[Global.starsAchievedPerChallangeLevel.Length];
+        pBGameData.isChallengeEnabled = new bool[Global.isChallengeEnabled.Length];
+        pBGameData.isChallangeUnlocked = new bool[Global.isChallangeUnlocked.Length];
+        pBGameData.isChallangeCompleted = new bool[Global.isChallangeCompleted.Length];
+        pBGameData.isChallangeRewardClaimed = new bool[Global.isChallangeRewardClaimed.Length];
+        pBGameData.latestChallangeLevelUnlocked = new int[Global.latestChallangeLevelUnlocked.Length];
+        pBGameData.challangeTimer = new string[Global.challangeTimer.Length];
+        // Empty, not null, slots: ResetAndSavePBGameDataToCloud copies the timers into them.
+        pBGameData.dailyBonusTimer = new string[Global.dailyBonusTimer.Length];
+        for (int i = 0; i < pBGameData.dailyBonusTimer.Length; i++)
+            pBGameData.dailyBonusTimer[i] = string.Empty;
         // This loop only breaks and has no other effect on the data.
         for (int i = 0; i < Global.citiesUnlocked.Length; i++)
         {
             if (i > Global.totalCitiesImplemented)
                 break;
         }
-        // Marks the sizing as done; it is set even though only some save arrays are allocated
-        // here.
+        // Marks the sizing as done.
         isAllGameDataInit = true;
     }
 
@@ -319,8 +329,7 @@ public class GameData : MonoBehaviour
                 pBGameData.citiesUnlocked[i] = false;
         }
 
-        // These challenge arrays are never sized in DefineSize, so they must already exist and be
-        // at least as long as their Global counterparts, or these writes fail.
+        // The challenge arrays are sized by DefineSize to their Global counterparts.
         for (int i = 0; i < Global.starsAchievedPerChallangeLevel.Length; i++)
         {
             pBGameData.starsAchievedPerChallangeLevel[i] = 0;

@@ -205,7 +205,8 @@ public partial class Global
     public static string nextAction = string.Empty;
     public static int noOfFriendsInvited;
     public static int noOfInvitesUsed;
-    public static int noOfPurchasesDone;
+    // Saved as the other counters (GetSecureInt), so a payer is still one after a restart.
+    public static int noOfPurchasesDone { get { return GetSecureInt("noOfPurchasesDone", 0); } set { PlayerPrefs.SetInt("noOfPurchasesDone", Shuffle(value)); } }
     public static string notificationType = string.Empty;
     public static string offerID = string.Empty;
     public static string offerNameForSpecialOffer = string.Empty;
@@ -240,7 +241,8 @@ public partial class Global
     public static int TotalOffersRemaining;
     public static int totalPartiesStarted;
     public static int totalSecondsForPlayerLevelUp;
-    public static float totalUsdSpentOnIap;
+    // Monetization keeps the total in PlayerPrefs and puts the player in its spend segment.
+    public static float totalUsdSpentOnIap { get { return Monetization.GetInstance().TotalUsdSpentOnIap; } set { Monetization.GetInstance().TotalUsdSpentOnIap = value; } }
     public static string transitionType = string.Empty;
     public static string upgradeName = string.Empty;
     // Lower and upper bound, read by Param5 and Param6.

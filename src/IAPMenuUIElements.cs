@@ -9,8 +9,9 @@ using CompleteProject;
 /// The store screen's pack list. The coin and gem packs show their store prices (priceLabel
 /// reads "null" until the store has them); above them is the offer stack, built from the
 /// catalogue's offerData: the offers that are enabled, still have purchases left (maxCount) and
-/// whose minLevel the player has reached. A bought pack is credited by InAppPurchaseScript after
-/// verification; PurchaseSuccess only tells it which pack it was.
+/// whose minLevel the player has reached; each extra slot's card (OfferStack) shows one of them.
+/// A bought pack is credited by InAppPurchaseScript after verification; PurchaseSuccess only tells
+/// it which pack it was and asks for the verification.
 /// </summary>
 public class IAPMenuUIElements : MonoBehaviour
 {
@@ -30,7 +31,8 @@ public class IAPMenuUIElements : MonoBehaviour
     }
 
     /// <summary>
-    /// Purchase counts left per offer id, kept over rebuilds of the stack.
+    /// Purchase counts left per offer id, kept over rebuilds of the stack and, in PlayerPrefs
+    /// (ElementDataKey), over restarts.
     /// </summary>
     [Serializable]
     public class ElementDataList
@@ -48,6 +50,7 @@ public class IAPMenuUIElements : MonoBehaviour
     public static string[] payerMonthlyOfferLocalizedPrices = new string[] { "null", "null", "null" };
 
     public static ElementDataList elementDataList = new ElementDataList();
+    const string ElementDataKey = "iap_element_data";
 
     public Text[] priceLabel;
     public GameObject[] coinPackExtraLabel;
@@ -61,6 +64,11 @@ public class IAPMenuUIElements : MonoBehaviour
 
     public List<JSONNode> prevFinalList = new List<JSONNode>();
     public List<OfferStackElement> offerStackElementData = new List<OfferStackElement>();
+
+    void Awake()
+    {
+        elementDataList = JsonUtility.FromJson<ElementDataList>(PlayerPrefs.GetString(ElementDataKey, "{}"));
+    }
 
     void Update()
     {
@@ -100,8 +108,13 @@ public class IAPMenuUIElements : MonoBehaviour
     /// <summary>A catalogue number kept as text; 0 where it is missing or not a number.</summary>
     internal static int ToInt(JSONNode value)
     {
+        return value != null ? ToInt(value.Value) : 0;
+    }
+
+    static int ToInt(string value)
+    {
         int result;
-        return value != null && int.TryParse(value.Value, out result) ? result : 0;
+        return int.TryParse(value, out result) ? result : 0;
     }
 
     /// <summary>
@@ -130,22 +143,27 @@ public class IAPMenuUIElements : MonoBehaviour
         if (!changed)
             return;
 
+        // Every offer keeps its count, a used-up one too, so that it stays used up.
         List<IAPElementData> counts = new List<IAPElementData>();
+        for (int i = 0; i < node["offerData"].Count; i++)
+        {
+            IAPElementData data = JsonUtility.FromJson<IAPElementData>(node["offerData"][i].ToString());
+            data.maxCount = RemainingCount(node["offerData"][i]).ToString();
+            counts.Add(data);
+        }
         offerStackElementData = new List<OfferStackElement>();
         for (int i = 0; i < finalList.Count; i++)
         {
-            string json = finalList[i].ToString();
-            offerStackElementData.Add(JsonUtility.FromJson<OfferStackElement>(json));
-            IAPElementData data = JsonUtility.FromJson<IAPElementData>(json);
-            data.maxCount = RemainingCount(finalList[i]).ToString();
-            counts.Add(data);
+            offerStackElementData.Add(JsonUtility.FromJson<OfferStackElement>(finalList[i].ToString()));
         }
         elementDataList.list = counts;
+        PlayerPrefs.SetString(ElementDataKey, JsonUtility.ToJson(elementDataList));
         prevFinalList = finalList;
     }
 
     /// <summary>
-    /// Shows one extra slot per open offer and hides the rest.
+    /// Shows one extra slot per open offer and hides the rest; the card of a shown slot takes its
+    /// offer's SKU, amounts and price.
     /// </summary>
     public void SetGrid()
     {
@@ -156,6 +174,47 @@ public class IAPMenuUIElements : MonoBehaviour
             if (elementExtraSlot[i] == null || elementExtraSlot[i].title == null)
                 continue;
             elementExtraSlot[i].title.transform.parent.gameObject.SetActive(i < offerStackElementData.Count);
+            OfferStack card = elementExtraSlot[i].title.GetComponentInParent<OfferStack>();
+            if (card != null && i < offerStackElementData.Count)
+                SetCard(card, offerStackElementData[i]);
+        }
+    }
+
+    /// <summary>
+    /// The base amounts, and as bonus amounts what the offer credits: each base times its offer
+    /// multiplier.
+    /// </summary>
+    static void SetCard(OfferStack card, OfferStackElement offer)
+    {
+        card.sku = offer.skuName;
+        card.coinAmountText.text = ToInt(offer.coinRewarded).ToString();
+        card.gemAmountText.text = ToInt(offer.gemRewarded).ToString();
+        card.coinBonusAmountText.text = (ToInt(offer.coinRewarded) * ToInt(offer.offerCoinMultipier)).ToString();
+        card.gemBonusAmountText.text = (ToInt(offer.gemRewarded) * ToInt(offer.offerGemMultipier)).ToString();
+        card.buyPrice.text = offer.price;
+    }
+
+    /// <summary>
+    /// Buy button of an offer shown beside the stack (the starter, fortnightly and monthly
+    /// offers). When the store is not initialised yet, the SKU waits in skuToBuy and Purchaser
+    /// buys it once it is.
+    /// </summary>
+    public void PurchaseOffer(string sku)
+    {
+        SoundManager.instance.PlaySFX(SoundState.SFX_BUTTON_TAP);
+        if (!MenuSystem.CheckInternetConnection())
+        {
+            MainMenuState.instance.ShowNoInternetPopup();
+            return;
+        }
+        if (Purchaser.IsInitialized())
+        {
+            InAppPurchaseScript.instance.PurchaseOfferIapOfIapMenuUiElement(sku);
+        }
+        else
+        {
+            skuToBuy = sku;
+            Purchaser.instance.InitializePurchasing();
         }
     }
 
@@ -195,7 +254,7 @@ public class IAPMenuUIElements : MonoBehaviour
             case Purchaser.PU_FortNightly_Offer3: pack = PackRequested.pu_fortnightly_offer3; break;
             default: return;
         }
-        InAppPurchaseScript.instance.packRequested = pack;
+        InAppPurchaseScript.instance.VerifyPurchase(pack, sku);
     }
 
     /// <summary>
@@ -214,6 +273,6 @@ public class IAPMenuUIElements : MonoBehaviour
         if (data == null)
             data = JsonUtility.FromJson<IAPElementData>(JsonUtility.ToJson(element));
         InAppPurchaseScript.instance.purchasedElement = data;
-        InAppPurchaseScript.instance.packRequested = PackRequested.cascade;
+        InAppPurchaseScript.instance.VerifyPurchase(PackRequested.cascade, element.skuName);
     }
 }

@@ -307,15 +307,24 @@ public partial class InAppPurchaseScript : MonoBehaviour
     }
 
     /// <summary>
-    /// Purchaser reports that the store has taken payment for sku (ProcessPurchase has already
-    /// read the receipt into purchasedSKU, purchaseToken and payLoad). The pack is remembered in
-    /// packRequested, and the purchase goes to Adjust for verification. Nothing is credited here:
-    /// the answer comes to VerificationInfoDelegate, and only a passed answer makes SwrveManager
-    /// call AddCoinOrGems. The operation timer keeps running until then.
+    /// Purchaser reports that the store has taken payment for the coin or gem pack sku.
     /// </summary>
     public void purchaseSucceededEvent(string sku, string receipt)
     {
-        packRequested = PackRequestedForSku(sku);
+        VerifyPurchase(PackRequestedForSku(sku), sku);
+    }
+
+    /// <summary>
+    /// A store surface (the packs, the mini store, the offer slots and stack, the starter pack)
+    /// reports the payment for sku (ProcessPurchase has already read the receipt into
+    /// purchaseToken and payLoad). The pack is remembered in packRequested, and the purchase goes
+    /// to Adjust for verification. Nothing is credited here: the answer comes to
+    /// VerificationInfoDelegate, and only a passed answer makes SwrveManager call AddCoinOrGems.
+    /// The operation timer keeps running until then.
+    /// </summary>
+    public void VerifyPurchase(PackRequested pack, string sku)
+    {
+        packRequested = pack;
         AdjustPurchase.VerifyPurchaseAndroid(sku, purchaseToken, payLoad, VerificationInfoDelegate);
     }
 
@@ -373,8 +382,8 @@ public partial class InAppPurchaseScript : MonoBehaviour
 
     /// <summary>
     /// Called by SwrveManager.Update only when Adjust has verified the purchase: the operation
-    /// ends, the purchase counts, and the pack in packRequested (set by purchaseSucceededEvent or
-    /// by the mini store, offer stack and starter pack reports) flies to the HUD and is credited.
+    /// ends, the purchase counts, and the pack in packRequested (set by VerifyPurchase) flies to
+    /// the HUD and is credited.
     /// </summary>
     public void AddCoinOrGems()
     {

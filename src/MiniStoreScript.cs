@@ -116,7 +116,7 @@ public class MiniStoreScript : MonoBehaviour
     /// </summary>
     public void PurchaseSuccess(int index, string sku)
     {
-        InAppPurchaseScript.instance.packRequested = index == 0 ? PackRequested.combo_pack_cms_5 : PackRequested.combo_pack_cms_10;
+        InAppPurchaseScript.instance.VerifyPurchase(index == 0 ? PackRequested.combo_pack_cms_5 : PackRequested.combo_pack_cms_10, sku);
     }
 
     /// <summary>

@@ -162,11 +162,12 @@ public class PersistentStarterPackSystem : MonoBehaviour
     public void PurchaseSuccess(int index, string receipt, OfferStackElement element)
     {
         callingFromOfferStack = false;
-        PackRequested pack;
-        if (Enum.TryParse(element.skuName, out pack))
-            InAppPurchaseScript.instance.packRequested = pack;
         // The offer element and the purchase record share their field names.
         InAppPurchaseScript.instance.purchasedElement = JsonUtility.FromJson<IAPElementData>(JsonUtility.ToJson(element));
+        // A SKU that names no pack leaves Default, which credits nothing.
+        PackRequested pack;
+        Enum.TryParse(element.skuName, out pack);
+        InAppPurchaseScript.instance.VerifyPurchase(pack, element.skuName);
     }
 
     /// <summary>

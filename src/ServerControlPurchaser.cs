@@ -63,6 +63,7 @@ public class ServerControlPurchaser : IStoreListener
 
     public void OnPurchaseFailed(Product i, PurchaseFailureReason p)
     {
+        CompleteProject.Purchaser.instance.OnPurchaseFailed(i, p);
     }
 
     /// <summary>

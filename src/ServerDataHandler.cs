@@ -86,6 +86,9 @@ public class ServerDataHandler : MonoBehaviour
         // Coins, gems, level and experience need no loading: GameManager.TC/TG and
         // PlayerExperience.PL/PX read PlayerPrefs whenever they are used.
 
+        // The A/B answers switch features on or off before the catalogue and the menus read them.
+        SwrveManager.GetInstance().CheckAnyABTestingEnabled();
+
         // No server announces a newer catalogue, so the live version is the one already on the
         // device, and StartCustom works from the local copy.
         ServerIAPHandler.serverControlFileLiveVersion = ServerIAPHandler.Instance.serverControlFileLocalVersion;

@@ -299,7 +299,9 @@ public class ServerIAPHandler : MonoBehaviour
 
 		try
 		{
-			serverControlFullJSON = serverControlJSONData;
+			// Each pass starts from the full catalogue that its download kept: a pass that ran in the
+			// meantime may have left only its subtree in serverControlJSONData.
+			serverControlJSONData = serverControlFullJSON;
 			_node = JSON.Parse(serverControlJSONData);
 			// A player with no purchases gets the NonPayer subtree and anyone else gets the Payer
 			// subtree. If the chosen key is absent, the whole document is kept as is.
@@ -756,6 +758,7 @@ public class ServerIAPHandler : MonoBehaviour
 
 			#region serverControlData
 			serverControlJSONData = www_server_control.downloadHandler.text;
+			serverControlFullJSON = serverControlJSONData;
 			#endregion serverControlData
 
 			#region localization
@@ -1185,6 +1188,11 @@ public class ServerIAPHandler : MonoBehaviour
 					prod.Price = _node[i][j]["price"].Value;
 				}
 			}
+		}
+
+		if (PurchaseComplete != null)
+		{
+			PurchaseComplete(_node, e, prod);
 		}
 	}
 

@@ -1032,11 +1032,13 @@ namespace CompleteProject
 			{
 				usdSpent = ServerIAPHandler.Instance.originalPriceInUsd[args.purchasedProduct.definition.id];
 			}
-			IapData.purchaseDataList.Add(new IapData.PurchaseData
+			IapData iapData = IapData;
+			iapData.purchaseDataList.Add(new IapData.PurchaseData
 			{
 				purchaseTime = SessionHandler.instance.CurrentTimeFromServer.ToString(),
 				priceInUsd = usdSpent
 			});
+			IapData = iapData;
 
 			SendIapPurchasedInUsdEvent(usdSpent);
 

@@ -1,4 +1,4 @@
-// Stands in for the Swrve SDK (SwrveUnity): records every event and user update it is sent; serves no campaigns or resources.
+// Stands in for the Swrve SDK (SwrveUnity): records every event and user update it is sent; serves no campaigns; answers resource attributes from the local file that GAME_SWRVE_RESOURCES names.
 using System;
 using System.Collections.Generic;
 using SwrveUnity.Messaging;
@@ -185,12 +185,22 @@ namespace SwrveUnity.Messaging
 
 namespace SwrveUnity.ResourceManager
 {
-    /// <summary>No resources are served: every attribute lookup answers the given default.</summary>
+    /// <summary>
+    /// The resources (A/B answers) are read from the JSON file that the setting GAME_SWRVE_RESOURCES names,
+    /// an object of resource ids, each an object of attribute names and values. An attribute the file lacks,
+    /// or every attribute when the setting is unset, answers the given default.
+    /// </summary>
     public class SwrveResourceManager
     {
         public string GetResourceAttribute(string resourceId, string attributeName, string defaultValue)
         {
-            return defaultValue;
+            string path = System.Environment.GetEnvironmentVariable("GAME_SWRVE_RESOURCES");
+            if (string.IsNullOrEmpty(path))
+            {
+                return defaultValue;
+            }
+            Newtonsoft.Json.Linq.JToken value = Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(path))[resourceId]?[attributeName];
+            return value == null ? defaultValue : value.ToString();
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stands in for Unity IAP (UnityEngine.Purchasing): a store that lists the products it is given and answers every purchase as not paid.
+// Stands in for Unity IAP (UnityEngine.Purchasing): a store that lists the products and prices it is given and answers every purchase as not paid.
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
@@ -176,10 +176,13 @@ namespace UnityEngine.Purchasing
     /// </summary>
     public static class StoreStandIn
     {
-        /// <summary>Price every product is listed at.</summary>
-        public const string PriceString = "$0.99";
-        public const decimal Price = 0.99m;
         public const string CurrencyCode = "USD";
+
+        /// <summary>The store's price of a product id, in CurrencyCode; a product with none is listed with an empty price.</summary>
+        public static readonly Dictionary<string, decimal> Prices = new Dictionary<string, decimal>();
+
+        /// <summary>Every product id the game asked to buy, in order.</summary>
+        public static readonly List<string> Asked = new List<string>();
 
         internal static readonly List<Controller> stores = new List<Controller>();
         static readonly List<Action> pending = new List<Action>();
@@ -259,7 +262,9 @@ namespace UnityEngine.Purchasing
                     all = builder.products.ConvertAll(d => new Product
                     {
                         definition = d,
-                        metadata = new ProductMetadata { localizedPriceString = PriceString, localizedPrice = Price, isoCurrencyCode = CurrencyCode },
+                        metadata = Prices.TryGetValue(d.id, out decimal price)
+                            ? new ProductMetadata { localizedPriceString = "$" + price.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), localizedPrice = price, isoCurrencyCode = CurrencyCode }
+                            : new ProductMetadata { localizedPriceString = string.Empty, isoCurrencyCode = CurrencyCode },
                         availableToPurchase = true
                     }).ToArray()
                 };
@@ -268,6 +273,7 @@ namespace UnityEngine.Purchasing
             public void InitiatePurchase(Product product)
             {
                 lastAskedFor = product.definition.id;
+                Asked.Add(lastAskedFor);
                 Later(() => listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined));
             }
         }

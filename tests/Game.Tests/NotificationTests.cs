@@ -48,5 +48,11 @@ public class NotificationTests : GameTest
         Assert.Equal(24 * 60 * 60 * 1000, scheduled.Find(n => n.id == Global.upgradeDoneNotificationID).delay);
         Assert.Equal("onboarding", scheduled.Find(n => n.id == Global.incompleteOnboardingNotificationID2).name);
         Assert.All(scheduled.FindAll(n => n != daily), n => Assert.Equal(24 * 60 * 60 * 1000, n.delay));
+
+        // once the daily bonus has grown from its default, a resume pushes the daily reward a day away too
+        Global.dailyBonusAmount[0] = CitySelectionState.defaultDailyBonusAmount[0] + 1;
+        try { PlayerLoop.SendApplicationPause(false); }
+        finally { Global.dailyBonusAmount[0] = CitySelectionState.defaultDailyBonusAmount[0]; }
+        Assert.Equal(24 * 60 * 60 * 1000, scheduled.Find(n => n.id == Global.dailyRewardNotificationID).delay);
     }
 }

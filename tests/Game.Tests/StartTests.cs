@@ -39,6 +39,7 @@ public class StartTests : GameTest
     public void NotEnoughCoinsPopupClosesWithItsTapSoundAndTheStoreOpensAndGoesBack()
     {
         Boot();
+        SessionHandler.isMiniStoreEnabled = false;                // the A/B group without the mini store
         MainMenuState menu = MainMenuState.instance;
         menu.DisplayTextPopUp(true, Localization.Get("notEnoughCoins"), true);
         Assert.True(menu.textPopUpOkButtons[0].activeSelf);

@@ -1,5 +1,8 @@
+using System.Collections.Generic;
 using com.adjust.sdk.purchase;
+using CompleteProject;
 using Newtonsoft.Json;
+using SwrveUnity;
 using UnityEngine;
 using UnityEngine.Purchasing;
 using UnityEngine.SceneManagement;
@@ -9,21 +12,38 @@ using Xunit;
 public class StoreTests : GameTest
 {
     // a Google Play receipt as the store hands it over: Payload holds the purchase json and its signature
-    static readonly string Receipt = JsonConvert.SerializeObject(new
+    static string Receipt(string sku) => JsonConvert.SerializeObject(new
     {
         Store = "GooglePlay",
         TransactionID = "GPA.1",
-        Payload = JsonConvert.SerializeObject(new { json = JsonConvert.SerializeObject(new { orderId = "GPA.1", productId = "gem_pack6", purchaseToken = "token1" }), signature = "sig" })
+        Payload = JsonConvert.SerializeObject(new { json = JsonConvert.SerializeObject(new { orderId = "GPA.1", productId = sku, purchaseToken = "token1" }), signature = "sig" })
     });
 
-    static void Boot()
+    internal static void Boot()
     {
         // as the process starts them: game statics outlive the engine reset between tests
         ServerControlPurchaser.serverControlStoreController = null;
+        Purchaser.m_StoreController = null;
+        Purchaser.m_StoreExtensionProvider = null;
+        Purchaser.isInitialising = false;
         ServerIAPHandler.callOnce = true;
+        InAppPurchaseScript.typeOfPayer = TypeOfPayer.NonPayer;
+        IAPMenuUIElements.elementDataList = new IAPMenuUIElements.ElementDataList();
+        AdjustPurchase.pending.Clear();
         PlayerLoop.SceneBuilder = Scenes.Build;
         SceneManager.LoadScene("Splash");
         Assert.True(PlayerLoop.RunUntil(() => MenuSystem.instance != null && MenuSystem.instance.CurrentStateID == StateID.MainMenuState, 3000));
+    }
+
+    /// <summary>A tap, once the store has the catalogue, until the store is asked for sku; the store leaves it unpaid.</summary>
+    static void AskFor(string sku, System.Action tap)
+    {
+        Assert.True(PlayerLoop.RunUntil(() => Purchaser.IsInitialized(), 300));
+        int asked = StoreStandIn.Asked.Count;
+        tap();
+        Assert.True(PlayerLoop.RunUntil(() => StoreStandIn.Asked.Count > asked, 300));
+        Assert.Equal(sku, StoreStandIn.Asked[asked]);
+        PlayerLoop.RunFrames(5);
     }
 
     [Fact]
@@ -35,8 +55,11 @@ public class StoreTests : GameTest
         Assert.Equal(99.99f, prices["coin_pack6"]);
         Assert.Equal(4.99f, prices["coin_pack2_npu_picnic_offner"]);
         Assert.False(prices.ContainsKey("combo_pack_pu_picnic_offner"));
-        // the store is asked for the SKUs of both subtrees
+        // both stores are asked for the SKUs of both subtrees; the catalogue keeps its prices, which the store does not give
         Assert.NotNull(ServerControlPurchaser.serverControlStoreController.products.WithID("combo_pack_pu_picnic_offner"));
+        Assert.True(PlayerLoop.RunUntil(() => Purchaser.IsInitialized(), 300));
+        Assert.NotNull(Purchaser.m_StoreController.products.WithID("combo_pack_pu_picnic_offner"));
+        Assert.Contains("\"$99.99\"", ServerIAPHandler.serverControlJSONData);
     }
 
     [Fact]
@@ -45,10 +68,73 @@ public class StoreTests : GameTest
         Boot();
         int coins = GameManager.TC, gems = GameManager.TG, asked = AdjustPurchase.pending.Count;
 
-        Assert.Equal(PurchaseProcessingResult.Complete, StoreStandIn.CompletePurchaseForTest("gem_pack6", Receipt));
+        Assert.Equal(PurchaseProcessingResult.Complete, StoreStandIn.CompletePurchaseForTest("gem_pack6", Receipt("gem_pack6")));
         PlayerLoop.RunUntil(() => false, 10);
         Assert.Equal(coins, GameManager.TC);
         Assert.Equal(gems, GameManager.TG);
-        Assert.Equal(asked, AdjustPurchase.pending.Count);
+        Assert.Equal(asked + 1, AdjustPurchase.pending.Count);
+    }
+
+    [Fact]
+    public void AGemPackIsCreditedOnceWhenPaidAndVerifiedAndItsBuyerStaysAPayer()
+    {
+        Boot();
+        MenuSystem.instance.GetComponent<StoreMenuState>().OnClickStoreState();
+        int gems = GameManager.TG;
+
+        AskFor("gem_pack6", () => InAppPurchaseScript.instance.PurchaseGemItem(6));
+        Assert.Empty(AdjustPurchase.pending);
+        Assert.False(InAppPurchaseScript.instance.thanksGivingEvent.loadingScreen.activeSelf);
+
+        StoreStandIn.CompletePurchaseForTest("gem_pack6", Receipt("gem_pack6"));
+        PlayerLoop.RunFrames(5);
+        Assert.Equal(gems, GameManager.TG);
+        AdjustPurchase.AnswerForTest(ADJPVerificationState.ADJPVerificationStatePassed);
+        PlayerLoop.RunFrames(10);
+        Assert.Equal(gems + 5000, GameManager.TG);
+        Assert.Equal(99.99f, Global.totalUsdSpentOnIap);
+        Assert.Single(Purchaser.IapData.purchaseDataList);
+        // the analytics hub hands the events and user properties on to Swrve
+        Assert.Contains(SwrveSDK.Sent, r => r.Call == "NamedEvent" && r.Name == "iap_gp_double_verification_succesful");
+        Assert.Contains(SwrveSDK.Sent, r => r.Call == "UserUpdate" && r.Payload.ContainsKey("total_revenue"));
+
+        // a restart opens the payer catalogue
+        Restart();
+        Boot();
+        Assert.Equal(TypeOfPayer.Payer, InAppPurchaseScript.typeOfPayer);
+        Assert.True(ServerIAPHandler.Instance.originalPriceInUsd.ContainsKey("combo_pack_pu_picnic_offner"));
+        Assert.Equal(gems + 5000, GameManager.TG);
+    }
+
+    [Fact]
+    public void AnOfferIsCreditedOnlyAfterAPassedVerificationAndOnceOnlyEvenAfterARestart()
+    {
+        Global.noOfPurchasesDone = 1;
+        Boot();
+        MenuSystem.instance.GetComponent<StoreMenuState>().OnClickStoreState();
+        Assert.True(PlayerLoop.RunUntil(() => InAppPurchaseScript.instance.iAPMenuUIElements.offerStackElementData.Count > 0, 300));
+        // the first slot's card shows the payer catalogue's first offer
+        OfferStack card = InAppPurchaseScript.instance.iAPMenuUIElements.elementExtraSlot[0].title.GetComponentInParent<OfferStack>();
+        const string sku = "coin_pack4_pu_picnic_ofnfer";
+        Assert.Equal(sku, card.sku);
+        Assert.Equal("300000", card.coinBonusAmountText.text);
+        int coins = GameManager.TC;
+
+        AskFor(sku, card.PurchaseIAP);
+        StoreStandIn.CompletePurchaseForTest(sku, Receipt(sku));
+        AdjustPurchase.AnswerForTest(ADJPVerificationState.ADJPVerificationStateFailed);
+        PlayerLoop.RunFrames(5);
+        Assert.Equal(coins, GameManager.TC);
+
+        StoreStandIn.CompletePurchaseForTest(sku, Receipt(sku));
+        AdjustPurchase.AnswerForTest(ADJPVerificationState.ADJPVerificationStatePassed);
+        PlayerLoop.RunFrames(5);
+        Assert.Equal(coins + 300000, GameManager.TC);
+        Assert.DoesNotContain(InAppPurchaseScript.instance.iAPMenuUIElements.offerStackElementData, o => o.skuName == sku);
+
+        Restart();
+        Boot();
+        Assert.True(PlayerLoop.RunUntil(() => InAppPurchaseScript.instance.iAPMenuUIElements.offerStackElementData.Count > 0, 300));
+        Assert.DoesNotContain(InAppPurchaseScript.instance.iAPMenuUIElements.offerStackElementData, o => o.skuName == sku);
     }
 }
