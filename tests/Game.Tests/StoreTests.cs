@@ -121,6 +121,7 @@ public class StoreTests : GameTest
         int coins = GameManager.TC;
 
         AskFor(sku, card.PurchaseIAP);
+        Assert.False(InAppPurchaseScript.instance.thanksGivingEvent.loadingScreen.activeSelf);   // the store's refusal, not the timeout
         StoreStandIn.CompletePurchaseForTest(sku, Receipt(sku));
         AdjustPurchase.AnswerForTest(ADJPVerificationState.ADJPVerificationStateFailed);
         PlayerLoop.RunFrames(5);
