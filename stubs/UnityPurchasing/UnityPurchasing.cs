@@ -1,4 +1,4 @@
-// Stands in for Unity IAP (UnityEngine.Purchasing): a store that lists the products and prices it is given and answers every purchase as not paid.
+// Stands in for Unity IAP (UnityEngine.Purchasing): a store that lists the products it is given, with no price, and answers every purchase as not paid.
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
@@ -178,9 +178,6 @@ namespace UnityEngine.Purchasing
     {
         public const string CurrencyCode = "USD";
 
-        /// <summary>The store's price of a product id, in CurrencyCode; a product with none is listed with an empty price.</summary>
-        public static readonly Dictionary<string, decimal> Prices = new Dictionary<string, decimal>();
-
         /// <summary>Every product id the game asked to buy, in order.</summary>
         public static readonly List<string> Asked = new List<string>();
 
@@ -262,9 +259,8 @@ namespace UnityEngine.Purchasing
                     all = builder.products.ConvertAll(d => new Product
                     {
                         definition = d,
-                        metadata = Prices.TryGetValue(d.id, out decimal price)
-                            ? new ProductMetadata { localizedPriceString = "$" + price.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), localizedPrice = price, isoCurrencyCode = CurrencyCode }
-                            : new ProductMetadata { localizedPriceString = string.Empty, isoCurrencyCode = CurrencyCode },
+                        // no price is given to this store: each product is listed with an empty one
+                        metadata = new ProductMetadata { localizedPriceString = string.Empty, isoCurrencyCode = CurrencyCode },
                         availableToPurchase = true
                     }).ToArray()
                 };
