@@ -25,6 +25,10 @@ public static class Scenes
             new[] { "SessionHandler", "SessionHandler" },
             new[] { "AndroidNative", "AndroidNative" },
             new[] { "PBManager", "Miveria.Events.PBManager" },
+            // Quests, missions, achievements, career (J05, J28-J30): kept across scenes
+            new[] { "DailyQuestManager", "DailyQuestManager" },
+            new[] { "DailyQuestServerHandler", "DailyQuestServerHandler" },
+            new[] { "FacebookManager", "FacebookManager" },
         },
         ["MainMenu"] = new[]
         {

@@ -34,6 +34,8 @@ public partial class CitySelectionState : MenuState
 	public Text statScreenLevelsCompleted;
 	public Text statScreenStars;
 	public GameObject allLevelsCompletePopUp;
+	// The carnival challenge's shortcut on the map; the quest panel shows it on closing while a challenge is open.
+	public GameObject carnivalChallengeShortcutButton;
 
 	// Kept while running.
 	CityStateID cityStateID;

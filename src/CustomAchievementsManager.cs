@@ -80,6 +80,27 @@ public class CustomAchievementsManager : MonoBehaviour
     }
 
     /// <summary>
+    /// The claim of an unlocked achievement (its row's claim button): it is marked claimed and
+    /// saved, its coins and XP are paid, and the achievement onboarding counts as done.
+    /// </summary>
+    public void ClaimAchievement(int i)
+    {
+        CustomAchievement a = customAchievements[i];
+        if (!a.isUnlocked || a.isClaimed)
+        {
+            SoundManager.instance.PlaySFX(SoundState.SFX_BUTTON_TAP_DISABLE);
+            return;
+        }
+        a.isClaimed = true;
+        Save(i);
+        GameManager.TC += a.coins;
+        PlayerExperience.PX += a.xp;
+        Global.isAchievementOnBoardingDone = true;
+        SoundManager.instance.PlaySFX(SoundState.SFX_REWARD_CLAIM);
+        PlayerExperience.IncreaseXPForSourceAndSync();
+    }
+
+    /// <summary>
     /// Sets the progress of achievement id (never backwards) and unlocks it at its target.
     /// </summary>
     void SetProgress(string id, int progress)

@@ -2,8 +2,7 @@ using System;
 
 /// <summary>
 /// The quest panel's part of DailyQuestManager: the refresh and grand reward timers, and the
-/// quest badges after a refresh or after progress. Enters the build together with DailyQuestUIHandler
-/// (both are out of it for now).
+/// quest badges after a refresh or after progress.
 /// </summary>
 public partial class DailyQuestManager
 {
