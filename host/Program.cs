@@ -15,6 +15,7 @@ public static class Program
     const int framesPerCommand = 90;
     static StateID lastState;
     static string lastHud;
+    static string lastQuestPanel;
     static int exceptionsShown;
 
     public static int Main(string[] args)
@@ -79,11 +80,33 @@ public static class Program
             Exception e = PlayerLoop.Exceptions[exceptionsShown];
             Console.WriteLine("script error: " + e.GetType().Name + ": " + e.Message + " at " + e.StackTrace?.Split('\n').FirstOrDefault()?.Trim());
         }
+        string questPanel = QuestPanel();
+        if (questPanel != null && questPanel != lastQuestPanel) Console.WriteLine(questPanel);
+        lastQuestPanel = questPanel;
         MainMenuState menu = MainMenuState.instance;
         if (menu == null || menu.menuHudTotalCoins == null) return;
         string hud = "HUD coins " + menu.menuHudTotalCoins.text + ", gems " + menu.menuHudTotalGolds.text + ", level " + menu.menuHudPlayerXpLevel.text;
         if (hud != lastHud) Console.WriteLine(hud);
         lastHud = hud;
+    }
+
+    /// <summary>The quest panel: closed, or open on a page with its rows and how many of them can be claimed.</summary>
+    static string QuestPanel()
+    {
+        DailyQuestUIHandler panel = DailyQuestUIHandler.Instance;
+        if (panel == null || panel.go_DailyQuestSystem == null) return null;
+        if (!panel.isUIActive) return "quest panel closed" + (panel.go_DailyQuestSystem.activeSelf ? "" : " (its button hidden)");
+        string page = "quest panel open on " + panel.mCurrentPage + ": ";
+        if (panel.mCurrentPage == DailyQuestUIHandler.eQuestPage.DailyQuest)
+        {
+            if (!panel.go_QuestUI.activeSelf)
+                return page + new[] { panel.go_QuestABTesting_Disabled, panel.go_QuestDisabled, panel.go_NoInternet, panel.go_AllQuestCompleted }.First(g => g.activeSelf).name;
+            UIForDailyQuest[] quests = panel.questUIObjects.Select(q => q.GetComponent<UIForDailyQuest>()).ToArray();
+            return page + quests.Length + " quests, " + quests.Count(q => q.claimButton.activeSelf) + " to claim";
+        }
+        GameObject grid = panel.mCurrentPage == DailyQuestUIHandler.eQuestPage.Achievements ? panel.go_AchievementsGrid : panel.go_MissionsGrid;
+        UIForAchievement[] rows = grid.GetComponentsInChildren<UIForAchievement>(true);
+        return page + rows.Length + " rows, " + rows.Count(r => r.achievementUI.claimButtonObject.activeSelf) + " to claim";
     }
 
     static void Run(string[] words)

@@ -37,6 +37,8 @@ public static class Scenes
                     "AchievementsState", "SlotMachineState", "UpgradeMenuState", "LevelResultState", "ExteriorUpgradeState", "LevelSelection", "InGameState" },
             new[] { "SoundManager", "SoundManager" },
             new[] { "OnBoarding", "OnBoarding" },
+            // the achievements are read (Awake) before the quest panel makes a row for each
+            new[] { "CustomAchievementsManager", "CustomAchievementsManager" },
             new[] { "DailyQuestUIHandler", "DailyQuestUIHandler" },
             new[] { "NotificationManager", "NotificationManager" },
             new[] { "ThanksGivingEvent", "ThanksGivingEvent" },
@@ -49,7 +51,6 @@ public static class Scenes
             new[] { "MiniStore", "MiniStoreScript" },
             new[] { "PersistentStarterPackSystem", "PersistentStarterPackSystem" },
             new[] { "GoogleCloudSave", "GoogleCloudSave" },
-            new[] { "CustomAchievementsManager", "CustomAchievementsManager" },
         },
     };
 
@@ -87,18 +88,45 @@ public static class Scenes
         ["NotificationManager.thanksgivingEventAnnouncementNotification"] = 3,
         ["NotificationManager.thanksgivingEventReminderNotification"] = 4,
         ["NotificationManager.upgradeNotification"] = 1,
+        // Quests, missions, achievements, career (J05, J28-J30): the quest row's 20 type icons and 2 reward sprites, one
+        // start point of the milestone's coins and of the mission onboarding's reward; the career screen's street dots
+        // (the highest dot is city 16's, 17), one truck and card per city (0..totalCitiesImplemented), one level marker
+        // and one friend picture per level (40)
+        ["UIForDailyQuest.questImageType"] = 20,
+        ["UIForDailyQuest.questRewardImage"] = 2,
+        ["DailyQuestUIHandler._ParticleStartPos"] = 1,
+        ["MissionSystemManager.startMissionPosition"] = 1,
+        ["CareerState.scrollBarDots"] = 18,
+        ["CareerState.foodTrucks"] = 17,
+        ["CareerState.careerCityUI"] = 17,
+        ["CareerState.levelProgressBarPositions"] = 40,
+        ["FbFriendUI.profilePics"] = 40,
     };
 
     /// <summary>
     /// Scene data of the second kind: what the code finds by name or child index under the placeholder made for a field
     /// ("Type.field", each slot of an array, or "Type.field[i]", one slot): a path below it ("#n" the child at index n, "" the placeholder itself, "=Name"
     /// the placeholder itself by the name the code compares), then its components;
-    /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach.
+    /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach; "active" shows an object
+    /// that the scene shows from the start and the code never shows (a list the code fills with rows a tap must reach).
     /// </summary>
     static readonly Dictionary<string, string[][]> children = new Dictionary<string, string[][]>
     {
         // DisplayMiniStore reaches the two pack buttons by child index
         ["MainMenuState.miniStore"] = new[] { new[] { "#0/#3/#4", "Button" }, new[] { "#0/#4/#4", "Button" } },
+        // Quests, missions, achievements, career (J05, J28-J30): the row prefabs the quest panel instantiates, with the
+        // component it gets from each row; a quest row's gift box animates its first child, and the level icons print
+        // the target on their first child's Text
+        ["DailyQuestUIHandler.questBGScreen"] = new[] { new[] { "", "Image" } },
+        ["DailyQuestUIHandler.go_DailyQuestGrid"] = new[] { new[] { "", "active" } },
+        ["DailyQuestUIHandler.go_AchievementsGrid"] = new[] { new[] { "", "active" } },
+        ["DailyQuestUIHandler.go_MissionsGrid"] = new[] { new[] { "", "active" } },
+        ["DailyQuestUIHandler.go_DailyQuestPrefab"] = new[] { new[] { "", "UIForDailyQuest" } },
+        ["DailyQuestUIHandler.go_AchievementsPrefab"] = new[] { new[] { "", "UIForAchievement" } },
+        ["UIForDailyQuest.go_GiftBox"] = new[] { new[] { "#0", "Animator" } },
+        ["UIForDailyQuest.questImageType[3]"] = new[] { new[] { "#0", "Text" } },
+        ["UIForDailyQuest.questImageType[14]"] = new[] { new[] { "#0", "Text" } },
+        ["UIForDailyQuest.questImageType[15]"] = new[] { new[] { "#0", "Text" } },
     };
 
     static int nextCell;
@@ -129,6 +157,10 @@ public static class Scenes
             Add(new[] { "SoundManager", "SoundManager" });
             Add(new[] { "OnBoarding", "OnBoarding" });
             Add(new[] { "Kitchen", cityKitchens[n - 1], "ProductManager" });
+            // Quests, missions, achievements, career (J05, J28-J30): the achievements state on the menu system, the quest
+            // panel and the managers the mission and achievement checks reach through their instance
+            Add(GameObject.Find("MenuSystem").transform, new[] { "", "AchievementsState" });
+            Add(new[] { "DailyQuestUIHandler", "CustomAchievementsManager", "MissionSystemManager", "GPAchievementManager", "GenerateCollectableCoins", "DailyQuestUIHandler" });
         }
     }
 
@@ -163,6 +195,11 @@ public static class Scenes
         }
         for (int i = 1; i < spec.Length; i++)
         {
+            if (spec[i] == "active")
+            {
+                go.SetActive(true);
+                continue;
+            }
             string[] part = spec[i].Split(':');
             Type type = Find(part[0]);
             if (type == null) continue;

@@ -104,6 +104,15 @@ public partial class CitySelectionState : MenuState
 	}
 
 	/// <summary>
+	/// The map's career button: the career screen, whose back returns to the map.
+	/// </summary>
+	public void OnClickCareerButton()
+	{
+		SoundManager.instance.PlaySFX(SoundState.SFX_BUTTON_TAP);
+		MenuSystem.instance.changeState(StateID.CareerState, false);
+	}
+
+	/// <summary>
 	/// Plays Global.cityID straight into its interior upgrade screen: the flag makes the menu's Play
 	/// open the upgrade screen instead of city selection, and the city is then played as from the
 	/// stats screen.

@@ -4,8 +4,8 @@ using UnityEngine;
 /// <summary>
 /// The game's own achievements (the ones listed on the achievements tab). Their ids are achIDs,
 /// in tab order; titles and descriptions are localised as "ach&lt;n&gt;" / "achDesc&lt;n&gt;".
-/// Targets and rewards come from the scene (achievementData); progress, unlocked and claimed
-/// flags are kept per id in PlayerPrefs.
+/// Targets and rewards are design data (Resources/AchievementData.json, read into achievementData
+/// at Awake); progress, unlocked and claimed flags are kept per id in PlayerPrefs.
 /// </summary>
 public class CustomAchievementsManager : MonoBehaviour
 {
@@ -25,9 +25,15 @@ public class CustomAchievementsManager : MonoBehaviour
     }
 
     /// <summary>
-    /// The achievements as set up in the scene: id, target and rewards.
+    /// The achievements' definitions: id, target and rewards.
     /// </summary>
     public CustomAchievement[] achievementData = new CustomAchievement[0];
+
+    [Serializable]
+    class AchievementList
+    {
+        public CustomAchievement[] achievements;
+    }
 
     public static string[] achIDs = new string[0];
     public static CustomAchievement[] customAchievements = new CustomAchievement[0];
@@ -40,6 +46,7 @@ public class CustomAchievementsManager : MonoBehaviour
     void Awake()
     {
         instance = this;
+        achievementData = JsonUtility.FromJson<AchievementList>(Resources.Load<TextAsset>("AchievementData").text).achievements;
 
         achIDs = new string[achievementData.Length];
         customAchievements = new CustomAchievement[achievementData.Length];

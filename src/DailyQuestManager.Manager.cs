@@ -318,7 +318,6 @@ public partial class DailyQuestManager : MonoBehaviour
     {
         bool hasServerData = HasServerData();
         isDailyQuestEnabled = hasServerData ? 1 : 0;
-        Global.isDailyQuestEnabledFromServer = hasServerData;
 
         if (DateTime.Now >= NextQuestRefreshTime)
         {

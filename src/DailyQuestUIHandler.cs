@@ -345,7 +345,7 @@ public class DailyQuestUIHandler : MonoBehaviour
         // OnClickShowUIButton.
         isDailyQuestAnimationPlaying = true;
         
-        // Input stays off until enableInput runs. In the shown code that happens only in OnEnable.
+        // Input stays off until the slide in or out has ended (enableInput).
         isInputEnabled = false;
 
         // Opening the panel by hand cancels any pending auto-show that was queued for a quest
@@ -395,6 +395,7 @@ public class DailyQuestUIHandler : MonoBehaviour
             questBGScreen.SetActive(false);
 
             isDailyQuestAnimationPlaying = false;
+            enableInput();
 
             SetGeneralNotification();
 
@@ -541,6 +542,7 @@ public class DailyQuestUIHandler : MonoBehaviour
             }
 
             isDailyQuestAnimationPlaying = false;
+            enableInput();
             // The page is chosen and shown only after the tutorial branch has settled
             // mCurrentPage.
             SetSelectedPage();
@@ -1227,6 +1229,11 @@ public class DailyQuestUIHandler : MonoBehaviour
         Global.dailyQuestSubTitle = "";
         Global.dailyQuestID = DailyQuestManager.iTotalDailyQuesForMilestone;
         AnalyticsManager.instance.SendAnalyticsEvent(AnalyticsManager.AnalyticsEventName.quest_weekly_reward_claimed);
+
+        // The milestone's coins and gems, at the same repeat count, reach the wallet.
+        GameManager.TC += DailyQuestServerHandler.Instance.lis_dailyQuestMilestoneData[0].arr_iCoinRewards[DailyQuestManager.iDailyQuestMilestoneRepeatCount];
+        GameManager.TG += DailyQuestServerHandler.Instance.lis_dailyQuestMilestoneData[0].arr_iGemRewards[DailyQuestManager.iDailyQuestMilestoneRepeatCount];
+        MainMenuState.instance.UpdateTreasury();
 
         // Moves to the next entry of the per-milestone reward arrays. Every reward lookup in this
         // class indexes by this counter.

@@ -417,7 +417,8 @@ public partial class Global
     public static int interstitialShowAfterLevelAttemptRepeated;
     public static bool isCasinoEnabled;
     public static bool isCyberMondayEnabledOnServer;
-    public static bool isDailyQuestEnabledFromServer;
+    // the quest panel's remote switch: no server turns it off
+    public static bool isDailyQuestEnabledFromServer = true;
     public static bool isDailyQuestEnabledFromSwrve;
     public static bool isDemoLevelEnabled;
     public static bool isDiscountAvailableForCity;

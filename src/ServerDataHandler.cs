@@ -80,6 +80,9 @@ public class ServerDataHandler : MonoBehaviour
         Global.LoadChallangedtimerEnd();
         Global.LoadChallangeTimer();
         Global.LoadDailyBonus();
+        // every city's missions (design data) with their saved progress
+        NewMissionManager._newMissionLIst.Clear();
+        NewMissionManager.ParsingJsonMissionData(Resources.Load<TextAsset>("MissionData").text);
         progressCounter = 0.5f;
         yield return null;
 

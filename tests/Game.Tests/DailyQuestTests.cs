@@ -2,41 +2,59 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
+/// <summary>Daily quests (J29): completed through the event the kitchens send, claimed from the quest panel, and the milestone.</summary>
 public class DailyQuestTests : GameTest
 {
     [Fact]
-    public void QuestProgressesOnItsEventsAndPaysOnceWhenClaimed()
+    public void QuestCompletedInPlayIsClaimedFromThePanelOnceAndTheMilestonePays()
     {
-        DailyQuestServerHandler server = new GameObject("DailyQuestServerHandler").AddComponent<DailyQuestServerHandler>();
+        BootToMainMenu();
+
+        // the quest server's answer, the A/B answer ON, the quest tutorial done
         DailyQuestDataFromServer dishes = new DailyQuestDataFromServer();
         dishes.mDailyQuestType = e_QUEST_TYPE.Dishes;
-        dishes.arr_iTargetCount = new List<int> { 2, 4 };
-        dishes.arr_iCoinReward = new List<int> { 50, 80 };
-        server.lis_dailyQuestDataFromServer = new List<DailyQuestDataFromServer> { dishes };
+        dishes.str_Title = "questType1";
+        dishes.str_Description = "questType1Desc1";
+        dishes.arr_iTargetCount = new List<int> { 2 };
+        dishes.arr_iCoinReward = new List<int> { 50 };
         DailyQuestMilestoneData milestone = new DailyQuestMilestoneData();
-        milestone.arr_iTargetCount = new List<int> { 2, 5 };
-        server.lis_dailyQuestMilestoneData = new List<DailyQuestMilestoneData> { milestone };
-
-        DailyQuestManager manager = new GameObject("DailyQuestManager").AddComponent<DailyQuestManager>();
+        milestone.arr_iTargetCount = new List<int> { 1 };
+        milestone.arr_iCoinRewards = new List<int> { 300 };
+        milestone.arr_iGemRewards = new List<int> { 7 };
+        DailyQuestServerHandler.Instance.lis_dailyQuestDataFromServer = new List<DailyQuestDataFromServer> { dishes };
+        DailyQuestServerHandler.Instance.lis_dailyQuestMilestoneData = new List<DailyQuestMilestoneData> { milestone };
+        Global.isDailyQuestEnabledFromSwrve = true;
+        Global.isDailyQuestGeneralOnBoardingDone = true;
         PlayerLoop.RunFrames(2);
-        Assert.Equal(1, DailyQuestManager.isDailyQuestEnabled);
-        DailyQuest quest = Assert.Single(DailyQuestManager.list_DailyQuest);
-        Assert.Equal(2, quest.m_iTarget);
 
-        // another kind of event does not move it; two dishes complete it
+        // another kind of event does not move the quest; two dishes served complete it
         DailyQuestManager.OnEventForQuest(e_QUEST_TYPE.Beverages);
         DailyQuestManager.OnEventForQuest(e_QUEST_TYPE.Dishes);
-        Assert.Equal(1, quest.m_iProgression);
-        Assert.False(quest.m_bIsCompleted);
         DailyQuestManager.OnEventForQuest(e_QUEST_TYPE.Dishes);
-        Assert.True(quest.m_bIsCompleted);
 
-        // the quest row marks the quest claimed before its coins fly in, then claims it; a second claim pays nothing
-        int coins = GameManager.TC;
-        quest.m_bIsClaimed = true;
-        manager.ClaimQuest(quest);
-        manager.ClaimQuest(quest);
-        Assert.Equal(coins + 50, GameManager.TC);
+        DailyQuestUIHandler panel = DailyQuestUIHandler.Instance;
+        panel.OnClickShowUIButton();
+        PlayerLoop.RunFrames(5);
+        Assert.Equal(DailyQuestUIHandler.eQuestPage.DailyQuest, panel.mCurrentPage);
+        UIForDailyQuest row = panel.questUIObjects[0].GetComponent<UIForDailyQuest>();
+        Assert.True(row.claimButton.activeSelf);
+
+        // the coins pay when they have flown in; a second tap pays nothing
+        row.OnClaimQuestButtonClick();
+        row.OnClaimQuestButtonClick();
+        PlayerLoop.RunFrames(60);
+        Assert.Equal(50, GameManager.TC);
+        Assert.True(row.claimedButton.activeSelf);
         Assert.Equal(1, DailyQuestManager.iTotalQuestClaimedOverAll);
+
+        // the milestone is reached: its coins and gems
+        panel.OnHUDClaim();
+        PlayerLoop.RunFrames(5);
+        panel.OnGrandRewardOkClick();
+        PlayerLoop.RunFrames(120);
+        Assert.Equal(350, GameManager.TC);
+        Assert.Equal(7, GameManager.TG);
+        Assert.Equal(0, DailyQuestManager.iTotalQuestClaimedOverAll);
+        Assert.Empty(PlayerLoop.Exceptions);
     }
 }

@@ -17,6 +17,14 @@ public abstract class GameTest : IDisposable
     /// <summary>What a restart of the game does to its memory: the engine forgets everything and re-reads the prefs file.</summary>
     protected static void Restart() => PlayerLoop.Reset();
 
+    /// <summary>The game's start as the host runs it, up to the main menu.</summary>
+    protected static void BootToMainMenu()
+    {
+        PlayerLoop.SceneBuilder = Scenes.Build;
+        UnityEngine.SceneManagement.SceneManager.LoadScene("Splash");
+        Xunit.Assert.True(PlayerLoop.RunUntil(() => MenuSystem.instance != null && MenuSystem.instance.CurrentStateID == StateID.MainMenuState, 3000));
+    }
+
     public void Dispose()
     {
         PlayerLoop.Reset();

@@ -1,48 +1,53 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
+/// <summary>Missions (J28): reached in a city through the check the kitchens run, claimed from their row in the quest panel.</summary>
 public class MissionTests : GameTest
 {
-    // the mission data the game is given (first street only)
-    const string missionJson = "{\"Missions\":[" +
-        "{\"mission_number\":1,\"mission_title\":\"Red pasta\",\"mission_value\":3,\"mission_description\":\"Serve 3 red pasta\",\"mission_xp\":5,\"mission_coins\":100}," +
-        "{\"mission_number\":2,\"mission_title\":\"White pasta\",\"mission_value\":5,\"mission_description\":\"Serve 5 white pasta\",\"mission_xp\":5,\"mission_coins\":150}]}";
+    static UIForAchievement Row(GameObject grid, int id) =>
+        grid.GetComponentsInChildren<UIForAchievement>(true).Single(r => r.achievementUI.id == id);
 
     [Fact]
-    public void MissionProgressAndUnlockSurviveARestart()
+    public void MissionReachedInPlayIsClaimedFromItsRowOnceAndKeptOverARestart()
     {
-        PlayerLoop.SceneBuilder = Scenes.Build;
-        SceneManager.LoadScene("Splash");
-        Assert.True(PlayerLoop.RunUntil(() => MenuSystem.instance != null && MenuSystem.instance.CurrentStateID == StateID.MainMenuState, 3000));
-        NewMissionManager._newMissionLIst.Clear();
-        NewMissionManager.ParsingJsonMissionData(missionJson);
-        MissionSystemManager missions = new GameObject("MissionSystemManager").AddComponent<MissionSystemManager>();
-        PlayerLoop.RunFrames(1);
-
-        // the kitchen's serve counts, then the check the kitchens run
+        BootToMainMenu();
         Global.cityID = 0;
-        Global.totalNoOfRedPastaServed = 3;
-        Global.totalNoOfWhitePastaServed = 1;
-        missions.CheckMissions();
+        SceneManager.LoadScene("City1");
+        PlayerLoop.RunFrames(5);
         NewMissionManager.MissionUI red = NewMissionManager._newMissionLIst[0][0];
-        Assert.True(red.isUnlocked);
-        Assert.Equal(3, red.currentProgress);
-        Assert.Contains("event:mission_cleared", AnalyticsManager.instance.sentEvents);
-        Assert.False(NewMissionManager._newMissionLIst[0][1].isUnlocked);
 
-        // a restart parses the mission data again and reads the saved state back
-        Restart();
-        NewMissionManager._newMissionLIst.Clear();
-        NewMissionManager.ParsingJsonMissionData(missionJson);
-        red = NewMissionManager._newMissionLIst[0][0];
-        NewMissionManager.MissionUI white = NewMissionManager._newMissionLIst[0][1];
+        // the kitchen's count of red pasta served, then the check it runs after a serve
+        Global.totalNoOfRedPastaServed = red.targetProgress;
+        MissionSystemManager.instance.CheckMissions();
         Assert.True(red.isUnlocked);
-        Assert.False(red.isClaimed);
-        Assert.Equal(3, red.currentProgress);
-        Assert.Equal(100, red.coins);
-        Assert.False(white.isUnlocked);
-        Assert.Equal(1, white.currentProgress);
-        Assert.Equal(5, white.targetProgress);
+        Assert.Contains("event:mission_cleared", AnalyticsManager.instance.sentEvents);
+
+        DailyQuestUIHandler panel = DailyQuestUIHandler.Instance;
+        panel.OnClickShowUIButton();
+        PlayerLoop.RunFrames(5);
+        panel.OnClickMissions();
+        UIForAchievement redRow = Row(panel.go_MissionsGrid, 0), whiteRow = Row(panel.go_MissionsGrid, 1);
+        Assert.True(redRow.achievementUI.claimButtonObject.activeSelf);
+        Assert.True(whiteRow.achievementUI.claimButtonGray.activeSelf);
+
+        // a locked mission pays nothing; the reached one pays its coins and XP when they land, and shows its tick
+        whiteRow.OnClickClaimButton();
+        redRow.OnClickClaimButton();
+        Assert.Equal(0, GameManager.TC);
+        PlayerLoop.RunFrames(60);
+        Assert.Equal(red.coins, GameManager.TC);
+        Assert.Equal(red.xp, PlayerExperience.PX);
+        Assert.False(redRow.achievementUI.claimButtonObject.activeSelf);
+        Assert.True(redRow.achievementUI.tickObject.activeSelf);
+
+        // the start reads the missions again with their saved state
+        Restart();
+        BootToMainMenu();
+        red = NewMissionManager._newMissionLIst[0][0];
+        Assert.True(red.isUnlocked && red.isClaimed);
+        Assert.False(NewMissionManager._newMissionLIst[0][1].isUnlocked);
+        Assert.Empty(PlayerLoop.Exceptions);
     }
 }
