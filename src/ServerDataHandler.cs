@@ -80,11 +80,17 @@ public class ServerDataHandler : MonoBehaviour
         Global.LoadChallangedtimerEnd();
         Global.LoadChallangeTimer();
         Global.LoadDailyBonus();
+        // every city's missions (design data) with their saved progress
+        NewMissionManager._newMissionLIst.Clear();
+        NewMissionManager.ParsingJsonMissionData(Resources.Load<TextAsset>("MissionData").text);
         progressCounter = 0.5f;
         yield return null;
 
         // Coins, gems, level and experience need no loading: GameManager.TC/TG and
         // PlayerExperience.PL/PX read PlayerPrefs whenever they are used.
+
+        // The A/B answers switch features on or off before the catalogue and the menus read them.
+        SwrveManager.GetInstance().CheckAnyABTestingEnabled();
 
         // No server announces a newer catalogue, so the live version is the one already on the
         // device, and StartCustom works from the local copy.
