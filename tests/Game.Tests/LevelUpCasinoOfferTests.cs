@@ -5,6 +5,43 @@ using Xunit;
 public class LevelUpCasinoOfferTests : GameTest
 {
     [Fact]
+    public void TheFirstLevelUpShowsItsRewardAndItsStepsMoveOnByTapAndTimeoutUntilItClosesAndIsSaved()
+    {
+        PlayerExperience.PX = 50;                         // a new player's experience reaches level 2
+        Restart();
+
+        StoreTests.Boot();
+        MainMenuState menu = MainMenuState.instance;
+        OnBoarding onBoarding = OnBoarding.instance;
+        Assert.True(menu.playerLevelUpScreen.activeSelf);
+        Assert.Equal(UpgradeManager.playerXP.rewardedCoins[0].ToString(), menu.levelUpCoinRewardText.text);
+        Assert.Equal(UpgradeManager.playerXP.rewardedCoins[0], GameManager.TC);
+
+        // the first step comes after 1.5 s; it does not end without a tap before its time, nor lets the screen close
+        PlayerLoop.RunFrames(50);
+        Assert.Equal(InGameBoardingIDs.levelUpMsg1, onBoarding.currentBoardingID);
+        PlayerLoop.RunFrames(40);
+        menu.DisableLevelUpButton();
+        Assert.True(menu.playerLevelUpScreen.activeSelf);
+        Assert.Equal(InGameBoardingIDs.levelUpMsg1, onBoarding.currentBoardingID);
+
+        // a tap moves it on; the second step ends by itself after its time
+        menu.OnTapOnBoarding();
+        PlayerLoop.RunFrames(2);
+        Assert.Equal(InGameBoardingIDs.levelUpMsg2, onBoarding.currentBoardingID);
+        PlayerLoop.RunFrames((int)(onBoarding.maxWaitTime * 30) - 10);
+        Assert.Equal(InGameBoardingIDs.levelUpMsg2, onBoarding.currentBoardingID);
+        PlayerLoop.RunFrames(20);
+        Assert.Equal(InGameBoardingIDs.defaultID, onBoarding.currentBoardingID);
+
+        menu.DisableLevelUpButton();
+        Assert.False(menu.playerLevelUpScreen.activeSelf);
+        Assert.Empty(PlayerLoop.Exceptions);
+        Restart();
+        Assert.True(Global.isLevelUpOnBoardingDone);
+    }
+
+    [Fact]
     public void ALevelUpToACitysUnlockLevelShowsTheCityUnlockScreen()
     {
         PlayerExperience.PL = Global.unlockCityExperienceLevel[1] - 1;
