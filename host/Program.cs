@@ -45,7 +45,6 @@ public static class Program
             Console.WriteLine("> " + line);
             try { Run(line.Split(' ', StringSplitOptions.RemoveEmptyEntries)); }
             catch (Exception e) { e = e.InnerException ?? e; Console.WriteLine("command failed: " + e.Message + " " + e.StackTrace?.Split('\n').FirstOrDefault()?.Trim()); }
-            PrintScreens();
             RunFrames(framesPerCommand, null);
             PrintChanges();
         }
@@ -83,7 +82,7 @@ public static class Program
     static readonly string[] screens =
     {
         "MainMenuState.playerLevelUpScreen", "MainMenuState.newCityUnlockLevelUpScreen", "ThanksGivingEvent.thanksGivingOfferPopUp",
-        "ThanksGivingEvent.cyberMondayOfferPopUp", "ThanksGivingEvent.loadingScreen",
+        "ThanksGivingEvent.cyberMondayOfferPopUp",
     };
     static readonly Dictionary<string, bool> shown = new Dictionary<string, bool>();
     static InGameBoardingIDs lastStep;
