@@ -14,6 +14,26 @@ public class LevelSelection : MenuState
     public ScrollRect levelSelectionScrollRect;
 
     /// <summary>
+    /// The marker that stands over the level to play next.
+    /// </summary>
+    public GameObject teleportEffect;
+
+    /// <summary>
+    /// One entry per level (and per challenge level) of the city, in level order.
+    /// </summary>
+    public LevelButton[] levelDetails;
+    public LevelButton[] challengeLevelDetails;
+
+    /// <summary>
+    /// A level on the city's road: the truck the marker stands over.
+    /// </summary>
+    [System.Serializable]
+    public class LevelButton
+    {
+        public GameObject truckObj;
+    }
+
+    /// <summary>
     /// Event 3 of the screen's buttons: leave level selection for city selection.
     /// </summary>
     const int backToCitySelection = 3;
