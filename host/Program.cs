@@ -58,6 +58,7 @@ public static class Program
         {
             if (until != null && until()) return true;
             PlayerLoop.Frame();
+            PrintLevel();
             PrintStateChange();
         }
         return until != null && until();
@@ -67,8 +68,35 @@ public static class Program
     {
         if (MenuSystem.instance == null) return;
         StateID state = MenuSystem.instance.CurrentStateID;
-        if (state != lastState) Console.WriteLine("state: " + state);
+        if (state != lastState && state != StateID.NullStateID) Console.WriteLine("state: " + state);
+        if (state != lastState && state == StateID.LevelResultState && GameManager.instance != null)
+            Console.WriteLine("result screen: " + GameManager.instance.noOfGoldAchieved + " stars, level " + (MenuSystem.instance.GetComponent<LevelResultState>().isLevelFailed ? "failed" : "passed"));
+        if (state != lastState && state == StateID.InGameState) customers.Clear();
         lastState = state;
+    }
+
+    static readonly Dictionary<int, string> customers = new Dictionary<int, string>();
+    static int lastCoins;
+
+    /// <summary>In a level, what the player sees change: customers coming in, waiting with their order, served and gone, and the coins picked up.</summary>
+    static void PrintLevel()
+    {
+        if (CustomerHandler.instance == null) return;
+        List<CustomerDetail> orders = CustomerHandler.instance.customerDetailsForTotal;
+        for (int id = 0; id < orders.Count; id++)
+        {
+            if (!orders[id].IsSpawned) continue;
+            MoveCustomer figure = CustomerHandler.instance.Customers.Select(c => c.GetComponent<MoveCustomer>()).FirstOrDefault(m => m.gameObject.activeSelf && m.customerID == id);
+            string seen = figure == null ? (orders[id].IsServed ? "gone, served" : "gone, not served")
+                : figure.isComing ? "comes in as " + figure.name
+                : figure.isGoing ? (orders[id].IsServed ? "served, leaves" : "leaves")
+                : "waits for " + string.Join(",", orders[id].ItemID);
+            if (customers.TryGetValue(id, out string last) && last == seen) continue;
+            customers[id] = seen;
+            Console.WriteLine("customer " + id + " " + seen);
+        }
+        if (GameManager.coinsCollected > lastCoins) Console.WriteLine("coins collected in the level: " + GameManager.coinsCollected);
+        lastCoins = GameManager.coinsCollected;
     }
 
     static void PrintChanges()
@@ -100,6 +128,10 @@ public static class Program
                 PlayerLoop.SetMouse(from, true);
                 for (int i = 1; i <= 5; i++) PlayerLoop.SetMouse(Vector3.Lerp(from, to, i / 5f), true);
                 PlayerLoop.SetMouse(to, false);
+                break;
+            case "wait":
+                // the player waits: that many seconds of frames
+                RunFrames((int)(float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture) * Time.captureFramerate), null);
                 break;
             case "pause":
                 // the app goes to the background, as Unity tells the scripts on a device

@@ -83,18 +83,70 @@ public static class Scenes
         ["NotificationManager.thanksgivingEventAnnouncementNotification"] = 3,
         ["NotificationManager.thanksgivingEventReminderNotification"] = 4,
         ["NotificationManager.upgradeNotification"] = 1,
+        // Into a city and through a level (issue 7): the city map's per-city texts and unlock popup art (cities 0 to 16),
+        // a truck per level and challenge level, nine customers (Customer1..Customer9) and their sprite sets, four seats,
+        // the exits a customer picks from (Random.Range(0, 2)), its three bar colours and six voices, the order items
+        ["CitySelectionState.cityKeys"] = 17,
+        ["CitySelectionState.unlockPopUpText"] = 17,
+        ["CityUnlockInfoObjects.downloadingTextString"] = 17,
+        ["CityUnlockInfoObjects.bGIngredientImages"] = 17,
+        ["CityUnlockInfoObjects.dishImages"] = 17,
+        ["LevelSelection.levelDetails"] = 40,
+        ["LevelSelection.challengeLevelDetails"] = 15,
+        ["CustomerHandler.Customers"] = 9,
+        ["GameManager.customerSpriteHandler"] = 9,
+        ["CustomerSpawnHandler.coinObj"] = 4,
+        ["CustomerSpawnHandler.tipObj"] = 4,
+        ["MoveCustomer.customerGoingTarget"] = 2,
+        ["MoveCustomer.color"] = 3,
+        ["MoveCustomer.customerVoices"] = 6,
+        ["CustomerHandler.item"] = 104,
     };
+
+    /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
+    static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1" }, new[] { "open" }, new[] { "close" } };
 
     /// <summary>
     /// Scene data of the second kind: what the code finds by name or child index under the placeholder made for a field
     /// ("Type.field", each slot of an array, or "Type.field[i]", one slot): a path below it ("#n" the child at index n, "" the placeholder itself, "=Name"
-    /// the placeholder itself by the name the code compares), then its components;
+    /// the object reached so far by the name the code compares, "^" that object's parent), then its components;
     /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach.
     /// </summary>
     static readonly Dictionary<string, string[][]> children = new Dictionary<string, string[][]>
     {
         // DisplayMiniStore reaches the two pack buttons by child index
         ["MainMenuState.miniStore"] = new[] { new[] { "#0/#3/#4", "Button" }, new[] { "#0/#4/#4", "Button" } },
+        // Into a city and through a level (issue 7). The unlock popup's green button names its label by child index.
+        ["CityUnlockInfoObjects.unlockGreen"] = new[] { new[] { "#0", "UiLocalize" } },
+        // A customer: what MoveCustomer.Start finds by name, the components the kitchens and the spawner get from it, a collider
+        // to serve it on; it waits out of the scene until the spawner sends it in.
+        ["CustomerHandler.Customers"] = new[]
+        {
+            new[] { "", "MoveCustomer", "CustomerID", "CustomerCharacterstics", "BoxCollider:1,1,1", "Inactive" },
+            new[] { "ItemPlace", "SpriteRenderer" }, new[] { "WaitingBar/#0", "SpriteRenderer" },
+            new[] { "SpecialItemWaitingBar/#0", "SpriteRenderer" }, new[] { "Special Item Pos" },
+        },
+        ["CustomerHandler.Customers[0]"] = new[] { new[] { "=Customer1" } },
+        ["CustomerHandler.Customers[1]"] = new[] { new[] { "=Customer2" } },
+        ["CustomerHandler.Customers[2]"] = new[] { new[] { "=Customer3" } },
+        ["CustomerHandler.Customers[3]"] = new[] { new[] { "=Customer4" } },
+        ["CustomerHandler.Customers[4]"] = new[] { new[] { "=Customer5" } },
+        ["CustomerHandler.Customers[5]"] = new[] { new[] { "=Customer6" } },
+        ["CustomerHandler.Customers[6]"] = new[] { new[] { "=Customer7" } },
+        ["CustomerHandler.Customers[7]"] = new[] { new[] { "=Customer8" } },
+        ["CustomerHandler.Customers[8]"] = new[] { new[] { "=Customer9" } },
+        // A seat ("C1".."C4", where a customer stands) holds its coin as child 0; the coin is tapped through ProductMover and
+        // hides its child 0 with it.
+        ["CustomerSpawnHandler.coinObj"] = new[] { new[] { "=Coin_Gold", "CoinValue", "ProductMover", "BoxCollider:1,1,1" }, new[] { "#0" } },
+        ["CustomerSpawnHandler.coinObj[0]"] = new[] { new[] { "^/=C1", "Cell" } },
+        ["CustomerSpawnHandler.coinObj[1]"] = new[] { new[] { "^/=C2", "Cell" } },
+        ["CustomerSpawnHandler.coinObj[2]"] = new[] { new[] { "^/=C3", "Cell" } },
+        ["CustomerSpawnHandler.coinObj[3]"] = new[] { new[] { "^/=C4", "Cell" } },
+        ["KitchenManager.dustbin"] = dustbin, ["PizzaKitchenManager.dustbin"] = dustbin, ["LorraraKitchenManager.dustbin"] = dustbin,
+        ["BakeryKitchenManager.dustbin"] = dustbin, ["SandwichKitchenManager.dustbin"] = dustbin, ["AsianKitchenManager.dustbin"] = dustbin,
+        ["BBQKitchenManager.dustbin"] = dustbin, ["BreakfastKitchenManager.dustbin"] = dustbin, ["WaffleKitchenManager.dustbin"] = dustbin,
+        ["BubbleTeaKitchenManager.dustbin"] = dustbin, ["AlpineKitchenManager.dustbin"] = dustbin, ["TapasKitchenManager.dustbin"] = dustbin,
+        ["SpaceStreetKitchenManager.dustbin"] = dustbin, ["RamenStreetKitchenManager.dustbin"] = dustbin, ["TacoKitchenManager.dustbin"] = dustbin,
     };
 
     static int nextCell;
@@ -104,9 +156,9 @@ public static class Scenes
         PlayerLoop.ArrayLength = (type, field) => lengths.TryGetValue(type.Name + "." + field, out int n) ? n : 0;
         PlayerLoop.PlaceholderMade = (key, go) =>
         {
-            // an array's slot "Type.field[i]" takes what every slot of the field takes, then its own
+            // an array's slot "Type.field[i]" takes its own, then what every slot of the field takes
             int slot = key.IndexOf('[');
-            foreach (string k in slot < 0 ? new[] { key } : new[] { key.Substring(0, slot), key })
+            foreach (string k in slot < 0 ? new[] { key } : new[] { key, key.Substring(0, slot) })
                 if (children.TryGetValue(k, out var list)) foreach (var child in list) Add(go.transform, child);
         };
         nextCell = 0;
@@ -120,27 +172,37 @@ public static class Scenes
         }
         if (scene.StartsWith("City") && int.TryParse(scene.Substring(4), out int n) && n >= 1 && n <= cityKitchens.Length)
         {
-            Add(new[] { "MenuSystem", "Canvas", "MenuSystem", "LevelSelection", "InGameState", "LevelResultState", "UpgradeMenuState", "ExteriorUpgradeState" });
-            Add(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "SpecialItem2" });
-            Add(new[] { "SoundManager", "SoundManager" });
-            Add(new[] { "OnBoarding", "OnBoarding" });
-            Add(new[] { "Kitchen", cityKitchens[n - 1], "ProductManager" });
+            // the whole menu system of the main menu (a city opens its screens in place), then the level's managers and the kitchen
+            foreach (var root in roots["MainMenu"]) Add(root);
+            Add(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "SpecialItem2", "LevelHandler" });
+            Add(new[] { "BoostUIHandler", "BoostUIHandler" });
+            Add(new[] { "BeverageManager", "BeverageManager" });
+            Add(new[] { "GPAchievementManager", "GPAchievementManager" });
+            Add(new[] { "MissionSystemManager", "MissionSystemManager" });
+            GameObject kitchen = Add(new[] { "Kitchen", cityKitchens[n - 1], "ProductManager" });
+            // one result screen, shown by LevelResultState and read by the kitchen (input stops while it is up)
+            GameObject result = new GameObject("ResultScreen");
+            result.SetActive(false);
+            result.transform.SetParent(Add(new[] { "ResultScreen (parent)", "Canvas" }).transform, false);
+            foreach (Component c in new[] { GameObject.Find("MenuSystem").GetComponent(Find("LevelResultState")), kitchen.GetComponent(Find(cityKitchens[n - 1])) })
+                c?.GetType().GetField("resultScreen")?.SetValue(c, result);
         }
     }
 
     static GameObject Add(string[] root) => Add(null, root);
 
-    /// <summary>Makes the object at the path below parent (a root where parent is null; "=Name" names parent itself), with its components.</summary>
+    /// <summary>Makes the object at the path below parent (a root where parent is null; "=Name" names the object reached so far, "^" goes to its parent), with its components.</summary>
     static GameObject Add(Transform parent, string[] spec)
     {
         GameObject go = parent?.gameObject;
-        if (spec[0].StartsWith("=")) go.name = spec[0].Substring(1);
-        else if (spec[0] != "")
+        if (spec[0] != "")
         {
             string[] path = spec[0].Split('/');
             for (int i = 0; i < path.Length; i++)
             {
-                if (path[i].StartsWith("#"))
+                if (path[i].StartsWith("=")) go.name = path[i].Substring(1);
+                else if (path[i] == "^") go = parent.parent.gameObject;
+                else if (path[i].StartsWith("#"))
                 {
                     // the child at that index, after blank siblings where the scene has others before it
                     int index = int.Parse(path[i].Substring(1));
@@ -159,6 +221,9 @@ public static class Scenes
         }
         for (int i = 1; i < spec.Length; i++)
         {
+            // "Cell": a place of its own in the camera's view (a spot the code sends objects to); "Inactive": hidden until the code shows it
+            if (spec[i] == "Cell") { Place(go.transform); continue; }
+            if (spec[i] == "Inactive") { go.SetActive(false); continue; }
             string[] part = spec[i].Split(':');
             Type type = Find(part[0]);
             if (type == null) continue;
@@ -173,8 +238,13 @@ public static class Scenes
     {
         if (collider is BoxCollider box) box.size = new Vector3(size[0], size[1], size[2]);
         else if (collider is BoxCollider2D box2) box2.size = new Vector2(size[0], size[1]);
+        Place(collider.transform);
+    }
+
+    static void Place(Transform t)
+    {
         int cell = nextCell++;
-        collider.transform.position = new Vector3(-8f + 1.2f * (cell % 14), 4f - 1.2f * (cell / 14 % 7), 0f);
+        t.position = new Vector3(-8f + 1.2f * (cell % 14), 4f - 1.2f * (cell / 14 % 7), 0f);
     }
 
     public static Type Find(string name)

@@ -35,7 +35,7 @@ public partial class CitySelectionState : MenuState
 	public Text statScreenStars;
 	public GameObject allLevelsCompletePopUp;
 
-	// Kept while running.
-	CityStateID cityStateID;
+	// Kept while running. The city the stats screen's Play opens; null when the tap opened none.
+	CityStateID? cityStateID;
 	public int storeID;
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 /// <summary>
 /// The city selection screen as a MenuState: the city map, the stats screen a city opens over it,
@@ -125,6 +126,60 @@ public partial class CitySelectionState : MenuState
 		Global.loadExteriorUpgradeScreen = true;
 		Global.loadLevelSelectionScreen = false;
 		OnClickStatPlayButton();
+	}
+
+	/// <summary>
+	/// Opens the city the stats screen's Play chose: the loading screen over the map, then the
+	/// city's scene ("City1" is city 0), which opens on the screen the Global.load*Screen flags
+	/// pick: level selection unless an upgrade screen was asked for.
+	/// </summary>
+	void LoadCity(int cityID)
+	{
+		if (!Global.loadInteriorUpgradeScreen && !Global.loadExteriorUpgradeScreen)
+		{
+			Global.loadLevelSelectionScreen = true;
+		}
+		Global.isGamePlayState = true;
+		loadingScreen.transform.parent.gameObject.SetActive(true);
+		loadingScreen.SetActive(true);
+		SceneManager.LoadScene("City" + (cityID + 1));
+	}
+
+	/// <summary>
+	/// The unlock popup's green button: once the player's level reaches the city's unlock level,
+	/// the price the popup shows is taken from the coins and gems and the city is unlocked and
+	/// saved; the map shows again with the city open to play. Short of coins or gems, the
+	/// not-enough popup opens instead and nothing is taken.
+	/// </summary>
+	public void OnClickUnlockCity()
+	{
+		int cityID = Global.cityID;
+		if (Global.citiesUnlocked[cityID] || PlayerExperience.PL < Global.unlockCityExperienceLevel[cityID])
+		{
+			SoundManager.instance.PlaySFX(SoundState.SFX_BUTTON_TAP_DISABLE);
+			return;
+		}
+		if (GameManager.TC < Global.unlockCityCoinsRequired[cityID])
+		{
+			MainMenuState.instance.DisplayTextPopUp(true, Localization.Get("notEnoughCoins"), true);
+			return;
+		}
+		if (GameManager.TG < Global.unlockCityGemsRequired[cityID])
+		{
+			MainMenuState.instance.DisplayTextPopUp(true, Localization.Get("notEnoughGems"), true);
+			return;
+		}
+		SoundManager.instance.PlaySFX(SoundState.SFX_BUTTON_TAP);
+		GameManager.TC -= Global.unlockCityCoinsRequired[cityID];
+		GameManager.TG -= Global.unlockCityGemsRequired[cityID];
+		Global.citiesUnlocked[cityID] = true;
+		Global.SaveCityDetails();
+		MainMenuState.instance.UpdateTreasury();
+
+		cityUnlockInfoObjects.cityLockedPopUp.transform.parent.gameObject.SetActive(false);
+		cityUnlockInfoObjects.cityLockedPopUp.SetActive(false);
+		CityMapScreenCanvas.transform.parent.gameObject.SetActive(true);
+		CityMapScreenCanvas.SetActive(true);
 	}
 
 	/// <summary>

@@ -59,8 +59,9 @@ public partial class CitySelectionState : MenuState
 			cityUnlockPopUpDiscountTimerObject.SetActive (false);
 		}
 		// Cities 0 to 16 have their own branch, and any other id falls to default. An unlocked
-		// city only sets cityStateID. A locked city leaves cityStateID at its previous value and
+		// city sets cityStateID, and is then loaded. A locked city leaves cityStateID unset and
 		// shows the unlock popup instead.
+		cityStateID = null;
 		switch (Global.cityID)  
 		{
 		// City 0 has no unlock check. It proceeds only when no onboarding is playing, or when the
@@ -1279,13 +1280,17 @@ public partial class CitySelectionState : MenuState
 		}break;
 
 		// Any id outside 0 to 16, including a negative one, shows the not-implemented notice.
-		// cityStateID keeps its previous value.
+		// cityStateID stays unset.
 		default: 
 			cityNotUnlockedPopUp.transform.parent.gameObject.SetActive (true);
 			cityNotUnlockedPopUp.SetActive (true);
 			CityMapScreenCanvas.transform.parent.gameObject.SetActive (false);
 			CityMapScreenCanvas.SetActive (false);
 			break;
+		}
+		if (cityStateID != null)
+		{
+			LoadCity((int)cityStateID);
 		}
 	}
 }

@@ -21,6 +21,7 @@ public class ExteriorUpgradeState : MenuState
 
 	public override void OnEnter()
 	{
+		Global.loadExteriorUpgradeScreen = false;
 		exteriorUpgradeScreen.SetActive(true);
 	}
 

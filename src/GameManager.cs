@@ -83,9 +83,121 @@ public class GameManager : MonoBehaviour
     /// </summary>
     public int noOfGoldAchieved;
 
+    /// <summary>
+    /// The level being played, from LevelHandler; null outside a level.
+    /// </summary>
+    LevelDetailList level;
+
     void Awake()
     {
         instance = this;
+    }
+
+    /// <summary>
+    /// Starts the level chosen in level selection (Global.levelNumber, 1 for the city's first),
+    /// unless one is running: the kitchen is cleared and opens what the level has reached, the
+    /// level's counters start from zero, the shop opens and the customer flow starts now, with the
+    /// level's customers (CustomerSpawnHandler sends each in at its time).
+    /// </summary>
+    public void StartLevel()
+    {
+        if (level != null)
+            return;
+        level = LevelHandler.instance.levelDetails[Global.levelNumber - 1];
+        ResetKitchen(Global.levelNumber);
+
+        coinsCollected = 0;
+        coinsLost = 0;
+        levelTimeCounter = 0;
+        allCustDone = false;
+        noOfGoldAchieved = 0;
+        currentEarnLabel.text = "0";
+        Global.noOfCustomersServedInCurrentLevel = 0;
+        Global.tipEarnedInCurrentLevel = 0;
+        Global.totalTipRecievedInALevel = 0;
+        Global.noOfCustomerWhoPayedTipInALevel = 0;
+        Global.noOfCustomersGaveTipInALevel = 0;
+        Global.noOfCustomersLostInALevel = 0;
+        Global.discardDishesIntoDustbinInALevel = 0;
+        Global.isCustomerLost = false;
+        Global.isCustomerWentSad = false;
+
+        canGoInside = true;
+        CustomerHandler.instance.startTime = Time.time;
+        CustomerSpawnHandler.instance.SetCustomers(level.customerDetails);
+    }
+
+    /// <summary>
+    /// The city's kitchen before a level: its ResetProgress (the cooking table and the
+    /// customers) and the items the level has unlocked, for the kitchens that have either.
+    /// </summary>
+    void ResetKitchen(int levelNo)
+    {
+        switch (Global.cityID)
+        {
+            case 0: KitchenManager.instance.ResetProgress(); break;
+            case 1: PizzaKitchenManager.instance.ResetProgress(); break;
+            case 2: LorraraKitchenManager.instance.ResetProgress(); break;
+            case 3: BakeryKitchenManager.instance.ResetProgress(); BakeryKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
+            case 4: SandwichKitchenManager.instance.ResetProgress(); SandwichKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
+            case 5: AsianKitchenManager.instance.ResetProgress(); AsianKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
+            case 6: BBQKitchenManager.instance.ResetProgress(); break;
+            case 7: BreakfastKitchenManager.instance.ResetProgress(); BreakfastKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
+            case 8: WaffleKitchenManager.instance.ResetProgress(); WaffleKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
+            case 10: BubbleTeaKitchenManager.instance.ResetProgress(); BubbleTeaKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
+            case 12: AlpineKitchenManager.instance.ResetProgress(); AlpineKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
+            case 13: TapasKitchenManager.instance.ResetProgress(); TapasKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
+            case 14: SpaceStreetKitchenManager.instance.ResetProgress(); SpaceStreetKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
+            case 15: RamenStreetKitchenManager.instance.ResetProgress(); RamenStreetKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
+            case 16: TacoKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
+        }
+    }
+
+    /// <summary>
+    /// While a level is played: its time counts and the earnings label shows the coins picked
+    /// up; the shop closes at the level's time, and once every customer has left and paid the
+    /// level ends on the result screen.
+    /// </summary>
+    void Update()
+    {
+        if (level == null || MenuSystem.instance.CurrentStateID != StateID.InGameState)
+            return;
+        levelTimeCounter += Time.deltaTime;
+        currentEarnLabel.text = coinsCollected.ToString();
+        if (canGoInside && levelTimeCounter >= level.completionTime)
+        {
+            canGoInside = false;
+        }
+        if (CustomerSpawnHandler.instance.AllCustomersDone())
+        {
+            EndLevel();
+        }
+    }
+
+    /// <summary>
+    /// Every customer has left and paid: the stars the coins earn against the level's target,
+    /// failed without a star, then the result screen.
+    /// </summary>
+    void EndLevel()
+    {
+        allCustDone = true;
+        canGoInside = false;
+        noOfGoldAchieved = StarsFor(coinsCollected, level.levelTarget);
+        level = null;
+        MenuSystem.instance.GetComponent<LevelResultState>().isLevelFailed = noOfGoldAchieved == 0;
+        MenuSystem.instance.changeState(StateID.LevelResultState, false);
+    }
+
+    /// <summary>
+    /// Stars for the coins of a level: one at its target, two at one and a half times it, three
+    /// at twice it (placeholder thresholds; the code holds none).
+    /// </summary>
+    public static int StarsFor(int coins, int target)
+    {
+        if (coins >= 2 * target) return 3;
+        if (2 * coins >= 3 * target) return 2;
+        if (coins >= target) return 1;
+        return 0;
     }
 
     /// <summary>

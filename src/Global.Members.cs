@@ -71,9 +71,9 @@ public partial class Global
     public static bool[] seg_container = new bool[0];
     public static int[] starsAchievedPerSeasonalEvent = new int[0];
     public static string characterFrontLayer = string.Empty;
-    // One sorting layer per customer model (indexed by customerNumber, set in the inspector); the
-    // layer names are not in the code.
-    public static string[] defaultCharacterLayer = new string[0];
+    // One sorting layer per customer model, indexed by customerNumber (Customer1..Customer9 of the
+    // kitchens); the layer names are not in the code.
+    public static string[] defaultCharacterLayer = Enumerable.Repeat(string.Empty, 9).ToArray();
     // Seconds a cooked dish waits before it burns; 10 is the value PizzaOven's comment works through.
     public static int dishBurnTime = 10;
     public static float gameStartTime;

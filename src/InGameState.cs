@@ -37,6 +37,7 @@ public class InGameState : MenuState
         this.enabled = true;
         Time.timeScale = 1;
         ComputeSize();
+        GameManager.instance.StartLevel();
     }
 
     public override void OnExit()

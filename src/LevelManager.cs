@@ -44,7 +44,20 @@ public class LevelDetailList
     public int levelTarget;
     public CustomerDetails[] customerDetails;
 }
+/// <summary>
+/// The levels of the city being played, read from the text asset "Levels": one line per city (the
+/// first line is city 0), each line this component's fields in JSON.
+/// </summary>
 public class LevelHandler : MonoBehaviour
 {
+    public static LevelHandler instance;
+
     public LevelDetailList[] levelDetails;
+
+    void Awake()
+    {
+        instance = this;
+        string[] cities = Resources.Load<TextAsset>("Levels").text.Split('\n');
+        JsonUtility.FromJsonOverwrite(cities[Global.cityID], this);
+    }
 }

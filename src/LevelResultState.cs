@@ -1,8 +1,10 @@
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 /// <summary>
-/// The level result screen state, on the MenuSystem object. Entering shows the result screen (and its
-/// parent canvas) over the background overlay; leaving hides them.
+/// The level result screen state, on the MenuSystem object. Entering settles the level just played
+/// and shows the result screen (and its parent canvas) over the background overlay; leaving hides
+/// them.
 /// </summary>
 public partial class LevelResultState : MenuState
 {
@@ -22,6 +24,7 @@ public partial class LevelResultState : MenuState
 
     public override void OnEnter()
     {
+        SaveLevelResult();
         bgOverlay.SetActive(true);
         resultScreen.transform.parent.gameObject.SetActive(true);
         resultScreen.SetActive(true);
@@ -32,5 +35,53 @@ public partial class LevelResultState : MenuState
         resultScreen.transform.parent.gameObject.SetActive(false);
         resultScreen.SetActive(false);
         bgOverlay.SetActive(false);
+    }
+
+    /// <summary>
+    /// The level's coins go into the wallet and the attempt is counted; a passed level keeps its
+    /// best stars and opens the next level of the city. All of it is saved.
+    /// </summary>
+    void SaveLevelResult()
+    {
+        int cityID = Global.cityID;
+        int levelIndex = Global.levelNumber - 1;
+        GameManager.TC += GameManager.coinsCollected;
+        GameManager.coinsCollected = 0;
+        Global.levelAttemptCountPerCity[cityID][levelIndex]++;
+        if (!isLevelFailed)
+        {
+            int stars = GameManager.instance.noOfGoldAchieved;
+            if (stars > Global.starsAchievedPerLevel[GameManager.levelNumber])
+            {
+                Global.starsAchievedPerLevel[GameManager.levelNumber] = stars;
+            }
+            if (Global.levelNumber == Global.latestLevelUnlocked[cityID] && Global.levelNumber < Global.totalLevelsPerCity[cityID])
+            {
+                Global.latestLevelUnlocked[cityID] = Global.levelNumber + 1;
+            }
+            Global.nextLevelNo[cityID] = Mathf.Min(levelIndex + 1, Global.totalLevelsPerCity[cityID] - 1);
+        }
+        Global.SaveStarsAchievedPerLevel();
+        Global.SaveCityDetails();
+        Global.SaveCurrentLevelOfCities();
+        MainMenuState.instance.UpdateTreasury();
+    }
+
+    /// <summary>
+    /// The result screen's button back to the city's levels.
+    /// </summary>
+    public void OnClickLevelSelectionButton()
+    {
+        SoundManager.instance.PlaySFX(SoundState.SFX_BUTTON_TAP);
+        MenuSystem.instance.changeState(StateID.LevelSelectionState, true);
+    }
+
+    /// <summary>
+    /// The result screen's button to the main menu, the scene the city was opened from.
+    /// </summary>
+    public void OnClickMainMenuButton()
+    {
+        SoundManager.instance.PlaySFX(SoundState.SFX_BUTTON_TAP);
+        SceneManager.LoadScene(Global.previousSceneName);
     }
 }

@@ -47,6 +47,7 @@ public class LevelSelection : MenuState
     public override void OnEnter()
     {
         this.enabled = true;
+        Global.loadLevelSelectionScreen = false;
         levelSelectScreen.transform.parent.gameObject.SetActive(true);
         levelSelectScreen.SetActive(CitySelectionState.isPlayButtonClicked);
         levelSelectChallangeScreen.SetActive(!CitySelectionState.isPlayButtonClicked);
@@ -79,6 +80,35 @@ public class LevelSelection : MenuState
                 MenuSystem.instance.changeState(backID, true);
                 break;
         }
+    }
+
+    /// <summary>
+    /// A tap on a level's truck (level 1 is the city's first): an unlocked level, up to
+    /// Global.latestLevelUnlocked of the city, becomes the level played (Global.levelNumber, and
+    /// GameManager.levelNumber counted across cities), closes the tutorial step pointing at it and
+    /// starts in the gameplay screen. A locked level does nothing.
+    /// </summary>
+    public void OnClickLevel(int levelNumber)
+    {
+        if (levelNumber < 1 || levelNumber > Global.latestLevelUnlocked[Global.cityID])
+        {
+            SoundManager.instance.PlaySFX(SoundState.SFX_BUTTON_TAP_DISABLE);
+            return;
+        }
+        SoundManager.instance.PlaySFX(SoundState.SFX_BUTTON_TAP);
+        Global.levelNumber = levelNumber;
+        Global.currentLevelNo[Global.cityID] = levelNumber - 1;
+        GameManager.levelNumber = Global.cityID * Global.totalLevelsPerCity[Global.cityID] + levelNumber - 1;
+
+        InGameBoardingIDs step = OnBoarding.instance.currentBoardingID;
+        if (OnBoarding.instance.onBoardingPlaying && (step == InGameBoardingIDs.LevelSelectionTapLevel1
+            || step == InGameBoardingIDs.LevelSelectionTapLevel1Again || step == InGameBoardingIDs.LevelSelectionTapLevel2))
+        {
+            OnBoarding.instance.HideInGameOnBoarding(step);
+            OnBoarding.instance.onBoardingPlaying = false;
+            OnBoarding.instance.currentBoardingID = InGameBoardingIDs.defaultID;
+        }
+        MenuSystem.instance.changeState(StateID.InGameState, false);
     }
 
     /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 /*
 	Name    : MenuSystem.cs
@@ -52,8 +53,16 @@ public class MenuSystem : MonoBehaviour
         // The HUD shows the saved level, experience, coins and gems from the first frame.
         PlayerExperience.CalculatePlayerExperience();
         PlayerExperience.SetHUDValue();
-        // Every scene with a menu opens on the main menu screen.
-        changeState(global::StateID.MainMenuState, false);
+        // The main menu opens on its own screen; a city on the screen the Global.load*Screen flags
+        // pick (level selection unless an upgrade screen was asked for).
+        if (SceneManager.GetActiveScene().name.StartsWith("City"))
+        {
+            StartCoroutine(MainMenuState.instance.OnClickPlayButton(0));
+        }
+        else
+        {
+            changeState(global::StateID.MainMenuState, false);
+        }
     }
 
     void Update()
@@ -67,7 +76,8 @@ public class MenuSystem : MonoBehaviour
     /// <summary>
     /// Leaves the current screen and enters the screen with the given ID. Moving forward
     /// (isBack false) records the screen being left as the new screen's backID, so its back
-    /// button returns there; going back (isBack true) leaves backID as it was.
+    /// button returns there; going back (isBack true) leaves backID as it was, and so does the
+    /// first screen of a scene, which keeps the back its Awake gave it.
     /// </summary>
     public void changeState(global::StateID stateID, bool isBack)
     {
@@ -85,7 +95,7 @@ public class MenuSystem : MonoBehaviour
             previous.OnExit();
         }
 
-        if (!isBack && CurrentStateID != stateID)
+        if (!isBack && CurrentStateID != stateID && CurrentStateID != global::StateID.NullStateID)
         {
             next.backID = CurrentStateID;
         }
