@@ -85,7 +85,7 @@ public static class Scenes
         ["NotificationManager.upgradeNotification"] = 1,
         // Into a city and through a level (issue 7): the city map's per-city texts and unlock popup art (cities 0 to 16),
         // a truck per level and challenge level, nine customers (Customer1..Customer9) and their sprite sets, four seats,
-        // the exits a customer picks from (Random.Range(0, 2)), its three bar colours and six voices, the order items
+        // the exits a customer picks from (Random.Range(0, 2)), its three bar colours and six voices
         ["CitySelectionState.cityKeys"] = 17,
         ["CitySelectionState.unlockPopUpText"] = 17,
         ["CityUnlockInfoObjects.downloadingTextString"] = 17,
@@ -100,7 +100,6 @@ public static class Scenes
         ["MoveCustomer.customerGoingTarget"] = 2,
         ["MoveCustomer.color"] = 3,
         ["MoveCustomer.customerVoices"] = 6,
-        ["CustomerHandler.item"] = 104,
     };
 
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
@@ -110,7 +109,8 @@ public static class Scenes
     /// Scene data of the second kind: what the code finds by name or child index under the placeholder made for a field
     /// ("Type.field", each slot of an array, or "Type.field[i]", one slot): a path below it ("#n" the child at index n, "" the placeholder itself, "=Name"
     /// the object reached so far by the name the code compares, "^" that object's parent), then its components;
-    /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach.
+    /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach, "cell" gives a spot the code
+    /// sends objects to a place of its own in the camera's view, and "inactive" keeps an object hidden until the code shows it.
     /// </summary>
     static readonly Dictionary<string, string[][]> children = new Dictionary<string, string[][]>
     {
@@ -122,7 +122,7 @@ public static class Scenes
         // to serve it on; it waits out of the scene until the spawner sends it in.
         ["CustomerHandler.Customers"] = new[]
         {
-            new[] { "", "MoveCustomer", "CustomerID", "CustomerCharacterstics", "BoxCollider:1,1,1", "Inactive" },
+            new[] { "", "MoveCustomer", "CustomerID", "CustomerCharacterstics", "BoxCollider:1,1,1", "inactive" },
             new[] { "ItemPlace", "SpriteRenderer" }, new[] { "WaitingBar/#0", "SpriteRenderer" },
             new[] { "SpecialItemWaitingBar/#0", "SpriteRenderer" }, new[] { "Special Item Pos" },
         },
@@ -138,10 +138,10 @@ public static class Scenes
         // A seat ("C1".."C4", where a customer stands) holds its coin as child 0; the coin is tapped through ProductMover and
         // hides its child 0 with it.
         ["CustomerSpawnHandler.coinObj"] = new[] { new[] { "=Coin_Gold", "CoinValue", "ProductMover", "BoxCollider:1,1,1" }, new[] { "#0" } },
-        ["CustomerSpawnHandler.coinObj[0]"] = new[] { new[] { "^/=C1", "Cell" } },
-        ["CustomerSpawnHandler.coinObj[1]"] = new[] { new[] { "^/=C2", "Cell" } },
-        ["CustomerSpawnHandler.coinObj[2]"] = new[] { new[] { "^/=C3", "Cell" } },
-        ["CustomerSpawnHandler.coinObj[3]"] = new[] { new[] { "^/=C4", "Cell" } },
+        ["CustomerSpawnHandler.coinObj[0]"] = new[] { new[] { "^/=C1", "cell" } },
+        ["CustomerSpawnHandler.coinObj[1]"] = new[] { new[] { "^/=C2", "cell" } },
+        ["CustomerSpawnHandler.coinObj[2]"] = new[] { new[] { "^/=C3", "cell" } },
+        ["CustomerSpawnHandler.coinObj[3]"] = new[] { new[] { "^/=C4", "cell" } },
         ["KitchenManager.dustbin"] = dustbin, ["PizzaKitchenManager.dustbin"] = dustbin, ["LorraraKitchenManager.dustbin"] = dustbin,
         ["BakeryKitchenManager.dustbin"] = dustbin, ["SandwichKitchenManager.dustbin"] = dustbin, ["AsianKitchenManager.dustbin"] = dustbin,
         ["BBQKitchenManager.dustbin"] = dustbin, ["BreakfastKitchenManager.dustbin"] = dustbin, ["WaffleKitchenManager.dustbin"] = dustbin,
@@ -221,9 +221,8 @@ public static class Scenes
         }
         for (int i = 1; i < spec.Length; i++)
         {
-            // "Cell": a place of its own in the camera's view (a spot the code sends objects to); "Inactive": hidden until the code shows it
-            if (spec[i] == "Cell") { Place(go.transform); continue; }
-            if (spec[i] == "Inactive") { go.SetActive(false); continue; }
+            if (spec[i] == "cell") { Place(go.transform); continue; }
+            if (spec[i] == "inactive") { go.SetActive(false); continue; }
             string[] part = spec[i].Split(':');
             Type type = Find(part[0]);
             if (type == null) continue;

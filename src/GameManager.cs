@@ -103,8 +103,8 @@ public class GameManager : MonoBehaviour
     {
         if (level != null)
             return;
-        level = LevelHandler.instance.levelDetails[Global.levelNumber - 1];
         ResetKitchen(Global.levelNumber);
+        level = LevelHandler.instance.levelDetails[Global.levelNumber - 1];
 
         coinsCollected = 0;
         coinsLost = 0;

@@ -5,7 +5,7 @@ using Xunit;
 /// <summary>The game's start as the host runs it: Splash, the game's own conductor, then the main menu.</summary>
 public class StartTests : GameTest
 {
-    static void Boot()
+    internal static void Boot()
     {
         PlayerLoop.SceneBuilder = Scenes.Build;
         SceneManager.LoadScene("Splash");

@@ -1,0 +1,176 @@
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+/// <summary>Into a city and through a level (J04, J06, J22): city map, level selection, the level's customers and its result.</summary>
+public class LevelTests : GameTest
+{
+    /// <summary>From the main menu: Play, the city's stats screen and its Play, as the buttons do.</summary>
+    static void EnterCity(int cityID)
+    {
+        StartTests.Boot();
+        MainMenuState.instance.StartCoroutine(MainMenuState.instance.OnClickPlayButton(0));
+        PlayerLoop.RunFrames(5);
+        CitySelectionState.instance.SetIsPlayButtonClicked(true);
+        CitySelectionState.instance.SetStatScreen(cityID);
+        CitySelectionState.instance.OnClickStatPlayButton();
+        PlayerLoop.RunUntil(() => MenuSystem.instance.CurrentStateID == StateID.LevelSelectionState, 30);
+    }
+
+    static void RunSeconds(float seconds) => PlayerLoop.RunFrames((int)(seconds * Time.captureFramerate));
+
+    [Fact]
+    public void ChosenCityLoadsItsSceneAndOpensLevelSelection()
+    {
+        EnterCity(0);
+        Assert.Equal("City1", SceneManager.GetActiveScene().name);
+        Assert.Equal(StateID.LevelSelectionState, MenuSystem.instance.CurrentStateID);
+        Assert.False(Global.loadLevelSelectionScreen);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void LockedCityUnlocksForItsPriceOnlyWithTheLevelAndTheCoins()
+    {
+        int price = Global.unlockCityCoinsRequired[1], gems = Global.unlockCityGemsRequired[1];
+        GameManager.TC = price - 1;
+        GameManager.TG = gems;
+        PlayerExperience.PL = Global.unlockCityExperienceLevel[1] - 1;
+        Restart();
+        StartTests.Boot();
+        CitySelectionState city = MenuSystem.instance.GetComponent<CitySelectionState>();
+        MenuSystem.instance.changeState(StateID.CitySelectionState, false);
+        city.SetStatScreen(1);
+        city.OnClickStatPlayButton();
+        Assert.True(city.cityUnlockInfoObjects.cityLockedPopUp.activeSelf);
+
+        city.OnClickUnlockCity();                          // below the city's level
+        PlayerExperience.PL++;
+        city.OnClickUnlockCity();                          // one coin short
+        Assert.False(Global.citiesUnlocked[1]);
+        Assert.Equal(price - 1, GameManager.TC);
+        Assert.Equal(Localization.Get("notEnoughCoins"), MainMenuState.instance.popupText.text);
+
+        GameManager.TC = price;
+        city.OnClickUnlockCity();
+        Assert.Equal(0, GameManager.TC);
+        Assert.Equal(0, GameManager.TG);
+        Restart();
+        Global.LoadCityDetails();
+        Assert.True(Global.citiesUnlocked[1]);
+    }
+
+    [Fact]
+    public void LevelStartedFromLevelSelectionSpawnsItsCustomers()
+    {
+        EnterCity(0);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        Assert.Equal(StateID.InGameState, MenuSystem.instance.CurrentStateID);
+        CustomerDetails[] level = LevelHandler.instance.levelDetails[0].customerDetails;
+        Assert.Equal(level.Length, CustomerHandler.instance.customerDetails.Count);
+
+        RunSeconds(level.Last().spawnTime + 1);
+        MoveCustomer[] seated = CustomerHandler.instance.Customers.Where(c => c.gameObject.activeSelf).Select(c => c.GetComponent<MoveCustomer>()).ToArray();
+        Assert.Equal(level.Length, seated.Length);
+        foreach (MoveCustomer customer in seated)
+        {
+            Assert.Same(CustomerHandler.instance.customerDetails[customer.customerID], customer.customerDetail[0]);
+            Assert.Same(CustomerSpawnHandler.instance.placeDetails[customer.placeID].PlaceTransform, customer.target);
+        }
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void LevelEndSavesStarsNextLevelAndCoinsWhenTheTargetIsReachedAndOnlyTheAttemptOtherwise()
+    {
+        Global.isPastaOnBoardingDone = true;
+        Global.isCoffeeOnBoardingDone = true;
+        EnterCity(0);
+        LevelSelection levels = MenuSystem.instance.GetComponent<LevelSelection>();
+        GameObject pasta = Order(0), coffee = Order(4);
+        CustomerHandler.instance.item = new[] { pasta, coffee };
+
+        // served with the kitchen's own serving code, and each coin picked up with a tap
+        levels.OnClickLevel(1);
+        for (int i = 0; i < 60 * Time.captureFramerate && MenuSystem.instance.CurrentStateID == StateID.InGameState; i++)
+        {
+            PlayerLoop.Frame();
+            foreach (Transform customer in CustomerHandler.instance.Customers.Where(c => c.gameObject.activeSelf).ToArray())
+            {
+                MoveCustomer move = customer.GetComponent<MoveCustomer>();
+                if (!move.isComing && !move.isGoing && customer.childCount > CustomerHandler.customerDefaultChildCount)
+                    Serve(customer, move.customerDetail[0].ItemID[0]);
+            }
+            foreach (GameObject coin in CustomerSpawnHandler.instance.coinObj.Where(c => c.activeSelf))
+                Tap(coin);
+        }
+        Assert.Equal(StateID.LevelResultState, MenuSystem.instance.CurrentStateID);
+        int earned = GameManager.TC;
+        Assert.True(earned >= LevelHandler.instance.levelDetails[0].levelTarget);
+        Assert.Equal(2, Global.latestLevelUnlocked[0]);
+        Assert.True(Global.starsAchievedPerLevel[0] > 0);
+
+        // the second level left to its customers: only the attempt counts
+        MenuSystem.instance.GetComponent<LevelResultState>().OnClickLevelSelectionButton();
+        levels.OnClickLevel(2);
+        RunSeconds(60);
+        Assert.Equal(StateID.LevelResultState, MenuSystem.instance.CurrentStateID);
+        Assert.True(MenuSystem.instance.GetComponent<LevelResultState>().isLevelFailed);
+
+        Restart();
+        Global.LoadCityDetails();
+        Global.LoadStarsAchievedPerLevel();
+        Assert.Equal(earned, GameManager.TC);
+        Assert.Equal(2, Global.latestLevelUnlocked[0]);
+        Assert.True(Global.starsAchievedPerLevel[0] > 0);
+        Assert.Equal(0, Global.starsAchievedPerLevel[1]);
+        Assert.Equal(1, Global.levelAttemptCountPerCity[0][0]);
+        Assert.Equal(1, Global.levelAttemptCountPerCity[0][1]);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    /// <summary>An order item as the scene's prefab carries it: its product id.</summary>
+    static GameObject Order(int id)
+    {
+        GameObject item = new GameObject("Order " + id);
+        item.AddComponent<ProductDetails>().ID = id;
+        item.SetActive(false);
+        return item;
+    }
+
+    /// <summary>A dish as the counter holds it (pasta on its plate, a drink by itself), handed over through the kitchen's CheckProduct.</summary>
+    static void Serve(Transform customer, int id)
+    {
+        GameObject plate = new GameObject("Plate");
+        plate.AddComponent<SpriteRenderer>();
+        plate.AddComponent<PlateDetails>();
+        GameObject dish = new GameObject("Item");
+        dish.transform.SetParent(plate.transform);
+        dish.AddComponent<SpriteRenderer>();
+        if (id == 0)
+        {
+            ProductManager pasta = dish.AddComponent<ProductManager>();
+            pasta.productID = 0;
+            pasta.productPrice = 10;
+            pasta.ingredientIDs = new System.Collections.Generic.List<int>();
+            pasta.item = dish.transform;
+            PlayerLoop.Frame();                            // the plate's Start
+        }
+        else
+        {
+            ProductDetails drink = dish.AddComponent<ProductDetails>();
+            drink.ID = id;
+            drink.price = 10;
+        }
+        typeof(KitchenManager).GetMethod("CheckProduct", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(KitchenManager.instance, new object[] { customer, dish.transform });
+    }
+
+    static void Tap(GameObject coin)
+    {
+        Vector3 at = Camera.main.WorldToScreenPoint(coin.GetComponent<Collider>().bounds.center);
+        PlayerLoop.SetMouse(at, true);
+        PlayerLoop.SetMouse(at, false);
+    }
+}
