@@ -15,7 +15,10 @@ public static class Program
     const int framesPerCommand = 90;
     static StateID lastState;
     static string lastHud;
+    static string lastQuestPanel;
     static int exceptionsShown;
+    static int purchasesShown;
+    static HashSet<AndroidNative.ScheduledNotification> notificationsShown = new HashSet<AndroidNative.ScheduledNotification>();
 
     public static int Main(string[] args)
     {
@@ -107,11 +110,51 @@ public static class Program
             Exception e = PlayerLoop.Exceptions[exceptionsShown];
             Console.WriteLine("script error: " + e.GetType().Name + ": " + e.Message + " at " + e.StackTrace?.Split('\n').FirstOrDefault()?.Trim());
         }
+        PrintStoreAndNotifications();
+        string questPanel = QuestPanel();
+        if (questPanel != null && questPanel != lastQuestPanel) Console.WriteLine(questPanel);
+        lastQuestPanel = questPanel;
         MainMenuState menu = MainMenuState.instance;
         if (menu == null || menu.menuHudTotalCoins == null) return;
         string hud = "HUD coins " + menu.menuHudTotalCoins.text + ", gems " + menu.menuHudTotalGolds.text + ", level " + menu.menuHudPlayerXpLevel.text;
         if (hud != lastHud) Console.WriteLine(hud);
         lastHud = hud;
+    }
+
+    /// <summary>
+    /// What the device shows the player outside the game: the store's payment sheet for each purchase the game asked
+    /// for (the store stand-in answers unpaid), and the local notifications set since the last print, by delay (an id
+    /// set again replaces the one pending under it).
+    /// </summary>
+    static void PrintStoreAndNotifications()
+    {
+        for (; purchasesShown < UnityEngine.Purchasing.StoreStandIn.Asked.Count; purchasesShown++)
+            Console.WriteLine("store: purchase of " + UnityEngine.Purchasing.StoreStandIn.Asked[purchasesShown] + " asked for, left unpaid");
+        if (AndroidNative.instance == null) return;
+        var set = AndroidNative.instance.scheduledNotifications.Where(n => !notificationsShown.Contains(n)).ToList();
+        foreach (var group in set.GroupBy(n => n.delay))
+            Console.WriteLine("notifications set, delay " + group.Key + ": " + string.Join(", ", group.Select(n => "id " + n.id
+                + (n.name == "" ? "" : " " + n.name) + (notificationsShown.Any(o => o.id == n.id) ? " (replaces the pending one)" : ""))));
+        notificationsShown = new HashSet<AndroidNative.ScheduledNotification>(AndroidNative.instance.scheduledNotifications);
+    }
+
+    /// <summary>The quest panel: closed, or open on a page with its rows and how many of them can be claimed.</summary>
+    static string QuestPanel()
+    {
+        DailyQuestUIHandler panel = DailyQuestUIHandler.Instance;
+        if (panel == null || panel.go_DailyQuestSystem == null) return null;
+        if (!panel.isUIActive) return "quest panel closed" + (panel.go_DailyQuestSystem.activeSelf ? "" : " (its button hidden)");
+        string page = "quest panel open on " + panel.mCurrentPage + ": ";
+        if (panel.mCurrentPage == DailyQuestUIHandler.eQuestPage.DailyQuest)
+        {
+            if (!panel.go_QuestUI.activeSelf)
+                return page + new[] { panel.go_QuestABTesting_Disabled, panel.go_QuestDisabled, panel.go_NoInternet, panel.go_AllQuestCompleted }.First(g => g.activeSelf).name;
+            UIForDailyQuest[] quests = panel.questUIObjects.Select(q => q.GetComponent<UIForDailyQuest>()).ToArray();
+            return page + quests.Length + " quests, " + quests.Count(q => q.claimButton.activeSelf) + " to claim";
+        }
+        GameObject grid = panel.mCurrentPage == DailyQuestUIHandler.eQuestPage.Achievements ? panel.go_AchievementsGrid : panel.go_MissionsGrid;
+        UIForAchievement[] rows = grid.GetComponentsInChildren<UIForAchievement>(true);
+        return page + rows.Length + " rows, " + rows.Count(r => r.achievementUI.claimButtonObject.activeSelf) + " to claim";
     }
 
     static void Run(string[] words)

@@ -25,6 +25,11 @@ public static class Scenes
             new[] { "SessionHandler", "SessionHandler" },
             new[] { "AndroidNative", "AndroidNative" },
             new[] { "PBManager", "Miveria.Events.PBManager" },
+            // Quests, missions, achievements, career (J05, J28-J30): kept across scenes; the quest server is also the one
+            // the A/B answer asks when it turns daily quests on (store and services, J32-J41)
+            new[] { "DailyQuestManager", "DailyQuestManager" },
+            new[] { "DailyQuestServerHandler", "DailyQuestServerHandler" },
+            new[] { "FacebookManager", "FacebookManager" },
         },
         ["MainMenu"] = new[]
         {
@@ -33,6 +38,8 @@ public static class Scenes
                     "AchievementsState", "SlotMachineState", "UpgradeMenuState", "LevelResultState", "ExteriorUpgradeState", "LevelSelection", "InGameState" },
             new[] { "SoundManager", "SoundManager" },
             new[] { "OnBoarding", "OnBoarding" },
+            // the achievements are read (Awake) before the quest panel makes a row for each
+            new[] { "CustomAchievementsManager", "CustomAchievementsManager" },
             new[] { "DailyQuestUIHandler", "DailyQuestUIHandler" },
             new[] { "NotificationManager", "NotificationManager" },
             new[] { "ThanksGivingEvent", "ThanksGivingEvent" },
@@ -45,7 +52,6 @@ public static class Scenes
             new[] { "MiniStore", "MiniStoreScript" },
             new[] { "PersistentStarterPackSystem", "PersistentStarterPackSystem" },
             new[] { "GoogleCloudSave", "GoogleCloudSave" },
-            new[] { "CustomAchievementsManager", "CustomAchievementsManager" },
         },
     };
 
@@ -100,6 +106,19 @@ public static class Scenes
         ["MoveCustomer.customerGoingTarget"] = 2,
         ["MoveCustomer.color"] = 3,
         ["MoveCustomer.customerVoices"] = 6,
+        // Quests, missions, achievements, career (J05, J28-J30): the quest row's 20 type icons and 2 reward sprites, one
+        // start point of the milestone's coins and of the mission onboarding's reward; the career screen's street dots
+        // (the highest dot is city 16's, 17), one truck and card per city (0..totalCitiesImplemented), one level marker
+        // and one friend picture per level (40)
+        ["UIForDailyQuest.questImageType"] = 20,
+        ["UIForDailyQuest.questRewardImage"] = 2,
+        ["DailyQuestUIHandler._ParticleStartPos"] = 1,
+        ["MissionSystemManager.startMissionPosition"] = 1,
+        ["CareerState.scrollBarDots"] = 18,
+        ["CareerState.foodTrucks"] = 17,
+        ["CareerState.careerCityUI"] = 17,
+        ["CareerState.levelProgressBarPositions"] = 40,
+        ["FbFriendUI.profilePics"] = 40,
     };
 
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
@@ -109,8 +128,10 @@ public static class Scenes
     /// Scene data of the second kind: what the code finds by name or child index under the placeholder made for a field
     /// ("Type.field", each slot of an array, or "Type.field[i]", one slot): a path below it ("#n" the child at index n, "" the placeholder itself, "=Name"
     /// the object reached so far by the name the code compares, "^" that object's parent), then its components;
-    /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach, "cell" gives a spot the code
-    /// sends objects to a place of its own in the camera's view, and "inactive" keeps an object hidden until the code shows it.
+    /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach; "active" shows an object
+    /// that the scene shows from the start and the code never shows (a list the code fills with rows a tap must reach),
+    /// "inactive" keeps an object hidden until the code shows it, and "cell" gives a spot the code sends objects to a place
+    /// of its own in the camera's view.
     /// </summary>
     static readonly Dictionary<string, string[][]> children = new Dictionary<string, string[][]>
     {
@@ -147,6 +168,21 @@ public static class Scenes
         ["BBQKitchenManager.dustbin"] = dustbin, ["BreakfastKitchenManager.dustbin"] = dustbin, ["WaffleKitchenManager.dustbin"] = dustbin,
         ["BubbleTeaKitchenManager.dustbin"] = dustbin, ["AlpineKitchenManager.dustbin"] = dustbin, ["TapasKitchenManager.dustbin"] = dustbin,
         ["SpaceStreetKitchenManager.dustbin"] = dustbin, ["RamenStreetKitchenManager.dustbin"] = dustbin, ["TacoKitchenManager.dustbin"] = dustbin,
+        // Store and services (J32-J41): the card of each store slot, found from the slot's title, that buys the slot's offer
+        ["ExtraSlot.title"] = new[] { new[] { "", "OfferStack" } },
+        // Quests, missions, achievements, career (J05, J28-J30): the row prefabs the quest panel instantiates, with the
+        // component it gets from each row; a quest row's gift box animates its first child, and the level icons print
+        // the target on their first child's Text
+        ["DailyQuestUIHandler.questBGScreen"] = new[] { new[] { "", "Image" } },
+        ["DailyQuestUIHandler.go_DailyQuestGrid"] = new[] { new[] { "", "active" } },
+        ["DailyQuestUIHandler.go_AchievementsGrid"] = new[] { new[] { "", "active" } },
+        ["DailyQuestUIHandler.go_MissionsGrid"] = new[] { new[] { "", "active" } },
+        ["DailyQuestUIHandler.go_DailyQuestPrefab"] = new[] { new[] { "", "UIForDailyQuest" } },
+        ["DailyQuestUIHandler.go_AchievementsPrefab"] = new[] { new[] { "", "UIForAchievement" } },
+        ["UIForDailyQuest.go_GiftBox"] = new[] { new[] { "#0", "Animator" } },
+        ["UIForDailyQuest.questImageType[3]"] = new[] { new[] { "#0", "Text" } },
+        ["UIForDailyQuest.questImageType[14]"] = new[] { new[] { "#0", "Text" } },
+        ["UIForDailyQuest.questImageType[15]"] = new[] { new[] { "#0", "Text" } },
     };
 
     static int nextCell;
@@ -177,8 +213,9 @@ public static class Scenes
             Add(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "SpecialItem2", "LevelHandler" });
             Add(new[] { "BoostUIHandler", "BoostUIHandler" });
             Add(new[] { "BeverageManager", "BeverageManager" });
-            Add(new[] { "GPAchievementManager", "GPAchievementManager" });
-            Add(new[] { "MissionSystemManager", "MissionSystemManager" });
+            // Quests, missions, achievements, career (J05, J28-J30): the achievements state and the quest panel come with the
+            // main menu's system; the managers the mission and achievement checks reach through their instance
+            Add(new[] { "MissionSystemManager", "MissionSystemManager", "GPAchievementManager" });
             GameObject kitchen = Add(new[] { "Kitchen", cityKitchens[n - 1], "ProductManager" });
             // one result screen, shown by LevelResultState and read by the kitchen (input stops while it is up)
             GameObject result = new GameObject("ResultScreen");
@@ -221,6 +258,11 @@ public static class Scenes
         }
         for (int i = 1; i < spec.Length; i++)
         {
+            if (spec[i] == "active")
+            {
+                go.SetActive(true);
+                continue;
+            }
             if (spec[i] == "cell") { Place(go.transform); continue; }
             if (spec[i] == "inactive") { go.SetActive(false); continue; }
             string[] part = spec[i].Split(':');

@@ -35,7 +35,7 @@ public class LevelTests : GameTest
     public void LockedCityUnlocksForItsPriceOnlyWithTheLevelAndTheCoins()
     {
         int price = Global.unlockCityCoinsRequired[1], gems = Global.unlockCityGemsRequired[1];
-        GameManager.TC = price - 1;
+        GameManager.TC = price;
         GameManager.TG = gems;
         PlayerExperience.PL = Global.unlockCityExperienceLevel[1] - 1;
         Restart();
@@ -46,12 +46,16 @@ public class LevelTests : GameTest
         city.OnClickStatPlayButton();
         Assert.True(city.cityUnlockInfoObjects.cityLockedPopUp.activeSelf);
 
-        city.OnClickUnlockCity();                          // below the city's level
+        city.OnClickUnlockCity();                          // the price is there, the player's level is not
+        Assert.False(Global.citiesUnlocked[1]);
+        Assert.Equal(price, GameManager.TC);
+
         PlayerExperience.PL++;
+        GameManager.TC = price - 1;
         city.OnClickUnlockCity();                          // one coin short
         Assert.False(Global.citiesUnlocked[1]);
         Assert.Equal(price - 1, GameManager.TC);
-        Assert.Equal(Localization.Get("notEnoughCoins"), MainMenuState.instance.popupText.text);
+        Assert.True(MenuSystem.instance.miniStoreOuterBG.activeSelf);   // the not-enough popup, the mini store while the store's switch is on
 
         GameManager.TC = price;
         city.OnClickUnlockCity();
