@@ -39,7 +39,7 @@ public partial class LevelResultState : MenuState
 
     /// <summary>
     /// The level's coins go into the wallet and the attempt is counted; a passed level keeps its
-    /// best stars and opens the next level of the city. All of it is saved.
+    /// best stars, opens the next level of the city and counts as completed. All of it is saved.
     /// </summary>
     void SaveLevelResult()
     {
@@ -60,6 +60,8 @@ public partial class LevelResultState : MenuState
                 Global.latestLevelUnlocked[cityID] = Global.levelNumber + 1;
             }
             Global.nextLevelNo[cityID] = Mathf.Min(levelIndex + 1, Global.totalLevelsPerCity[cityID] - 1);
+            // the levels completed, which the quests wait for (six) before they count
+            PlayerPrefs.SetInt("levelCompletedForQuest", PlayerPrefs.GetInt("levelCompletedForQuest", 0) + 1);
         }
         Global.SaveStarsAchievedPerLevel();
         Global.SaveCityDetails();
