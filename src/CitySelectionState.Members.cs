@@ -37,7 +37,7 @@ public partial class CitySelectionState : MenuState
 	// The carnival challenge's shortcut on the map; the quest panel shows it on closing while a challenge is open.
 	public GameObject carnivalChallengeShortcutButton;
 
-	// Kept while running.
-	CityStateID cityStateID;
+	// Kept while running. The city the stats screen's Play opens; null when the tap opened none.
+	CityStateID? cityStateID;
 	public int storeID;
 }
