@@ -68,7 +68,10 @@ public static class Scenes
         "SpaceStreetKitchenManager", "RamenStreetKitchenManager", "TacoKitchenManager",
     };
 
-    /// <summary>Scene data of the first kind: the length of an inspector array or list that the code indexes, by "Type.field".</summary>
+    /// <summary>
+    /// Scene data of the first kind: the length of an inspector array or list that the code indexes, by "Type.field", or by
+    /// "Scene:Type.field" where one scene's array is longer than another's (a city's items).
+    /// </summary>
     static readonly Dictionary<string, int> lengths = new Dictionary<string, int>
     {
         ["SoundManager.audioClips"] = 158,
@@ -135,7 +138,7 @@ public static class Scenes
 
     /// <summary>
     /// Scene data of the second kind: what the code finds by name or child index under the placeholder made for a field
-    /// ("Type.field", each slot of an array, or "Type.field[i]", one slot): a path below it ("#n" the child at index n, "" the placeholder itself, "=Name"
+    /// ("Type.field", each slot of an array, or "Type.field[i]", one slot; "City2:Type.field" in one scene only): a path below it ("#n" the child at index n, "" the placeholder itself, "=Name"
     /// the object reached so far by the name the code compares, "^" that object's parent), then its components;
     /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach; "active" shows an object
     /// that the scene shows from the start and the code never shows (a list the code fills with rows a tap must reach),
@@ -217,13 +220,16 @@ public static class Scenes
 
     public static void Build(string scene)
     {
-        PlayerLoop.ArrayLength = (type, field) => lengths.TryGetValue(type.Name + "." + field, out int n) ? n : 0;
+        // a key may name one scene first ("City4:Type.field"): that scene's data stands before every scene's
+        PlayerLoop.ArrayLength = (type, field) =>
+            lengths.TryGetValue(scene + ":" + type.Name + "." + field, out int n) || lengths.TryGetValue(type.Name + "." + field, out n) ? n : 0;
         PlayerLoop.PlaceholderMade = (key, go) =>
         {
             // an array's slot "Type.field[i]" takes its own, then what every slot of the field takes
             int slot = key.IndexOf('[');
             foreach (string k in slot < 0 ? new[] { key } : new[] { key, key.Substring(0, slot) })
-                if (children.TryGetValue(k, out var list)) foreach (var child in list) Add(go.transform, child);
+                foreach (string sk in new[] { scene + ":" + k, k })
+                    if (children.TryGetValue(sk, out var list)) foreach (var child in list) Add(go.transform, child);
         };
         nextCell = 0;
         GameObject camera = Add(new[] { "Main Camera", "Camera" });
