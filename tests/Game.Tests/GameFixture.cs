@@ -18,11 +18,42 @@ public abstract class GameTest : IDisposable
     protected static void Restart() => PlayerLoop.Reset();
 
     /// <summary>The game's start as the host runs it, up to the main menu.</summary>
-    protected static void BootToMainMenu()
+    protected internal static void BootToMainMenu()
     {
+        // as the process starts them: game statics outlive the engine reset between tests
+        ServerControlPurchaser.serverControlStoreController = null;
+        CompleteProject.Purchaser.m_StoreController = null;
+        CompleteProject.Purchaser.m_StoreExtensionProvider = null;
+        CompleteProject.Purchaser.isInitialising = false;
+        ServerIAPHandler.callOnce = true;
+        InAppPurchaseScript.typeOfPayer = TypeOfPayer.NonPayer;
+        IAPMenuUIElements.elementDataList = new IAPMenuUIElements.ElementDataList();
+        com.adjust.sdk.purchase.AdjustPurchase.pending.Clear();
         PlayerLoop.SceneBuilder = Scenes.Build;
         UnityEngine.SceneManagement.SceneManager.LoadScene("Splash");
         Xunit.Assert.True(PlayerLoop.RunUntil(() => MenuSystem.instance != null && MenuSystem.instance.CurrentStateID == StateID.MainMenuState, 3000));
+    }
+
+    /// <summary>From the main menu: Play, the city's stats screen and its Play, as the buttons do, up to its level selection.</summary>
+    protected static void EnterCity(int cityID)
+    {
+        BootToMainMenu();
+        MainMenuState.instance.StartCoroutine(MainMenuState.instance.OnClickPlayButton(0));
+        PlayerLoop.RunFrames(5);
+        CitySelectionState.instance.SetIsPlayButtonClicked(true);
+        CitySelectionState.instance.SetStatScreen(cityID);
+        CitySelectionState.instance.OnClickStatPlayButton();
+        PlayerLoop.RunUntil(() => MenuSystem.instance.CurrentStateID == StateID.LevelSelectionState, 30);
+    }
+
+    protected static void RunSeconds(float seconds) => PlayerLoop.RunFrames((int)(seconds * Time.captureFramerate));
+
+    /// <summary>A tap on the object's collider, through Input and the raycast, as the player's finger.</summary>
+    protected static void Tap(GameObject target)
+    {
+        Vector3 at = Camera.main.WorldToScreenPoint(target.GetComponent<Collider>().bounds.center);
+        PlayerLoop.SetMouse(at, true);
+        PlayerLoop.SetMouse(at, false);
     }
 
     public void Dispose()

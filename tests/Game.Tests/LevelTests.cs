@@ -7,20 +7,6 @@ using Xunit;
 /// <summary>Into a city and through a level (J04, J06, J22): city map, level selection, the level's customers and its result.</summary>
 public class LevelTests : GameTest
 {
-    /// <summary>From the main menu: Play, the city's stats screen and its Play, as the buttons do.</summary>
-    static void EnterCity(int cityID)
-    {
-        StartTests.Boot();
-        MainMenuState.instance.StartCoroutine(MainMenuState.instance.OnClickPlayButton(0));
-        PlayerLoop.RunFrames(5);
-        CitySelectionState.instance.SetIsPlayButtonClicked(true);
-        CitySelectionState.instance.SetStatScreen(cityID);
-        CitySelectionState.instance.OnClickStatPlayButton();
-        PlayerLoop.RunUntil(() => MenuSystem.instance.CurrentStateID == StateID.LevelSelectionState, 30);
-    }
-
-    static void RunSeconds(float seconds) => PlayerLoop.RunFrames((int)(seconds * Time.captureFramerate));
-
     [Fact]
     public void ChosenCityLoadsItsSceneAndOpensLevelSelection()
     {
@@ -39,7 +25,7 @@ public class LevelTests : GameTest
         GameManager.TG = gems;
         PlayerExperience.PL = Global.unlockCityExperienceLevel[1] - 1;
         Restart();
-        StartTests.Boot();
+        BootToMainMenu();
         CitySelectionState city = MenuSystem.instance.GetComponent<CitySelectionState>();
         MenuSystem.instance.changeState(StateID.CitySelectionState, false);
         city.SetStatScreen(1);
@@ -169,12 +155,5 @@ public class LevelTests : GameTest
             drink.price = 10;
         }
         typeof(KitchenManager).GetMethod("CheckProduct", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(KitchenManager.instance, new object[] { customer, dish.transform });
-    }
-
-    static void Tap(GameObject coin)
-    {
-        Vector3 at = Camera.main.WorldToScreenPoint(coin.GetComponent<Collider>().bounds.center);
-        PlayerLoop.SetMouse(at, true);
-        PlayerLoop.SetMouse(at, false);
     }
 }

@@ -10,7 +10,7 @@ public class LevelUpCasinoOfferTests : GameTest
         PlayerExperience.PX = 50;                         // a new player's experience reaches level 2
         Restart();
 
-        StoreTests.Boot();
+        BootToMainMenu();
         MainMenuState menu = MainMenuState.instance;
         OnBoarding onBoarding = OnBoarding.instance;
         Assert.True(menu.playerLevelUpScreen.activeSelf);
@@ -48,7 +48,7 @@ public class LevelUpCasinoOfferTests : GameTest
         PlayerExperience.PX = 300;                        // one level's experience and a part of the next
         Restart();
 
-        StoreTests.Boot();
+        BootToMainMenu();
         MainMenuState menu = MainMenuState.instance;
         Assert.Equal(Global.unlockCityExperienceLevel[1], PlayerExperience.PL);
         Assert.True(menu.newCityUnlockLevelUpScreen.activeSelf);
@@ -60,7 +60,7 @@ public class LevelUpCasinoOfferTests : GameTest
     [Fact]
     public void AWheelSpinLandsOnItsSectorAndPaysThatSectorsRewardOnce()
     {
-        StoreTests.Boot();
+        BootToMainMenu();
         Global.isCasinoEnabled = true;                    // the A/B answer
         MainMenuState.instance.OnClickCruiseRoyale();
         Assert.Equal(StateID.SlotMachineState, MenuSystem.instance.CurrentStateID);
@@ -95,7 +95,7 @@ public class LevelUpCasinoOfferTests : GameTest
     [Fact]
     public void AHolidayOfferBuyButtonAsksTheStoreWithTheStoresPackAndStaysUnpaid()
     {
-        StoreTests.Boot();
+        BootToMainMenu();
         PlayerLoop.RunFrames(10);                         // the store's catalogue reaches the menu's scene
         ThanksGivingEvent offer = Object.FindObjectOfType<ThanksGivingEvent>();
         offer.DisplayThanksGivingPopUp();

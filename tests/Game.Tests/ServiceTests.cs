@@ -13,7 +13,7 @@ public class ServiceTests : GameTest
         File.WriteAllText(file, "{\"51d9f6a8-3820-4b2c-a8cc-0ce2cd646392\": {\"DailyQuestVariant\": \"ON\"}}");
         Global.isDailyQuestEnabledFromSwrve = false;
         Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", file);
-        try { StoreTests.Boot(); }
+        try { BootToMainMenu(); }
         finally { Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", null); }
         Assert.True(Global.isDailyQuestEnabledFromSwrve);
     }
@@ -21,7 +21,7 @@ public class ServiceTests : GameTest
     [Fact]
     public void TheCloudSaveRunsAndACitysPushIsLoadedBackAfterARestart()
     {
-        StoreTests.Boot();
+        BootToMainMenu();
         GameData.instance.ResetAndSavePBGameDataToCloud();
         Assert.Contains("appData", Miveria.Events.PBManager.Posted);
         Assert.All(GameData.instance.pBGameData.latestChallangeLevelUnlocked, level => Assert.Equal(1, level));
@@ -29,7 +29,7 @@ public class ServiceTests : GameTest
         GoogleCloudSave.instance.SaveCityDataOnCloud(3);
         Restart();
         Global.listOfKeysToBePushedtoCloud = new List<int>();
-        StoreTests.Boot();
+        BootToMainMenu();
         Assert.Equal(new[] { 3 }, Global.listOfKeysToBePushedtoCloud);
     }
 }

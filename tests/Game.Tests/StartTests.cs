@@ -5,13 +5,6 @@ using Xunit;
 /// <summary>The game's start as the host runs it: Splash, the game's own conductor, then the main menu.</summary>
 public class StartTests : GameTest
 {
-    internal static void Boot()
-    {
-        PlayerLoop.SceneBuilder = Scenes.Build;
-        SceneManager.LoadScene("Splash");
-        Assert.True(PlayerLoop.RunUntil(() => MenuSystem.instance != null && MenuSystem.instance.CurrentStateID == StateID.MainMenuState, 3000));
-    }
-
     [Fact]
     public void BootReachesTheMainMenuWithTheSavedCoinsGemsAndLevel()
     {
@@ -20,7 +13,7 @@ public class StartTests : GameTest
         PlayerExperience.PL = 7;
         Restart();
 
-        Boot();
+        BootToMainMenu();
         Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
         Assert.Equal("1234", MainMenuState.instance.menuHudTotalCoins.text);
         Assert.Equal("56", MainMenuState.instance.menuHudTotalGolds.text);
@@ -30,7 +23,7 @@ public class StartTests : GameTest
     [Fact]
     public void BootRunsWithNoScriptError()
     {
-        Boot();
+        BootToMainMenu();
         PlayerLoop.RunFrames(300);
         Assert.Empty(PlayerLoop.Exceptions);
     }
@@ -38,7 +31,7 @@ public class StartTests : GameTest
     [Fact]
     public void NotEnoughCoinsPopupClosesWithItsTapSoundAndTheStoreOpensAndGoesBack()
     {
-        Boot();
+        BootToMainMenu();
         SessionHandler.isMiniStoreEnabled = false;                // the A/B group without the mini store
         MainMenuState menu = MainMenuState.instance;
         menu.DisplayTextPopUp(true, Localization.Get("notEnoughCoins"), true);
@@ -59,7 +52,7 @@ public class StartTests : GameTest
     [Fact]
     public void ChangeStateLeavesTheOldScreenEntersTheNewAndGoesBack()
     {
-        Boot();
+        BootToMainMenu();
         MainMenuState menu = MainMenuState.instance;
         Assert.True(menu.enabled);
 
@@ -79,7 +72,7 @@ public class StartTests : GameTest
     [Fact]
     public void PlayButtonTakesANewPlayerToCitySelection()
     {
-        Boot();
+        BootToMainMenu();
         MainMenuState.instance.StartCoroutine(MainMenuState.instance.OnClickPlayButton(0));
         Assert.True(PlayerLoop.RunUntil(() => MenuSystem.instance.CurrentStateID != StateID.MainMenuState, 30));
         Assert.Equal(StateID.CitySelectionState, MenuSystem.instance.CurrentStateID);

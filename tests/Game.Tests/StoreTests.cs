@@ -19,22 +19,6 @@ public class StoreTests : GameTest
         Payload = JsonConvert.SerializeObject(new { json = JsonConvert.SerializeObject(new { orderId = "GPA.1", productId = sku, purchaseToken = "token1" }), signature = "sig" })
     });
 
-    internal static void Boot()
-    {
-        // as the process starts them: game statics outlive the engine reset between tests
-        ServerControlPurchaser.serverControlStoreController = null;
-        Purchaser.m_StoreController = null;
-        Purchaser.m_StoreExtensionProvider = null;
-        Purchaser.isInitialising = false;
-        ServerIAPHandler.callOnce = true;
-        InAppPurchaseScript.typeOfPayer = TypeOfPayer.NonPayer;
-        IAPMenuUIElements.elementDataList = new IAPMenuUIElements.ElementDataList();
-        AdjustPurchase.pending.Clear();
-        PlayerLoop.SceneBuilder = Scenes.Build;
-        SceneManager.LoadScene("Splash");
-        Assert.True(PlayerLoop.RunUntil(() => MenuSystem.instance != null && MenuSystem.instance.CurrentStateID == StateID.MainMenuState, 3000));
-    }
-
     /// <summary>A tap, once the store has the catalogue, until the store is asked for sku; the store leaves it unpaid.</summary>
     static void AskFor(string sku, System.Action tap)
     {
@@ -49,7 +33,7 @@ public class StoreTests : GameTest
     [Fact]
     public void BootPutsTheLocalCatalogueInForce()
     {
-        Boot();
+        BootToMainMenu();
         // prices of the non-payer subtree, offers included; the payer-only offer is not priced for a non-payer
         var prices = ServerIAPHandler.Instance.originalPriceInUsd;
         Assert.Equal(99.99f, prices["coin_pack6"]);
@@ -65,7 +49,7 @@ public class StoreTests : GameTest
     [Fact]
     public void APaidPurchaseAtTheStoreTheBootOpenedCreditsNothingWithoutVerification()
     {
-        Boot();
+        BootToMainMenu();
         int coins = GameManager.TC, gems = GameManager.TG, asked = AdjustPurchase.pending.Count;
 
         Assert.Equal(PurchaseProcessingResult.Complete, StoreStandIn.CompletePurchaseForTest("gem_pack6", Receipt("gem_pack6")));
@@ -78,7 +62,7 @@ public class StoreTests : GameTest
     [Fact]
     public void AGemPackIsCreditedOnceWhenPaidAndVerifiedAndItsBuyerStaysAPayer()
     {
-        Boot();
+        BootToMainMenu();
         MenuSystem.instance.GetComponent<StoreMenuState>().OnClickStoreState();
         int gems = GameManager.TG;
 
@@ -100,7 +84,7 @@ public class StoreTests : GameTest
 
         // a restart opens the payer catalogue
         Restart();
-        Boot();
+        BootToMainMenu();
         Assert.Equal(TypeOfPayer.Payer, InAppPurchaseScript.typeOfPayer);
         Assert.True(ServerIAPHandler.Instance.originalPriceInUsd.ContainsKey("combo_pack_pu_picnic_offner"));
         Assert.Equal(gems + 5000, GameManager.TG);
@@ -110,7 +94,7 @@ public class StoreTests : GameTest
     public void AnOfferIsCreditedOnlyAfterAPassedVerificationAndOnceOnlyEvenAfterARestart()
     {
         Global.noOfPurchasesDone = 1;
-        Boot();
+        BootToMainMenu();
         MenuSystem.instance.GetComponent<StoreMenuState>().OnClickStoreState();
         Assert.True(PlayerLoop.RunUntil(() => InAppPurchaseScript.instance.iAPMenuUIElements.offerStackElementData.Count > 0, 300));
         // the first slot's card shows the payer catalogue's first offer
@@ -134,7 +118,7 @@ public class StoreTests : GameTest
         Assert.DoesNotContain(InAppPurchaseScript.instance.iAPMenuUIElements.offerStackElementData, o => o.skuName == sku);
 
         Restart();
-        Boot();
+        BootToMainMenu();
         Assert.True(PlayerLoop.RunUntil(() => InAppPurchaseScript.instance.iAPMenuUIElements.offerStackElementData.Count > 0, 300));
         Assert.DoesNotContain(InAppPurchaseScript.instance.iAPMenuUIElements.offerStackElementData, o => o.skuName == sku);
     }
