@@ -131,6 +131,139 @@ public static class Scenes
         ["RandomRewardPosition.imageOfRewardss"] = 28,
         ["RandomRewardPosition.comboImages"] = 8,
         ["RandomRewardPosition.noComboImages"] = 1,
+        // Space street (J19, City15): six plates (the plate stack's cases 0 to 5), pans 0-3 for star steak, 4-7 for crab and
+        // 8-11 for burrito (where each search starts), warmer slots and plates up to the largest capacity (4); one entry per
+        // upgrade level (0 to 3) for the level-indexed sprites and objects; the 27 order items (648-674, the churros at 26)
+        ["SpaceStreetKitchenManager.slab"] = 6,
+        ["SpaceStreetKitchenManager.fryingPan"] = 12,
+        ["SpaceStreetKitchenManager.storage"] = 4,
+        ["SpaceStreetKitchenManager.foodWarmerSprites"] = 4,
+        ["SpaceStreetKitchenManager.appetizerPlates"] = 4,
+        ["SpaceStreetKitchenManager.appetizerRaw"] = 4,
+        ["SpaceStreetKitchenManager.ranceSauce"] = 4,
+        ["SpaceStreetKitchenManager.spaceSalad"] = 4,
+        ["SpaceStreetKitchenManager.whiteRiceWithChopstick"] = 4,
+        ["SpaceStreetKitchenManager.starSteakSprites"] = 4,
+        ["SpaceStreetKitchenManager.GrilledSpaceCrabSprites"] = 4,
+        ["SpaceStreetKitchenManager.astroBurritoSprites"] = 4,
+        ["SpaceStreetKitchenManager.ranceSauceSprites"] = 4,
+        ["SpaceStreetKitchenManager.spaceSaladSprites"] = 4,
+        ["SpaceStreetKitchenManager.whiteRiceWithChopStickSprites"] = 4,
+        ["SpaceStreetKitchenManager.plate_L"] = 4,
+        ["SpaceStreetKitchenManager.plate_M"] = 4,
+        ["SpaceStreetKitchenManager.plate_R"] = 4,
+        ["SpaceStreetKitchenManager.neutronZingDeliverySprite"] = 4,
+        ["SpaceStreetKitchenManager.tessaractChurrosDeliverySprite"] = 4,
+        ["SpaceStreetKitchenManager.fryingPanStarSteakCombination"] = 4,
+        ["SpaceStreetKitchenManager.fryingPanGrilledSpaceCrabCombination"] = 4,
+        ["SpaceStreetKitchenManager.fryingPanAstroBurritoCombination"] = 4,
+        ["City15:PizzaProductSpriteCombination.sprite"] = 2,
+        ["SpaceStreetKitchenManager.scaleCustomers"] = 9,
+        ["SpaceStreetKitchenManager.deliveryItemOrignalScale"] = 3,
+        ["AutoCookerPanSpaceStreet.starSteakRaw"] = 4,
+        ["AutoCookerPanSpaceStreet.grilledSpaceCrabRaw"] = 4,
+        ["AutoCookerPanSpaceStreet.astroBurritoRaw"] = 4,
+        ["City15:SpecialItem2.shadowObj"] = 8,
+        ["City15:CustomerHandler.item"] = 27,
+        // Ramen street (J20, City16): bowls, trays and pans up to the largest capacity (4) with their locks, three gyoza and
+        // takoyaki plates (the loop over them), one entry per upgrade level (0 to 3) for the level-indexed sprites, chunks,
+        // pickers, pans, makers and light positions; a plate chunk per tray capacity (1 to 4); the 29 order items (675-703,
+        // the mochi at 24)
+        ["RamenStreetKitchenManager.slab"] = 4,
+        ["RamenStreetKitchenManager.slabLock"] = 4,
+        ["RamenStreetKitchenManager.tray"] = 4,
+        ["RamenStreetKitchenManager.trayLock"] = 4,
+        ["RamenStreetKitchenManager.fryingPan"] = 4,
+        ["RamenStreetKitchenManager.fryingPanLock"] = 4,
+        ["RamenStreetKitchenManager.gyozaPlate"] = 3,
+        ["RamenStreetKitchenManager.takoyakiPlate"] = 3,
+        ["RamenStreetKitchenManager.platesChunk"] = 4,
+        ["RamenStreetKitchenManager.scaleCustomers"] = 9,
+        ["RamenStreetKitchenManager.deliveryItemOrignalScale"] = 10,
+        ["TakoyakiManager.appetizerApplianceLightPos"] = 4,
+        ["RamenStreetKitchenManager.TraySprite"] = 4,
+        ["RamenStreetKitchenManager.TraySpriteRight"] = 4,
+        ["RamenStreetKitchenManager.ramenPotSprites"] = 4,
+        ["RamenStreetKitchenManager.TakoyakiPlateSprite"] = 4,
+        ["RamenStreetKitchenManager.noriSpritesFortakoyaki"] = 4,
+        ["RamenStreetKitchenManager.gyozaSprites"] = 4,
+        ["RamenStreetKitchenManager.kombuchaTeaDeliverySprite"] = 4,
+        ["RamenStreetKitchenManager.kombuchaTeaDispenserSprite"] = 4,
+        ["RamenStreetKitchenManager.brothPotStackSprites"] = 4,
+        ["RamenStreetKitchenManager.ramenBowlSoupSprites"] = 4,
+        ["RamenStreetKitchenManager.noodlesSpritesRaw"] = 4,
+        ["RamenStreetKitchenManager.noodlesSpritesCooked"] = 4,
+        ["RamenStreetKitchenManager.noriSpritesForRamen"] = 4,
+        ["RamenStreetKitchenManager.boiledEggSpritesOnRamen"] = 4,
+        ["RamenStreetKitchenManager.katsuSpritesOnRamen"] = 4,
+        ["RamenStreetKitchenManager.katsuSpritesOnTray"] = 4,
+        ["RamenStreetKitchenManager.onigiriSprites"] = 4,
+        ["RamenStreetKitchenManager.soySauceSprites"] = 4,
+        ["RamenStreetKitchenManager.eggRollsSprites"] = 4,
+        ["RamenStreetKitchenManager.takoyakiSprites"] = 4,
+        ["RamenStreetKitchenManager.ramenChunk"] = 4,
+        ["RamenStreetKitchenManager.onigiriChunk"] = 4,
+        ["RamenStreetKitchenManager.eggRollsChunk"] = 4,
+        ["RamenStreetKitchenManager.boiledEggChunk"] = 4,
+        ["RamenStreetKitchenManager.noriChunk"] = 4,
+        ["RamenStreetKitchenManager.katsuChunk"] = 4,
+        ["RamenStreetKitchenManager.soySauceChunk"] = 4,
+        ["RamenStreetKitchenManager.kawaiiPlushiesChunk"] = 4,
+        ["RamenStreetKitchenManager.chocolateSticksChunk"] = 4,
+        ["RamenStreetKitchenManager.kitsuneMaskChunk"] = 4,
+        ["RamenStreetKitchenManager.japaneseFanChunk"] = 4,
+        ["RamenStreetKitchenManager.kawaiiPlushiesPicker"] = 4,
+        ["RamenStreetKitchenManager.chocolateSticksPicker"] = 4,
+        ["RamenStreetKitchenManager.kitsuneMaskPicker"] = 4,
+        ["RamenStreetKitchenManager.japaneseFanPicker"] = 4,
+        ["RamenStreetKitchenManager.eggRollsPicker"] = 4,
+        ["RamenStreetKitchenManager.soySaucePicker"] = 4,
+        ["RamenStreetKitchenManager.onigiriPicker"] = 4,
+        ["RamenStreetKitchenManager.katsuPicker"] = 4,
+        ["RamenStreetKitchenManager.boiledEggPicker"] = 4,
+        ["RamenStreetKitchenManager.noriPicker"] = 4,
+        ["RamenStreetKitchenManager.gyozaPan"] = 4,
+        ["RamenStreetKitchenManager.takoyakiPan"] = 4,
+        ["RamenStreetKitchenManager.takoyakiMakerObject"] = 4,
+        ["City16:CustomerHandler.item"] = 29,
+        // Taco street (J21, City17): plates, chips plates and taco makers up to the largest capacity (4), one entry per
+        // upgrade level (0 to 3) for the level-indexed sprites and makers, a maker's four fryer fronts (its loop) and its
+        // lights by level; the 25 order items (704-728, the flan at 24)
+        ["TacoKitchenManager.slab"] = 4,
+        ["TacoKitchenManager.slabLock"] = 4,
+        ["TacoKitchenManager.chips_Appatizer_Plates"] = 4,
+        ["TacoKitchenManager.appliance_HardShellTacoMaker"] = 4,
+        ["TacoKitchenManager.appliance_BowlTacoMaker"] = 4,
+        ["TacoKitchenManager.scaleCustomers"] = 9,
+        ["TacoKitchenManager.deliveryItemOrignalScale"] = 5,
+        ["TacoKitchenManager.appliance_ChipsMaker"] = 4,
+        ["TacoKitchenManager.appliance_MexicanaRiceMaker"] = 4,
+        ["TacoKitchenManager.ingredient_Cheese_Chunk"] = 4,
+        ["TacoKitchenManager.tortillaPicker"] = 4,
+        ["TacoKitchenManager.tabletop_PlateChunk_SpriteDetails"] = 4,
+        ["TacoKitchenManager.tabletop_Plate_SpriteDetails"] = 4,
+        ["TacoKitchenManager.appliance_HardShellTacoMaker_SpriteDetails"] = 4,
+        ["TacoKitchenManager.appliance_HardShellTacoMaker_FrontLayer_SpriteDetails"] = 4,
+        ["TacoKitchenManager.appliance_BowlTacoMaker_Open_SpriteDetails"] = 4,
+        ["TacoKitchenManager.appliance_BowlTacoMaker_Close_SpriteDetails"] = 4,
+        ["TacoKitchenManager.ingredient_TacoRawInHardShellTaco_SpriteDetails"] = 4,
+        ["TacoKitchenManager.ingredient_TacoCookedInHardShellTaco_SpriteDetails"] = 4,
+        ["TacoKitchenManager.ingredient_TacoRawInBowlTaco_SpriteDetails"] = 4,
+        ["TacoKitchenManager.ingredient_TacoCookedInBowlTaco_SpriteDetails"] = 4,
+        ["TacoKitchenManager.ingredient_HardShellTaco_SpriteDetails"] = 4,
+        ["TacoKitchenManager.ingredient_BowlTaco_SpriteDetails"] = 4,
+        ["TacoKitchenManager.ingredient_Chips_SpriteDetails"] = 4,
+        ["TacoKitchenManager.customer_Guacamole_SpriteDetails"] = 4,
+        ["TacoKitchenManager.customer_RefriedBeans_SpriteDetails"] = 4,
+        ["TacoKitchenManager.customer_Cheese_SpriteDetails"] = 4,
+        ["TacoKitchenManager.customer_Salsa_SpriteDetails"] = 4,
+        ["TacoKitchenManager.customer_MexicanRice_SpriteDetails"] = 4,
+        ["TacoKitchenManager.customer_FlanCake_SpriteDetails"] = 4,
+        ["TacoKitchenManager.product_FlanCaramel_SpriteDetails"] = 4,
+        ["TacoCooking.redLight"] = 4,
+        ["TacoCooking.greenLight"] = 4,
+        ["TacoCooking.hardShellTakoFryerFront"] = 4,
+        ["City17:CustomerHandler.item"] = 25,
     };
 
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
@@ -214,6 +347,69 @@ public static class Scenes
             new[] { "Girl Object_Right" }, new[] { "Girl Object_Right_Arabic" }, new[] { "PopupBg" }, new[] { "PopupBg/#0" },
             new[] { "Tapping_Hand_Left" }, new[] { "Tapping_Hand_Left_Arabic" }, new[] { "#5" }, new[] { "#6" },
         },
+        // Space street (J19, City15): a plate holds its dish ("Item", child 0) with the toppings the drag looks up; a pan
+        // its dish (child 0); a warmer slot its dish (child 0) and a lid (child 1); an appetizer plate two children; the
+        // tray of churros its eight pieces
+        ["SpaceStreetKitchenManager.slab"] = new[]
+        {
+            new[] { "=Plate", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Item", "ProductManager", "SpriteRenderer" },
+            new[] { "Item/Ss", "IngredientDetails", "SpriteRenderer" }, new[] { "Item/Gsc", "IngredientDetails", "SpriteRenderer" },
+            new[] { "Item/Ab", "IngredientDetails", "SpriteRenderer" }, new[] { "Item/Rs", "IngredientDetails", "SpriteRenderer" },
+            new[] { "Item/Sal", "IngredientDetails", "SpriteRenderer" }, new[] { "Item/Wr", "IngredientDetails", "SpriteRenderer" },
+        },
+        ["SpaceStreetKitchenManager.fryingPan"] = new[] { new[] { "", "FryingPanDetails" }, new[] { "#0", "IngredientDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SpaceStreetKitchenManager.storage"] = new[]
+        {
+            new[] { "=Storage", "StorageDetails", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "IngredientDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#1" },
+        },
+        ["SpaceStreetKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
+        ["SpaceStreetKitchenManager.tessaractChurrosTray"] = new[]
+        {
+            new[] { "=SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "ProductDetails", "SpriteRenderer" },
+            new[] { "#1", "ProductDetails", "SpriteRenderer" }, new[] { "#2", "ProductDetails", "SpriteRenderer" }, new[] { "#3", "ProductDetails", "SpriteRenderer" },
+            new[] { "#4", "ProductDetails", "SpriteRenderer" }, new[] { "#5", "ProductDetails", "SpriteRenderer" }, new[] { "#6", "ProductDetails", "SpriteRenderer" },
+            new[] { "#7", "ProductDetails", "SpriteRenderer" },
+        },
+        ["City15:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        // a plate's dish refers to its own object in the scene; the holder of the placeholder made for it sits among the dish's
+        // children, which the kitchen reads as ingredients
+        ["City15:ProductManager.item"] = new[] { new[] { "^", "IngredientDetails" } },
+        // Ramen street (J20, City16): a bowl holds its ramen (child 0) whose pieces the kitchen reads as ingredients; a tray its
+        // dish ("Item", child 0) and a base with a child; a pan its noodles (child 0); a gyoza or takoyaki plate its garnish
+        // (child 0); the serving plate a child; the product pickers their price
+        ["RamenStreetKitchenManager.slab"] = new[] { new[] { "", "PlateDetails", "SpriteRenderer" }, new[] { "#0", "ProductManager", "SpriteRenderer" } },
+        ["RamenStreetKitchenManager.tray"] = new[]
+        {
+            new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider" }, new[] { "Item", "ProductManager", "SpriteRenderer" }, new[] { "base", "SpriteRenderer" },
+            new[] { "base/#0", "SpriteRenderer" },
+        },
+        ["RamenStreetKitchenManager.fryingPan"] = new[] { new[] { "", "FryingPanDetails" }, new[] { "#0", "IngredientDetails", "SpriteRenderer" } },
+        ["RamenStreetKitchenManager.gyozaPlate"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0", "SpriteRenderer" } },
+        ["RamenStreetKitchenManager.takoyakiPlate"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0", "SpriteRenderer" } },
+        ["RamenStreetKitchenManager.mainPlate"] = new[] { new[] { "#0", "SpriteRenderer" } },
+        ["RamenStreetKitchenManager.BrothPotSprite"] = new[] { new[] { "=Broth Pot", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" } },
+        ["RamenStreetKitchenManager.kawaiiPlushiesPicker"] = new[] { new[] { "", "ProductDetails" } },
+        ["RamenStreetKitchenManager.chocolateSticksPicker"] = new[] { new[] { "", "ProductDetails" } },
+        ["RamenStreetKitchenManager.kitsuneMaskPicker"] = new[] { new[] { "", "ProductDetails" } },
+        ["RamenStreetKitchenManager.japaneseFanPicker"] = new[] { new[] { "", "ProductDetails" } },
+        ["City16:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        ["City16:ProductManager.item"] = new[] { new[] { "^", "IngredientDetails" } },
+        // Taco street (J21, City17): a plate holds its dish ("Item"); a chips plate its nachos ("NachoItem"); the plate stack two
+        // children; a hard shell maker its cooker with its fryer, and the cooker's stages each a taco (child 0); the game
+        // timer the cookers count on sits on the kitchen
+        ["TacoKitchenManager.slab"] = new[] { new[] { "", "PlateDetails", "SpriteRenderer" }, new[] { "Item", "ProductManager", "SpriteRenderer" } },
+        ["TacoKitchenManager.chips_Appatizer_Plates"] = new[] { new[] { "NachoItem", "ProductManager", "SpriteRenderer" } },
+        ["TacoKitchenManager.ingredient_Plate_Chunk"] = new[] { new[] { "#0", "SpriteRenderer" }, new[] { "#1", "SpriteRenderer" } },
+        ["TacoKitchenManager.ingredient_Cheese_Chunk"] = new[] { new[] { "#0" } },
+        ["TacoKitchenManager.appliance_HardShellTacoMaker"] = new[] { new[] { "", "TacoCooking" }, new[] { "Taco_Fryer", "SpriteRenderer" } },
+        ["TacoCooking.hardShellTakoFryerFront"] = new[] { new[] { "", "SpriteRenderer" } },
+        ["TacoCooking.rawObjectRef"] = new[] { new[] { "#0", "SpriteRenderer" } },
+        ["TacoCooking.cookingObjectRef"] = new[] { new[] { "#0", "SpriteRenderer" } },
+        ["TacoCooking.cookedObjectRef"] = new[] { new[] { "#0", "SpriteRenderer" } },
+        ["TacoCooking.burnedObjectRef"] = new[] { new[] { "#0", "SpriteRenderer" } },
+        ["TacoKitchenManager.flanTray"] = new[] { new[] { "^/^", "GamePlayTimer" } },
+        ["City17:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        ["City17:ProductManager.item"] = new[] { new[] { "^", "IngredientDetails" } },
     };
 
     static int nextCell;
@@ -244,7 +440,7 @@ public static class Scenes
         {
             // the whole menu system of the main menu (a city opens its screens in place), then the level's managers and the kitchen
             foreach (var root in roots["MainMenu"]) Add(root);
-            Add(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "SpecialItem2", "LevelHandler" });
+            Add(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "LevelHandler" });
             Add(new[] { "BoostUIHandler", "BoostUIHandler" });
             Add(new[] { "BeverageManager", "BeverageManager" });
             // Quests, missions, achievements, career (J05, J28-J30): the achievements state and the quest panel come with the
