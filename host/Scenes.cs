@@ -266,14 +266,15 @@ public static class Scenes
         ["City17:CustomerHandler.item"] = 25,
     };
 
-    /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
-    static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1" }, new[] { "open" }, new[] { "close" } };
+    /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, shown from the start, and the lid states the kitchen switches.</summary>
+    static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1", "active" }, new[] { "open" }, new[] { "close" } };
 
     /// <summary>
     /// Scene data of the second kind: what the code finds by name or child index under the placeholder made for a field
     /// ("Type.field", each slot of an array, or "Type.field[i]", one slot; "City2:Type.field" in one scene only): a path below it ("#n" the child at index n, "" the placeholder itself, "=Name"
     /// the object reached so far by the name the code compares, "^" that object's parent), then its components;
-    /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach; "active" shows an object
+    /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach, and "SpriteRenderer:Name" a
+    /// sprite renderer a blank sprite of the name the code composes others from (a raw ingredient's, which names the dish it cooks into); "active" shows an object
     /// that the scene shows from the start and the code never shows (a list the code fills with rows a tap must reach),
     /// "inactive" keeps an object hidden until the code shows it, and "cell" gives a spot the code sends objects to a place
     /// of its own in the camera's view.
@@ -352,7 +353,7 @@ public static class Scenes
         // tray of churros its eight pieces
         ["SpaceStreetKitchenManager.slab"] = new[]
         {
-            new[] { "=Plate", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Item", "ProductManager", "SpriteRenderer" },
+            new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Item", "ProductManager", "SpriteRenderer" },
             new[] { "Item/Ss", "IngredientDetails", "SpriteRenderer" }, new[] { "Item/Gsc", "IngredientDetails", "SpriteRenderer" },
             new[] { "Item/Ab", "IngredientDetails", "SpriteRenderer" }, new[] { "Item/Rs", "IngredientDetails", "SpriteRenderer" },
             new[] { "Item/Sal", "IngredientDetails", "SpriteRenderer" }, new[] { "Item/Wr", "IngredientDetails", "SpriteRenderer" },
@@ -360,7 +361,7 @@ public static class Scenes
         ["SpaceStreetKitchenManager.fryingPan"] = new[] { new[] { "", "FryingPanDetails" }, new[] { "#0", "IngredientDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" } },
         ["SpaceStreetKitchenManager.storage"] = new[]
         {
-            new[] { "=Storage", "StorageDetails", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "IngredientDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#1" },
+            new[] { "=Storage", "StorageDetails", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "IngredientDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "inactive" }, new[] { "#1" },
         },
         ["SpaceStreetKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
         ["SpaceStreetKitchenManager.tessaractChurrosTray"] = new[]
@@ -371,9 +372,37 @@ public static class Scenes
             new[] { "#7", "ProductDetails", "SpriteRenderer" },
         },
         ["City15:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        // what the dispatch compares for the kabab and the star steak plate: the raw star steak of each upgrade level (the
+        // auto cooker shows the one of the level), whose sprite names the cooked steak; the plate stack of each level; the
+        // steak pans' dish; the kabab's raw tap of each level and the stew pot that cooks it into the appetizer
+        ["AutoCookerPanSpaceStreet.starSteakRaw"] = new[] { new[] { "", "SpriteRenderer:StarSteak", "BoxCollider:1,1,1", "ProductMover" } },
+        ["AutoCookerPanSpaceStreet.starSteakRaw[0]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_0" } },
+        ["AutoCookerPanSpaceStreet.starSteakRaw[1]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_1" } },
+        ["AutoCookerPanSpaceStreet.starSteakRaw[2]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_2" } },
+        ["AutoCookerPanSpaceStreet.starSteakRaw[3]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_3" } },
+        ["SpaceStreetKitchenManager.slab[0]"] = new[]
+        {
+            new[] { "=Plate1" },
+            new[] { "^/^/PlateChunk_0", "BoxCollider:1,1,1", "ProductMover" }, new[] { "^/^/PlateChunk_1", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^/^/PlateChunk_2", "BoxCollider:1,1,1", "ProductMover" }, new[] { "^/^/PlateChunk_3", "BoxCollider:1,1,1", "ProductMover" },
+        },
+        ["SpaceStreetKitchenManager.slab[1]"] = new[] { new[] { "=Plate2" } },
+        ["SpaceStreetKitchenManager.slab[2]"] = new[] { new[] { "=Plate3" } },
+        ["SpaceStreetKitchenManager.slab[3]"] = new[] { new[] { "=Plate4" } },
+        ["SpaceStreetKitchenManager.slab[4]"] = new[] { new[] { "=Plate5" } },
+        ["SpaceStreetKitchenManager.slab[5]"] = new[] { new[] { "=Plate6" } },
+        ["SpaceStreetKitchenManager.fryingPan[0]"] = new[] { new[] { "#0/=StarSteakOnPan" } },
+        ["SpaceStreetKitchenManager.fryingPan[1]"] = new[] { new[] { "#0/=StarSteakOnPan" } },
+        ["SpaceStreetKitchenManager.fryingPan[2]"] = new[] { new[] { "#0/=StarSteakOnPan" } },
+        ["SpaceStreetKitchenManager.fryingPan[3]"] = new[] { new[] { "#0/=StarSteakOnPan" } },
+        ["SpaceStreetKitchenManager.appetizerRaw"] = new[] { new[] { "=Appetizer_Raw", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SpaceStreetKitchenManager.stewPot"] = new[] { new[] { "", "PotatoWedgesManager" } },
+        // the tutorial's steps (the first star steak order) make the pause button interactable again
+        ["InGameState.pauseBtn"] = new[] { new[] { "", "Button" } },
+        ["City15:PotatoWedgesManager.appetizer"] = new[] { new[] { "=Appetizer", "ProductDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "^", "SpriteRenderer" } },
         // a plate's dish refers to its own object in the scene; the holder of the placeholder made for it sits among the dish's
         // children, which the kitchen reads as ingredients
-        ["City15:ProductManager.item"] = new[] { new[] { "^", "IngredientDetails" } },
+        ["City15:ProductManager.item"] = new[] { new[] { "^", "IngredientDetails", "SpriteRenderer" } },
         // Ramen street (J20, City16): a bowl holds its ramen (child 0) whose pieces the kitchen reads as ingredients; a tray its
         // dish ("Item", child 0) and a base with a child; a pan its noodles (child 0); a gyoza or takoyaki plate its garnish
         // (child 0); the serving plate a child; the product pickers their price
@@ -393,7 +422,7 @@ public static class Scenes
         ["RamenStreetKitchenManager.kitsuneMaskPicker"] = new[] { new[] { "", "ProductDetails" } },
         ["RamenStreetKitchenManager.japaneseFanPicker"] = new[] { new[] { "", "ProductDetails" } },
         ["City16:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
-        ["City16:ProductManager.item"] = new[] { new[] { "^", "IngredientDetails" } },
+        ["City16:ProductManager.item"] = new[] { new[] { "^", "IngredientDetails", "SpriteRenderer" } },
         // Taco street (J21, City17): a plate holds its dish ("Item"); a chips plate its nachos ("NachoItem"); the plate stack two
         // children; a hard shell maker its cooker with its fryer, and the cooker's stages each a taco (child 0); the game
         // timer the cookers count on sits on the kitchen
@@ -409,7 +438,7 @@ public static class Scenes
         ["TacoCooking.burnedObjectRef"] = new[] { new[] { "#0", "SpriteRenderer" } },
         ["TacoKitchenManager.flanTray"] = new[] { new[] { "^/^", "GamePlayTimer" } },
         ["City17:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
-        ["City17:ProductManager.item"] = new[] { new[] { "^", "IngredientDetails" } },
+        ["City17:ProductManager.item"] = new[] { new[] { "^", "IngredientDetails", "SpriteRenderer" } },
     };
 
     static int nextCell;
@@ -499,9 +528,18 @@ public static class Scenes
             Type type = Find(part[0]);
             if (type == null) continue;
             Component c = go.GetComponent(type) ?? go.AddComponent(type);
-            if (part.Length > 1) Size(c, Array.ConvertAll(part[1].Split(','), v => float.Parse(v, System.Globalization.CultureInfo.InvariantCulture)));
+            // the art a sprite renderer shows is a blank sprite, under the name the code reads from it
+            if (c is SpriteRenderer renderer && part.Length > 1) renderer.sprite = Blank(part[1]);
+            else if (part.Length > 1) Size(c, Array.ConvertAll(part[1].Split(','), v => float.Parse(v, System.Globalization.CultureInfo.InvariantCulture)));
         }
         return go;
+    }
+
+    static Sprite Blank(string name)
+    {
+        Sprite sprite = Sprite.Create(null, new Rect(0f, 0f, 1f, 1f), Vector2.zero);
+        sprite.name = name;
+        return sprite;
     }
 
     /// <summary>A collider that a tap must reach: its size, and a cell of its own in the camera's view so that no other collider covers it.</summary>

@@ -47,5 +47,12 @@ public class CustomerHandler : MonoBehaviour
             customerDefaultChildCount = Customers[0].childCount;
         }
         startTime = Time.time;
+
+        // each order item's id and ingredients, from the city's design data
+        SimpleJSON.JSONNode city = ProductDetails.CityProducts();
+        for (int i = 0; city != null && i < item.Length && i < city["item"].Count; i++)
+        {
+            JsonUtility.FromJsonOverwrite(city["item"][i].ToString(), item[i].GetComponent<ProductDetails>());
+        }
     }
 }

@@ -134,12 +134,14 @@ public class FryingPanDetails : MonoBehaviour
                 cooked = true;
                 counter = 0;
                 // The kitchen names the item "<Name>_Cooking" right after calling startNow, so the
-                // name is read here, when cooking is done.
+                // name is read here, when cooking is done. The kitchens that name it after the raw
+                // item's sprite, "<Name>Cooking", look for the cooked item as "<Name>" itself.
                 // A sandwich grill keeps its "Item" name, as the kitchen finds the grilled product
                 // by it.
-                itemBaseName = Item.name.Replace("_Cooking", string.Empty);
+                bool namedAfterSprite = Item.name.EndsWith("Cooking") && !Item.name.EndsWith("_Cooking");
+                itemBaseName = namedAfterSprite ? Item.name.Substring(0, Item.name.Length - "Cooking".Length) : Item.name.Replace("_Cooking", string.Empty);
                 if (string.IsNullOrEmpty(spriteKey))
-                    Item.name = itemBaseName + cookedSuffix;
+                    Item.name = itemBaseName + (namedAfterSprite ? string.Empty : cookedSuffix);
                 SetSprite(cookedSprites);
                 SetItemCollider(true);
                 ProductManager product = Item.GetComponent<ProductManager>();

@@ -8,6 +8,12 @@ public class IngredientDetails : MonoBehaviour
     public int ID;
     public int price;
     public int XP;
+
+    void Awake()
+    {
+        ProductDetails.FillFromDesignData(this);
+    }
+
     // Start is called before the first frame update
     void Start()
     {

@@ -2,8 +2,9 @@ using UnityEngine;
 
 public class PlateDetails : MonoBehaviour {
 	public int ID;
-	public bool isEmpty;
-	public bool isUnlocked;
+	// A plate on the table starts empty and usable; ResetPlate empties it again.
+	public bool isEmpty = true;
+	public bool isUnlocked = true;
 	void Start () {
 	}
 

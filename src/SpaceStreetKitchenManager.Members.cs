@@ -9,10 +9,10 @@ public partial class SpaceStreetKitchenManager : MonoBehaviour
 {
 	public static SpaceStreetKitchenManager instance;
 
-	// Set in the inspector.
+	// Set in the inspector. A scale the plates return to after a drag is their own, 1.
 	public ScaleCustomersPizza[] scaleCustomers;
 	public Transform[] slab;
-	public float platesOrignalScale;
+	public float platesOrignalScale = 1;
 	public float[] deliveryItemOrignalScale;
 	public Transform[] fryingPan;
 	public float scaleOffset;

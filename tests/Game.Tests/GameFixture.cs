@@ -56,6 +56,17 @@ public abstract class GameTest : IDisposable
         PlayerLoop.SetMouse(at, false);
     }
 
+    /// <summary>A drag from one object's collider to another's, through Input and the raycast, as the player's finger.</summary>
+    protected static void Drag(GameObject from, GameObject to)
+    {
+        Vector3 a = Camera.main.WorldToScreenPoint(from.GetComponent<Collider>().bounds.center);
+        Vector3 b = Camera.main.WorldToScreenPoint(to.GetComponent<Collider>().bounds.center);
+        PlayerLoop.SetMouse(a, true);
+        for (int i = 1; i <= 5; i++) PlayerLoop.SetMouse(Vector3.Lerp(a, b, i / 5f), true);
+        PlayerLoop.SetMouse(b, false);
+        PlayerLoop.RunFrames(7);
+    }
+
     public void Dispose()
     {
         PlayerLoop.Reset();

@@ -1,0 +1,54 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>Space street's kitchen (J19, City15): its level's orders cooked and served by taps.</summary>
+public class SpaceStreetKitchenTests : GameTest
+{
+    /// <summary>Level 1 of Space street, entered from the menus with the city unlocked and its tutorial done.</summary>
+    static void StartLevel()
+    {
+        PlayerPrefsX.SetBool("CUL14", true);
+        Global.IsSpaceStreetGamePlayBoardingDone = true;
+        EnterCity(14);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+    }
+
+    [Fact]
+    public void StarSteakCookedOnAPanAndPlatedIsServedAndPaid()
+    {
+        StartLevel();
+        Tap(GameObject.Find("PlateChunk_0"));
+        Tap(GameObject.Find("Ingredient_StarSteak_Raw_0"));
+        RunSeconds(6);
+        Drag(GameObject.Find("StarSteak"), GameObject.Find("Plate1"));
+        Assert.Equal(650, GameObject.Find("Plate1").transform.GetChild(0).GetComponent<ProductManager>().productID);
+
+        RunSeconds(8);                                            // the second customer, who orders it, sits down
+        Drag(GameObject.Find("Plate1"), CustomerHandler.instance.Customers[1].gameObject);
+        Assert.True(CustomerHandler.instance.customerDetails[1].IsServed);
+        PlayerLoop.RunUntil(() => GameObject.Find("Coin_Gold") != null, 300);  // paid as it leaves
+        Tap(GameObject.Find("Coin_Gold"));
+        RunSeconds(1);
+        Assert.Equal(CustomerHandler.instance.customerDetails[1].BillAmount + CustomerHandler.instance.customerDetails[1].TipAmount, GameManager.coinsCollected);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void KababIsRefusedByTheCustomerWhoOrderedSteakAndThrownAwayInTheDustbin()
+    {
+        StartLevel();
+        Tap(GameObject.Find("Appetizer_Raw"));
+        RunSeconds(14);
+        GameObject kabab = GameObject.Find("Appetizer");
+        Drag(kabab, CustomerHandler.instance.Customers[1].gameObject);
+        RunSeconds(3);                                            // it slides back to the stew pot
+        Assert.False(CustomerHandler.instance.customerDetails[1].IsServed);
+        Assert.True(kabab.activeSelf && kabab.GetComponent<SpriteRenderer>().enabled);
+
+        Drag(kabab, GameObject.Find("DustBin"));
+        Assert.Equal(kabab.GetComponent<ProductDetails>().price, GameManager.coinsLost);
+        Assert.False(kabab.activeSelf);
+        Assert.False(PotatoWedgesManager.instance.isReady);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+}
