@@ -190,7 +190,8 @@ public static class Program
         switch (words[0])
         {
             case "tap":
-                Vector3 at = ScreenPointOf(words[1]);
+                // a name may hold spaces ("Broth Pot")
+                Vector3 at = ScreenPointOf(string.Join(" ", words.Skip(1)));
                 PlayerLoop.SetMouse(at, true);
                 PlayerLoop.SetMouse(at, false);
                 break;

@@ -406,22 +406,47 @@ public static class Scenes
         // Ramen street (J20, City16): a bowl holds its ramen (child 0) whose pieces the kitchen reads as ingredients; a tray its
         // dish ("Item", child 0) and a base with a child; a pan its noodles (child 0); a gyoza or takoyaki plate its garnish
         // (child 0); the serving plate a child; the product pickers their price
-        ["RamenStreetKitchenManager.slab"] = new[] { new[] { "", "PlateDetails", "SpriteRenderer" }, new[] { "#0", "ProductManager", "SpriteRenderer" } },
+        ["RamenStreetKitchenManager.slab"] = new[]
+        {
+            new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1.6,1", "ProductMover" }, new[] { "Item", "ProductManager", "SpriteRenderer" }, new[] { "#1" },
+            new[] { "Item/Noodles", "IngredientDetails", "SpriteRenderer", "inactive" },
+        },
+        ["RamenStreetKitchenManager.slab[0]"] = new[] { new[] { "=Bowl1" } },
+        ["RamenStreetKitchenManager.slab[1]"] = new[] { new[] { "=Bowl2" } },
+        ["RamenStreetKitchenManager.slab[2]"] = new[] { new[] { "=Bowl3" } },
+        ["RamenStreetKitchenManager.slab[3]"] = new[] { new[] { "=Bowl4" } },
         ["RamenStreetKitchenManager.tray"] = new[]
         {
-            new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider" }, new[] { "Item", "ProductManager", "SpriteRenderer" }, new[] { "base", "SpriteRenderer" },
+            new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1" }, new[] { "Item", "ProductManager", "SpriteRenderer" }, new[] { "base", "SpriteRenderer" },
             new[] { "base/#0", "SpriteRenderer" },
         },
-        ["RamenStreetKitchenManager.fryingPan"] = new[] { new[] { "", "FryingPanDetails" }, new[] { "#0", "IngredientDetails", "SpriteRenderer" } },
+        ["RamenStreetKitchenManager.fryingPan"] = new[]
+        {
+            new[] { "", "FryingPanDetails" }, new[] { "#0/=NoodlesOnPan", "IngredientDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+        },
+        // the raw noodles of each upgrade level, beside the pans
+        ["RamenStreetKitchenManager.fryingPan[0]"] = new[]
+        {
+            new[] { "^/^/NoodlesRaw_0", "BoxCollider:1,1,1", "ProductMover" }, new[] { "^/^/NoodlesRaw_1", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^/^/NoodlesRaw_2", "BoxCollider:1,1,1", "ProductMover" }, new[] { "^/^/NoodlesRaw_3", "BoxCollider:1,1,1", "ProductMover" },
+        },
         ["RamenStreetKitchenManager.gyozaPlate"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0", "SpriteRenderer" } },
         ["RamenStreetKitchenManager.takoyakiPlate"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0", "SpriteRenderer" } },
         ["RamenStreetKitchenManager.mainPlate"] = new[] { new[] { "#0", "SpriteRenderer" } },
-        ["RamenStreetKitchenManager.BrothPotSprite"] = new[] { new[] { "=Broth Pot", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" } },
+        ["RamenStreetKitchenManager.BrothPotSprite"] = new[] { new[] { "=Broth Pot", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "active" } },
         ["RamenStreetKitchenManager.kawaiiPlushiesPicker"] = new[] { new[] { "", "ProductDetails" } },
-        ["RamenStreetKitchenManager.chocolateSticksPicker"] = new[] { new[] { "", "ProductDetails" } },
+        // the chocolate sticks the player picks up at each upgrade level, and the box of them a tap reaches
+        ["RamenStreetKitchenManager.chocolateSticksPicker"] = new[] { new[] { "=ChocolateSticksPicker", "ProductDetails", "SpriteRenderer", "active" } },
+        ["RamenStreetKitchenManager.chocolateSticksPicker[0]"] = new[] { new[] { "^/ChocolateSticks_0", "BoxCollider:1,1,1", "ProductMover" } },
+        ["RamenStreetKitchenManager.chocolateSticksPicker[1]"] = new[] { new[] { "^/ChocolateSticks_1", "BoxCollider:1,1,1", "ProductMover" } },
+        ["RamenStreetKitchenManager.chocolateSticksPicker[2]"] = new[] { new[] { "^/ChocolateSticks_2", "BoxCollider:1,1,1", "ProductMover" } },
+        ["RamenStreetKitchenManager.chocolateSticksPicker[3]"] = new[] { new[] { "^/ChocolateSticks_3", "BoxCollider:1,1,1", "ProductMover" } },
         ["RamenStreetKitchenManager.kitsuneMaskPicker"] = new[] { new[] { "", "ProductDetails" } },
         ["RamenStreetKitchenManager.japaneseFanPicker"] = new[] { new[] { "", "ProductDetails" } },
         ["City16:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        // the kitchen holds a dragged dish 7 % of the screen above the finger (StartGameplay's offsetY, 0.7 units here) and drops
+        // it where the dish is, so a bowl or a customer a dish is dropped on reaches that far above its cell
+        ["City16:CustomerHandler.Customers"] = new[] { new[] { "", "BoxCollider:1,1.6,1" } },
         ["City16:ProductManager.item"] = new[] { new[] { "^", "IngredientDetails", "SpriteRenderer" } },
         // Taco street (J21, City17): a plate holds its dish ("Item"); a chips plate its nachos ("NachoItem"); the plate stack two
         // children; a hard shell maker its cooker with its fryer, and the cooker's stages each a taco (child 0); the game
@@ -450,10 +475,11 @@ public static class Scenes
             lengths.TryGetValue(scene + ":" + type.Name + "." + field, out int n) || lengths.TryGetValue(type.Name + "." + field, out n) ? n : 0;
         PlayerLoop.PlaceholderMade = (key, go) =>
         {
-            // an array's slot "Type.field[i]" takes its own, then what every slot of the field takes
+            // an array's slot "Type.field[i]" takes its own, then what every slot of the field takes; one scene's data comes after
+            // every scene's, so that it can size a collider otherwise
             int slot = key.IndexOf('[');
             foreach (string k in slot < 0 ? new[] { key } : new[] { key, key.Substring(0, slot) })
-                foreach (string sk in new[] { scene + ":" + k, k })
+                foreach (string sk in new[] { k, scene + ":" + k })
                     if (children.TryGetValue(sk, out var list)) foreach (var child in list) Add(go.transform, child);
         };
         nextCell = 0;

@@ -45,6 +45,15 @@ public class ProductManager : MonoBehaviour
 		spriteRender = GetComponent<SpriteRenderer>();
 	}
 
+	/// <summary>
+	/// item is the dish's own object, as every kitchen reads it: the plate it sits on is its parent
+	/// and the ingredients it shows are its children.
+	/// </summary>
+	private void Awake()
+	{
+		item = transform;
+	}
+
 	public void SetPlateItems(int ingredientId)
 	{
 		// A plate in this kitchen must start with base ingredient 0 or 4. Any other first

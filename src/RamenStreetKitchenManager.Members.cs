@@ -9,14 +9,14 @@ public partial class RamenStreetKitchenManager : MonoBehaviour
 {
 	public static RamenStreetKitchenManager instance;
 
-	// Set in the inspector.
+	// Set in the inspector. The scales plates, trays and gyoza plates return to after a drag are their own, 1.
 	public float[] deliveryItemOrignalScale;
 	public ScaleCustomersPizza[] scaleCustomers;
 	public Transform[] slab;
 	public Transform[] tray;
-	public float platesOriginalScale;
+	public float platesOriginalScale = 1;
 	public float scaleOnDrag;
-	public float trayOriginalScale;
+	public float trayOriginalScale = 1;
 	public float scaleOffset;
 	public Transform[] gyozaPlate;
 	public GameObject dustbin;
@@ -24,7 +24,7 @@ public partial class RamenStreetKitchenManager : MonoBehaviour
 	public int globalTip;
 	public float maxScaledSizeOfDeliveryItem;
 	public Transform[] takoyakiPlate;
-	public float gyozaOriginalScale;
+	public float gyozaOriginalScale = 1;
 	public GameObject refillSpecialItem;
 	public Text scoreDeduction;
 	public Animator scoreDeductionAnimator;

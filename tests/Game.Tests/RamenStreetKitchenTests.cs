@@ -1,0 +1,60 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>Ramen street's kitchen (J20, City16): its level's orders cooked and served by taps.</summary>
+public class RamenStreetKitchenTests : GameTest
+{
+    /// <summary>Level 1 of Ramen street, entered from the menus with the city unlocked and its tutorial done.</summary>
+    static void StartLevel()
+    {
+        PlayerPrefsX.SetBool("CUL15", true);
+        Global.isRamenStreetLevel1OnBoardingDone = true;
+        EnterCity(15);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+    }
+
+    /// <summary>A bowl of broth from the pot with noodles boiled on a pan.</summary>
+    static GameObject RamenBowl()
+    {
+        Tap(GameObject.Find("Broth Pot"));
+        Tap(GameObject.Find("NoodlesRaw_0"));
+        RunSeconds(6);
+        Drag(GameObject.Find("Noodles_Cooked"), GameObject.Find("Bowl1"));
+        return GameObject.Find("Bowl1");
+    }
+
+    [Fact]
+    public void RamenOfBrothAndNoodlesIsServedAndPaid()
+    {
+        StartLevel();
+        GameObject bowl = RamenBowl();
+        Assert.Equal(675, bowl.transform.GetChild(0).GetComponent<ProductManager>().productID);
+
+        Drag(bowl, CustomerHandler.instance.Customers[0].gameObject);
+        Assert.True(CustomerHandler.instance.customerDetails[0].IsServed);
+        PlayerLoop.RunUntil(() => GameObject.Find("Coin_Gold") != null, 300);
+        Tap(GameObject.Find("Coin_Gold"));
+        RunSeconds(1);
+        Assert.Equal(CustomerHandler.instance.customerDetails[0].BillAmount + CustomerHandler.instance.customerDetails[0].TipAmount, GameManager.coinsCollected);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void ChocolateSticksAreRefusedByTheRamenCustomerAndRamenIsThrownAway()
+    {
+        StartLevel();
+        RunSeconds(1);
+        Drag(GameObject.Find("ChocolateSticks_0"), CustomerHandler.instance.Customers[0].gameObject);
+        RunSeconds(2);
+        Assert.False(CustomerHandler.instance.customerDetails[0].IsServed);
+        Assert.Equal(0, CustomerHandler.instance.customerDetails[0].BillAmount);
+
+        GameObject bowl = RamenBowl();
+        int price = bowl.transform.GetChild(0).GetComponent<ProductManager>().productPrice;
+        Drag(bowl, GameObject.Find("DustBin"));
+        Assert.Equal(price, GameManager.coinsLost);
+        Assert.Equal(-1, bowl.transform.GetChild(0).GetComponent<ProductManager>().productID);
+        Assert.True(bowl.GetComponent<PlateDetails>().isEmpty);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+}
