@@ -451,16 +451,37 @@ public static class Scenes
         // Taco street (J21, City17): a plate holds its dish ("Item"); a chips plate its nachos ("NachoItem"); the plate stack two
         // children; a hard shell maker its cooker with its fryer, and the cooker's stages each a taco (child 0); the game
         // timer the cookers count on sits on the kitchen
-        ["TacoKitchenManager.slab"] = new[] { new[] { "", "PlateDetails", "SpriteRenderer" }, new[] { "Item", "ProductManager", "SpriteRenderer" } },
+        ["TacoKitchenManager.slab"] = new[] { new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Item", "ProductManager", "SpriteRenderer" } },
+        ["TacoKitchenManager.slab[0]"] = new[] { new[] { "=Plates_1" } },
+        ["TacoKitchenManager.slab[1]"] = new[] { new[] { "=Plates_2" } },
+        ["TacoKitchenManager.slab[2]"] = new[] { new[] { "=Plates_3" } },
+        ["TacoKitchenManager.slab[3]"] = new[] { new[] { "=Plates_4" } },
         ["TacoKitchenManager.chips_Appatizer_Plates"] = new[] { new[] { "NachoItem", "ProductManager", "SpriteRenderer" } },
-        ["TacoKitchenManager.ingredient_Plate_Chunk"] = new[] { new[] { "#0", "SpriteRenderer" }, new[] { "#1", "SpriteRenderer" } },
+        // the plate stack (the level-1 tutorial taps it, so the scene shows it from the start), the plain tortillas, the
+        // guacamole the player picks up and its bowl a tap reaches
+        ["TacoKitchenManager.ingredient_Plate_Chunk"] = new[]
+        {
+            new[] { "=PlateChunk", "BoxCollider:1,1,1", "ProductMover", "active" }, new[] { "#0", "SpriteRenderer" }, new[] { "#1", "SpriteRenderer" },
+        },
+        ["TacoKitchenManager.ingredient_PlainTortilla_Chunk"] = new[] { new[] { "=PlainTortilla", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "active" } },
+        ["TacoKitchenManager.ingredient_Guacamole_Picker"] = new[]
+        {
+            new[] { "=GuacamolePicker", "IngredientDetails", "SpriteRenderer", "active" }, new[] { "^/Guacamole", "BoxCollider:1,1,1", "ProductMover" },
+        },
         ["TacoKitchenManager.ingredient_Cheese_Chunk"] = new[] { new[] { "#0" } },
-        ["TacoKitchenManager.appliance_HardShellTacoMaker"] = new[] { new[] { "", "TacoCooking" }, new[] { "Taco_Fryer", "SpriteRenderer" } },
+        ["TacoKitchenManager.appliance_HardShellTacoMaker"] = new[] { new[] { "", "TacoCooking", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Taco_Fryer", "SpriteRenderer" } },
+        ["TacoKitchenManager.appliance_HardShellTacoMaker[0]"] = new[] { new[] { "=HardShellTacoMaker1" } },
+        ["TacoKitchenManager.appliance_HardShellTacoMaker[1]"] = new[] { new[] { "=HardShellTacoMaker2" } },
+        ["TacoKitchenManager.appliance_HardShellTacoMaker[2]"] = new[] { new[] { "=HardShellTacoMaker3" } },
+        ["TacoKitchenManager.appliance_HardShellTacoMaker[3]"] = new[] { new[] { "=HardShellTacoMaker4" } },
         ["TacoCooking.hardShellTakoFryerFront"] = new[] { new[] { "", "SpriteRenderer" } },
         ["TacoCooking.rawObjectRef"] = new[] { new[] { "#0", "SpriteRenderer" } },
         ["TacoCooking.cookingObjectRef"] = new[] { new[] { "#0", "SpriteRenderer" } },
-        ["TacoCooking.cookedObjectRef"] = new[] { new[] { "#0", "SpriteRenderer" } },
-        ["TacoCooking.burnedObjectRef"] = new[] { new[] { "#0", "SpriteRenderer" } },
+        ["TacoCooking.cookedObjectRef"] = new[]
+        {
+            new[] { "=Taco_Cooked", "IngredientDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "SpriteRenderer" },
+        },
+        ["TacoCooking.burnedObjectRef"] = new[] { new[] { "=Taco_Burned", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "SpriteRenderer" } },
         ["TacoKitchenManager.flanTray"] = new[] { new[] { "^/^", "GamePlayTimer" } },
         ["City17:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
         ["City17:ProductManager.item"] = new[] { new[] { "^", "IngredientDetails", "SpriteRenderer" } },

@@ -14,8 +14,9 @@ public class TacoCooking : MonoBehaviour
 		cooking,
 		cooked,
 		burnt,
-		none,
-		been_used
+		been_used,
+		// The kitchen takes a tortilla only on an idle cooker, which it calls none and this class empty.
+		none = empty
 	}
 
 	public enum e_TacoCookerState

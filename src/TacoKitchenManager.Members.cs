@@ -9,8 +9,8 @@ public partial class TacoKitchenManager : MonoBehaviour
 {
 	public static TacoKitchenManager instance;
 
-	// Set in the inspector.
-	public float platesOriginalScale;
+	// Set in the inspector. The scales plates and chips trays return to after a drag are their own, 1.
+	public float platesOriginalScale = 1;
 	public ScaleCustomersPizza[] scaleCustomers;
 	public Transform[] slab;
 	public float[] deliveryItemOrignalScale;
@@ -18,7 +18,7 @@ public partial class TacoKitchenManager : MonoBehaviour
 	public float scaleOffset;
 	public float scaleOnDrag;
 	public GameObject[] chips_Appatizer_Plates;
-	public float trayOriginalScale;
+	public float trayOriginalScale = 1;
 	public GameObject refillSpecialItem;
 	public Text scoreDeduction;
 	public Animator scoreDeductionAnimator;
