@@ -67,6 +67,26 @@ public abstract class GameTest : IDisposable
         PlayerLoop.RunFrames(7);
     }
 
+    /// <summary>Level 1 of a city entered from the menus, the city unlocked by its saved flag as a player's save has it.</summary>
+    protected static void StartLevelOne(int cityID)
+    {
+        PlayerPrefsX.SetBool("CUL" + cityID, true);
+        EnterCity(cityID);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+    }
+
+    /// <summary>The served customer's coin, tapped once it lies on the seat, brings its bill and tip into the level's coins.</summary>
+    protected static void AssertPaysItsCoin(int customerID)
+    {
+        Xunit.Assert.True(CustomerHandler.instance.customerDetails[customerID].IsServed);
+        PlayerLoop.RunUntil(() => GameObject.Find("Coin_Gold") != null, 300);
+        Tap(GameObject.Find("Coin_Gold"));
+        RunSeconds(1);
+        CustomerDetail paid = CustomerHandler.instance.customerDetails[customerID];
+        Xunit.Assert.Equal(paid.BillAmount + paid.TipAmount, GameManager.coinsCollected);
+        Xunit.Assert.Empty(PlayerLoop.Exceptions);
+    }
+
     public void Dispose()
     {
         PlayerLoop.Reset();

@@ -7,10 +7,8 @@ public class RamenStreetKitchenTests : GameTest
     /// <summary>Level 1 of Ramen street, entered from the menus with the city unlocked and its tutorial done.</summary>
     static void StartLevel()
     {
-        PlayerPrefsX.SetBool("CUL15", true);
         Global.isRamenStreetLevel1OnBoardingDone = true;
-        EnterCity(15);
-        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        StartLevelOne(15);
     }
 
     /// <summary>A bowl of broth from the pot with noodles boiled on a pan.</summary>
@@ -31,12 +29,7 @@ public class RamenStreetKitchenTests : GameTest
         Assert.Equal(675, bowl.transform.GetChild(0).GetComponent<ProductManager>().productID);
 
         Drag(bowl, CustomerHandler.instance.Customers[0].gameObject);
-        Assert.True(CustomerHandler.instance.customerDetails[0].IsServed);
-        PlayerLoop.RunUntil(() => GameObject.Find("Coin_Gold") != null, 300);
-        Tap(GameObject.Find("Coin_Gold"));
-        RunSeconds(1);
-        Assert.Equal(CustomerHandler.instance.customerDetails[0].BillAmount + CustomerHandler.instance.customerDetails[0].TipAmount, GameManager.coinsCollected);
-        Assert.Empty(PlayerLoop.Exceptions);
+        AssertPaysItsCoin(0);
     }
 
     [Fact]

@@ -7,10 +7,8 @@ public class SpaceStreetKitchenTests : GameTest
     /// <summary>Level 1 of Space street, entered from the menus with the city unlocked and its tutorial done.</summary>
     static void StartLevel()
     {
-        PlayerPrefsX.SetBool("CUL14", true);
         Global.IsSpaceStreetGamePlayBoardingDone = true;
-        EnterCity(14);
-        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        StartLevelOne(14);
     }
 
     [Fact]
@@ -25,12 +23,7 @@ public class SpaceStreetKitchenTests : GameTest
 
         RunSeconds(8);                                            // the second customer, who orders it, sits down
         Drag(GameObject.Find("Plate1"), CustomerHandler.instance.Customers[1].gameObject);
-        Assert.True(CustomerHandler.instance.customerDetails[1].IsServed);
-        PlayerLoop.RunUntil(() => GameObject.Find("Coin_Gold") != null, 300);  // paid as it leaves
-        Tap(GameObject.Find("Coin_Gold"));
-        RunSeconds(1);
-        Assert.Equal(CustomerHandler.instance.customerDetails[1].BillAmount + CustomerHandler.instance.customerDetails[1].TipAmount, GameManager.coinsCollected);
-        Assert.Empty(PlayerLoop.Exceptions);
+        AssertPaysItsCoin(1);
     }
 
     [Fact]

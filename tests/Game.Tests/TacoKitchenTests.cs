@@ -10,10 +10,8 @@ public class TacoKitchenTests : GameTest
     /// </summary>
     static void StartLevel()
     {
-        PlayerPrefsX.SetBool("CUL16", true);
         Global.isTacoStreetLevel1TacoOnBoardingDone = true;
-        EnterCity(16);
-        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        StartLevelOne(16);
     }
 
     /// <summary>A hard shell taco: a tortilla on the maker, the maker tapped, the cooked taco on a plate from the stack.</summary>
@@ -36,12 +34,7 @@ public class TacoKitchenTests : GameTest
         Assert.Equal(705, plate.transform.Find("Item").GetComponent<ProductManager>().productID);
 
         Drag(plate, CustomerHandler.instance.Customers[0].gameObject);
-        Assert.True(CustomerHandler.instance.customerDetails[0].IsServed);
-        PlayerLoop.RunUntil(() => GameObject.Find("Coin_Gold") != null, 300);
-        Tap(GameObject.Find("Coin_Gold"));
-        RunSeconds(1);
-        Assert.Equal(CustomerHandler.instance.customerDetails[0].BillAmount + CustomerHandler.instance.customerDetails[0].TipAmount, GameManager.coinsCollected);
-        Assert.Empty(PlayerLoop.Exceptions);
+        AssertPaysItsCoin(0);
     }
 
     [Fact]
