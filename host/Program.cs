@@ -107,9 +107,9 @@ public static class Program
     }
 
     static readonly Dictionary<int, string> customers = new Dictionary<int, string>();
-    static int lastCoins;
+    static int lastCoins, lastDiscarded;
 
-    /// <summary>In a level, what the player sees change: customers coming in, waiting with their order, served and gone, and the coins picked up.</summary>
+    /// <summary>In a level, what the player sees change: customers coming in, waiting with their order, served and gone, the coins picked up and the dishes thrown away.</summary>
     static void PrintLevel()
     {
         if (CustomerHandler.instance == null) return;
@@ -128,6 +128,8 @@ public static class Program
         }
         if (GameManager.coinsCollected > lastCoins) Console.WriteLine("coins collected in the level: " + GameManager.coinsCollected);
         lastCoins = GameManager.coinsCollected;
+        if (Global.discardDishesIntoDustbinInALevel > lastDiscarded) Console.WriteLine("dish thrown in the dustbin, coins lost: " + GameManager.coinsLost);
+        lastDiscarded = Global.discardDishesIntoDustbinInALevel;
     }
 
     static void PrintChanges()
@@ -190,12 +192,15 @@ public static class Program
         switch (words[0])
         {
             case "tap":
-                Vector3 at = ScreenPointOf(words[1]);
+                Vector3 at = ScreenPointOf(string.Join(" ", words, 1, words.Length - 1));
                 PlayerLoop.SetMouse(at, true);
                 PlayerLoop.SetMouse(at, false);
                 break;
             case "drag":
-                Vector3 from = ScreenPointOf(words[1]), to = ScreenPointOf(words[2]);
+                // a name may hold a space ("Main Beverage"): the two names split where both name a collider
+                int split = Enumerable.Range(2, words.Length - 2).FirstOrDefault(k => Named(string.Join(" ", words, 1, k - 1)) != null && Named(string.Join(" ", words, k, words.Length - k)) != null);
+                if (split == 0) throw new ArgumentException("no two active colliders named " + string.Join(" ", words, 1, words.Length - 1));
+                Vector3 from = ScreenPointOf(string.Join(" ", words, 1, split - 1)), to = ScreenPointOf(string.Join(" ", words, split, words.Length - split));
                 PlayerLoop.SetMouse(from, true);
                 for (int i = 1; i <= 5; i++) PlayerLoop.SetMouse(Vector3.Lerp(from, to, i / 5f), true);
                 PlayerLoop.SetMouse(to, false);
@@ -222,10 +227,12 @@ public static class Program
     /// <summary>A gameplay tap: the screen point over the named object's collider.</summary>
     static Vector3 ScreenPointOf(string name)
     {
-        Collider collider = UnityEngine.Object.FindObjectsOfType<Collider>().FirstOrDefault(c => c.name == name && c.gameObject.activeInHierarchy);
+        Collider collider = Named(name);
         if (collider == null) throw new ArgumentException("no active collider named " + name);
         return Camera.main.WorldToScreenPoint(collider.bounds.center);
     }
+
+    static Collider Named(string name) => UnityEngine.Object.FindObjectsOfType<Collider>().FirstOrDefault(c => c.name == name && c.gameObject.activeInHierarchy);
 
     /// <summary>A UI tap: calls the public handler a scene's button would call, on the live instance, as Unity's persistent listener does.</summary>
     static void InvokeHandler(string[] words)

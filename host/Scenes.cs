@@ -131,10 +131,36 @@ public static class Scenes
         ["RandomRewardPosition.imageOfRewardss"] = 28,
         ["RandomRewardPosition.comboImages"] = 8,
         ["RandomRewardPosition.noComboImages"] = 1,
+        // Pasta street (J07, City1): a counter plate and its sparkle per slot (white pasta from slot 3, "4 or 5" slots), a
+        // pan per sauce (white sauce in pan 4) and the ready sparkle of each plate id, the delivery bubble sizes (0 to 5) and
+        // the six customers the drag enlarges, the pan and delivery art per upgrade level (0 to 3); the order items 0 to 11
+        // (ProductManager.CheckProduct reads them) and the coffee dispenser (BeverageType.COFFEE, index 0) with its pour
+        // and steam
+        ["KitchenManager.slab"] = 5,
+        ["KitchenManager.plateParticleObject"] = 5,
+        ["KitchenManager.fryingPan"] = 5,
+        ["KitchenManager.pastaReadyParticleObject"] = 5,
+        ["KitchenManager.deliveryItemOrignalScale"] = 6,
+        ["KitchenManager.scaleCustomers"] = 6,
+        ["KitchenManager.redSaucePan"] = 4,
+        ["KitchenManager.redSauceRaw"] = 4,
+        ["KitchenManager.whiteSaucePan"] = 4,
+        ["KitchenManager.whiteSauceRaw"] = 4,
+        ["KitchenManager.coffeeDeliverySprite"] = 4,
+        ["City1:CustomerHandler.item"] = 12,
+        ["City1:BeverageManager.colaDispencer"] = 1,
+        ["City1:BeverageManager.colaDrop"] = 1,
+        ["City1:BeverageManager.steamParticle"] = 1,
     };
 
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
-    static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1" }, new[] { "open" }, new[] { "close" } };
+    static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1", "active" }, new[] { "open" }, new[] { "close" } };
+
+    /// <summary>Pasta street (J07): a red sauce pan (ingredient and appliance 1) and the sauce on it.</summary>
+    static readonly string[][] redSaucePan =
+    {
+        new[] { "", "FryingPanDetails.applianceIndex=1", "FryingPanDetails.ingredientIndex=1" }, new[] { "#0/=Item", "IngredientDetails.ID=1" },
+    };
 
     /// <summary>
     /// Scene data of the second kind: what the code finds by name or child index under the placeholder made for a field
@@ -143,7 +169,8 @@ public static class Scenes
     /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach; "active" shows an object
     /// that the scene shows from the start and the code never shows (a list the code fills with rows a tap must reach),
     /// "inactive" keeps an object hidden until the code shows it, and "cell" gives a spot the code sends objects to a place
-    /// of its own in the camera's view.
+    /// of its own in the camera's view; "Type.field=value" sets a value the code compares (SetValue). A kitchen's type name
+    /// alone ("KitchenManager") lists the objects its dispatch finds by collider name only, made under the kitchen.
     /// </summary>
     static readonly Dictionary<string, string[][]> children = new Dictionary<string, string[][]>
     {
@@ -214,7 +241,58 @@ public static class Scenes
             new[] { "Girl Object_Right" }, new[] { "Girl Object_Right_Arabic" }, new[] { "PopupBg" }, new[] { "PopupBg/#0" },
             new[] { "Tapping_Hand_Left" }, new[] { "Tapping_Hand_Left_Arabic" }, new[] { "#5" }, new[] { "#6" },
         },
+        // Pasta street (J07, City1). The pasta and the red sauce a tap starts, by name at each upgrade level; a counter
+        // plate ("Plate" in its name) holds the dish as its first child "Item" (its ProductManager's item); a pan's first child is the sauce it cooks
+        // (child "RedSauce" or "WhiteSauce" shown), carried to a plate by its own collider; the coffee glass
+        // ("Main Beverage") stands under its dispenser beside the froth (the dispenser's child 2). The order items carry
+        // their product ids, the pasta dishes the ingredient ids they are made of (PastaID: pasta 0 with red sauce 1, cheese
+        // 2, olive 3; white pasta 4 with white sauce 5, basil 6).
+        // the in-level tutorial greys out the pause button while a step shows (OnBoarding.HideInGameOnBoarding)
+        ["InGameState.pauseBtn"] = new[] { new[] { "", "Button" } },
+        ["KitchenManager"] = new[]
+        {
+            new[] { "Ingredient0_0", "IngredientDetails", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Ingredient0_1", "IngredientDetails", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Ingredient0_2", "IngredientDetails", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Ingredient0_3", "IngredientDetails", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Ingredient1_Raw0", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Ingredient1_Raw1", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Ingredient1_Raw2", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Ingredient1_Raw3", "BoxCollider:1,1,1", "ProductMover" },
+        },
+        ["KitchenManager.slab"] = new[] { new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Item", "SpriteRenderer", "ProductManager.item=." } },
+        ["KitchenManager.slab[0]"] = new[] { new[] { "=Plate1" } },
+        ["KitchenManager.slab[1]"] = new[] { new[] { "=Plate2", "PlateDetails.ID=1" } },
+        ["KitchenManager.slab[2]"] = new[] { new[] { "=Plate3", "PlateDetails.ID=2" } },
+        ["KitchenManager.slab[3]"] = new[] { new[] { "=Plate4", "PlateDetails.ID=3" } },
+        ["KitchenManager.slab[4]"] = new[] { new[] { "=Plate5", "PlateDetails.ID=4" } },
+        ["KitchenManager.fryingPan"] = new[]
+        {
+            new[] { "", "FryingPanDetails" }, new[] { "#0/=Item", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "#0/RedSauce", "SpriteRenderer" }, new[] { "#0/WhiteSauce", "SpriteRenderer" },
+        },
+        ["KitchenManager.fryingPan[0]"] = redSaucePan, ["KitchenManager.fryingPan[1]"] = redSaucePan,
+        ["KitchenManager.fryingPan[2]"] = redSaucePan, ["KitchenManager.fryingPan[3]"] = redSaucePan,
+        ["KitchenManager.fryingPan[4]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=5", "FryingPanDetails.ingredientIndex=5" }, new[] { "#0/=Item", "IngredientDetails.ID=5" } },
+        ["City1:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "BeverageDispenser", "ProductDetails.ID=4", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "^/#2" },
+        },
+        ["City1:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        ["City1:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=0", "ProductDetails.ingredientsContains=0,1" } },
+        ["City1:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails.ID=1", "ProductDetails.ingredientsContains=0,1,2" } },
+        ["City1:CustomerHandler.item[2]"] = new[] { new[] { "", "ProductDetails.ID=2", "ProductDetails.ingredientsContains=0,1,3" } },
+        ["City1:CustomerHandler.item[3]"] = new[] { new[] { "", "ProductDetails.ID=3", "ProductDetails.ingredientsContains=0,1,2,3" } },
+        ["City1:CustomerHandler.item[4]"] = new[] { new[] { "", "ProductDetails.ID=4" } },
+        ["City1:CustomerHandler.item[5]"] = new[] { new[] { "", "ProductDetails.ID=5", "ProductDetails.ingredientsContains=4,5" } },
+        ["City1:CustomerHandler.item[6]"] = new[] { new[] { "", "ProductDetails.ID=6", "ProductDetails.ingredientsContains=4,5,6" } },
+        ["City1:CustomerHandler.item[7]"] = new[] { new[] { "", "ProductDetails.ID=7" } },
+        ["City1:CustomerHandler.item[8]"] = new[] { new[] { "", "ProductDetails.ID=8" } },
+        ["City1:CustomerHandler.item[9]"] = new[] { new[] { "", "ProductDetails.ID=9" } },
+        ["City1:CustomerHandler.item[10]"] = new[] { new[] { "", "ProductDetails.ID=10" } },
+        ["City1:CustomerHandler.item[11]"] = new[] { new[] { "", "ProductDetails.ID=11" } },
     };
+
 
     static int nextCell;
 
@@ -251,6 +329,8 @@ public static class Scenes
             // main menu's system; the managers the mission and achievement checks reach through their instance
             Add(new[] { "MissionSystemManager", "MissionSystemManager", "GPAchievementManager" });
             GameObject kitchen = Add(new[] { "Kitchen", cityKitchens[n - 1], "ProductManager" });
+            // what the kitchen's dispatch finds by collider name alone (its ingredients), listed under the kitchen's type
+            if (children.TryGetValue(cityKitchens[n - 1], out var named)) foreach (var child in named) Add(kitchen.transform, child);
             // one result screen, shown by LevelResultState and read by the kitchen (input stops while it is up)
             GameObject result = new GameObject("ResultScreen");
             result.SetActive(false);
@@ -299,6 +379,7 @@ public static class Scenes
             }
             if (spec[i] == "cell") { Place(go.transform); continue; }
             if (spec[i] == "inactive") { go.SetActive(false); continue; }
+            if (spec[i].Contains("=")) { SetValue(go, spec[i]); continue; }
             string[] part = spec[i].Split(':');
             Type type = Find(part[0]);
             if (type == null) continue;
@@ -306,6 +387,22 @@ public static class Scenes
             if (part.Length > 1) Size(c, Array.ConvertAll(part[1].Split(','), v => float.Parse(v, System.Globalization.CultureInfo.InvariantCulture)));
         }
         return go;
+    }
+
+    /// <summary>
+    /// "Type.field=value": a value the scene gives a component and the code compares, an id or the ids a dish is made of
+    /// ("ProductDetails.ingredientsContains=0,1"), or "." for a reference to the object itself; the component is added
+    /// where the object has none.
+    /// </summary>
+    static void SetValue(GameObject go, string token)
+    {
+        string[] member = token.Substring(0, token.IndexOf('=')).Split('.');
+        string[] values = token.Substring(token.IndexOf('=') + 1).Split(',');
+        Type type = Find(member[0]);
+        Component c = go.GetComponent(type) ?? go.AddComponent(type);
+        System.Reflection.FieldInfo f = type.GetField(member[1]);
+        f.SetValue(c, values[0] == "." ? (object)go.GetComponent(f.FieldType) : f.FieldType.IsArray ? Array.ConvertAll(values, int.Parse)
+            : Convert.ChangeType(values[0], f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
     }
 
     /// <summary>A collider that a tap must reach: its size, and a cell of its own in the camera's view so that no other collider covers it.</summary>

@@ -69,20 +69,15 @@ public class BeverageManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Starts pouring the dispenser whose glass serves the given beverage.
+    /// Starts pouring the dispenser the beverage names (BeverageType.COFFEE is dispenser 0; its glass carries the
+    /// coffee's product id, 4).
     /// </summary>
     public void StartNow(BeverageType beverage)
     {
-        for (int i = 0; i < colaDispencer.Length; i++)
-        {
-            if (colaDispencer[i].GetComponent<ProductDetails>().ID == (int)beverage)
-            {
-                if (colaDrop != null && i < colaDrop.Length && colaDrop[i] != null)
-                    colaDrop[i].SetActive(true);
-                StartNow(i);
-                return;
-            }
-        }
+        int i = (int)beverage;
+        if (colaDrop != null && i < colaDrop.Length && colaDrop[i] != null)
+            colaDrop[i].SetActive(true);
+        StartNow(i);
     }
 
     IEnumerator Fill(int i)
@@ -102,6 +97,12 @@ public class BeverageManager : MonoBehaviour
         {
             SoundManager.instance.PlaySFX(SoundState.SFX_BEVERAGE_POURING_FINISH);
             SoundManager.instance.PlaySFX(SoundState.SFX_ITEM_PREPARED);
+        }
+        // the tutorial's coffee is ready: its next step asks for it to be handed over
+        if (OnBoarding.instance.onBoardingPlaying && OnBoarding.instance.currentBoardingID == InGameBoardingIDs.customerWantsCoffeeMsg)
+        {
+            OnBoarding.instance.HideInGameOnBoarding(InGameBoardingIDs.customerWantsCoffeeMsg);
+            OnBoarding.instance.DisplayInGameOnBoarding(InGameBoardingIDs.coffeeReadyTapAndHandOverMsg);
         }
         filling[i] = null;
     }

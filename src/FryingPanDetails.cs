@@ -139,7 +139,7 @@ public class FryingPanDetails : MonoBehaviour
                 // by it.
                 itemBaseName = Item.name.Replace("_Cooking", string.Empty);
                 if (string.IsNullOrEmpty(spriteKey))
-                    Item.name = itemBaseName + cookedSuffix;
+                    Item.name = StateName("_Cooked", cookedSuffix);
                 SetSprite(cookedSprites);
                 SetItemCollider(true);
                 ProductManager product = Item.GetComponent<ProductManager>();
@@ -152,13 +152,19 @@ public class FryingPanDetails : MonoBehaviour
                 PlayParticle(friedParticle, false);
                 if (MenuSystem.instance != null && MenuSystem.instance.CurrentStateID == StateID.InGameState)
                     SoundManager.instance.PlaySFX(SoundState.SFX_ITEM_PREPARED);
+                // the tutorial's sauce is cooked: its next step asks for it to be poured
+                if (OnBoarding.instance != null && OnBoarding.instance.onBoardingPlaying && OnBoarding.instance.currentBoardingID == InGameBoardingIDs.sauceWillNeedSomeTimeMsg)
+                {
+                    OnBoarding.instance.HideInGameOnBoarding(InGameBoardingIDs.sauceWillNeedSomeTimeMsg);
+                    OnBoarding.instance.DisplayInGameOnBoarding(InGameBoardingIDs.tapNPourRedSauceMsg);
+                }
             }
         }
         else if (counter >= Global.dishBurnTime)
         {
             cooking = false;
             if (string.IsNullOrEmpty(spriteKey))
-                Item.name = itemBaseName + burntSuffix;
+                Item.name = StateName("_Burn", burntSuffix);
             SetSprite(burntSprites);
             PlayParticle(burntParticle, true);
             if (GameManager.canGoInside)
@@ -169,6 +175,19 @@ public class FryingPanDetails : MonoBehaviour
             }
             GPAchievementManager.instance.CheckGPAchievement(GPAchievementID.burn100Dishes);
         }
+    }
+
+    /// <summary>
+    /// The item's name in its new state. Pasta street names its raw sauce "Ingredient&lt;n&gt;_Raw&lt;level&gt;Cooking"
+    /// (white sauce "..._0Cooking") and looks for "Ingredient&lt;n&gt;_Cooked&lt;level&gt;" (white sauce with "_&lt;appliance
+    /// level&gt;" after it), "_Burn" once burnt, at the current upgrade levels; other kitchens add the suffix.
+    /// </summary>
+    string StateName(string pastaState, string suffix)
+    {
+        if (!itemBaseName.StartsWith("Ingredient") || !itemBaseName.Contains("_Raw"))
+            return itemBaseName + suffix;
+        string name = "Ingredient" + ingredientIndex + pastaState + UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[ingredientIndex].upgradeLevel;
+        return itemBaseName.EndsWith("_0Cooking") ? name + "_" + UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[applianceIndex].upgradeLevel : name;
     }
 
     int CookingTime()

@@ -135,7 +135,14 @@ public class GameManager : MonoBehaviour
     {
         switch (Global.cityID)
         {
-            case 0: KitchenManager.instance.ResetProgress(); break;
+            case 0:
+                KitchenManager.instance.ResetProgress();
+                // the coffee glass sells at its upgrade's price and pours from the start, once the tutorial (which pours
+                // it for its customer) is done
+                ProductUpgrade coffee = UpgradeManager.productUpgradePerCity[0].productUpgrade[0];
+                BeverageManager.instance.colaDispencer[(int)BeverageType.COFFEE].GetComponent<ProductDetails>().price = coffee.price[coffee.upgradeLevel];
+                if (Global.isCoffeeOnBoardingDone) BeverageManager.instance.StartNow(BeverageType.COFFEE);
+                break;
             case 1: PizzaKitchenManager.instance.ResetProgress(); break;
             case 2: LorraraKitchenManager.instance.ResetProgress(); break;
             case 3: BakeryKitchenManager.instance.ResetProgress(); BakeryKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
@@ -155,14 +162,15 @@ public class GameManager : MonoBehaviour
 
     /// <summary>
     /// While a level is played: its time counts and the earnings label shows the coins picked
-    /// up; the shop closes at the level's time, and once every customer has left and paid the
-    /// level ends on the result screen.
+    /// up; the shop closes at the level's time (which stands still while a tutorial step holds the
+    /// timers), and once every customer has left and paid the level ends on the result screen.
     /// </summary>
     void Update()
     {
         if (level == null || MenuSystem.instance.CurrentStateID != StateID.InGameState)
             return;
-        levelTimeCounter += Time.deltaTime;
+        if (!OnBoarding.instance.disableTimer)
+            levelTimeCounter += Time.deltaTime;
         currentEarnLabel.text = coinsCollected.ToString();
         if (canGoInside && levelTimeCounter >= level.completionTime)
         {

@@ -12,7 +12,8 @@ public partial class KitchenManager : MonoBehaviour
 	// Set in the inspector.
 	public float[] deliveryItemOrignalScale;
 	public Transform[] slab;
-	public float platesOrignalScale;
+	// Every release sets the plates back to this scale; a plate at scale 0 could not be reached by a tap.
+	public float platesOrignalScale = 1;
 	public ScaleCustomersPizza[] scaleCustomers;
 	public Transform[] fryingPan;
 	public float scaleOffset;

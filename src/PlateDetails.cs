@@ -2,8 +2,9 @@ using UnityEngine;
 
 public class PlateDetails : MonoBehaviour {
 	public int ID;
-	public bool isEmpty;
-	public bool isUnlocked;
+	// A counter plate starts empty and open for use: nothing in the code sets these before the first dish.
+	public bool isEmpty = true;
+	public bool isUnlocked = true;
 	void Start () {
 	}
 

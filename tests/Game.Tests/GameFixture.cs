@@ -56,6 +56,16 @@ public abstract class GameTest : IDisposable
         PlayerLoop.SetMouse(at, false);
     }
 
+    /// <summary>A finger pressed on one object's collider, moved over a few frames and lifted over another's, and those frames run.</summary>
+    protected static void Drag(GameObject from, GameObject to)
+    {
+        Vector3 a = Camera.main.WorldToScreenPoint(from.GetComponent<Collider>().bounds.center), b = Camera.main.WorldToScreenPoint(to.GetComponent<Collider>().bounds.center);
+        PlayerLoop.SetMouse(a, true);
+        for (int i = 1; i <= 5; i++) PlayerLoop.SetMouse(Vector3.Lerp(a, b, i / 5f), true);
+        PlayerLoop.SetMouse(b, false);
+        PlayerLoop.RunFrames(7);
+    }
+
     public void Dispose()
     {
         PlayerLoop.Reset();

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -55,6 +54,8 @@ public class LevelTests : GameTest
     [Fact]
     public void LevelStartedFromLevelSelectionSpawnsItsCustomers()
     {
+        Global.isPastaOnBoardingDone = true;               // past the first level's tutorial, which holds the second customer back
+        Global.isCoffeeOnBoardingDone = true;
         EnterCity(0);
         MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
         Assert.Equal(StateID.InGameState, MenuSystem.instance.CurrentStateID);
@@ -79,22 +80,28 @@ public class LevelTests : GameTest
         Global.isCoffeeOnBoardingDone = true;
         EnterCity(0);
         LevelSelection levels = MenuSystem.instance.GetComponent<LevelSelection>();
-        GameObject pasta = Order(0), coffee = Order(4);
-        CustomerHandler.instance.item = new[] { pasta, coffee };
 
-        // served with the kitchen's own serving code, and each coin picked up with a tap
+        // served through the kitchen's taps and drags: two pastas cooked at once, the coffee from its dispenser, and each
+        // coin picked up with a tap
         levels.OnClickLevel(1);
+        foreach (string name in new[] { "Ingredient0_0", "Ingredient1_Raw0", "Ingredient0_0", "Ingredient1_Raw0" })
+            Tap(GameObject.Find(name));
+        RunSeconds(7);
+        GameObject[] plates = { GameObject.Find("Plate1"), GameObject.Find("Plate2") };
+        Drag(KitchenManager.instance.fryingPan[0].GetChild(0).gameObject, plates[0]);
+        Drag(KitchenManager.instance.fryingPan[1].GetChild(0).gameObject, plates[1]);
         for (int i = 0; i < 60 * Time.captureFramerate && MenuSystem.instance.CurrentStateID == StateID.InGameState; i++)
         {
             PlayerLoop.Frame();
-            foreach (Transform customer in CustomerHandler.instance.Customers.Where(c => c.gameObject.activeSelf).ToArray())
-            {
-                MoveCustomer move = customer.GetComponent<MoveCustomer>();
-                if (!move.isComing && !move.isGoing && customer.childCount > CustomerHandler.customerDefaultChildCount)
-                    Serve(customer, move.customerDetail[0].ItemID[0]);
-            }
+            foreach (MoveCustomer customer in CustomerHandler.instance.Customers.Select(c => c.GetComponent<MoveCustomer>())
+                .Where(m => m.gameObject.activeSelf && !m.isComing && !m.isGoing && m.customerDetail[0].ItemID.Count > 0).ToArray())
+                Drag(customer.customerDetail[0].ItemID[0] == 4 ? GameObject.Find("Main Beverage")
+                    : plates.First(p => p.transform.GetChild(0).GetComponent<ProductManager>().productID == 0), customer.gameObject);
             foreach (GameObject coin in CustomerSpawnHandler.instance.coinObj.Where(c => c.activeSelf))
+            {
                 Tap(coin);
+                PlayerLoop.RunFrames(2);
+            }
         }
         Assert.Equal(StateID.LevelResultState, MenuSystem.instance.CurrentStateID);
         int earned = GameManager.TC;
@@ -119,41 +126,5 @@ public class LevelTests : GameTest
         Assert.Equal(1, Global.levelAttemptCountPerCity[0][0]);
         Assert.Equal(1, Global.levelAttemptCountPerCity[0][1]);
         Assert.Empty(PlayerLoop.Exceptions);
-    }
-
-    /// <summary>An order item as the scene's prefab carries it: its product id.</summary>
-    static GameObject Order(int id)
-    {
-        GameObject item = new GameObject("Order " + id);
-        item.AddComponent<ProductDetails>().ID = id;
-        item.SetActive(false);
-        return item;
-    }
-
-    /// <summary>A dish as the counter holds it (pasta on its plate, a drink by itself), handed over through the kitchen's CheckProduct.</summary>
-    static void Serve(Transform customer, int id)
-    {
-        GameObject plate = new GameObject("Plate");
-        plate.AddComponent<SpriteRenderer>();
-        plate.AddComponent<PlateDetails>();
-        GameObject dish = new GameObject("Item");
-        dish.transform.SetParent(plate.transform);
-        dish.AddComponent<SpriteRenderer>();
-        if (id == 0)
-        {
-            ProductManager pasta = dish.AddComponent<ProductManager>();
-            pasta.productID = 0;
-            pasta.productPrice = 10;
-            pasta.ingredientIDs = new System.Collections.Generic.List<int>();
-            pasta.item = dish.transform;
-            PlayerLoop.Frame();                            // the plate's Start
-        }
-        else
-        {
-            ProductDetails drink = dish.AddComponent<ProductDetails>();
-            drink.ID = id;
-            drink.price = 10;
-        }
-        typeof(KitchenManager).GetMethod("CheckProduct", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(KitchenManager.instance, new object[] { customer, dish.transform });
     }
 }

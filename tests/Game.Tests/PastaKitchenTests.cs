@@ -1,0 +1,65 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Pasta street (J07, KitchenManager): dishes cooked and served by taps and drags on the kitchen's colliders.</summary>
+public class PastaKitchenTests : GameTest
+{
+    static GameObject Seated(int customerID) =>
+        CustomerHandler.instance.Customers.First(c => c.gameObject.activeSelf && c.GetComponent<MoveCustomer>().customerID == customerID).gameObject;
+
+    [Fact]
+    public void FirstLevelTutorialServesPastaThenCoffee()
+    {
+        EnterCity(0);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        // the first customer orders pasta; the greeting step times out
+        Assert.True(PlayerLoop.RunUntil(() => OnBoarding.instance.currentBoardingID == InGameBoardingIDs.tapOnPastaMsg, 20 * Time.captureFramerate));
+        Tap(GameObject.Find("Ingredient0_0"));
+        RunSeconds(2);
+        Tap(GameObject.Find("Ingredient1_Raw0"));
+        RunSeconds(7);
+        Assert.Equal(InGameBoardingIDs.tapNPourRedSauceMsg, OnBoarding.instance.currentBoardingID);
+        Drag(KitchenManager.instance.fryingPan[0].GetChild(0).gameObject, GameObject.Find("Plate1"));
+        Drag(GameObject.Find("Plate1"), Seated(0));
+        Assert.True(CustomerHandler.instance.customerDetails[0].IsServed);
+        Assert.Equal(InGameBoardingIDs.firstEarningMsg, OnBoarding.instance.currentBoardingID);
+
+        RunSeconds(2);
+        Tap(CustomerSpawnHandler.instance.coinObj.First(c => c.activeSelf));
+        // the second customer orders coffee, which pours for it
+        Assert.True(PlayerLoop.RunUntil(() => OnBoarding.instance.currentBoardingID == InGameBoardingIDs.coffeeReadyTapAndHandOverMsg, 20 * Time.captureFramerate));
+        Drag(GameObject.Find("Main Beverage"), Seated(1));
+        Assert.True(CustomerHandler.instance.customerDetails[1].IsServed);
+        Assert.True(GameManager.coinsCollected > 0);
+        Assert.True(Global.isPastaOnBoardingDone && Global.isCoffeeOnBoardingDone);
+        Assert.False(OnBoarding.instance.onBoardingPlaying);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void WrongDishIsRefusedAndADishInTheDustbinIsLost()
+    {
+        Global.isPastaOnBoardingDone = true;
+        Global.isCoffeeOnBoardingDone = true;
+        EnterCity(0);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        Tap(GameObject.Find("Ingredient0_0"));
+        RunSeconds(5);                                     // the pasta customer is seated, the coffee poured
+
+        GameObject coffee = GameObject.Find("Main Beverage");
+        Drag(coffee, Seated(0));
+        RunSeconds(2);
+        Assert.False(CustomerHandler.instance.customerDetails[0].IsServed);
+        Assert.Equal(0, CustomerHandler.instance.customerDetails[0].BillAmount);
+        Assert.True(coffee.activeSelf && coffee.GetComponent<SpriteRenderer>().enabled);   // back under its dispenser
+
+        GameObject plate = GameObject.Find("Plate1");
+        int price = plate.transform.GetChild(0).GetComponent<ProductManager>().productPrice;
+        Drag(plate, GameObject.Find("DustBin"));
+        Assert.Equal(price, GameManager.coinsLost);
+        Assert.True(price > 0 && plate.GetComponent<PlateDetails>().isEmpty);
+        Assert.Equal(-1, plate.transform.GetChild(0).GetComponent<ProductManager>().productID);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+}
