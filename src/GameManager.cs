@@ -135,15 +135,9 @@ public class GameManager : MonoBehaviour
     {
         switch (Global.cityID)
         {
-            case 0:
-                KitchenManager.instance.ResetProgress();
-                // the coffee glass sells at its upgrade's price and pours from the start, once the tutorial (which pours
-                // it for its customer) is done
-                ProductUpgrade coffee = UpgradeManager.productUpgradePerCity[0].productUpgrade[0];
-                BeverageManager.instance.colaDispencer[(int)BeverageType.COFFEE].GetComponent<ProductDetails>().price = coffee.price[coffee.upgradeLevel];
-                if (Global.isCoffeeOnBoardingDone) BeverageManager.instance.StartNow(BeverageType.COFFEE);
-                break;
-            case 1: PizzaKitchenManager.instance.ResetProgress(); break;
+            // the coffee pours from the start once its tutorial, which pours it for its customer, is done
+            case 0: KitchenManager.instance.ResetProgress(); PrepareMainBeverage(Global.isCoffeeOnBoardingDone); break;
+            case 1: PizzaKitchenManager.instance.ResetProgress(); PrepareMainBeverage(true); break;
             case 2: LorraraKitchenManager.instance.ResetProgress(); break;
             case 3: BakeryKitchenManager.instance.ResetProgress(); BakeryKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 4: SandwichKitchenManager.instance.ResetProgress(); SandwichKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
@@ -158,6 +152,17 @@ public class GameManager : MonoBehaviour
             case 15: RamenStreetKitchenManager.instance.ResetProgress(); RamenStreetKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 16: TacoKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
         }
+    }
+
+    /// <summary>
+    /// The kitchen's main drink (dispenser 0, its product upgrade 0: Pasta street's coffee, Pizza street's lemon iced tea)
+    /// sells at its upgrade's price; it pours from the start of the level when asked.
+    /// </summary>
+    void PrepareMainBeverage(bool pour)
+    {
+        ProductUpgrade drink = UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[0];
+        BeverageManager.instance.colaDispencer[0].GetComponent<ProductDetails>().price = drink.price[drink.upgradeLevel];
+        if (pour) BeverageManager.instance.StartNow(0);
     }
 
     /// <summary>

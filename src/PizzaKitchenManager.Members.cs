@@ -13,7 +13,8 @@ public partial class PizzaKitchenManager : MonoBehaviour
 	// Set in the inspector.
 	public Transform[] slab;
 	public ScaleCustomersPizza[] scaleCustomers;
-	public float platesOrignalScale;
+	// Every release sets the plates back to this scale; a plate at scale 0 could not be reached by a tap.
+	public float platesOrignalScale = 1;
 	public float[] deliveryItemOrignalScale;
 	public GameObject dustbin;
 	public float scaleOffset;

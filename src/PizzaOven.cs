@@ -16,8 +16,9 @@ public class PizzaOven : MonoBehaviour
 	/// baking, then restarts from 0 and counts up to Global.dishBurnTime.
 	/// </summary>
 	private						int			counter;
-	public						bool		isEmpty;
-	public						bool		isUnlocked;
+	// An oven starts empty and open for use: nothing in the pizza street's code sets these before the first pizza.
+	public						bool		isEmpty = true;
+	public						bool		isUnlocked = true;
 	public						bool		isInHand;
 	public						ParticleSystem	friedParticle;
 	public						ParticleSystem	burntParticle;

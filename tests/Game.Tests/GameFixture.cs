@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>Gives each test a fresh engine and its own empty data folder (Application.persistentDataPath).</summary>
@@ -54,6 +55,15 @@ public abstract class GameTest : IDisposable
         Vector3 at = Camera.main.WorldToScreenPoint(target.GetComponent<Collider>().bounds.center);
         PlayerLoop.SetMouse(at, true);
         PlayerLoop.SetMouse(at, false);
+    }
+
+    /// <summary>The customer figure serving the level's customer id, once it has walked in to its seat.</summary>
+    protected static GameObject Seated(int customerID)
+    {
+        Func<Transform> seated = () => CustomerHandler.instance.Customers.FirstOrDefault(c => c.gameObject.activeSelf
+            && c.GetComponent<MoveCustomer>().customerID == customerID && !c.GetComponent<MoveCustomer>().isComing);
+        Xunit.Assert.True(PlayerLoop.RunUntil(() => seated() != null, 30 * Time.captureFramerate));
+        return seated().gameObject;
     }
 
     /// <summary>A finger pressed on one object's collider, moved over a few frames and lifted over another's, and those frames run.</summary>

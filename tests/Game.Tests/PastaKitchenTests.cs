@@ -5,9 +5,6 @@ using Xunit;
 /// <summary>Pasta street (J07, KitchenManager): dishes cooked and served by taps and drags on the kitchen's colliders.</summary>
 public class PastaKitchenTests : GameTest
 {
-    static GameObject Seated(int customerID) =>
-        CustomerHandler.instance.Customers.First(c => c.gameObject.activeSelf && c.GetComponent<MoveCustomer>().customerID == customerID).gameObject;
-
     [Fact]
     public void FirstLevelTutorialServesPastaThenCoffee()
     {
