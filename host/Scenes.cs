@@ -136,7 +136,7 @@ public static class Scenes
         // pan per sauce (white sauce in pan 4) and the ready sparkle of each plate id, the delivery bubble sizes (0 to 5) and
         // the six customers the drag enlarges, the pan and delivery art per upgrade level (0 to 3); the order items 0 to 11
         // (ProductManager.CheckProduct reads them) and the coffee dispenser (BeverageType.COFFEE, index 0) with its pour
-        // and steam
+        // and steam; the auto cooker's three spots for each sauce pan
         ["KitchenManager.slab"] = 5,
         ["KitchenManager.plateParticleObject"] = 5,
         ["KitchenManager.fryingPan"] = 5,
@@ -152,6 +152,8 @@ public static class Scenes
         ["City1:BeverageManager.colaDispencer"] = 1,
         ["City1:BeverageManager.colaDrop"] = 1,
         ["City1:BeverageManager.steamParticle"] = 1,
+        ["AutoCookerPan.redSaucePanTarget"] = 3,
+        ["AutoCookerPan.whiteSaucePanTarget"] = 3,
         // Pizza street (J08, City2): four counter plates (PlateDetails.ID up to 3) and their sparkles, two ovens, the delivery
         // bubble sizes (0 to 5) and eight customers the drag enlarges, the topping prefabs and every pizza and delivery
         // sprite per upgrade level (0 to 3); the order items 0 to 26 (ProductManager.CheckProduct and Start read them) and
