@@ -82,11 +82,13 @@ public static class Program
         PrintScreens();
     }
 
-    // the level-up screens, the onboarding step and the holiday offer popup, printed as they open and close
+    // the level-up screens, the onboarding step, the holiday offer popup and the mini store, printed as they open and close
     static readonly string[] screens =
     {
         "MainMenuState.playerLevelUpScreen", "MainMenuState.newCityUnlockLevelUpScreen", "ThanksGivingEvent.thanksGivingOfferPopUp",
         "ThanksGivingEvent.cyberMondayOfferPopUp",
+        // Upgrades and refills (J23-J26): the mini store, where a purchase short of coins or gems sends the player
+        "MiniStoreScript.miniStorePanel",
     };
     static readonly Dictionary<string, bool> shown = new Dictionary<string, bool>();
     static InGameBoardingIDs lastStep;
@@ -139,6 +141,12 @@ public static class Program
             Console.WriteLine("script error: " + e.GetType().Name + ": " + e.Message + " at " + e.StackTrace?.Split('\n').FirstOrDefault()?.Trim());
         }
         PrintStoreAndNotifications();
+        string upgrades = Upgrades();
+        if (upgrades != null && upgrades != lastUpgrades) Console.WriteLine(upgrades);
+        lastUpgrades = upgrades;
+        string popup = MainMenuState.instance != null && MainMenuState.instance.textPopUp.activeSelf ? "popup: " + MainMenuState.instance.popupText.text : null;
+        if (popup != null && popup != lastPopup) Console.WriteLine(popup);
+        lastPopup = popup;
         string questPanel = QuestPanel();
         if (questPanel != null && questPanel != lastQuestPanel) Console.WriteLine(questPanel);
         lastQuestPanel = questPanel;
@@ -164,6 +172,24 @@ public static class Program
             Console.WriteLine("notifications set, delay " + group.Key + ": " + string.Join(", ", group.Select(n => "id " + n.id
                 + (n.name == "" ? "" : " " + n.name) + (notificationsShown.Any(o => o.id == n.id) ? " (replaces the pending one)" : ""))));
         notificationsShown = new HashSet<AndroidNative.ScheduledNotification>(AndroidNative.instance.scheduledNotifications);
+    }
+
+    static string lastUpgrades, lastPopup;
+
+    /// <summary>
+    /// In a city, the levels of its upgrades (appliances, ingredients, products, exterior items, each item's level in
+    /// turn; an exterior item being installed marked "+"), and its auto-cooker where it has one.
+    /// </summary>
+    static string Upgrades()
+    {
+        if (GameManager.instance == null) return null;
+        int c = Global.cityID;
+        string exterior = string.Concat(UpgradeManager.exteriorUpgradePerCity[c].interiorUpgrade.Select((u, i) => u.upgradeLevel + (UpgradeManager.InstallSecondsLeft(c, i) > 0 ? "+" : "")));
+        return "upgrades: appliances " + string.Concat(UpgradeManager.applianceUpgradePerCity[c].applianceUpgrade.Select(u => u.upgradeLevel))
+            + ", ingredients " + string.Concat(UpgradeManager.ingredientUpgardePerCity[c].ingredientUpgrade.Select(u => u.upgradeLevel))
+            + ", products " + string.Concat(UpgradeManager.productUpgradePerCity[c].productUpgrade.Select(u => u.upgradeLevel))
+            + ", exterior " + exterior + (UpgradeMenuState.AutoCookerCost() == 0 ? "" : ", auto-cooker "
+            + (UpgradeMenuState.AutoCookerPurchased ? (UpgradeMenuState.AutoCookerEnabled ? "on" : "off") : "not bought"));
     }
 
     /// <summary>The quest panel: closed, or open on a page with its rows and how many of them can be claimed.</summary>

@@ -131,10 +131,43 @@ public static class Scenes
         ["RandomRewardPosition.imageOfRewardss"] = 28,
         ["RandomRewardPosition.comboImages"] = 8,
         ["RandomRewardPosition.noComboImages"] = 1,
+        // Upgrades and refills (J23-J26): one detail group per upgrade screen, holding a row for each appliance, ingredient and
+        // product of the city as UpgradeManager counts them; each row's sprites and texts by level (0..3) and its three level
+        // pips; the two "!" indicators (appliances, ingredients); the exterior info panel's three level pips; the special
+        // item's 8 slots and its sprites for the 4 levels; the pasta kitchen's pan and sauce sprites by level, and the
+        // auto-cooker's three stops per pan (start, cooker, serve)
+        ["UpgradeMenuState.kitchenUpgradeDetails"] = 1, ["UpgradeMenuState.ingredientUpgradeDetails"] = 1, ["UpgradeMenuState.productUpgradeDetails"] = 1,
+        ["City1:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 7, ["City1:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City1:ProductUpgradeDetails.upgradeDetailsForProduct"] = 6,
+        ["City2:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 4, ["City2:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City2:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City3:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City3:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City3:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City4:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 5, ["City4:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 8, ["City4:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City5:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 4, ["City5:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City5:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City6:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 7, ["City6:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 6, ["City6:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City7:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 7, ["City7:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 10, ["City7:ProductUpgradeDetails.upgradeDetailsForProduct"] = 5,
+        ["City8:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City8:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City8:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City9:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 5, ["City9:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 9, ["City9:ProductUpgradeDetails.upgradeDetailsForProduct"] = 4,
+        ["City10:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 4, ["City10:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 10, ["City10:ProductUpgradeDetails.upgradeDetailsForProduct"] = 4,
+        ["City11:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 5, ["City11:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 8, ["City11:ProductUpgradeDetails.upgradeDetailsForProduct"] = 6,
+        ["City12:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City12:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 5, ["City12:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City13:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 6, ["City13:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 9, ["City13:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City14:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 12, ["City14:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 9, ["City14:ProductUpgradeDetails.upgradeDetailsForProduct"] = 5,
+        ["City15:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City15:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 6, ["City15:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City16:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 7, ["City16:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 10, ["City16:ProductUpgradeDetails.upgradeDetailsForProduct"] = 5,
+        ["City17:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City17:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City17:ProductUpgradeDetails.upgradeDetailsForProduct"] = 1,
+        ["UpgradeDetailsForKitchen.itemSprite"] = 4, ["UpgradeDetailsForKitchen.itemInfoString"] = 4, ["UpgradeDetailsForKitchen.itemDescription"] = 4, ["UpgradeDetailsForKitchen.upgradeLevelIndicator"] = 3,
+        ["UpgradeDetailsForIngredients.itemSprite"] = 4, ["UpgradeDetailsForIngredients.itemInfoString"] = 4, ["UpgradeDetailsForIngredients.upgradeLevelIndicator"] = 3,
+        ["UpgradeDetailsForProduct.itemSprite"] = 4, ["UpgradeDetailsForProduct.itemInfoString"] = 4, ["UpgradeDetailsForProduct.upgradeLevelIndicator"] = 3,
+        ["AvailabilityIndicators.indicators"] = 2, ["ExteriorUpgradeItemInfo.upgradeLevelIndicator"] = 3,
+        ["SpecialItem2.shadowObj"] = 8, ["SpecialItem2.specialItem2SpriteRenderer"] = 8, ["SpecialItem2UpgradeSprites.specialItem2Upgrade"] = 4, ["SpecialItem2Upgrade.sprites"] = 8,
+        ["KitchenManager.redSaucePan"] = 4, ["KitchenManager.redSauceCooked"] = 4, ["KitchenManager.whiteSaucePan"] = 4, ["KitchenManager.whiteSauceCooked"] = 4,
+        ["AutoCookerPan.redSaucePanTarget"] = 3, ["AutoCookerPan.whiteSaucePanTarget"] = 3,
     };
 
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
     static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1" }, new[] { "open" }, new[] { "close" } };
+
+    /// <summary>Upgrades and refills (J23-J26): a price or info box that the upgrade screen places by its parent's RectTransform.</summary>
+    static readonly string[][] uiBox = { new[] { "^", "RectTransform" } };
 
     /// <summary>
     /// Scene data of the second kind: what the code finds by name or child index under the placeholder made for a field
@@ -214,6 +247,30 @@ public static class Scenes
             new[] { "Girl Object_Right" }, new[] { "Girl Object_Right_Arabic" }, new[] { "PopupBg" }, new[] { "PopupBg/#0" },
             new[] { "Tapping_Hand_Left" }, new[] { "Tapping_Hand_Left_Arabic" }, new[] { "#5" }, new[] { "#6" },
         },
+        // Upgrades and refills (J23-J26): a row's info panel ends with its affordable marker and its "new" marker (found as
+        // the second last and last child), the "Faster Text" of the oven rows of BBQ and Ramen street, the marker at the end
+        // of a locked product's label; an indicator's count text is its last child. An auto-cooker pan shows its pan and
+        // holds the dish it cooks (child 0, with the sauce on it), its stops are spots of their own.
+        ["UpgradeDetailsForKitchen.itemInfo"] = new[] { new[] { "#1" } },
+        ["UpgradeDetailsForKitchen.coinForUpgrade"] = uiBox, ["UpgradeDetailsForKitchen.goldForUpgrade"] = uiBox,
+        ["UpgradeDetailsForIngredients.coinForUpgrade"] = uiBox, ["UpgradeDetailsForIngredients.goldForUpgrade"] = uiBox,
+        ["UpgradeDetailsForProduct.coinForUpgrade"] = uiBox, ["UpgradeDetailsForProduct.goldForUpgrade"] = uiBox, ["UpgradeDetailsForProduct.itemInfoText"] = uiBox,
+        ["City7:UpgradeDetailsForKitchen.itemInfo"] = new[] { new[] { "#1" }, new[] { "Faster Text" }, new[] { "#3" } },
+        ["City16:UpgradeDetailsForKitchen.itemInfo"] = new[] { new[] { "#1" }, new[] { "Faster Text" }, new[] { "#3" } },
+        ["UpgradeDetailsForIngredients.itemInfo"] = new[] { new[] { "#1" } },
+        ["UpgradeDetailsForProduct.itemInfo"] = new[] { new[] { "#1" } },
+        ["UpgradeDetailsForProduct.unlockLevelText"] = new[] { new[] { "#0" } },
+        ["AvailabilityIndicators.indicators"] = new[] { new[] { "#0", "Text" } },
+        ["AutoCookerPan.redSaucePan"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "BoxCollider" }, new[] { "#0", "SpriteRenderer", "BoxCollider", "IngredientDetails" }, new[] { "#0/RedSauce", "SpriteRenderer" },
+        },
+        ["AutoCookerPan.whiteSaucePan"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "BoxCollider" }, new[] { "#0", "SpriteRenderer", "BoxCollider", "IngredientDetails" }, new[] { "#0/WhiteSauce", "SpriteRenderer" },
+        },
+        ["AutoCookerPan.redSaucePanTarget"] = new[] { new[] { "", "cell" } },
+        ["AutoCookerPan.whiteSaucePanTarget"] = new[] { new[] { "", "cell" } },
     };
 
     static int nextCell;

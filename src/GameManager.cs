@@ -97,7 +97,8 @@ public class GameManager : MonoBehaviour
     /// Starts the level chosen in level selection (Global.levelNumber, 1 for the city's first),
     /// unless one is running: the kitchen is cleared and opens what the level has reached, the
     /// level's counters start from zero, the shop opens and the customer flow starts now, with the
-    /// level's customers (CustomerSpawnHandler sends each in at its time).
+    /// level's customers (CustomerSpawnHandler sends each in at its time), and the city's
+    /// auto-cooker, where it is on.
     /// </summary>
     public void StartLevel()
     {
@@ -125,6 +126,8 @@ public class GameManager : MonoBehaviour
         canGoInside = true;
         CustomerHandler.instance.startTime = Time.time;
         CustomerSpawnHandler.instance.SetCustomers(level.customerDetails);
+        // a bought auto-cooker that is switched on starts cooking with the level
+        AutoCookerManager.instance.StartBoth();
     }
 
     /// <summary>

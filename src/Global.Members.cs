@@ -389,7 +389,7 @@ public partial class Global
     public static int TacoChipsMakerUnlocked { get { return GetSecureInt("TacoChipsMakerUnlocked", 0); } set { PlayerPrefs.SetInt("TacoChipsMakerUnlocked", Shuffle(value)); } }
     public static int TacoEmpanadaOvenUnlocked { get { return GetSecureInt("TacoEmpanadaOvenUnlocked", 0); } set { PlayerPrefs.SetInt("TacoEmpanadaOvenUnlocked", Shuffle(value)); } }
     public static int TacoEmpanadaUnlocked { get { return GetSecureInt("TacoEmpanadaUnlocked", 0); } set { PlayerPrefs.SetInt("TacoEmpanadaUnlocked", Shuffle(value)); } }
-    public static int TacoFlanCount = 8;
+    public static int TacoFlanCount { get { return GetSecureInt2("TacoFlanCount", 8); } set { PlayerPrefs.SetInt("TacoFlanCount", Shuffle(value)); } }
     public static int TacoFlanUnlocked { get { return GetSecureInt("TacoFlanUnlocked", 0); } set { PlayerPrefs.SetInt("TacoFlanUnlocked", Shuffle(value)); } }
     public static int TacoGuacamoleUnlocked { get { return GetSecureInt("TacoGuacamoleUnlocked", 0); } set { PlayerPrefs.SetInt("TacoGuacamoleUnlocked", Shuffle(value)); } }
     public static int TacoHardShellTacoMakerUnlocked { get { return GetSecureInt("TacoHardShellTacoMakerUnlocked", 0); } set { PlayerPrefs.SetInt("TacoHardShellTacoMakerUnlocked", Shuffle(value)); } }
@@ -399,8 +399,8 @@ public partial class Global
     public static int TacoRefriedBeansUnlocked { get { return GetSecureInt("TacoRefriedBeansUnlocked", 0); } set { PlayerPrefs.SetInt("TacoRefriedBeansUnlocked", Shuffle(value)); } }
     public static int TacoSalsaUnlocked { get { return GetSecureInt("TacoSalsaUnlocked", 0); } set { PlayerPrefs.SetInt("TacoSalsaUnlocked", Shuffle(value)); } }
     public static int TacoTableTopPlatesUnlocked { get { return GetSecureInt("TacoTableTopPlatesUnlocked", 0); } set { PlayerPrefs.SetInt("TacoTableTopPlatesUnlocked", Shuffle(value)); } }
-    public static int TapasTresLechesCakeCount = 8;
-    public static int TessaractChurrosCount = 8;
+    public static int TapasTresLechesCakeCount { get { return GetSecureInt2("TapasTresLechesCakeCount", 8); } set { PlayerPrefs.SetInt("TapasTresLechesCakeCount", Shuffle(value)); } }
+    public static int TessaractChurrosCount { get { return GetSecureInt2("TessaractChurrosCount", 8); } set { PlayerPrefs.SetInt("TessaractChurrosCount", Shuffle(value)); } }
     public static int TessaractChurrosUnlocked { get { return GetSecureInt("TessaractChurrosUnlocked", 0); } set { PlayerPrefs.SetInt("TessaractChurrosUnlocked", Shuffle(value)); } }
     // Slots on a special-item stand; stock counts start full at 8 (the GetSecureInt2 default for counts).
     public static int totalCakeSlices = 8;

@@ -1,8 +1,9 @@
 using System;
 
 /// <summary>
-/// One interior (restaurant) upgrade of a city: its name, level, the highest level, and the tip
-/// a customer gives at each level.
+/// One interior (restaurant) upgrade of a city, bought on the exterior upgrade screen: its name,
+/// level, the highest level, and per level the tip a customer gives, the coin and gem price, the
+/// XP it grants, the seconds it takes to install and the gems that install it at once.
 /// </summary>
 [Serializable]
 public class InteriorUpgrade
@@ -11,4 +12,9 @@ public class InteriorUpgrade
 	public int upgradeLevel;
 	public int maxUpgradeLevel;
 	public int[] tipValue;
+	public int[] upgradeCostCoins;
+	public int[] upgradeCostGolds;
+	public int[] xpRewarded;
+	public int[] installTime;
+	public int[] instantInstallGolds;
 }

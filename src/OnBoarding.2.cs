@@ -1057,6 +1057,13 @@ public partial class OnBoarding : MonoBehaviour
                 inGameOnBoardingObjs[41].SetActive(true);
                 inGameOnBoardingObjs[79].SetActive(true);
                 break;
+            case InGameBoardingIDs.withMoneyYouCanUpgrade:
+                // Shown over the upgrade screen; Update moves on to tapOnTheUpgradeBtn by tap or timeout.
+                Global.isTapped = false;
+                startTimer = Time.time;
+                inGameOnBoardingObjs[41].SetActive(true);
+                inGameOnBoardingObjs[42].SetActive(true);
+                break;
             case InGameBoardingIDs.tapOnTheUpgradeBtn:
                 Global.isTapped = false;
                 // The flag makes the first upgrade prompt event fire once.

@@ -80,6 +80,7 @@ public class ServerDataHandler : MonoBehaviour
         Global.LoadChallangedtimerEnd();
         Global.LoadChallangeTimer();
         Global.LoadDailyBonus();
+        UpgradeManager.LoadUpgradeLevels();
         // every city's missions (design data) with their saved progress
         NewMissionManager._newMissionLIst.Clear();
         NewMissionManager.ParsingJsonMissionData(Resources.Load<TextAsset>("MissionData").text);

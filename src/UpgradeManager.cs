@@ -3,14 +3,16 @@ using UnityEngine;
 
 /// <summary>
 /// Upgrade data of every city: for each city, its ingredients, appliances, side products and
-/// exterior (interior decoration) items, each with its current upgrade level and per-level tables.
+/// exterior (interior decoration) items, each with its current upgrade level and per-level tables,
+/// and the purchase that the upgrade screens share (Buy).
 /// Index [city] is Global.cityID; the item index follows the UMIngredientsID, UMApplianceID,
 /// UMProductID and UMInteriorID groups of that city. Upgrade levels are kept in PlayerPrefs under
 /// the keys listed in the *UpgradeLevel tables ("CITY{city}{kind}{item}", written through
-/// Global.Shuffle like Global's other guarded values) and are read when the tables are first used.
+/// Global.Shuffle like Global's other guarded values) and are read when the tables are first used
+/// and again when the game's start loads the saved game.
 ///
 /// The per-level numbers here (prices, costs, capacities, times, XP, unlock levels, tips, refill
-/// costs, level rewards) are placeholders for the design data, which is not in the code: plain
+/// costs, exterior costs and install times, level rewards) are placeholders for the design data, which is not in the code: plain
 /// ascending tables. The refill maximum of 8 matches the fresh stock Global gives every special
 /// item, and the level caps match the ones the upgrade screen applies.
 /// </summary>
@@ -121,7 +123,7 @@ public static class UpgradeManager
     /// The special (refillable) product of each city, which the upgrade screen caps at level 2
     /// everywhere but in city 0.
     /// </summary>
-    static readonly int[] specialProductIndex = { 5, 2, 2, 2, 2, 2, 0, 0, 3, 3, 5, 2, 2, 4, 2, 0, 0 };
+    public static readonly int[] specialProductIndex = { 5, 2, 2, 2, 2, 2, 0, 0, 3, 3, 5, 2, 2, 4, 2, 0, 0 };
 
     const int maxLevel = 3;
     const int playerMaxLevel = 100;
@@ -139,6 +141,11 @@ public static class UpgradeManager
     static readonly int[] productCostGolds = { 0, 0, 2, 6 };
     static readonly int[] upgradeXP = { 0, 10, 20, 30 };
     static readonly int[] interiorTip = { 0, 1, 2, 3 };
+    static readonly int[] exteriorCostCoins = { 0, 200, 500, 1000 };
+    static readonly int[] exteriorCostGolds = { 0, 0, 2, 5 };
+    static readonly int[] exteriorXP = { 0, 15, 30, 45 };
+    static readonly int[] exteriorInstallSeconds = { 0, 60, 300, 900 };
+    static readonly int[] exteriorInstantInstallGolds = { 0, 2, 5, 10 };
     const int specialItemUnlockGems = 10;
 
     /// <summary>
@@ -202,6 +209,9 @@ public static class UpgradeManager
     public static int maxTessaractChurros = 8;
     public static int maxCountMochi = 8;
     public static int maxCountFlan = 8;
+    public static int maxCountSI2 = 8;
+    public static int maxCountChocolateTruffle = 8;
+    public static int maxCountChurros = 8;
 
     /// <summary>
     /// Coins the current city's exterior items add to every tip, set by CalculateUpgradeAffected.
@@ -224,13 +234,114 @@ public static class UpgradeManager
     }
 
     /// <summary>
-    /// Sets Global.upgradeNotificationTime to the seconds until a pending exterior installation
-    /// finishes, 0 when none is pending. Installations are started by the exterior upgrade
-    /// screen, which keeps no timer this class can read, so none is pending.
+    /// Sets Global.upgradeNotificationTime to the seconds until the first pending exterior
+    /// installation (of any city) finishes, 0 when none is pending.
     /// </summary>
     public static void CalculateUpgradeNotificationTime()
     {
-        Global.upgradeNotificationTime = 0;
+        int soonest = 0;
+        for (int c = 0; c < exteriorUpgradePerCity.Length; c++)
+        {
+            for (int i = 0; i < exteriorUpgradePerCity[c].interiorUpgrade.Length; i++)
+            {
+                int left = (int)Math.Ceiling(InstallSecondsLeft(c, i));
+                if (left > 0 && (soonest == 0 || left < soonest))
+                {
+                    soonest = left;
+                }
+            }
+        }
+        Global.upgradeNotificationTime = soonest;
+    }
+
+    /// <summary>
+    /// Takes the price of a purchase on the upgrade screens (coins and gems, either may be 0) when
+    /// the wallet holds it, and reports the spend as the refills do (currency_sunk). Short of
+    /// either, nothing is taken: the not-enough popup opens and the store is set to the missing
+    /// currency's page.
+    /// </summary>
+    public static bool Buy(int coins, int gems, string itemName, int level, string sinkType)
+    {
+        if (coins > GameManager.TC || gems > GameManager.TG)
+        {
+            bool coinsShort = coins > GameManager.TC;
+            MainMenuState.instance.xForLooping = 0;
+            MainMenuState.instance.DisplayTextPopUp(true, Localization.Get(coinsShort ? "notEnoughCoins" : "notEnoughGems"), true);
+            CitySelectionState.instance.storeID = coinsShort ? 0 : 1;
+            Global.ctaSource = itemName + "_";
+            SoundManager.instance.PlaySFX(SoundState.SFX_BUTTON_TAP_DISABLE);
+            return false;
+        }
+        GameManager.TC -= coins;
+        GameManager.TG -= gems;
+        Global.totalGemsSpent += gems;
+        Global.sinkType = sinkType;
+        Global.gcSunk = coins.ToString();
+        Global.pcSunk = gems.ToString();
+        Global.gcSunkDouble = coins;
+        Global.pcSunkDouble = gems;
+        Global.upgradeName = itemName;
+        Global.itemCurrentUpgradeLevel = level;
+        Global.currencySunkNameForSwrve = "upgrade." + AnalyticsManager.instance.GetCityNameBasedOnID(Global.cityID) + "." + itemName;
+        AnalyticsManager.instance.SendAnalyticsEvent(AnalyticsManager.AnalyticsEventName.currency_sunk);
+        return true;
+    }
+
+    /// <summary>
+    /// Saves an item level of the current city where the tables read it ("CITY{city}{kind}{item}").
+    /// </summary>
+    public static void SaveLevel(string kind, int item, int level)
+    {
+        PlayerPrefs.SetInt(LevelKey(kind, Global.cityID, item), Global.Shuffle(level));
+    }
+
+    /// <summary>
+    /// Seconds until the installation of an exterior item ends: 0 once it has ended, -1 when none
+    /// is pending. The end time is saved when the item is bought ("CITY{city}EIT{item}").
+    /// </summary>
+    public static double InstallSecondsLeft(int city, int item)
+    {
+        string end = PlayerPrefs.GetString(LevelKey("EIT", city, item), string.Empty);
+        if (end == string.Empty)
+        {
+            return -1;
+        }
+        return Math.Max(0, (DateTime.FromBinary(long.Parse(end)) - DateTime.Now).TotalSeconds);
+    }
+
+    /// <summary>
+    /// An exterior item of the current city is bought: its next level installs for that level's
+    /// install time.
+    /// </summary>
+    public static void StartInstall(int item)
+    {
+        InteriorUpgrade upgrade = exteriorUpgradePerCity[Global.cityID].interiorUpgrade[item];
+        DateTime end = DateTime.Now.AddSeconds(upgrade.installTime[upgrade.upgradeLevel + 1]);
+        PlayerPrefs.SetString(LevelKey("EIT", Global.cityID, item), end.ToBinary().ToString());
+    }
+
+    /// <summary>
+    /// The installation of an exterior item of the current city ends: its level goes up and is
+    /// saved, and nothing is pending for it any more.
+    /// </summary>
+    public static void FinishInstall(int item)
+    {
+        InteriorUpgrade upgrade = exteriorUpgradePerCity[Global.cityID].interiorUpgrade[item];
+        upgrade.upgradeLevel++;
+        SaveLevel("EUL", item, upgrade.upgradeLevel);
+        PlayerPrefs.DeleteKey(LevelKey("EIT", Global.cityID, item));
+    }
+
+    /// <summary>
+    /// Reads every city's item levels back from the save, as the game's start loads the saved
+    /// game (the tables may have been read before it).
+    /// </summary>
+    public static void LoadUpgradeLevels()
+    {
+        ingredientUpgardePerCity = BuildIngredientUpgrades();
+        applianceUpgradePerCity = BuildApplianceUpgrades();
+        productUpgradePerCity = BuildProductUpgrades();
+        exteriorUpgradePerCity = BuildExteriorUpgrades();
     }
 
     static string LevelKey(string kind, int city, int item)
@@ -425,6 +536,11 @@ public static class UpgradeManager
                 upgrade.maxUpgradeLevel = maxLevel;
                 upgrade.upgradeLevel = SavedLevel("EUL", c, i);
                 upgrade.tipValue = (int[])interiorTip.Clone();
+                upgrade.upgradeCostCoins = CityCosts(exteriorCostCoins, c);
+                upgrade.upgradeCostGolds = (int[])exteriorCostGolds.Clone();
+                upgrade.xpRewarded = (int[])exteriorXP.Clone();
+                upgrade.installTime = (int[])exteriorInstallSeconds.Clone();
+                upgrade.instantInstallGolds = (int[])exteriorInstantInstallGolds.Clone();
                 cities[c].interiorUpgrade[i] = upgrade;
             }
         }

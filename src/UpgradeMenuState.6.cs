@@ -649,7 +649,7 @@ public partial class UpgradeMenuState : MenuState
                 if (Global.isAutoCookerUnlockedForPasta)
                 {
                     // The pasta auto-cooker costs 15 gold. Its purchase flag has no city suffix.
-                    int cost = 15;
+                    int cost = AutoCookerCost();
                     if (!Global.isAutoCookerPurchased)
                     {
                         if (cost <= GameManager.TG)
@@ -669,7 +669,7 @@ public partial class UpgradeMenuState : MenuState
             case 2:
                 if (Global.isAutoCookerUnlockedForLorrara)
                 {
-                    int cost = 30;
+                    int cost = AutoCookerCost();
                     if (!Global.isAutoCookerPurchasedForLorrara)
                     {
                         if (cost <= GameManager.TG)
@@ -688,7 +688,7 @@ public partial class UpgradeMenuState : MenuState
             case 5:
                 if (Global.isAutoCookerUnlockedForAsian)
                 {
-                    int cost = 30;
+                    int cost = AutoCookerCost();
                     if (!Global.isAutoCookerPurchasedForAsian)
                     {
                         if (cost <= GameManager.TG)
@@ -707,7 +707,7 @@ public partial class UpgradeMenuState : MenuState
             case 6:
                 if (Global.isAutoOvenUnlockedForBBQ)
                 {
-                    int cost = 15;
+                    int cost = AutoCookerCost();
                     if (!Global.isAutoOvenPurchasedForBBQ)
                     {
                         if (cost <= GameManager.TG)
@@ -739,7 +739,7 @@ public partial class UpgradeMenuState : MenuState
                 if (Global.isAutoCookerUnlockedForBreakFast)
                 {
                     // The breakfast auto-cooker costs 27 gold.
-                    int cost = 27;
+                    int cost = AutoCookerCost();
                     if (!Global.isAutoCookerPurchasedForBreakFast)
                     {
                         if (cost <= GameManager.TG)
@@ -780,7 +780,7 @@ public partial class UpgradeMenuState : MenuState
                 if (Global.isAutoCookerUnlockedForIceCream)
                 {
                     // The ice cream and bubble tea auto-cookers cost 28 gold.
-                    int cost = 28;
+                    int cost = AutoCookerCost();
                     if (!Global.isAutoCookerPurchasedForIceCream)
                     {
                         if (cost <= GameManager.TG)
@@ -803,7 +803,7 @@ public partial class UpgradeMenuState : MenuState
                 }
                 if (Global.isAutoCookerUnlockedForBubbleTea)
                 {
-                    int cost = 28;
+                    int cost = AutoCookerCost();
                     if (!Global.isAutoCookerPurchasedForBubbleTea)
                     {
                         if (cost <= GameManager.TG)
@@ -826,7 +826,7 @@ public partial class UpgradeMenuState : MenuState
                 }
                 if (Global.isAutoCookerUnlockedForAlpine)
                 {
-                    int cost = 30;
+                    int cost = AutoCookerCost();
                     if (!Global.isAutoCookerPurchasedForAlpine)
                     {
                         if (cost <= GameManager.TG)
@@ -850,7 +850,7 @@ public partial class UpgradeMenuState : MenuState
                 }
                 if (Global.isAutoCookerUnlockedForTapas)
                 {
-                    int cost = 30;
+                    int cost = AutoCookerCost();
                     if (!Global.isAutoCookerPurchasedForTapas)
                     {
                         if (cost <= GameManager.TG)
@@ -864,7 +864,7 @@ public partial class UpgradeMenuState : MenuState
             case 14:
                 if (Global.isAutoCookerUnlockedForSpaceStreet)
                 {
-                    int cost = 30;
+                    int cost = AutoCookerCost();
                     if (!Global.isAutoCookerPurchasedForSpaceStreet)
                     {
                         if (cost <= GameManager.TG)
@@ -883,7 +883,7 @@ public partial class UpgradeMenuState : MenuState
             case 15:
                 if (Global.isAutoOvenUnlockedForRamenStreet)
                 {
-                    int cost = 15;
+                    int cost = AutoCookerCost();
                     if (!Global.isAutoOvenPurchasedForRamen)
                     {
                         if (cost <= GameManager.TG)
@@ -903,7 +903,7 @@ public partial class UpgradeMenuState : MenuState
                 if (Global.isAutoCookerUnlockedForTaco)
                 {
                     // The Taco Street auto-cooker costs 40 gold, the highest price here.
-                    int cost = 40;
+                    int cost = AutoCookerCost();
                     if (!Global.isAutoCookerPurchasedForTaco)
                     {
                         if (cost <= GameManager.TG)

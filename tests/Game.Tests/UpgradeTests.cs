@@ -1,0 +1,145 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>Upgrades and refills (J23-J26): the interior upgrade screen's rows, the auto-cooker, gem refills and the exterior screen.</summary>
+public class UpgradeTests : GameTest
+{
+    /// <summary>From the map, the first city straight into its upgrade screen, as the stats screen's upgrade entry does.</summary>
+    static UpgradeMenuState OpenUpgradeScreen()
+    {
+        BootToMainMenu();
+        MenuSystem.instance.changeState(StateID.CitySelectionState, false);
+        CitySelectionState.instance.SetStatScreen(0);
+        CitySelectionState.instance.LoadInteriorUpgradeScreen();
+        Assert.True(PlayerLoop.RunUntil(() => MenuSystem.instance.CurrentStateID == StateID.UpgradeMenuState, 30));
+        Assert.False(Global.loadInteriorUpgradeScreen);
+        return MenuSystem.instance.GetComponent<UpgradeMenuState>();
+    }
+
+    [Fact]
+    public void InteriorUpgradeTakesItsCoinsRaisesTheLevelAndSurvivesARestartAndIsRefusedWithoutThem()
+    {
+        UpgradeMenuState screen = OpenUpgradeScreen();
+        ApplianceUpgrade oven = UpgradeManager.applianceUpgradePerCity[0].applianceUpgrade[2];
+        GameManager.TC = oven.upgradeCostCoins[1];
+
+        screen.OnClickUpgradeAppliance(2);
+        Assert.Equal(1, oven.upgradeLevel);
+        Assert.Equal(0, GameManager.TC);
+        Assert.Equal(oven.xpRewarded[1], PlayerExperience.PX);
+
+        screen.OnClickUpgradeAppliance(2);                   // the next level's coins are not there
+        Assert.Equal(1, oven.upgradeLevel);
+        Assert.True(MenuSystem.instance.miniStoreOuterBG.activeSelf);
+
+        Restart();
+        BootToMainMenu();
+        Assert.Equal(1, UpgradeManager.applianceUpgradePerCity[0].applianceUpgrade[2].upgradeLevel);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void LockedRowIsNotSoldAndTheGemUnlockOpensTheSpecialItem()
+    {
+        UpgradeMenuState screen = OpenUpgradeScreen();
+        ProductUpgrade cheeseCake = UpgradeManager.productUpgradePerCity[0].productUpgrade[5];
+        GameManager.TC = 10000;
+        GameManager.TG = cheeseCake.upgradeCostGolds[0];
+
+        screen.OnClickUpgradeProduct(5);                     // its level is not reached yet
+        Assert.Equal(0, cheeseCake.upgradeLevel);
+        Assert.Equal(10000, GameManager.TC);
+
+        screen.OnClickUnlockSpecialItem();
+        Assert.Equal(1, Global.IsSpecialItem_2_Unlocked);
+        Assert.Equal(0, GameManager.TG);
+    }
+
+    [Fact]
+    public void UpgradeTutorialMovesOnFromTheScreenToTheFirstUpgrade()
+    {
+        EnterCity(0);
+        OnBoarding.instance.onBoardingPlaying = true;
+        OnBoarding.instance.DisplayInGameOnBoarding(InGameBoardingIDs.tapHereForUpgrade);
+        MenuSystem.instance.changeState(StateID.UpgradeMenuState, false);
+        Assert.Equal(InGameBoardingIDs.withMoneyYouCanUpgrade, OnBoarding.instance.currentBoardingID);
+
+        RunSeconds(OnBoarding.instance.maxWaitTime + 1);
+        Assert.Equal(InGameBoardingIDs.tapOnTheUpgradeBtn, OnBoarding.instance.currentBoardingID);
+        GameManager.TC = 10000;
+        MenuSystem.instance.GetComponent<UpgradeMenuState>().OnClickUpgradeIngredient(0);
+        Assert.Equal(InGameBoardingIDs.defaultID, OnBoarding.instance.currentBoardingID);
+        Assert.False(OnBoarding.instance.onBoardingPlaying);
+        Assert.True(Global.isUpgradeScreenOnBoardingDone);
+    }
+
+    [Fact]
+    public void AutoCookerBoughtWithGemsCooksFromTheNextLevelStartAndIsRefusedWithout()
+    {
+        UpgradeMenuState screen = OpenUpgradeScreen();
+        int cost = UpgradeMenuState.AutoCookerCost();
+        GameManager.TG = cost - 1;
+        screen.OnClickUnlockAutoCooker();
+        Assert.False(Global.isAutoCookerPurchased);
+        Assert.Equal(cost - 1, GameManager.TG);
+
+        GameManager.TG = cost;
+        screen.OnClickUnlockAutoCooker();
+        Assert.True(Global.isAutoCookerPurchased);
+        Assert.Equal(0, GameManager.TG);
+
+        screen.OnClickNextButton();
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        RunSeconds(4);
+        Assert.Equal("Ingredient1_Cooked0", AutoCookerManager.instance.autoCookerPan.redSaucePan.GetChild(0).name);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void RefillWithTheGemsFillsTheSpecialItemAndTakesThemAndIsRefusedWithout()
+    {
+        Global.SI_2_Count = 0;
+        UpgradeMenuState screen = OpenUpgradeScreen();
+        int cost = UpgradeManager.refillCostSI2[UpgradeManager.productUpgradePerCity[0].productUpgrade[5].upgradeLevel];
+        GameManager.TG = cost - 1;
+        screen.RefillSI2();
+        Assert.Equal(0, Global.SI_2_Count);
+        Assert.Equal(cost - 1, GameManager.TG);
+
+        GameManager.TG = cost;
+        screen.RefillSI2();
+        Assert.Equal(UpgradeManager.maxCountSI2, Global.SI_2_Count);
+        Assert.Equal(0, GameManager.TG);
+    }
+
+    [Fact]
+    public void ExteriorItemBoughtThenInstalledAtOnceForGemsRaisesItsLevel()
+    {
+        EnterCity(0);
+        MenuSystem.instance.changeState(StateID.ExteriorUpgradeState, false);
+        ExteriorUpgradeState screen = ExteriorUpgradeState.instance;
+        InteriorUpgrade table = UpgradeManager.exteriorUpgradePerCity[0].interiorUpgrade[3];
+        GameManager.TC = table.upgradeCostCoins[1];
+        GameManager.TG = table.upgradeCostGolds[1] + table.instantInstallGolds[1] - 1;
+
+        screen.OnClickItemSelect(3);
+        screen.OnClickBuyItem();
+        Assert.Equal(0, GameManager.TC);
+        Assert.Equal(0, table.upgradeLevel);
+        UpgradeManager.CalculateUpgradeNotificationTime();
+        Assert.Equal(table.installTime[1], Global.upgradeNotificationTime);
+
+        screen.OnClickInstantInstall();                      // one gem short
+        Assert.Equal(0, table.upgradeLevel);
+        GameManager.TG++;
+        screen.OnClickInstantInstall();
+        Assert.Equal(1, table.upgradeLevel);
+        Assert.Equal(0, GameManager.TG);
+        UpgradeManager.CalculateUpgradeNotificationTime();
+        Assert.Equal(0, Global.upgradeNotificationTime);
+
+        Restart();
+        BootToMainMenu();
+        Assert.Equal(1, UpgradeManager.exteriorUpgradePerCity[0].interiorUpgrade[3].upgradeLevel);
+    }
+}
