@@ -285,6 +285,7 @@ public static class Scenes
     };
 
     static int nextCell;
+    static Transform specialItemFields;
 
     public static void Build(string scene)
     {
@@ -298,8 +299,12 @@ public static class Scenes
             foreach (string k in slot < 0 ? new[] { key } : new[] { key, key.Substring(0, slot) })
                 foreach (string sk in new[] { scene + ":" + k, k })
                     if (children.TryGetValue(sk, out var list)) foreach (var child in list) Add(go.transform, child);
+            // Upgrades and refills (J23-J26): the special item's tray counts its children as its slots, so the other objects
+            // its inspector names sit beside it
+            if (key.StartsWith("SpecialItem2.") && specialItemFields != null) go.transform.parent.SetParent(specialItemFields, false);
         };
         nextCell = 0;
+        specialItemFields = null;
         GameObject camera = Add(new[] { "Main Camera", "Camera" });
         camera.tag = "MainCamera";
         camera.transform.position = new Vector3(0f, 0f, -10f);
@@ -312,7 +317,12 @@ public static class Scenes
         {
             // the whole menu system of the main menu (a city opens its screens in place), then the level's managers and the kitchen
             foreach (var root in roots["MainMenu"]) Add(root);
-            Add(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "SpecialItem2", "LevelHandler" });
+            Add(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "LevelHandler" });
+            // Upgrades and refills (J23-J26): the special item's tray on an object of its own, whose children are its 8 slots, each
+            // a dish with its details (the kitchens reach the tray as a slot's parent)
+            Add(new[] { "SpecialItem2", "SpecialItem2", "BoxCollider:1,1,1" });
+            for (int i = 0; i < 8; i++) Add(new[] { "SpecialItem2/#" + i, "ProductDetails" });
+            specialItemFields = new GameObject("SpecialItem2 (inspector)").transform;
             Add(new[] { "BoostUIHandler", "BoostUIHandler" });
             Add(new[] { "BeverageManager", "BeverageManager" });
             // Quests, missions, achievements, career (J05, J28-J30): the achievements state and the quest panel come with the

@@ -96,20 +96,31 @@ public class UpgradeTests : GameTest
     }
 
     [Fact]
-    public void RefillWithTheGemsFillsTheSpecialItemAndTakesThemAndIsRefusedWithout()
+    public void RefillInALevelWithTheGemsFillsTheSpecialItemsTrayAndTakesThemAndIsRefusedWithout()
     {
+        Global.isPastaOnBoardingDone = true;
+        Global.isCoffeeOnBoardingDone = true;
+        Global.IsSpecialItem_2_Unlocked = 1;
         Global.SI_2_Count = 0;
-        UpgradeMenuState screen = OpenUpgradeScreen();
+        EnterCity(0);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        UpgradeMenuState refill = MenuSystem.instance.GetComponent<UpgradeMenuState>();
         int cost = UpgradeManager.refillCostSI2[UpgradeManager.productUpgradePerCity[0].productUpgrade[5].upgradeLevel];
         GameManager.TG = cost - 1;
-        screen.RefillSI2();
+        refill.RefillSI2();
         Assert.Equal(0, Global.SI_2_Count);
         Assert.Equal(cost - 1, GameManager.TG);
+        Assert.Equal(0, Time.timeScale);                      // play waits behind the not-enough popup
 
+        Time.timeScale = 1;
         GameManager.TG = cost;
-        screen.RefillSI2();
+        refill.RefillSI2();
         Assert.Equal(UpgradeManager.maxCountSI2, Global.SI_2_Count);
         Assert.Equal(0, GameManager.TG);
+        Transform tray = SpecialItem2.instance.transform;
+        Assert.Equal(UpgradeManager.maxCountSI2, tray.childCount);
+        for (int i = 0; i < tray.childCount; i++) Assert.Equal(11, tray.GetChild(i).GetComponent<ProductDetails>().ID);
+        Assert.Empty(PlayerLoop.Exceptions);
     }
 
     [Fact]
