@@ -138,8 +138,9 @@ public class GameManager : MonoBehaviour
     {
         switch (Global.cityID)
         {
-            case 0: KitchenManager.instance.ResetProgress(); break;
-            case 1: PizzaKitchenManager.instance.ResetProgress(); break;
+            // the coffee pours from the start once its tutorial, which pours it for its customer, is done
+            case 0: KitchenManager.instance.ResetProgress(); PrepareMainBeverage(Global.isCoffeeOnBoardingDone); break;
+            case 1: PizzaKitchenManager.instance.ResetProgress(); PrepareMainBeverage(true); break;
             case 2: LorraraKitchenManager.instance.ResetProgress(); break;
             case 3: BakeryKitchenManager.instance.ResetProgress(); BakeryKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 4: SandwichKitchenManager.instance.ResetProgress(); SandwichKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
@@ -157,15 +158,27 @@ public class GameManager : MonoBehaviour
     }
 
     /// <summary>
+    /// The kitchen's main drink (dispenser 0, its product upgrade 0: Pasta street's coffee, Pizza street's lemon iced tea)
+    /// sells at its upgrade's price; it pours from the start of the level when asked.
+    /// </summary>
+    void PrepareMainBeverage(bool pour)
+    {
+        ProductUpgrade drink = UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[0];
+        BeverageManager.instance.colaDispencer[0].GetComponent<ProductDetails>().price = drink.price[drink.upgradeLevel];
+        if (pour) BeverageManager.instance.StartNow(0);
+    }
+
+    /// <summary>
     /// While a level is played: its time counts and the earnings label shows the coins picked
-    /// up; the shop closes at the level's time, and once every customer has left and paid the
-    /// level ends on the result screen.
+    /// up; the shop closes at the level's time (which stands still while a tutorial step holds the
+    /// timers), and once every customer has left and paid the level ends on the result screen.
     /// </summary>
     void Update()
     {
         if (level == null || MenuSystem.instance.CurrentStateID != StateID.InGameState)
             return;
-        levelTimeCounter += Time.deltaTime;
+        if (!OnBoarding.instance.disableTimer)
+            levelTimeCounter += Time.deltaTime;
         currentEarnLabel.text = coinsCollected.ToString();
         if (canGoInside && levelTimeCounter >= level.completionTime)
         {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>Gives each test a fresh engine and its own empty data folder (Application.persistentDataPath).</summary>
@@ -54,6 +55,25 @@ public abstract class GameTest : IDisposable
         Vector3 at = Camera.main.WorldToScreenPoint(target.GetComponent<Collider>().bounds.center);
         PlayerLoop.SetMouse(at, true);
         PlayerLoop.SetMouse(at, false);
+    }
+
+    /// <summary>The customer figure serving the level's customer id, once it has walked in to its seat.</summary>
+    protected static GameObject Seated(int customerID)
+    {
+        Func<Transform> seated = () => CustomerHandler.instance.Customers.FirstOrDefault(c => c.gameObject.activeSelf
+            && c.GetComponent<MoveCustomer>().customerID == customerID && !c.GetComponent<MoveCustomer>().isComing);
+        Xunit.Assert.True(PlayerLoop.RunUntil(() => seated() != null, 30 * Time.captureFramerate));
+        return seated().gameObject;
+    }
+
+    /// <summary>A finger pressed on one object's collider, moved over a few frames and lifted over another's, and those frames run.</summary>
+    protected static void Drag(GameObject from, GameObject to)
+    {
+        Vector3 a = Camera.main.WorldToScreenPoint(from.GetComponent<Collider>().bounds.center), b = Camera.main.WorldToScreenPoint(to.GetComponent<Collider>().bounds.center);
+        PlayerLoop.SetMouse(a, true);
+        for (int i = 1; i <= 5; i++) PlayerLoop.SetMouse(Vector3.Lerp(a, b, i / 5f), true);
+        PlayerLoop.SetMouse(b, false);
+        PlayerLoop.RunFrames(7);
     }
 
     public void Dispose()
