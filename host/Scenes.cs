@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -160,10 +161,6 @@ public static class Scenes
         ["City15:PizzaProductSpriteCombination.sprite"] = 2,
         ["SpaceStreetKitchenManager.scaleCustomers"] = 9,
         ["SpaceStreetKitchenManager.deliveryItemOrignalScale"] = 3,
-        ["AutoCookerPanSpaceStreet.starSteakRaw"] = 4,
-        ["AutoCookerPanSpaceStreet.grilledSpaceCrabRaw"] = 4,
-        ["AutoCookerPanSpaceStreet.astroBurritoRaw"] = 4,
-        ["City15:SpecialItem2.shadowObj"] = 8,
         ["City15:CustomerHandler.item"] = 27,
         // Ramen street (J20, City16): bowls, trays and pans up to the largest capacity (4) with their locks, three gyoza and
         // takoyaki plates (the loop over them), one entry per upgrade level (0 to 3) for the level-indexed sprites, chunks,
@@ -264,10 +261,142 @@ public static class Scenes
         ["TacoCooking.greenLight"] = 4,
         ["TacoCooking.hardShellTakoFryerFront"] = 4,
         ["City17:CustomerHandler.item"] = 25,
+        // Pasta street (J07, City1): a counter plate and its sparkle per slot (white pasta from slot 3, "4 or 5" slots), a
+        // pan per sauce (white sauce in pan 4) and the ready sparkle of each plate id, the delivery bubble sizes (0 to 5) and
+        // the six customers the drag enlarges, the raw sauce and delivery art per upgrade level (0 to 3; the pans' art is
+        // with the upgrades' lengths); the order items 0 to 11
+        // (ProductManager.CheckProduct reads them) and the coffee dispenser (BeverageType.COFFEE, index 0) with its pour
+        // and steam
+        ["KitchenManager.slab"] = 5,
+        ["KitchenManager.plateParticleObject"] = 5,
+        ["KitchenManager.fryingPan"] = 5,
+        ["KitchenManager.pastaReadyParticleObject"] = 5,
+        ["KitchenManager.deliveryItemOrignalScale"] = 6,
+        ["KitchenManager.scaleCustomers"] = 6,
+        ["KitchenManager.redSauceRaw"] = 4,
+        ["KitchenManager.whiteSauceRaw"] = 4,
+        ["KitchenManager.coffeeDeliverySprite"] = 4,
+        ["City1:CustomerHandler.item"] = 12,
+        ["City1:BeverageManager.colaDispencer"] = 1,
+        ["City1:BeverageManager.colaDrop"] = 1,
+        ["City1:BeverageManager.steamParticle"] = 1,
+        // Pizza street (J08, City2): four counter plates (PlateDetails.ID up to 3) and their sparkles, two ovens, the delivery
+        // bubble sizes (0 to 5) and eight customers the drag enlarges, the topping prefabs and every pizza and delivery
+        // sprite per upgrade level (0 to 3); the order items 0 to 26 (ProductManager.CheckProduct and Start read them) and
+        // the lemon iced tea dispenser (index 0)
+        ["PizzaKitchenManager.slab"] = 4,
+        ["PizzaKitchenManager.plateParticleObject"] = 4,
+        ["PizzaKitchenManager.pizzaOven"] = 2,
+        ["PizzaKitchenManager.deliveryItemOrignalScale"] = 6,
+        ["PizzaKitchenManager.scaleCustomers"] = 8,
+        ["PizzaKitchenManager.pizzaCheese"] = 4, ["PizzaKitchenManager.pizzaOlive"] = 4,
+        ["PizzaKitchenManager.pizzaPepperoni"] = 4, ["PizzaKitchenManager.pizzaJalapeno"] = 4,
+        ["PizzaKitchenManager.cheeseCakeDeliverySprite"] = 4, ["PizzaKitchenManager.coffeeDeliverySprite"] = 4, ["PizzaKitchenManager.roundPizzaBaseBurntSprites"] = 4,
+        ["PizzaKitchenManager.roundPizzaBaseCookedSprites"] = 4, ["PizzaKitchenManager.roundPizzaBaseSprites"] = 4, ["PizzaKitchenManager.roundPizzaCheeseBurntSprites"] = 4,
+        ["PizzaKitchenManager.roundPizzaCheeseCookedSprites"] = 4, ["PizzaKitchenManager.roundPizzaCheeseSprites"] = 4, ["PizzaKitchenManager.roundPizzaJalapenoBurntSprites"] = 4,
+        ["PizzaKitchenManager.roundPizzaJalapenoCookedSprites"] = 4, ["PizzaKitchenManager.roundPizzaJalapenoSprites"] = 4, ["PizzaKitchenManager.roundPizzaOliveBurntSprites"] = 4,
+        ["PizzaKitchenManager.roundPizzaOliveCookedSprites"] = 4, ["PizzaKitchenManager.roundPizzaOliveSprites"] = 4, ["PizzaKitchenManager.roundPizzaPepperoniBurntSprites"] = 4,
+        ["PizzaKitchenManager.roundPizzaPepperoniCookedSprites"] = 4, ["PizzaKitchenManager.roundPizzaPepperoniSprites"] = 4, ["PizzaKitchenManager.squarePizzaBaseBurntSprites"] = 4,
+        ["PizzaKitchenManager.squarePizzaBaseCookedLeftSprites"] = 4, ["PizzaKitchenManager.squarePizzaBaseCookedSprites"] = 4, ["PizzaKitchenManager.squarePizzaBaseLeftSprites"] = 4,
+        ["PizzaKitchenManager.squarePizzaBaseSprites"] = 4, ["PizzaKitchenManager.squarePizzaCheeseBurntSprites"] = 4, ["PizzaKitchenManager.squarePizzaCheeseCookedLeftSprites"] = 4,
+        ["PizzaKitchenManager.squarePizzaCheeseCookedSprites"] = 4, ["PizzaKitchenManager.squarePizzaCheeseLeftSprites"] = 4, ["PizzaKitchenManager.squarePizzaCheeseSprites"] = 4,
+        ["PizzaKitchenManager.squarePizzaJalapenoBurntSprites"] = 4, ["PizzaKitchenManager.squarePizzaJalapenoCookedSprites"] = 4, ["PizzaKitchenManager.squarePizzaJalapenoSprites"] = 4,
+        ["PizzaKitchenManager.squarePizzaOliveBurntSprites"] = 4, ["PizzaKitchenManager.squarePizzaOliveCookedSprites"] = 4, ["PizzaKitchenManager.squarePizzaOliveSprites"] = 4,
+        ["PizzaKitchenManager.squarePizzaPepperoniBurntSprites"] = 4, ["PizzaKitchenManager.squarePizzaPepperoniCookedSprites"] = 4, ["PizzaKitchenManager.squarePizzaPepperoniSprites"] = 4,
+        ["PizzaKitchenManager.trianglePizzaBaseBurntSprites"] = 4, ["PizzaKitchenManager.trianglePizzaBaseCookedSprites"] = 4, ["PizzaKitchenManager.trianglePizzaBaseSprites"] = 4,
+        ["PizzaKitchenManager.trianglePizzaCheeseBurntSprites"] = 4, ["PizzaKitchenManager.trianglePizzaCheeseCookedSprites"] = 4, ["PizzaKitchenManager.trianglePizzaCheeseSprites"] = 4,
+        ["PizzaKitchenManager.trianglePizzaJalapenoBurntSprites"] = 4, ["PizzaKitchenManager.trianglePizzaJalapenoCookedSprites"] = 4, ["PizzaKitchenManager.trianglePizzaJalapenoSprites"] = 4,
+        ["PizzaKitchenManager.trianglePizzaOliveBurntSprites"] = 4, ["PizzaKitchenManager.trianglePizzaOliveCookedSprites"] = 4, ["PizzaKitchenManager.trianglePizzaOliveSprites"] = 4,
+        ["PizzaKitchenManager.trianglePizzaPepperoniBurntSprites"] = 4, ["PizzaKitchenManager.trianglePizzaPepperoniCookedSprites"] = 4, ["PizzaKitchenManager.trianglePizzaPepperoniSprites"] = 4,
+        ["City2:CustomerHandler.item"] = 27,
+        ["City2:BeverageManager.colaDispencer"] = 1,
+        ["City2:BeverageManager.colaDrop"] = 1,
+        // Upgrades and refills (J23-J26): one detail group per upgrade screen, holding a row for each appliance, ingredient and
+        // product of the city as UpgradeManager counts them; each row's sprites and texts by level (0..3) and its three level
+        // pips; the two "!" indicators (appliances, ingredients); the exterior info panel's three level pips; the special
+        // item's 8 slots and its sprites for the 4 levels; the pasta kitchen's pan and sauce sprites by level, and the
+        // auto-cookers' three stops per pan (start, cooker, serve) and raw food by the ingredient's level
+        ["UpgradeMenuState.kitchenUpgradeDetails"] = 1, ["UpgradeMenuState.ingredientUpgradeDetails"] = 1, ["UpgradeMenuState.productUpgradeDetails"] = 1,
+        ["City1:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 7, ["City1:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City1:ProductUpgradeDetails.upgradeDetailsForProduct"] = 6,
+        ["City2:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 4, ["City2:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City2:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City3:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City3:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City3:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City4:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 5, ["City4:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 8, ["City4:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City5:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 4, ["City5:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City5:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City6:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 7, ["City6:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 6, ["City6:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City7:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 7, ["City7:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 10, ["City7:ProductUpgradeDetails.upgradeDetailsForProduct"] = 5,
+        ["City8:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City8:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City8:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City9:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 5, ["City9:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 9, ["City9:ProductUpgradeDetails.upgradeDetailsForProduct"] = 4,
+        ["City10:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 4, ["City10:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 10, ["City10:ProductUpgradeDetails.upgradeDetailsForProduct"] = 4,
+        ["City11:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 5, ["City11:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 8, ["City11:ProductUpgradeDetails.upgradeDetailsForProduct"] = 6,
+        ["City12:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City12:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 5, ["City12:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City13:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 6, ["City13:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 9, ["City13:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City14:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 12, ["City14:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 9, ["City14:ProductUpgradeDetails.upgradeDetailsForProduct"] = 5,
+        ["City15:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City15:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 6, ["City15:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City16:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 7, ["City16:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 10, ["City16:ProductUpgradeDetails.upgradeDetailsForProduct"] = 5,
+        ["City17:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City17:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City17:ProductUpgradeDetails.upgradeDetailsForProduct"] = 1,
+        ["UpgradeDetailsForKitchen.itemSprite"] = 4, ["UpgradeDetailsForKitchen.itemInfoString"] = 4, ["UpgradeDetailsForKitchen.itemDescription"] = 4, ["UpgradeDetailsForKitchen.upgradeLevelIndicator"] = 3,
+        ["UpgradeDetailsForIngredients.itemSprite"] = 4, ["UpgradeDetailsForIngredients.itemInfoString"] = 4, ["UpgradeDetailsForIngredients.upgradeLevelIndicator"] = 3,
+        ["UpgradeDetailsForProduct.itemSprite"] = 4, ["UpgradeDetailsForProduct.itemInfoString"] = 4, ["UpgradeDetailsForProduct.upgradeLevelIndicator"] = 3,
+        ["AvailabilityIndicators.indicators"] = 2, ["ExteriorUpgradeItemInfo.upgradeLevelIndicator"] = 3,
+        ["SpecialItem2.shadowObj"] = 8, ["SpecialItem2.specialItem2SpriteRenderer"] = 8, ["SpecialItem2UpgradeSprites.specialItem2Upgrade"] = 4, ["SpecialItem2Upgrade.sprites"] = 8,
+        ["KitchenManager.redSaucePan"] = 4, ["KitchenManager.redSauceCooked"] = 4, ["KitchenManager.whiteSaucePan"] = 4, ["KitchenManager.whiteSauceCooked"] = 4,
+        ["AutoCookerPan.redSaucePanTarget"] = 3, ["AutoCookerPan.whiteSaucePanTarget"] = 3,
+        ["AutoCookerPanTexMex.quesadillaPanTarget"] = 3, ["AutoCookerPanTexMex.chickenSteakPanTarget"] = 3, ["AutoCookerPanTexMex.chimichangaPanTarget"] = 3,
+        ["AutoCookerPanTexMex.quesadillaRaw"] = 4, ["AutoCookerPanTexMex.chickenSteakRaw"] = 4, ["AutoCookerPanTexMex.chimichangaRaw"] = 4,
+        ["AutoCookerPanAsian.tofuPanTarget"] = 3, ["AutoCookerPanAsian.fishPanTarget"] = 3, ["AutoCookerPanAsian.steakPanTarget"] = 3,
+        ["AutoCookerPanAsian.tofuRaw"] = 4, ["AutoCookerPanAsian.fishRaw"] = 4, ["AutoCookerPanAsian.steakRaw"] = 4,
+        ["AutoCookerBreakgast.eggPanTarget"] = 3, ["AutoCookerBreakgast.baconPanTarget"] = 3, ["AutoCookerBreakgast.sausagePanTarget"] = 3,
+        ["AutoCookerBreakgast.eggkRaw"] = 4, ["AutoCookerBreakgast.baconRaw"] = 4, ["AutoCookerBreakgast.sausageRaw"] = 4,
+        ["AutoCookerPanSpaceStreet.starSteakPanTarget"] = 3, ["AutoCookerPanSpaceStreet.grilledSpaceCrabPanTarget"] = 3, ["AutoCookerPanSpaceStreet.astroBurritoPanTarget"] = 3,
+        ["AutoCookerPanSpaceStreet.starSteakRaw"] = 4, ["AutoCookerPanSpaceStreet.grilledSpaceCrabRaw"] = 4, ["AutoCookerPanSpaceStreet.astroBurritoRaw"] = 4,
     };
 
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, shown from the start, and the lid states the kitchen switches.</summary>
     static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1", "active" }, new[] { "open" }, new[] { "close" } };
+
+    /// <summary>
+    /// Space, Ramen and Taco streets (J19-J21): each order item of a city, slot by slot from its first product id, with the
+    /// ingredients its dish is made of (design placeholders named in the README).
+    /// </summary>
+    static Scenes()
+    {
+        OrderItems("City15", 648, "", "", "108", "108,111", "108,112", "108,111,112", "108,113", "108,111,113",
+            "108,112,113", "108,111,112,113", "109", "109,111", "109,112", "109,111,112", "109,113", "109,111,113",
+            "109,112,113", "109,111,112,113", "110", "110,111", "110,112", "110,111,112", "110,113", "110,111,113",
+            "110,112,113", "110,111,112,113", "");
+        OrderItems("City16", 675, "114", "115", "116", "115,116", "118", "120", "114,121", "114,117,121", "114,119,121",
+            "115,122", "116,122", "121", "115,121", "116,121", "115,116,122", "119,123", "118,120", "114,117", "114,119",
+            "121,122", "115,116,121", "115,121,122", "116,121,122", "115,116,121,122", "", "", "", "", "");
+        OrderItems("City17", 704, "", "132", "125,132", "126,132", "128,132", "127,132", "125,126,132", "125,127,132",
+            "126,127,132", "125,126,127,132", "133", "125,133", "126,133", "128,133", "127,133", "130,133",
+            "125,126,133", "125,127,133", "126,127,133", "125,126,127,133", "131", "125,131", "127,131", "", "");
+    }
+
+    static void OrderItems(string scene, int firstID, params string[] ingredients)
+    {
+        for (int i = 0; i < ingredients.Length; i++)
+            children[scene + ":CustomerHandler.item[" + i + "]"] = new[] { new[] { "", "ProductDetails.ID=" + (firstID + i) }
+                .Concat(ingredients[i] == "" ? new string[0] : new[] { "ProductDetails.ingredientsContains=" + ingredients[i] }).ToArray() };
+    }
+
+    /// <summary>An object the kitchen finds by a name ending in an ingredient's upgrade level, once for each level (0 to 3).</summary>
+    static string[][] PerLevel(string name, params string[] components) =>
+        Array.ConvertAll(new[] { 0, 1, 2, 3 }, level => new[] { name + level }.Concat(components).ToArray());
+
+    /// <summary>Pizza street (J08): the pizza on a plate or in an oven, a child per base shape with the toppings under each.</summary>
+    static readonly string[][] pizzaItem = new[] { new[] { "Item", "SpriteRenderer", "ProductManager.item=." } }
+        .Concat(new[] { "Round 7", "Square 8", "Triangle 9" }.SelectMany(shape => new[] { new[] { "Item/" + shape, "SpriteRenderer", "IngredientDetails.ID=" + shape.Split(' ')[1], "inactive" } }
+            .Concat(new[] { "Cheese 10", "Olive 11", "Pepperoni 12", "Jalapeno 13" }.Select(top => new[] { "Item/" + shape + "/" + top, "SpriteRenderer", "IngredientDetails.ID=" + top.Split(' ')[1], "inactive" }))))
+        .ToArray();
+
+    /// <summary>Pasta street (J07): a red sauce pan (ingredient and appliance 1) and the sauce on it.</summary>
+    static readonly string[][] redSaucePan =
+    {
+        new[] { "", "FryingPanDetails.applianceIndex=1", "FryingPanDetails.ingredientIndex=1" }, new[] { "#0/=Item", "IngredientDetails.ID=1" },
+    };
+
+    /// <summary>Upgrades and refills (J23-J26): a price or info box that the upgrade screen places by its parent's RectTransform.</summary>
+    static readonly string[][] uiBox = { new[] { "^", "RectTransform" } };
 
     /// <summary>
     /// Scene data of the second kind: what the code finds by name or child index under the placeholder made for a field
@@ -277,7 +406,8 @@ public static class Scenes
     /// sprite renderer a blank sprite of the name the code composes others from (a raw ingredient's, which names the dish it cooks into); "active" shows an object
     /// that the scene shows from the start and the code never shows (a list the code fills with rows a tap must reach),
     /// "inactive" keeps an object hidden until the code shows it, and "cell" gives a spot the code sends objects to a place
-    /// of its own in the camera's view.
+    /// of its own in the camera's view; "Type.field=value" sets a value the code compares (SetValue). A kitchen's type name
+    /// alone ("KitchenManager") lists the objects its dispatch finds by collider name only, made under the kitchen.
     /// </summary>
     static readonly Dictionary<string, string[][]> children = new Dictionary<string, string[][]>
     {
@@ -348,68 +478,58 @@ public static class Scenes
             new[] { "Girl Object_Right" }, new[] { "Girl Object_Right_Arabic" }, new[] { "PopupBg" }, new[] { "PopupBg/#0" },
             new[] { "Tapping_Hand_Left" }, new[] { "Tapping_Hand_Left_Arabic" }, new[] { "#5" }, new[] { "#6" },
         },
-        // Space street (J19, City15): a plate holds its dish ("Item", child 0) with the toppings the drag looks up; a pan
-        // its dish (child 0); a warmer slot its dish (child 0) and a lid (child 1); an appetizer plate two children; the
-        // tray of churros its eight pieces
+        // Space street (J19, City15): a plate holds its dish ("Item", child 0, its ProductManager's item) with the toppings the
+        // drag looks up; a pan its dish (child 0), the star steak in pans 0-3; a warmer slot its dish (child 0) and a lid (child
+        // 1); an appetizer plate two children. What the dispatch compares for the kabab and the star steak plate: the raw star
+        // steak of each upgrade level (the auto cooker shows the one of the level), whose sprite names the cooked steak; the
+        // plate stack of each level (under the kitchen); the kabab's raw tap of each level and the stew pot that cooks it into
+        // the appetizer, the kabab (648)
         ["SpaceStreetKitchenManager.slab"] = new[]
         {
-            new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Item", "ProductManager", "SpriteRenderer" },
+            new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Item", "ProductManager", "SpriteRenderer", "ProductManager.item=." },
             new[] { "Item/Ss", "IngredientDetails", "SpriteRenderer" }, new[] { "Item/Gsc", "IngredientDetails", "SpriteRenderer" },
             new[] { "Item/Ab", "IngredientDetails", "SpriteRenderer" }, new[] { "Item/Rs", "IngredientDetails", "SpriteRenderer" },
             new[] { "Item/Sal", "IngredientDetails", "SpriteRenderer" }, new[] { "Item/Wr", "IngredientDetails", "SpriteRenderer" },
         },
-        ["SpaceStreetKitchenManager.fryingPan"] = new[] { new[] { "", "FryingPanDetails" }, new[] { "#0", "IngredientDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" } },
-        ["SpaceStreetKitchenManager.storage"] = new[]
-        {
-            new[] { "=Storage", "StorageDetails", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "IngredientDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "inactive" }, new[] { "#1" },
-        },
-        ["SpaceStreetKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
-        ["SpaceStreetKitchenManager.tessaractChurrosTray"] = new[]
-        {
-            new[] { "=SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "ProductDetails", "SpriteRenderer" },
-            new[] { "#1", "ProductDetails", "SpriteRenderer" }, new[] { "#2", "ProductDetails", "SpriteRenderer" }, new[] { "#3", "ProductDetails", "SpriteRenderer" },
-            new[] { "#4", "ProductDetails", "SpriteRenderer" }, new[] { "#5", "ProductDetails", "SpriteRenderer" }, new[] { "#6", "ProductDetails", "SpriteRenderer" },
-            new[] { "#7", "ProductDetails", "SpriteRenderer" },
-        },
-        ["City15:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
-        // what the dispatch compares for the kabab and the star steak plate: the raw star steak of each upgrade level (the
-        // auto cooker shows the one of the level), whose sprite names the cooked steak; the plate stack of each level; the
-        // steak pans' dish; the kabab's raw tap of each level and the stew pot that cooks it into the appetizer
-        ["AutoCookerPanSpaceStreet.starSteakRaw"] = new[] { new[] { "", "SpriteRenderer:StarSteak", "BoxCollider:1,1,1", "ProductMover" } },
-        ["AutoCookerPanSpaceStreet.starSteakRaw[0]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_0" } },
-        ["AutoCookerPanSpaceStreet.starSteakRaw[1]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_1" } },
-        ["AutoCookerPanSpaceStreet.starSteakRaw[2]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_2" } },
-        ["AutoCookerPanSpaceStreet.starSteakRaw[3]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_3" } },
-        ["SpaceStreetKitchenManager.slab[0]"] = new[]
-        {
-            new[] { "=Plate1" },
-            new[] { "^/^/PlateChunk_0", "BoxCollider:1,1,1", "ProductMover" }, new[] { "^/^/PlateChunk_1", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "^/^/PlateChunk_2", "BoxCollider:1,1,1", "ProductMover" }, new[] { "^/^/PlateChunk_3", "BoxCollider:1,1,1", "ProductMover" },
-        },
+        ["SpaceStreetKitchenManager.slab[0]"] = new[] { new[] { "=Plate1" } },
         ["SpaceStreetKitchenManager.slab[1]"] = new[] { new[] { "=Plate2" } },
         ["SpaceStreetKitchenManager.slab[2]"] = new[] { new[] { "=Plate3" } },
         ["SpaceStreetKitchenManager.slab[3]"] = new[] { new[] { "=Plate4" } },
         ["SpaceStreetKitchenManager.slab[4]"] = new[] { new[] { "=Plate5" } },
         ["SpaceStreetKitchenManager.slab[5]"] = new[] { new[] { "=Plate6" } },
-        ["SpaceStreetKitchenManager.fryingPan[0]"] = new[] { new[] { "#0/=StarSteakOnPan" } },
-        ["SpaceStreetKitchenManager.fryingPan[1]"] = new[] { new[] { "#0/=StarSteakOnPan" } },
-        ["SpaceStreetKitchenManager.fryingPan[2]"] = new[] { new[] { "#0/=StarSteakOnPan" } },
-        ["SpaceStreetKitchenManager.fryingPan[3]"] = new[] { new[] { "#0/=StarSteakOnPan" } },
+        ["SpaceStreetKitchenManager.fryingPan"] = new[] { new[] { "", "FryingPanDetails" }, new[] { "#0", "IngredientDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SpaceStreetKitchenManager.fryingPan[0]"] = new[] { new[] { "#0", "IngredientDetails.ID=108" } },
+        ["SpaceStreetKitchenManager.fryingPan[1]"] = new[] { new[] { "#0", "IngredientDetails.ID=108" } },
+        ["SpaceStreetKitchenManager.fryingPan[2]"] = new[] { new[] { "#0", "IngredientDetails.ID=108" } },
+        ["SpaceStreetKitchenManager.fryingPan[3]"] = new[] { new[] { "#0", "IngredientDetails.ID=108" } },
+        ["SpaceStreetKitchenManager.storage"] = new[]
+        {
+            new[] { "=Storage", "StorageDetails", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "IngredientDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "inactive" }, new[] { "#1" },
+        },
+        ["SpaceStreetKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
+        ["City15:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        ["AutoCookerPanSpaceStreet.starSteakRaw"] = new[] { new[] { "", "SpriteRenderer:StarSteak", "BoxCollider:1,1,1", "ProductMover" } },
+        ["AutoCookerPanSpaceStreet.starSteakRaw[0]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_0" } },
+        ["AutoCookerPanSpaceStreet.starSteakRaw[1]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_1" } },
+        ["AutoCookerPanSpaceStreet.starSteakRaw[2]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_2" } },
+        ["AutoCookerPanSpaceStreet.starSteakRaw[3]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_3" } },
+        ["SpaceStreetKitchenManager"] = PerLevel("PlateChunk_", "BoxCollider:1,1,1", "ProductMover"),
         ["SpaceStreetKitchenManager.appetizerRaw"] = new[] { new[] { "=Appetizer_Raw", "BoxCollider:1,1,1", "ProductMover" } },
         ["SpaceStreetKitchenManager.stewPot"] = new[] { new[] { "", "PotatoWedgesManager" } },
-        // the tutorial's steps (the first star steak order) make the pause button interactable again
-        ["InGameState.pauseBtn"] = new[] { new[] { "", "Button" } },
-        ["City15:PotatoWedgesManager.appetizer"] = new[] { new[] { "=Appetizer", "ProductDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "^", "SpriteRenderer" } },
-        // a plate's dish refers to its own object in the scene; the holder of the placeholder made for it sits among the dish's
-        // children, which the kitchen reads as ingredients
-        ["City15:ProductManager.item"] = new[] { new[] { "^", "IngredientDetails", "SpriteRenderer" } },
-        // Ramen street (J20, City16): a bowl holds its ramen (child 0) whose pieces the kitchen reads as ingredients; a tray its
-        // dish ("Item", child 0) and a base with a child; a pan its noodles (child 0); a gyoza or takoyaki plate its garnish
-        // (child 0); the serving plate a child; the product pickers their price
+        ["City15:PotatoWedgesManager.appetizer"] = new[]
+        {
+            new[] { "=Appetizer", "ProductDetails.ID=648", "ProductDetails.price=4", "ProductDetails.XP=1", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^", "SpriteRenderer" },
+        },
+        // Ramen street (J20, City16): a bowl holds its ramen ("Item", child 0) whose pieces the kitchen reads as ingredients, and
+        // a second child; a tray its dish ("Item") and a base with a child; a pan its noodles (114, child 0); a gyoza or
+        // takoyaki plate its garnish (child 0); the serving plate a child; the broth pot a tap fills a bowl from; the raw
+        // noodles of each upgrade level (under the kitchen); the chocolate sticks (700) picked up at each level beside the box
+        // of them a tap reaches
         ["RamenStreetKitchenManager.slab"] = new[]
         {
-            new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1.6,1", "ProductMover" }, new[] { "Item", "ProductManager", "SpriteRenderer" }, new[] { "#1" },
-            new[] { "Item/Noodles", "IngredientDetails", "SpriteRenderer", "inactive" },
+            new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1.6,1", "ProductMover" }, new[] { "Item", "ProductManager", "SpriteRenderer", "ProductManager.item=." },
+            new[] { "#1" }, new[] { "Item/Noodles", "IngredientDetails", "SpriteRenderer", "inactive" },
         },
         ["RamenStreetKitchenManager.slab[0]"] = new[] { new[] { "=Bowl1" } },
         ["RamenStreetKitchenManager.slab[1]"] = new[] { new[] { "=Bowl2" } },
@@ -417,26 +537,20 @@ public static class Scenes
         ["RamenStreetKitchenManager.slab[3]"] = new[] { new[] { "=Bowl4" } },
         ["RamenStreetKitchenManager.tray"] = new[]
         {
-            new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1" }, new[] { "Item", "ProductManager", "SpriteRenderer" }, new[] { "base", "SpriteRenderer" },
-            new[] { "base/#0", "SpriteRenderer" },
+            new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1" }, new[] { "Item", "ProductManager", "SpriteRenderer", "ProductManager.item=." },
+            new[] { "base", "SpriteRenderer" }, new[] { "base/#0", "SpriteRenderer" },
         },
         ["RamenStreetKitchenManager.fryingPan"] = new[]
         {
-            new[] { "", "FryingPanDetails" }, new[] { "#0/=NoodlesOnPan", "IngredientDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "", "FryingPanDetails" }, new[] { "#0", "IngredientDetails.ID=114", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
         },
-        // the raw noodles of each upgrade level, beside the pans
-        ["RamenStreetKitchenManager.fryingPan[0]"] = new[]
-        {
-            new[] { "^/^/NoodlesRaw_0", "BoxCollider:1,1,1", "ProductMover" }, new[] { "^/^/NoodlesRaw_1", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "^/^/NoodlesRaw_2", "BoxCollider:1,1,1", "ProductMover" }, new[] { "^/^/NoodlesRaw_3", "BoxCollider:1,1,1", "ProductMover" },
-        },
+        ["RamenStreetKitchenManager"] = PerLevel("NoodlesRaw_", "BoxCollider:1,1,1", "ProductMover"),
         ["RamenStreetKitchenManager.gyozaPlate"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0", "SpriteRenderer" } },
         ["RamenStreetKitchenManager.takoyakiPlate"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0", "SpriteRenderer" } },
         ["RamenStreetKitchenManager.mainPlate"] = new[] { new[] { "#0", "SpriteRenderer" } },
         ["RamenStreetKitchenManager.BrothPotSprite"] = new[] { new[] { "=Broth Pot", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "active" } },
         ["RamenStreetKitchenManager.kawaiiPlushiesPicker"] = new[] { new[] { "", "ProductDetails" } },
-        // the chocolate sticks the player picks up at each upgrade level, and the box of them a tap reaches
-        ["RamenStreetKitchenManager.chocolateSticksPicker"] = new[] { new[] { "=ChocolateSticksPicker", "ProductDetails", "SpriteRenderer", "active" } },
+        ["RamenStreetKitchenManager.chocolateSticksPicker"] = new[] { new[] { "", "ProductDetails.ID=700", "ProductDetails.price=4", "ProductDetails.XP=1", "SpriteRenderer" } },
         ["RamenStreetKitchenManager.chocolateSticksPicker[0]"] = new[] { new[] { "^/ChocolateSticks_0", "BoxCollider:1,1,1", "ProductMover" } },
         ["RamenStreetKitchenManager.chocolateSticksPicker[1]"] = new[] { new[] { "^/ChocolateSticks_1", "BoxCollider:1,1,1", "ProductMover" } },
         ["RamenStreetKitchenManager.chocolateSticksPicker[2]"] = new[] { new[] { "^/ChocolateSticks_2", "BoxCollider:1,1,1", "ProductMover" } },
@@ -445,20 +559,23 @@ public static class Scenes
         ["RamenStreetKitchenManager.japaneseFanPicker"] = new[] { new[] { "", "ProductDetails" } },
         ["City16:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
         // the kitchen holds a dragged dish 7 % of the screen above the finger (StartGameplay's offsetY, 0.7 units here) and drops
-        // it where the dish is, so a bowl or a customer a dish is dropped on reaches that far above its cell
+        // it where the dish is, so a bowl, a customer or the dustbin a dish is dropped on reaches that far above its cell
         ["City16:CustomerHandler.Customers"] = new[] { new[] { "", "BoxCollider:1,1.6,1" } },
-        ["City16:ProductManager.item"] = new[] { new[] { "^", "IngredientDetails", "SpriteRenderer" } },
-        // Taco street (J21, City17): a plate holds its dish ("Item"); a chips plate its nachos ("NachoItem"); the plate stack two
-        // children; a hard shell maker its cooker with its fryer, and the cooker's stages each a taco (child 0); the game
-        // timer the cookers count on sits on the kitchen
-        ["TacoKitchenManager.slab"] = new[] { new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Item", "ProductManager", "SpriteRenderer" } },
+        ["City16:RamenStreetKitchenManager.dustbin"] = new[] { new[] { "", "BoxCollider:1,1.6,1" } },
+        // Taco street (J21, City17): a plate ("Plates_" in its name) holds its dish ("Item"); a chips plate its nachos
+        // ("NachoItem"); the plate stack two children (the level-1 tutorial taps it, so the scene shows it from the start); the
+        // plain tortillas; the guacamole (125) picked up beside its bowl a tap reaches; a hard shell maker its cooker with its
+        // fryer, and the cooker's stages each a taco (child 0), the cooked taco (132) and the burnt one carried by their own
+        // collider; the game timer the cookers count on sits on the kitchen
+        ["TacoKitchenManager.slab"] = new[]
+        {
+            new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Item", "ProductManager", "SpriteRenderer", "ProductManager.item=." },
+        },
         ["TacoKitchenManager.slab[0]"] = new[] { new[] { "=Plates_1" } },
         ["TacoKitchenManager.slab[1]"] = new[] { new[] { "=Plates_2" } },
         ["TacoKitchenManager.slab[2]"] = new[] { new[] { "=Plates_3" } },
         ["TacoKitchenManager.slab[3]"] = new[] { new[] { "=Plates_4" } },
-        ["TacoKitchenManager.chips_Appatizer_Plates"] = new[] { new[] { "NachoItem", "ProductManager", "SpriteRenderer" } },
-        // the plate stack (the level-1 tutorial taps it, so the scene shows it from the start), the plain tortillas, the
-        // guacamole the player picks up and its bowl a tap reaches
+        ["TacoKitchenManager.chips_Appatizer_Plates"] = new[] { new[] { "NachoItem", "ProductManager", "SpriteRenderer", "ProductManager.item=." } },
         ["TacoKitchenManager.ingredient_Plate_Chunk"] = new[]
         {
             new[] { "=PlateChunk", "BoxCollider:1,1,1", "ProductMover", "active" }, new[] { "#0", "SpriteRenderer" }, new[] { "#1", "SpriteRenderer" },
@@ -466,7 +583,7 @@ public static class Scenes
         ["TacoKitchenManager.ingredient_PlainTortilla_Chunk"] = new[] { new[] { "=PlainTortilla", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "active" } },
         ["TacoKitchenManager.ingredient_Guacamole_Picker"] = new[]
         {
-            new[] { "=GuacamolePicker", "IngredientDetails", "SpriteRenderer", "active" }, new[] { "^/Guacamole", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "", "IngredientDetails.ID=125", "SpriteRenderer" }, new[] { "^/Guacamole", "BoxCollider:1,1,1", "ProductMover" },
         },
         ["TacoKitchenManager.ingredient_Cheese_Chunk"] = new[] { new[] { "#0" } },
         ["TacoKitchenManager.appliance_HardShellTacoMaker"] = new[] { new[] { "", "TacoCooking", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Taco_Fryer", "SpriteRenderer" } },
@@ -479,15 +596,150 @@ public static class Scenes
         ["TacoCooking.cookingObjectRef"] = new[] { new[] { "#0", "SpriteRenderer" } },
         ["TacoCooking.cookedObjectRef"] = new[]
         {
-            new[] { "=Taco_Cooked", "IngredientDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "SpriteRenderer" },
+            new[] { "=Taco_Cooked", "IngredientDetails.ID=132", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "SpriteRenderer" },
         },
         ["TacoCooking.burnedObjectRef"] = new[] { new[] { "=Taco_Burned", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "SpriteRenderer" } },
-        ["TacoKitchenManager.flanTray"] = new[] { new[] { "^/^", "GamePlayTimer" } },
+        ["TacoKitchenManager"] = new[] { new[] { "", "GamePlayTimer" } },
         ["City17:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
-        ["City17:ProductManager.item"] = new[] { new[] { "^", "IngredientDetails", "SpriteRenderer" } },
+        // Pasta street (J07, City1). The pasta and the red sauce a tap starts, by name at each upgrade level; a counter
+        // plate ("Plate" in its name) holds the dish as its first child "Item" (its ProductManager's item); a pan's first child is the sauce it cooks
+        // (child "RedSauce" or "WhiteSauce" shown), carried to a plate by its own collider; the coffee glass
+        // ("Main Beverage") stands under its dispenser beside the froth (the dispenser's child 2). The order items carry
+        // their product ids, the pasta dishes the ingredient ids they are made of (PastaID: pasta 0 with red sauce 1, cheese
+        // 2, olive 3; white pasta 4 with white sauce 5, basil 6).
+        // the in-level tutorial greys out the pause button while a step shows (OnBoarding.HideInGameOnBoarding)
+        ["InGameState.pauseBtn"] = new[] { new[] { "", "Button" } },
+        ["KitchenManager"] = PerLevel("Ingredient0_", "IngredientDetails", "BoxCollider:1,1,1", "ProductMover")
+            .Concat(PerLevel("Ingredient1_Raw", "BoxCollider:1,1,1", "ProductMover")).ToArray(),
+        ["KitchenManager.slab"] = new[] { new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Item", "SpriteRenderer", "ProductManager.item=." } },
+        ["KitchenManager.slab[0]"] = new[] { new[] { "=Plate1" } },
+        ["KitchenManager.slab[1]"] = new[] { new[] { "=Plate2", "PlateDetails.ID=1" } },
+        ["KitchenManager.slab[2]"] = new[] { new[] { "=Plate3", "PlateDetails.ID=2" } },
+        ["KitchenManager.slab[3]"] = new[] { new[] { "=Plate4", "PlateDetails.ID=3" } },
+        ["KitchenManager.slab[4]"] = new[] { new[] { "=Plate5", "PlateDetails.ID=4" } },
+        ["KitchenManager.fryingPan"] = new[]
+        {
+            new[] { "", "FryingPanDetails" }, new[] { "#0/=Item", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "#0/RedSauce", "SpriteRenderer" }, new[] { "#0/WhiteSauce", "SpriteRenderer" },
+        },
+        ["KitchenManager.fryingPan[0]"] = redSaucePan, ["KitchenManager.fryingPan[1]"] = redSaucePan,
+        ["KitchenManager.fryingPan[2]"] = redSaucePan, ["KitchenManager.fryingPan[3]"] = redSaucePan,
+        ["KitchenManager.fryingPan[4]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=5", "FryingPanDetails.ingredientIndex=5" }, new[] { "#0/=Item", "IngredientDetails.ID=5" } },
+        ["City1:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "BeverageDispenser", "ProductDetails.ID=4", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "^/#2" },
+        },
+        ["City1:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        ["City1:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=0", "ProductDetails.ingredientsContains=0,1" } },
+        ["City1:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails.ID=1", "ProductDetails.ingredientsContains=0,1,2" } },
+        ["City1:CustomerHandler.item[2]"] = new[] { new[] { "", "ProductDetails.ID=2", "ProductDetails.ingredientsContains=0,1,3" } },
+        ["City1:CustomerHandler.item[3]"] = new[] { new[] { "", "ProductDetails.ID=3", "ProductDetails.ingredientsContains=0,1,2,3" } },
+        ["City1:CustomerHandler.item[4]"] = new[] { new[] { "", "ProductDetails.ID=4" } },
+        ["City1:CustomerHandler.item[5]"] = new[] { new[] { "", "ProductDetails.ID=5", "ProductDetails.ingredientsContains=4,5" } },
+        ["City1:CustomerHandler.item[6]"] = new[] { new[] { "", "ProductDetails.ID=6", "ProductDetails.ingredientsContains=4,5,6" } },
+        ["City1:CustomerHandler.item[7]"] = new[] { new[] { "", "ProductDetails.ID=7" } },
+        ["City1:CustomerHandler.item[8]"] = new[] { new[] { "", "ProductDetails.ID=8" } },
+        ["City1:CustomerHandler.item[9]"] = new[] { new[] { "", "ProductDetails.ID=9" } },
+        ["City1:CustomerHandler.item[10]"] = new[] { new[] { "", "ProductDetails.ID=10" } },
+        ["City1:CustomerHandler.item[11]"] = new[] { new[] { "", "ProductDetails.ID=11" } },
+        // Pizza street (J08, City2). The three bases (ingredients 7 round, 8 square, 9 triangle) a tap puts on a plate and
+        // the toppings (10 cheese, 11 olive, 12 pepperoni, 13 jalapeno) a drag takes from their prefabs, by name at each
+        // upgrade level; a counter plate holds its pizza as its first child "Item" (its ProductManager's item), with a child
+        // per base shape (0 round, 1 square, 2 triangle) and the toppings under each; an oven ("Slot" in its name) bakes the
+        // pizza on its own "Item", shown while it bakes, whose collider takes the baked pizza to a customer; the lemon iced
+        // tea glass ("Main Beverage") stands under its dispenser beside its child 2. The order items carry their product ids
+        // in slot order from 12: the pizzas 12 to 22 and 26 to 38 are a base with cheese and a set of toppings, in the order
+        // of PizzaKitchenManager.Start's delivery numbers (12 round with cheese, 13 with olive too: the tutorials' first two);
+        // 23 is the iced tea, 24 the chicken wings, 25 the chocolate truffle. The wings fryer ("Appetizer_Raw", the station
+        // on its appliance 1) is the tutorial's third step.
+        ["PizzaKitchenManager"] = PerLevel("Ingredient_PizzaBaseRound_", "IngredientDetails.ID=7", "BoxCollider:1,1,1", "ProductMover")
+            .Concat(PerLevel("Ingredient_PizzaBaseSqaure_", "IngredientDetails.ID=8", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("Ingredient_PizzaBaseTriangle_", "IngredientDetails.ID=9", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("PizzaCheese_", "BoxCollider:1,1,1", "ProductMover")).Concat(PerLevel("Olive_", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("Pepperoni_", "BoxCollider:1,1,1", "ProductMover")).Concat(PerLevel("Jalapeno_", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(new[] { new[] { "Appetizer_Raw", "BoxCollider:1,1,1", "ProductMover" }, new[] { "ChickenWings", "PotatoWedgesManager", "PotatoWedgesManager.applianceIndex=1" } }).ToArray(),
+        ["PizzaKitchenManager.slab"] = new[] { new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" } }.Concat(pizzaItem).ToArray(),
+        ["PizzaKitchenManager.slab[0]"] = new[] { new[] { "=Plate1" } },
+        ["PizzaKitchenManager.slab[1]"] = new[] { new[] { "=Plate2", "PlateDetails.ID=1" } },
+        ["PizzaKitchenManager.slab[2]"] = new[] { new[] { "=Plate3", "PlateDetails.ID=2" } },
+        ["PizzaKitchenManager.slab[3]"] = new[] { new[] { "=Plate4", "PlateDetails.ID=3" } },
+        ["PizzaKitchenManager.pizzaOven"] = new[] { new[] { "", "PizzaOven", "BoxCollider:1,1,1" } }.Concat(pizzaItem)
+            .Concat(new[] { new[] { "#0", "BoxCollider:1,1,1", "ProductMover", "inactive" }, new[] { "", "PizzaOven.item=Item", "PizzaOven.itemRenderer=Item", "PizzaOven.slotCollider=." } }).ToArray(),
+        ["PizzaKitchenManager.pizzaOven[0]"] = new[] { new[] { "=Slot1" } },
+        ["PizzaKitchenManager.pizzaOven[1]"] = new[] { new[] { "=Slot2" } },
+        ["PizzaOven.light"] = new[] { new[] { "", "SpriteRenderer" } },
+        ["PizzaKitchenManager.pizzaCheese"] = new[] { new[] { "", "IngredientDetails.ID=10", "SpriteRenderer" } },
+        ["PizzaKitchenManager.pizzaOlive"] = new[] { new[] { "", "IngredientDetails.ID=11", "SpriteRenderer" } },
+        ["PizzaKitchenManager.pizzaPepperoni"] = new[] { new[] { "", "IngredientDetails.ID=12", "SpriteRenderer" } },
+        ["PizzaKitchenManager.pizzaJalapeno"] = new[] { new[] { "", "IngredientDetails.ID=13", "SpriteRenderer" } },
+        ["PizzaKitchenManager.pizzaCheese[0]"] = new[] { new[] { "=PizzaCheese_0" } }, ["PizzaKitchenManager.pizzaCheese[1]"] = new[] { new[] { "=PizzaCheese_1" } }, ["PizzaKitchenManager.pizzaCheese[2]"] = new[] { new[] { "=PizzaCheese_2" } }, ["PizzaKitchenManager.pizzaCheese[3]"] = new[] { new[] { "=PizzaCheese_3" } },
+        ["PizzaKitchenManager.pizzaOlive[0]"] = new[] { new[] { "=Olive_0" } }, ["PizzaKitchenManager.pizzaOlive[1]"] = new[] { new[] { "=Olive_1" } }, ["PizzaKitchenManager.pizzaOlive[2]"] = new[] { new[] { "=Olive_2" } }, ["PizzaKitchenManager.pizzaOlive[3]"] = new[] { new[] { "=Olive_3" } },
+        ["PizzaKitchenManager.pizzaPepperoni[0]"] = new[] { new[] { "=Pepperoni_0" } }, ["PizzaKitchenManager.pizzaPepperoni[1]"] = new[] { new[] { "=Pepperoni_1" } }, ["PizzaKitchenManager.pizzaPepperoni[2]"] = new[] { new[] { "=Pepperoni_2" } }, ["PizzaKitchenManager.pizzaPepperoni[3]"] = new[] { new[] { "=Pepperoni_3" } },
+        ["PizzaKitchenManager.pizzaJalapeno[0]"] = new[] { new[] { "=Jalapeno_0" } }, ["PizzaKitchenManager.pizzaJalapeno[1]"] = new[] { new[] { "=Jalapeno_1" } }, ["PizzaKitchenManager.pizzaJalapeno[2]"] = new[] { new[] { "=Jalapeno_2" } }, ["PizzaKitchenManager.pizzaJalapeno[3]"] = new[] { new[] { "=Jalapeno_3" } },
+        ["City2:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "BeverageDispenser", "ProductDetails.ID=23", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "^/#2" },
+        },
+        ["City2:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        ["City2:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=12", "ProductDetails.ingredientsContains=7,10" } },
+        ["City2:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails.ID=13", "ProductDetails.ingredientsContains=7,10,11" } },
+        ["City2:CustomerHandler.item[2]"] = new[] { new[] { "", "ProductDetails.ID=14", "ProductDetails.ingredientsContains=7,10,12" } },
+        ["City2:CustomerHandler.item[3]"] = new[] { new[] { "", "ProductDetails.ID=15", "ProductDetails.ingredientsContains=7,10,11,12" } },
+        ["City2:CustomerHandler.item[4]"] = new[] { new[] { "", "ProductDetails.ID=16", "ProductDetails.ingredientsContains=7,10,13" } },
+        ["City2:CustomerHandler.item[5]"] = new[] { new[] { "", "ProductDetails.ID=17", "ProductDetails.ingredientsContains=7,10,11,13" } },
+        ["City2:CustomerHandler.item[6]"] = new[] { new[] { "", "ProductDetails.ID=18", "ProductDetails.ingredientsContains=7,10,12,13" } },
+        ["City2:CustomerHandler.item[7]"] = new[] { new[] { "", "ProductDetails.ID=19", "ProductDetails.ingredientsContains=7,10,11,12,13" } },
+        ["City2:CustomerHandler.item[8]"] = new[] { new[] { "", "ProductDetails.ID=20", "ProductDetails.ingredientsContains=8,10" } },
+        ["City2:CustomerHandler.item[9]"] = new[] { new[] { "", "ProductDetails.ID=21", "ProductDetails.ingredientsContains=8,10,11" } },
+        ["City2:CustomerHandler.item[10]"] = new[] { new[] { "", "ProductDetails.ID=22", "ProductDetails.ingredientsContains=8,10,12" } },
+        ["City2:CustomerHandler.item[11]"] = new[] { new[] { "", "ProductDetails.ID=23" } },
+        ["City2:CustomerHandler.item[12]"] = new[] { new[] { "", "ProductDetails.ID=24" } },
+        ["City2:CustomerHandler.item[13]"] = new[] { new[] { "", "ProductDetails.ID=25" } },
+        ["City2:CustomerHandler.item[14]"] = new[] { new[] { "", "ProductDetails.ID=26", "ProductDetails.ingredientsContains=8,10,11,12" } },
+        ["City2:CustomerHandler.item[15]"] = new[] { new[] { "", "ProductDetails.ID=27", "ProductDetails.ingredientsContains=8,10,13" } },
+        ["City2:CustomerHandler.item[16]"] = new[] { new[] { "", "ProductDetails.ID=28", "ProductDetails.ingredientsContains=8,10,11,13" } },
+        ["City2:CustomerHandler.item[17]"] = new[] { new[] { "", "ProductDetails.ID=29", "ProductDetails.ingredientsContains=8,10,12,13" } },
+        ["City2:CustomerHandler.item[18]"] = new[] { new[] { "", "ProductDetails.ID=30", "ProductDetails.ingredientsContains=8,10,11,12,13" } },
+        ["City2:CustomerHandler.item[19]"] = new[] { new[] { "", "ProductDetails.ID=31", "ProductDetails.ingredientsContains=9,10" } },
+        ["City2:CustomerHandler.item[20]"] = new[] { new[] { "", "ProductDetails.ID=32", "ProductDetails.ingredientsContains=9,10,11" } },
+        ["City2:CustomerHandler.item[21]"] = new[] { new[] { "", "ProductDetails.ID=33", "ProductDetails.ingredientsContains=9,10,12" } },
+        ["City2:CustomerHandler.item[22]"] = new[] { new[] { "", "ProductDetails.ID=34", "ProductDetails.ingredientsContains=9,10,11,12" } },
+        ["City2:CustomerHandler.item[23]"] = new[] { new[] { "", "ProductDetails.ID=35", "ProductDetails.ingredientsContains=9,10,13" } },
+        ["City2:CustomerHandler.item[24]"] = new[] { new[] { "", "ProductDetails.ID=36", "ProductDetails.ingredientsContains=9,10,11,13" } },
+        ["City2:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails.ID=37", "ProductDetails.ingredientsContains=9,10,12,13" } },
+        ["City2:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails.ID=38", "ProductDetails.ingredientsContains=9,10,11,12,13" } },
+        // Upgrades and refills (J23-J26): a row's info panel ends with its affordable marker and its "new" marker (found as
+        // the second last and last child), the "Faster Text" of the oven rows of BBQ and Ramen street, the marker at the end
+        // of a locked product's label; an indicator's count text is its last child. An auto-cooker pan shows its pan and
+        // holds the dish it cooks (child 0, with the sauce on it), its stops are spots of their own.
+        ["UpgradeDetailsForKitchen.itemInfo"] = new[] { new[] { "#1" } },
+        ["UpgradeDetailsForKitchen.coinForUpgrade"] = uiBox, ["UpgradeDetailsForKitchen.goldForUpgrade"] = uiBox,
+        ["UpgradeDetailsForIngredients.coinForUpgrade"] = uiBox, ["UpgradeDetailsForIngredients.goldForUpgrade"] = uiBox,
+        ["UpgradeDetailsForProduct.coinForUpgrade"] = uiBox, ["UpgradeDetailsForProduct.goldForUpgrade"] = uiBox, ["UpgradeDetailsForProduct.itemInfoText"] = uiBox,
+        ["City7:UpgradeDetailsForKitchen.itemInfo"] = new[] { new[] { "#1" }, new[] { "Faster Text" }, new[] { "#3" } },
+        ["City16:UpgradeDetailsForKitchen.itemInfo"] = new[] { new[] { "#1" }, new[] { "Faster Text" }, new[] { "#3" } },
+        ["UpgradeDetailsForIngredients.itemInfo"] = new[] { new[] { "#1" } },
+        ["UpgradeDetailsForProduct.itemInfo"] = new[] { new[] { "#1" } },
+        // on Tex-Mex street the special item's row places its info by the fifth child of the row (every row has them)
+        ["City3:UpgradeDetailsForProduct.itemTransform"] = new[] { new[] { "#4" } },
+        ["City3:UpgradeDetailsForProduct.itemInfo"] = new[] { new[] { "#1", "RectTransform" } },
+        ["UpgradeDetailsForProduct.unlockLevelText"] = new[] { new[] { "#0" } },
+        ["AvailabilityIndicators.indicators"] = new[] { new[] { "#0", "Text" } },
+        ["AutoCookerPan.redSaucePan"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "BoxCollider" }, new[] { "#0", "SpriteRenderer", "BoxCollider", "IngredientDetails" }, new[] { "#0/RedSauce", "SpriteRenderer" },
+        },
+        ["AutoCookerPan.whiteSaucePan"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "BoxCollider" }, new[] { "#0", "SpriteRenderer", "BoxCollider", "IngredientDetails" }, new[] { "#0/WhiteSauce", "SpriteRenderer" },
+        },
+        ["AutoCookerPan.redSaucePanTarget"] = new[] { new[] { "", "cell" } },
+        ["AutoCookerPan.whiteSaucePanTarget"] = new[] { new[] { "", "cell" } },
     };
 
+
     static int nextCell;
+    static Transform specialItemFields;
 
     public static void Build(string scene)
     {
@@ -502,8 +754,12 @@ public static class Scenes
             foreach (string k in slot < 0 ? new[] { key } : new[] { key, key.Substring(0, slot) })
                 foreach (string sk in new[] { k, scene + ":" + k })
                     if (children.TryGetValue(sk, out var list)) foreach (var child in list) Add(go.transform, child);
+            // Upgrades and refills (J23-J26): the special item's tray counts its children as its slots, so the other objects
+            // its inspector names sit beside it
+            if (key.StartsWith("SpecialItem2.") && specialItemFields != null) go.transform.parent.SetParent(specialItemFields, false);
         };
         nextCell = 0;
+        specialItemFields = null;
         GameObject camera = Add(new[] { "Main Camera", "Camera" });
         camera.tag = "MainCamera";
         camera.transform.position = new Vector3(0f, 0f, -10f);
@@ -517,12 +773,19 @@ public static class Scenes
             // the whole menu system of the main menu (a city opens its screens in place), then the level's managers and the kitchen
             foreach (var root in roots["MainMenu"]) Add(root);
             Add(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "LevelHandler" });
+            // Upgrades and refills (J23-J26): the special item's tray on an object of its own, whose children are its 8 slots, each
+            // a dish with its details (the kitchens reach the tray as a slot's parent)
+            Add(new[] { "SpecialItem2", "SpecialItem2", "BoxCollider:1,1,1" });
+            for (int i = 0; i < 8; i++) Add(new[] { "SpecialItem2/#" + i, "ProductDetails" });
+            specialItemFields = new GameObject("SpecialItem2 (inspector)").transform;
             Add(new[] { "BoostUIHandler", "BoostUIHandler" });
             Add(new[] { "BeverageManager", "BeverageManager" });
             // Quests, missions, achievements, career (J05, J28-J30): the achievements state and the quest panel come with the
             // main menu's system; the managers the mission and achievement checks reach through their instance
             Add(new[] { "MissionSystemManager", "MissionSystemManager", "GPAchievementManager" });
             GameObject kitchen = Add(new[] { "Kitchen", cityKitchens[n - 1], "ProductManager" });
+            // what the kitchen's dispatch finds by collider name alone (its ingredients), listed under the kitchen's type
+            if (children.TryGetValue(cityKitchens[n - 1], out var named)) foreach (var child in named) Add(kitchen.transform, child);
             // one result screen, shown by LevelResultState and read by the kitchen (input stops while it is up)
             GameObject result = new GameObject("ResultScreen");
             result.SetActive(false);
@@ -571,6 +834,7 @@ public static class Scenes
             }
             if (spec[i] == "cell") { Place(go.transform); continue; }
             if (spec[i] == "inactive") { go.SetActive(false); continue; }
+            if (spec[i].Contains("=")) { SetValue(go, spec[i]); continue; }
             string[] part = spec[i].Split(':');
             Type type = Find(part[0]);
             if (type == null) continue;
@@ -587,6 +851,23 @@ public static class Scenes
         Sprite sprite = Sprite.Create(null, new Rect(0f, 0f, 1f, 1f), Vector2.zero);
         sprite.name = name;
         return sprite;
+    }
+
+    /// <summary>
+    /// "Type.field=value": a value the scene gives a component and the code compares, an id or the ids a dish is made of
+    /// ("ProductDetails.ingredientsContains=0,1"), or for a reference the object itself (".") or its child of that name;
+    /// the component is added where the object has none.
+    /// </summary>
+    static void SetValue(GameObject go, string token)
+    {
+        string[] member = token.Substring(0, token.IndexOf('=')).Split('.');
+        string[] values = token.Substring(token.IndexOf('=') + 1).Split(',');
+        Type type = Find(member[0]);
+        Component c = go.GetComponent(type) ?? go.AddComponent(type);
+        System.Reflection.FieldInfo f = type.GetField(member[1]);
+        Transform at = values[0] == "." ? go.transform : go.transform.Find(values[0]);
+        f.SetValue(c, typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType) ? (object)at.GetComponent(f.FieldType) : f.FieldType.IsArray ? Array.ConvertAll(values, int.Parse)
+            : Convert.ChangeType(values[0], f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
     }
 
     /// <summary>A collider that a tap must reach: its size, and a cell of its own in the camera's view so that no other collider covers it.</summary>

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>Gives each test a fresh engine and its own empty data folder (Application.persistentDataPath).</summary>
@@ -56,11 +57,19 @@ public abstract class GameTest : IDisposable
         PlayerLoop.SetMouse(at, false);
     }
 
-    /// <summary>A drag from one object's collider to another's, through Input and the raycast, as the player's finger.</summary>
+    /// <summary>The customer figure serving the level's customer id, once it has walked in to its seat.</summary>
+    protected static GameObject Seated(int customerID)
+    {
+        Func<Transform> seated = () => CustomerHandler.instance.Customers.FirstOrDefault(c => c.gameObject.activeSelf
+            && c.GetComponent<MoveCustomer>().customerID == customerID && !c.GetComponent<MoveCustomer>().isComing);
+        Xunit.Assert.True(PlayerLoop.RunUntil(() => seated() != null, 30 * Time.captureFramerate));
+        return seated().gameObject;
+    }
+
+    /// <summary>A finger pressed on one object's collider, moved over a few frames and lifted over another's, and those frames run.</summary>
     protected static void Drag(GameObject from, GameObject to)
     {
-        Vector3 a = Camera.main.WorldToScreenPoint(from.GetComponent<Collider>().bounds.center);
-        Vector3 b = Camera.main.WorldToScreenPoint(to.GetComponent<Collider>().bounds.center);
+        Vector3 a = Camera.main.WorldToScreenPoint(from.GetComponent<Collider>().bounds.center), b = Camera.main.WorldToScreenPoint(to.GetComponent<Collider>().bounds.center);
         PlayerLoop.SetMouse(a, true);
         for (int i = 1; i <= 5; i++) PlayerLoop.SetMouse(Vector3.Lerp(a, b, i / 5f), true);
         PlayerLoop.SetMouse(b, false);

@@ -28,7 +28,7 @@ public class RamenStreetKitchenTests : GameTest
         GameObject bowl = RamenBowl();
         Assert.Equal(675, bowl.transform.GetChild(0).GetComponent<ProductManager>().productID);
 
-        Drag(bowl, CustomerHandler.instance.Customers[0].gameObject);
+        Drag(bowl, Seated(0));
         AssertPaysItsCoin(0);
     }
 
@@ -36,8 +36,7 @@ public class RamenStreetKitchenTests : GameTest
     public void ChocolateSticksAreRefusedByTheRamenCustomerAndRamenIsThrownAway()
     {
         StartLevel();
-        RunSeconds(1);
-        Drag(GameObject.Find("ChocolateSticks_0"), CustomerHandler.instance.Customers[0].gameObject);
+        Drag(GameObject.Find("ChocolateSticks_0"), Seated(0));
         RunSeconds(2);
         Assert.False(CustomerHandler.instance.customerDetails[0].IsServed);
         Assert.Equal(0, CustomerHandler.instance.customerDetails[0].BillAmount);

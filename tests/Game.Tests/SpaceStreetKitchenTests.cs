@@ -21,8 +21,7 @@ public class SpaceStreetKitchenTests : GameTest
         Drag(GameObject.Find("StarSteak"), GameObject.Find("Plate1"));
         Assert.Equal(650, GameObject.Find("Plate1").transform.GetChild(0).GetComponent<ProductManager>().productID);
 
-        RunSeconds(8);                                            // the second customer, who orders it, sits down
-        Drag(GameObject.Find("Plate1"), CustomerHandler.instance.Customers[1].gameObject);
+        Drag(GameObject.Find("Plate1"), Seated(1));
         AssertPaysItsCoin(1);
     }
 
@@ -31,9 +30,9 @@ public class SpaceStreetKitchenTests : GameTest
     {
         StartLevel();
         Tap(GameObject.Find("Appetizer_Raw"));
-        RunSeconds(14);
+        RunSeconds(6);
         GameObject kabab = GameObject.Find("Appetizer");
-        Drag(kabab, CustomerHandler.instance.Customers[1].gameObject);
+        Drag(kabab, Seated(1));
         RunSeconds(3);                                            // it slides back to the stew pot
         Assert.False(CustomerHandler.instance.customerDetails[1].IsServed);
         Assert.True(kabab.activeSelf && kabab.GetComponent<SpriteRenderer>().enabled);

@@ -33,7 +33,7 @@ public class TacoKitchenTests : GameTest
         GameObject plate = HardShellTacoOnAPlate();
         Assert.Equal(705, plate.transform.Find("Item").GetComponent<ProductManager>().productID);
 
-        Drag(plate, CustomerHandler.instance.Customers[0].gameObject);
+        Drag(plate, Seated(0));
         AssertPaysItsCoin(0);
     }
 
@@ -45,7 +45,7 @@ public class TacoKitchenTests : GameTest
         Drag(GameObject.Find("Guacamole"), plate);
         Assert.Equal(706, plate.transform.Find("Item").GetComponent<ProductManager>().productID);
 
-        Drag(plate, CustomerHandler.instance.Customers[0].gameObject);
+        Drag(plate, Seated(0));
         RunSeconds(2);
         Assert.False(CustomerHandler.instance.customerDetails[0].IsServed);
 
