@@ -222,7 +222,8 @@ public static class Program
     /// <summary>A gameplay tap: the screen point over the named object's collider.</summary>
     static Vector3 ScreenPointOf(string name)
     {
-        Collider collider = UnityEngine.Object.FindObjectsOfType<Collider>().FirstOrDefault(c => c.name == name && c.gameObject.activeInHierarchy);
+        // a name with spaces is written with '_' in their place
+        Collider collider = UnityEngine.Object.FindObjectsOfType<Collider>().FirstOrDefault(c => (c.name == name || c.name.Replace(' ', '_') == name) && c.gameObject.activeInHierarchy);
         if (collider == null) throw new ArgumentException("no active collider named " + name);
         return Camera.main.WorldToScreenPoint(collider.bounds.center);
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 
 /// <summary>
@@ -131,10 +132,26 @@ public static class Scenes
         ["RandomRewardPosition.imageOfRewardss"] = 28,
         ["RandomRewardPosition.comboImages"] = 8,
         ["RandomRewardPosition.noComboImages"] = 1,
+        // Alpine street (J17, City13): the street's 43 order items (550 to 592, as ProductManager matches them), four slabs,
+        // rösti pans and chunks (one per upgrade level, capacities reach 4), the pan's first cooking sprite, the cheese chunk's
+        // counter piece and held piece, nine customers to highlight, the five order scales the code reads
+        ["City13:CustomerHandler.item"] = 43,
+        ["AlpineKitchenManager.slab"] = 4,
+        ["AlpineKitchenManager.rostiPan"] = 4,
+        ["AlpineKitchenManager.plateSprites"] = 4,
+        ["AlpineKitchenManager.fryingPanRostiCombination"] = 4,
+        ["City13:PizzaProductSpriteCombination.sprite"] = 1,
+        ["AlpineKitchenManager.schorleChunk"] = 4,
+        ["AlpineKitchenManager.chocolateFondueChunk"] = 4,
+        ["AlpineKitchenManager.chocolateFondueDeliverySprite"] = 4,
+        ["AlpineKitchenManager.cheeseChunk"] = 4,
+        ["City13:PizzaCheeseChunk.obj"] = 2,
+        ["AlpineKitchenManager.scaleCustomers"] = 9,
+        ["AlpineKitchenManager.deliveryItemOrignalScale"] = 5,
     };
 
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
-    static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1" }, new[] { "open" }, new[] { "close" } };
+    static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1", "active" }, new[] { "open" }, new[] { "close" } };
 
     /// <summary>
     /// Scene data of the second kind: what the code finds by name or child index under the placeholder made for a field
@@ -214,6 +231,37 @@ public static class Scenes
             new[] { "Girl Object_Right" }, new[] { "Girl Object_Right_Arabic" }, new[] { "PopupBg" }, new[] { "PopupBg/#0" },
             new[] { "Tapping_Hand_Left" }, new[] { "Tapping_Hand_Left_Arabic" }, new[] { "#5" }, new[] { "#6" },
         },
+        // Alpine street (J17, City13). Order items carry their product id, the rösti dish (550) its ingredient (rösti, 96);
+        // a slab ("Plate") takes a plate from the stack ("PlateChunk_0") and holds the dish being built on its Item; a rösti pan
+        // cooks the grated potato ("Rosti Raw_0") to "RostiCooked", which melted cheese makes "RostiReady"; the schorle (591) is
+        // picked from its chunk; a plate item's child holders carry the ingredient id the kitchen reads on each child.
+        ["City13:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        ["City13:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=550", "ProductDetails.ingredientsContains=96" } },
+        ["City13:CustomerHandler.item[41]"] = new[] { new[] { "", "ProductDetails.ID=591" } },
+        ["AlpineKitchenManager.slab"] = new[]
+        {
+            new[] { "=Plate", "SpriteRenderer", "PlateDetails.isEmpty=true", "PlateDetails.isUnlocked=true", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "Item", "SpriteRenderer", "ProductManager", "BoxCollider:1,1,1" },
+        },
+        ["City13:ProductManager.item"] = new[] { new[] { "^", "IngredientDetails", "inactive" } },
+        ["AlpineKitchenManager.slab[0]"] = new[]
+        {
+            new[] { "^/PlateChunk_0", "ProductMover", "BoxCollider:1,1,1" }, new[] { "^/^", "AlpineKitchenManager.platesOrignalScale=1" },
+        },
+        ["AlpineKitchenManager.rostiPan"] = new[]
+        {
+            new[] { "", "FryingPanDetails.cookedSuffix=Cooked", "FryingPanDetails.applianceIndex=5", "FryingPanDetails.ingredientIndex=6" },
+            new[] { "#0", "SpriteRenderer", "IngredientDetails.ID=96", "ProductMover", "BoxCollider:1,1,1", "inactive" },
+        },
+        ["AlpineKitchenManager.rostiPan[0]"] = new[] { new[] { "^/Rosti Raw_0", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1" } },
+        ["City13:PizzaCheeseChunk.obj[0]"] = new[] { new[] { "=Emmental cheese_", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["City13:PizzaCheeseChunk.obj[1]"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=97" } },
+        ["AlpineKitchenManager.schorleChunk"] = new[] { new[] { "", "SpriteRenderer", "ProductDetails.ID=591", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["AlpineKitchenManager.schorleChunk[0]"] = new[] { new[] { "=Schorle_0_Picker" } },
+        ["AlpineKitchenManager.schorleChunk[1]"] = new[] { new[] { "=Schorle_1_Picker" } },
+        ["AlpineKitchenManager.schorleChunk[2]"] = new[] { new[] { "=Schorle_2_Picker" } },
+        ["AlpineKitchenManager.schorleChunk[3]"] = new[] { new[] { "=Schorle_3_Picker" } },
+        ["AlpineKitchenManager.chocolateFondueChunk"] = new[] { new[] { "", "ProductDetails.ID=590" }, new[] { "#0", "SpriteRenderer" } },
     };
 
     static int nextCell;
@@ -299,6 +347,8 @@ public static class Scenes
             }
             if (spec[i] == "cell") { Place(go.transform); continue; }
             if (spec[i] == "inactive") { go.SetActive(false); continue; }
+            int eq = spec[i].IndexOf('=');
+            if (eq > 0) { SetMember(go, spec[i].Substring(0, eq), spec[i].Substring(eq + 1)); continue; }
             string[] part = spec[i].Split(':');
             Type type = Find(part[0]);
             if (type == null) continue;
@@ -306,6 +356,25 @@ public static class Scenes
             if (part.Length > 1) Size(c, Array.ConvertAll(part[1].Split(','), v => float.Parse(v, System.Globalization.CultureInfo.InvariantCulture)));
         }
         return go;
+    }
+
+    /// <summary>
+    /// A value the scene gives a component's member ("Type.member=value"), one the code reads and nothing sets: an id, a flag,
+    /// a name part; "a,b" for an int array, the name for a sprite (a blank one, named as the code reads it).
+    /// </summary>
+    static void SetMember(GameObject go, string member, string value)
+    {
+        int dot = member.LastIndexOf('.');
+        Type type = Find(member.Substring(0, dot));
+        Component c = go.GetComponent(type) ?? go.AddComponent(type);
+        FieldInfo field = type.GetField(member.Substring(dot + 1));
+        PropertyInfo property = field == null ? type.GetProperty(member.Substring(dot + 1)) : null;
+        Type t = field?.FieldType ?? property.PropertyType;
+        object v = t == typeof(int[]) ? Array.ConvertAll(value.Split(','), int.Parse)
+            : t == typeof(Sprite) ? Sprite.Create(new Texture2D(1, 1), new Rect(0f, 0f, 1f, 1f), Vector2.zero)
+            : Convert.ChangeType(value, t, System.Globalization.CultureInfo.InvariantCulture);
+        if (v is Sprite sprite) sprite.name = value;
+        if (field != null) field.SetValue(c, v); else property.SetValue(c, v);
     }
 
     /// <summary>A collider that a tap must reach: its size, and a cell of its own in the camera's view so that no other collider covers it.</summary>

@@ -526,7 +526,7 @@ public partial class AlpineKitchenManager : MonoBehaviour
 
 
 	//----changing the items sprite according to the upgrade, also changed the matching values that were inintialised from the product upgrades sheet
-	private void ChangeItemSpriteAccordingToUpgradeLevel() 
+	public void ChangeItemSpriteAccordingToUpgradeLevel() 
 	{
 		for (int i = 0; i < slab.Length; i++) {
 			Transform ingredientParent = slab [i].Find ("Item");
