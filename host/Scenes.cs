@@ -148,6 +148,39 @@ public static class Scenes
         ["City13:PizzaCheeseChunk.obj"] = 2,
         ["AlpineKitchenManager.scaleCustomers"] = 9,
         ["AlpineKitchenManager.deliveryItemOrignalScale"] = 5,
+        // Tapas street (J18, City14): its 55 order items (593 to 647), four slabs and plate sprite sets, thirteen pans (calamari
+        // from 0, patatas bravas from 3, chorizo from 6, padron peppers from 9, each up to 4 by capacity), the calamari pan's first
+        // sprite, olive chunks by upgrade level, the street's four fresca dispensers (the scene's one BeverageManager) with their
+        // sprites, the food warmer's storage and sprites, the croquette plates, fryer and sprites, nine customers, four scales
+        ["City14:CustomerHandler.item"] = 55,
+        ["TapasKitchenManager.slab"] = 4,
+        ["TapasKitchenManager.plateSprites"] = 4,
+        ["TapasKitchenManager.plateSpritesLeft"] = 4,
+        ["TapasKitchenManager.fryingPan"] = 13,
+        ["TapasKitchenManager.fryingPanCalamariCombination"] = 4,
+        ["City14:PizzaProductSpriteCombination.sprite"] = 1,
+        ["TapasKitchenManager.marinatedOlive"] = 4,
+        ["City14:BeverageManager.colaDispencer"] = 4,
+        ["City14:BeverageManager.colaDrop"] = 4,
+        ["TapasKitchenManager.cucumberFreskaDispenserSprite"] = 4,
+        ["TapasKitchenManager.pineappleFreskaDispenserSprite"] = 4,
+        ["TapasKitchenManager.tamarindFreskaDispenserSprite"] = 4,
+        ["TapasKitchenManager.WatermelonFreskaDispenserSprite"] = 4,
+        ["TapasKitchenManager.storage"] = 4,
+        ["TapasKitchenManager.foodWarmerSprites"] = 4,
+        ["TapasKitchenManager.appetizerPlates"] = 4,
+        ["TapasKitchenManager.appetizerRaw"] = 1,
+        ["TapasKitchenManager.croquetteSprites"] = 4,
+        ["TapasKitchenManager.bechamelSauceSprites"] = 4,
+        ["TapasKitchenManager.calamariSprites"] = 4,
+        ["TapasKitchenManager.patatasBravasSprites"] = 4,
+        ["TapasKitchenManager.marinatedOliveSprites"] = 4,
+        ["TapasKitchenManager.lemonSliceSprites"] = 4,
+        ["TapasKitchenManager.chorizoSprites"] = 4,
+        ["TapasKitchenManager.padronPepperSprites"] = 4,
+        ["TapasKitchenManager.chilliAioliSprites"] = 4,
+        ["TapasKitchenManager.scaleCustomers"] = 9,
+        ["TapasKitchenManager.deliveryItemOrignalScale"] = 4,
     };
 
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
@@ -232,7 +265,7 @@ public static class Scenes
             new[] { "Tapping_Hand_Left" }, new[] { "Tapping_Hand_Left_Arabic" }, new[] { "#5" }, new[] { "#6" },
         },
         // Alpine street (J17, City13). Order items carry their product id, the rösti dish (550) its ingredient (rösti, 96);
-        // a slab ("Plate") takes a plate from the stack ("PlateChunk_0") and holds the dish being built on its Item; a rösti pan
+        // a slab ("Plate_0" to "Plate_3") takes a plate from the stack ("PlateChunk_0") and holds the dish being built on its Item; a rösti pan
         // cooks the grated potato ("Rosti Raw_0") to "RostiCooked", which melted cheese makes "RostiReady"; the schorle (591) is
         // picked from its chunk; a plate item's child holders carry the ingredient id the kitchen reads on each child.
         ["City13:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
@@ -240,14 +273,18 @@ public static class Scenes
         ["City13:CustomerHandler.item[41]"] = new[] { new[] { "", "ProductDetails.ID=591" } },
         ["AlpineKitchenManager.slab"] = new[]
         {
-            new[] { "=Plate", "SpriteRenderer", "PlateDetails.isEmpty=true", "PlateDetails.isUnlocked=true", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=true", "PlateDetails.isUnlocked=true", "ProductMover", "BoxCollider:1,1,1" },
             new[] { "Item", "SpriteRenderer", "ProductManager", "BoxCollider:1,1,1" },
         },
         ["City13:ProductManager.item"] = new[] { new[] { "^", "IngredientDetails", "inactive" } },
         ["AlpineKitchenManager.slab[0]"] = new[]
         {
-            new[] { "^/PlateChunk_0", "ProductMover", "BoxCollider:1,1,1" }, new[] { "^/^", "AlpineKitchenManager.platesOrignalScale=1" },
+            new[] { "=Plate_0" }, new[] { "^/PlateChunk_0", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "^/^", "AlpineKitchenManager.platesOrignalScale=1" },
         },
+        ["AlpineKitchenManager.slab[1]"] = new[] { new[] { "=Plate_1" } },
+        ["AlpineKitchenManager.slab[2]"] = new[] { new[] { "=Plate_2" } },
+        ["AlpineKitchenManager.slab[3]"] = new[] { new[] { "=Plate_3" } },
         ["AlpineKitchenManager.rostiPan"] = new[]
         {
             new[] { "", "FryingPanDetails.cookedSuffix=Cooked", "FryingPanDetails.applianceIndex=5", "FryingPanDetails.ingredientIndex=6" },
@@ -262,6 +299,64 @@ public static class Scenes
         ["AlpineKitchenManager.schorleChunk[2]"] = new[] { new[] { "=Schorle_2_Picker" } },
         ["AlpineKitchenManager.schorleChunk[3]"] = new[] { new[] { "=Schorle_3_Picker" } },
         ["AlpineKitchenManager.chocolateFondueChunk"] = new[] { new[] { "", "ProductDetails.ID=590" }, new[] { "#0", "SpriteRenderer" } },
+        // the black-forest cake (592): its tray beside its refill button, a slice for each of the 8 in stock
+        ["City13:CustomerHandler.item[42]"] = new[] { new[] { "", "ProductDetails.ID=592" } },
+        ["AlpineKitchenManager.refillSpecialItem"] = Tray("^/SpecialItem Parent", 8),
+        // Tapas street (J18, City14). Order items carry their product id, the calamari (593) and the calamari with olives (594)
+        // their ingredients (calamari 99, olive 101); slabs and the plate stack as on Alpine street, a plate's Item with the
+        // ingredients it shows (ids 99 to 105, by the names the kitchen finds); a pan cooks what it is given
+        // to the name of the raw piece's sprite ("Calamari_") less "_", the calamari pans' pieces carry the calamari's id; the
+        // olive is taken from its chunk; a fresca dispenser carries its sprite above its glass; the croquette plates hold the
+        // croquette (with its béchamel) and the plate's overlay.
+        ["City14:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        ["City14:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=593", "ProductDetails.ingredientsContains=99" } },
+        ["City14:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails.ID=594", "ProductDetails.ingredientsContains=99,101" } },
+        ["TapasKitchenManager.slab"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=true", "PlateDetails.isUnlocked=true", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "Item", "SpriteRenderer", "ProductManager", "BoxCollider:1,1,1" },
+            new[] { "Item/Calamari", "SpriteRenderer", "IngredientDetails.ID=99", "inactive" },
+            new[] { "Item/PatatasBravas", "SpriteRenderer", "IngredientDetails.ID=100", "inactive" },
+            new[] { "Item/MarinatedOlive", "SpriteRenderer", "IngredientDetails.ID=101", "inactive" },
+            new[] { "Item/LemonSlice", "SpriteRenderer", "IngredientDetails.ID=102", "inactive" },
+            new[] { "Item/Chorizo", "SpriteRenderer", "IngredientDetails.ID=103", "inactive" },
+            new[] { "Item/PadronPepper", "SpriteRenderer", "IngredientDetails.ID=104", "inactive" },
+            new[] { "Item/ChilliAlioli", "SpriteRenderer", "IngredientDetails.ID=105", "inactive" },
+        },
+        ["City14:ProductManager.item"] = new[] { new[] { "^", "IngredientDetails", "inactive" } },
+        ["TapasKitchenManager.slab[0]"] = new[]
+        {
+            new[] { "=Plate_0" }, new[] { "^/PlateChunk_0", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "^/^", "TapasKitchenManager.platesOrignalScale=1" },
+        },
+        ["TapasKitchenManager.slab[1]"] = new[] { new[] { "=Plate_1" } },
+        ["TapasKitchenManager.slab[2]"] = new[] { new[] { "=Plate_2" } },
+        ["TapasKitchenManager.slab[3]"] = new[] { new[] { "=Plate_3" } },
+        ["TapasKitchenManager.fryingPan"] = new[]
+        {
+            new[] { "", "FryingPanDetails.cookedSuffix=" },
+            new[] { "#0", "SpriteRenderer", "IngredientDetails", "ProductMover", "BoxCollider:1,1,1", "inactive" },
+        },
+        ["TapasKitchenManager.fryingPan[0]"] = new[]
+        {
+            new[] { "#0", "IngredientDetails.ID=99" },
+            new[] { "^/Ingredient_Calamari_Raw_0", "SpriteRenderer.sprite=Calamari_", "ProductMover", "BoxCollider:1,1,1" },
+        },
+        ["TapasKitchenManager.fryingPan[1]"] = new[] { new[] { "#0", "IngredientDetails.ID=99" } },
+        ["TapasKitchenManager.fryingPan[2]"] = new[] { new[] { "#0", "IngredientDetails.ID=99" } },
+        ["TapasKitchenManager.marinatedOlive"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=101", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["TapasKitchenManager.marinatedOlive[0]"] = new[] { new[] { "=MarinatedOlive_0" } },
+        ["TapasKitchenManager.marinatedOlive[1]"] = new[] { new[] { "=MarinatedOlive_1" } },
+        ["TapasKitchenManager.marinatedOlive[2]"] = new[] { new[] { "=MarinatedOlive_2" } },
+        ["TapasKitchenManager.marinatedOlive[3]"] = new[] { new[] { "=MarinatedOlive_3" } },
+        // the tres leches cake (647): its tray beside its refill button, a slice for each of the 8 in stock
+        ["City14:CustomerHandler.item[54]"] = new[] { new[] { "", "ProductDetails.ID=647" } },
+        ["TapasKitchenManager.refillSpecialItem"] = Tray("^/SpecialItem Parent", 8),
+        ["City14:BeverageManager.colaDispencer[0]"] = new[] { new[] { "^", "SpriteRenderer" } },
+        ["TapasKitchenManager.appetizerPlates"] = new[]
+        {
+            new[] { "", "SpriteRenderer" }, new[] { "#0", "SpriteRenderer" }, new[] { "#0/#0", "SpriteRenderer" }, new[] { "#1", "SpriteRenderer" },
+        },
     };
 
     static int nextCell;
@@ -292,7 +387,7 @@ public static class Scenes
         {
             // the whole menu system of the main menu (a city opens its screens in place), then the level's managers and the kitchen
             foreach (var root in roots["MainMenu"]) Add(root);
-            Add(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "SpecialItem2", "LevelHandler" });
+            Add(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "LevelHandler" });
             Add(new[] { "BoostUIHandler", "BoostUIHandler" });
             Add(new[] { "BeverageManager", "BeverageManager" });
             // Quests, missions, achievements, career (J05, J28-J30): the achievements state and the quest panel come with the
@@ -370,11 +465,45 @@ public static class Scenes
         FieldInfo field = type.GetField(member.Substring(dot + 1));
         PropertyInfo property = field == null ? type.GetProperty(member.Substring(dot + 1)) : null;
         Type t = field?.FieldType ?? property.PropertyType;
-        object v = t == typeof(int[]) ? Array.ConvertAll(value.Split(','), int.Parse)
+        object v = value.StartsWith("#") ? Found(go.transform, value, t)
+            : t == typeof(int[]) ? Array.ConvertAll(value.Split(','), int.Parse)
             : t == typeof(Sprite) ? Sprite.Create(new Texture2D(1, 1), new Rect(0f, 0f, 1f, 1f), Vector2.zero)
             : Convert.ChangeType(value, t, System.Globalization.CultureInfo.InvariantCulture);
         if (v is Sprite sprite) sprite.name = value;
         if (field != null) field.SetValue(c, v); else property.SetValue(c, v);
+    }
+
+    /// <summary>The objects below by child-index paths ("#0/#1,#2"), as the member's type (an object, a component, an array of them) takes them.</summary>
+    static object Found(Transform below, string paths, Type t)
+    {
+        Type et = t.IsArray ? t.GetElementType() : t;
+        string[] each = paths.Split(',');
+        Array found = Array.CreateInstance(et, each.Length);
+        for (int i = 0; i < each.Length; i++)
+        {
+            Transform at = below;
+            foreach (string step in each[i].Split('/')) at = at.GetChild(int.Parse(step.Substring(1)));
+            found.SetValue(et == typeof(GameObject) ? at.gameObject : et == typeof(Transform) ? at : (object)at.GetComponent(et), i);
+        }
+        return t.IsArray ? found : found.GetValue(0);
+    }
+
+    /// <summary>
+    /// A special-item tray (SpecialItem2, with the collider a tap takes a piece from) at path: its pieces of stock are its
+    /// children, each with its shadow below it, which the tray's shadows name; the first piece stands for the one last taken.
+    /// </summary>
+    static string[][] Tray(string path, int pieces)
+    {
+        var specs = new List<string[]> { new[] { path, "SpecialItem2", "BoxCollider:1,1,1" } };
+        var shadows = new List<string>();
+        for (int i = 0; i < pieces; i++)
+        {
+            specs.Add(new[] { path + "/#" + i, "ProductDetails", "SpriteRenderer" });
+            specs.Add(new[] { path + "/#" + i + "/#0" });
+            shadows.Add("#" + i + "/#0");
+        }
+        specs.Add(new[] { path + "/#0/^", "SpecialItem2.shadowObj=" + string.Join(",", shadows), "SpecialItem2.selectedPeace=#0" });
+        return specs.ToArray();
     }
 
     /// <summary>A collider that a tap must reach: its size, and a cell of its own in the camera's view so that no other collider covers it.</summary>
