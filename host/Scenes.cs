@@ -187,6 +187,18 @@ public static class Scenes
     static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1", "active" }, new[] { "open" }, new[] { "close" } };
 
     /// <summary>
+    /// A slab (Alpine and Tapas streets), free and unlocked, whose Item holds the dish being built on it; the plate stack beside
+    /// the first slab; a plate Item's own placeholders stand among its ingredients, so they carry an ingredient id (none).
+    /// </summary>
+    static readonly string[][] slab =
+    {
+        new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=true", "PlateDetails.isUnlocked=true", "ProductMover", "BoxCollider:1,1,1" },
+        new[] { "Item", "SpriteRenderer", "ProductManager", "BoxCollider:1,1,1" },
+    };
+    static readonly string[] plateStack = { "^/PlateChunk_0", "ProductMover", "BoxCollider:1,1,1" };
+    static readonly string[][] plateItem = { new[] { "^", "IngredientDetails", "inactive" } };
+
+    /// <summary>
     /// Scene data of the second kind: what the code finds by name or child index under the placeholder made for a field
     /// ("Type.field", each slot of an array, or "Type.field[i]", one slot; "City2:Type.field" in one scene only): a path below it ("#n" the child at index n, "" the placeholder itself, "=Name"
     /// the object reached so far by the name the code compares, "^" that object's parent), then its components;
@@ -265,23 +277,15 @@ public static class Scenes
             new[] { "Tapping_Hand_Left" }, new[] { "Tapping_Hand_Left_Arabic" }, new[] { "#5" }, new[] { "#6" },
         },
         // Alpine street (J17, City13). Order items carry their product id, the rösti dish (550) its ingredient (rösti, 96);
-        // a slab ("Plate_0" to "Plate_3") takes a plate from the stack ("PlateChunk_0") and holds the dish being built on its Item; a rösti pan
-        // cooks the grated potato ("Rosti Raw_0") to "RostiCooked", which melted cheese makes "RostiReady"; the schorle (591) is
-        // picked from its chunk; a plate item's child holders carry the ingredient id the kitchen reads on each child.
+        // a slab ("Plate_0" to "Plate_3") takes a plate from the stack ("PlateChunk_0") and holds the dish being built on its
+        // Item; a rösti pan cooks the grated potato ("Rosti Raw_0") to "RostiCooked", which melted cheese makes "RostiReady";
+        // the schorle (591) is picked from its chunk.
         ["City13:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
         ["City13:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=550", "ProductDetails.ingredientsContains=96" } },
         ["City13:CustomerHandler.item[41]"] = new[] { new[] { "", "ProductDetails.ID=591" } },
-        ["AlpineKitchenManager.slab"] = new[]
-        {
-            new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=true", "PlateDetails.isUnlocked=true", "ProductMover", "BoxCollider:1,1,1" },
-            new[] { "Item", "SpriteRenderer", "ProductManager", "BoxCollider:1,1,1" },
-        },
-        ["City13:ProductManager.item"] = new[] { new[] { "^", "IngredientDetails", "inactive" } },
-        ["AlpineKitchenManager.slab[0]"] = new[]
-        {
-            new[] { "=Plate_0" }, new[] { "^/PlateChunk_0", "ProductMover", "BoxCollider:1,1,1" },
-            new[] { "^/^", "AlpineKitchenManager.platesOrignalScale=1" },
-        },
+        ["AlpineKitchenManager.slab"] = slab,
+        ["City13:ProductManager.item"] = plateItem,
+        ["AlpineKitchenManager.slab[0]"] = new[] { new[] { "=Plate_0" }, plateStack, new[] { "^/^", "AlpineKitchenManager.platesOrignalScale=1" } },
         ["AlpineKitchenManager.slab[1]"] = new[] { new[] { "=Plate_1" } },
         ["AlpineKitchenManager.slab[2]"] = new[] { new[] { "=Plate_2" } },
         ["AlpineKitchenManager.slab[3]"] = new[] { new[] { "=Plate_3" } },
@@ -313,8 +317,7 @@ public static class Scenes
         ["City14:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails.ID=594", "ProductDetails.ingredientsContains=99,101" } },
         ["TapasKitchenManager.slab"] = new[]
         {
-            new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=true", "PlateDetails.isUnlocked=true", "ProductMover", "BoxCollider:1,1,1" },
-            new[] { "Item", "SpriteRenderer", "ProductManager", "BoxCollider:1,1,1" },
+            slab[0], slab[1],
             new[] { "Item/Calamari", "SpriteRenderer", "IngredientDetails.ID=99", "inactive" },
             new[] { "Item/PatatasBravas", "SpriteRenderer", "IngredientDetails.ID=100", "inactive" },
             new[] { "Item/MarinatedOlive", "SpriteRenderer", "IngredientDetails.ID=101", "inactive" },
@@ -323,12 +326,8 @@ public static class Scenes
             new[] { "Item/PadronPepper", "SpriteRenderer", "IngredientDetails.ID=104", "inactive" },
             new[] { "Item/ChilliAlioli", "SpriteRenderer", "IngredientDetails.ID=105", "inactive" },
         },
-        ["City14:ProductManager.item"] = new[] { new[] { "^", "IngredientDetails", "inactive" } },
-        ["TapasKitchenManager.slab[0]"] = new[]
-        {
-            new[] { "=Plate_0" }, new[] { "^/PlateChunk_0", "ProductMover", "BoxCollider:1,1,1" },
-            new[] { "^/^", "TapasKitchenManager.platesOrignalScale=1" },
-        },
+        ["City14:ProductManager.item"] = plateItem,
+        ["TapasKitchenManager.slab[0]"] = new[] { new[] { "=Plate_0" }, plateStack, new[] { "^/^", "TapasKitchenManager.platesOrignalScale=1" } },
         ["TapasKitchenManager.slab[1]"] = new[] { new[] { "=Plate_1" } },
         ["TapasKitchenManager.slab[2]"] = new[] { new[] { "=Plate_2" } },
         ["TapasKitchenManager.slab[3]"] = new[] { new[] { "=Plate_3" } },

@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -8,7 +7,8 @@ public class AlpineKitchenTests : GameTest
     [Fact]
     public void RostiWithMeltedCheeseIsPlatedServedByTapsAndItsCoinCollected()
     {
-        StartLevel1();
+        StartFirstLevel(12);
+        RunSeconds(5);                                                               // the first customer, who orders the rösti dish, seated
         AlpineKitchenManager kitchen = AlpineKitchenManager.instance;
         Transform plate = kitchen.slab[0];
         GameObject rosti = CookRosti(kitchen);
@@ -18,26 +18,21 @@ public class AlpineKitchenTests : GameTest
         RunSeconds(0.5f);
         Assert.Equal(550, plate.GetChild(0).GetComponent<ProductManager>().productID);
 
-        Drag(plate.gameObject, CustomerHandler.instance.Customers[0].gameObject);   // the first customer ordered the rösti dish
+        Drag(plate.gameObject, CustomerHandler.instance.Customers[0].gameObject);
         RunSeconds(3);
-        CustomerDetail order = CustomerHandler.instance.customerDetails[0];
-        Assert.True(order.IsServed);
-        Tap(CustomerSpawnHandler.instance.coinObj.First(c => c.activeSelf));
-        RunSeconds(0.5f);
-        Assert.True(order.IsCoinCollected);
-        Assert.Equal(order.BillAmount + order.TipAmount, GameManager.coinsCollected);
+        AssertServedAndPaid(0);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 
     [Fact]
     public void WrongDishIsRefusedAndADishInTheDustbinIsThrownAwayAtItsPrice()
     {
-        StartLevel1();
+        StartFirstLevel(12);
+        RunSeconds(5);
         AlpineKitchenManager kitchen = AlpineKitchenManager.instance;
         Drag(kitchen.schorleChunk[0], CustomerHandler.instance.Customers[0].gameObject);   // a schorle for the rösti order
         RunSeconds(2);                                                                      // it travels back
-        Assert.False(CustomerHandler.instance.customerDetails[0].IsServed);
-        Assert.Equal(0, CustomerHandler.instance.customerDetails[0].BillAmount);
+        AssertRefused(0);
 
         Drag(CookRosti(kitchen), kitchen.dustbin);
         RunSeconds(0.5f);
@@ -45,16 +40,6 @@ public class AlpineKitchenTests : GameTest
         Assert.Equal(rosti.price[rosti.upgradeLevel], GameManager.coinsLost);
         Assert.True(kitchen.rostiPan[0].GetComponent<FryingPanDetails>().IsEmpty);
         Assert.Empty(PlayerLoop.Exceptions);
-    }
-
-    /// <summary>Alpine street unlocked, entered and its first level started, the first customer seated.</summary>
-    static void StartLevel1()
-    {
-        PlayerPrefsX.SetBool("CUL12", true);
-        Restart();
-        EnterCity(12);
-        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
-        RunSeconds(5);
     }
 
     /// <summary>Grated potato into a pan, cooked, then cheese melted on it: the rösti ready to plate.</summary>

@@ -46,6 +46,33 @@ public abstract class GameTest : IDisposable
         PlayerLoop.RunUntil(() => MenuSystem.instance.CurrentStateID == StateID.LevelSelectionState, 30);
     }
 
+    /// <summary>A city unlocked in the saved data, entered from the main menu, and its first level started from level selection.</summary>
+    protected static void StartFirstLevel(int cityID)
+    {
+        PlayerPrefsX.SetBool("CUL" + cityID, true);
+        Restart();
+        EnterCity(cityID);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+    }
+
+    /// <summary>The customer served; its coin, the one shown, tapped: the level's coins are its bill and tip.</summary>
+    protected static void AssertServedAndPaid(int customerID)
+    {
+        CustomerDetail order = CustomerHandler.instance.customerDetails[customerID];
+        Xunit.Assert.True(order.IsServed);
+        Tap(System.Array.Find(CustomerSpawnHandler.instance.coinObj, c => c.activeSelf));
+        RunSeconds(0.5f);
+        Xunit.Assert.True(order.IsCoinCollected);
+        Xunit.Assert.Equal(order.BillAmount + order.TipAmount, GameManager.coinsCollected);
+    }
+
+    /// <summary>A dish the customer refused: nothing served, nothing billed.</summary>
+    protected static void AssertRefused(int customerID)
+    {
+        Xunit.Assert.False(CustomerHandler.instance.customerDetails[customerID].IsServed);
+        Xunit.Assert.Equal(0, CustomerHandler.instance.customerDetails[customerID].BillAmount);
+    }
+
     protected static void RunSeconds(float seconds) => PlayerLoop.RunFrames((int)(seconds * Time.captureFramerate));
 
     /// <summary>A tap on the object's collider, through Input and the raycast, as the player's finger.</summary>

@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -8,40 +7,26 @@ public class TapasKitchenTests : GameTest
     [Fact]
     public void FriedCalamariIsPlatedServedByTapsAndItsCoinCollected()
     {
-        StartLevel1();
-        TapasKitchenManager kitchen = TapasKitchenManager.instance;
-        Transform plate = kitchen.slab[0];
-        Tap(GameObject.Find("PlateChunk_0"));
-        Drag(FryCalamari(kitchen), plate.gameObject);
-        RunSeconds(0.5f);
+        Transform plate = CalamariOnPlate();
         Assert.Equal(593, plate.GetChild(0).GetComponent<ProductManager>().productID);
 
         Drag(plate.gameObject, CustomerHandler.instance.Customers[0].gameObject);   // the first customer ordered the calamari
         RunSeconds(3);
-        CustomerDetail order = CustomerHandler.instance.customerDetails[0];
-        Assert.True(order.IsServed);
-        Tap(CustomerSpawnHandler.instance.coinObj.First(c => c.activeSelf));
-        RunSeconds(0.5f);
-        Assert.True(order.IsCoinCollected);
-        Assert.Equal(order.BillAmount + order.TipAmount, GameManager.coinsCollected);
+        AssertServedAndPaid(0);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 
     [Fact]
     public void WrongDishIsRefusedAndADishInTheDustbinIsThrownAwayAtItsPrice()
     {
-        StartLevel1();
+        Transform plate = CalamariOnPlate();
         TapasKitchenManager kitchen = TapasKitchenManager.instance;
-        Transform plate = kitchen.slab[0];
-        Tap(GameObject.Find("PlateChunk_0"));
-        Drag(FryCalamari(kitchen), plate.gameObject);
         Drag(kitchen.marinatedOlive[0], plate.gameObject);
         RunSeconds(0.5f);
         Assert.Equal(594, plate.GetChild(0).GetComponent<ProductManager>().productID);
         Drag(plate.gameObject, CustomerHandler.instance.Customers[0].gameObject);   // calamari with olives for the calamari order
         RunSeconds(2);                                                               // it travels back
-        Assert.False(CustomerHandler.instance.customerDetails[0].IsServed);
-        Assert.Equal(0, CustomerHandler.instance.customerDetails[0].BillAmount);
+        AssertRefused(0);
 
         Drag(FryCalamari(kitchen), kitchen.dustbin);
         RunSeconds(0.5f);
@@ -51,14 +36,16 @@ public class TapasKitchenTests : GameTest
         Assert.Empty(PlayerLoop.Exceptions);
     }
 
-    /// <summary>Tapas street unlocked, entered and its first level started, the first customer seated.</summary>
-    static void StartLevel1()
+    /// <summary>The first level started, its first customer (calamari) seated, a plate taken and fried calamari put on it.</summary>
+    static Transform CalamariOnPlate()
     {
-        PlayerPrefsX.SetBool("CUL13", true);
-        Restart();
-        EnterCity(13);
-        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        StartFirstLevel(13);
         RunSeconds(5);
+        TapasKitchenManager kitchen = TapasKitchenManager.instance;
+        Tap(GameObject.Find("PlateChunk_0"));
+        Drag(FryCalamari(kitchen), kitchen.slab[0].gameObject);
+        RunSeconds(0.5f);
+        return kitchen.slab[0];
     }
 
     /// <summary>Raw calamari into the first free pan, fried: the calamari ready to plate.</summary>
