@@ -205,7 +205,7 @@ public static class Scenes
     /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach; "active" shows an object
     /// that the scene shows from the start and the code never shows (a list the code fills with rows a tap must reach),
     /// "inactive" keeps an object hidden until the code shows it, and "cell" gives a spot the code sends objects to a place
-    /// of its own in the camera's view.
+    /// of its own in the camera's view; "Type.member=value" sets a value the code reads and nothing sets (SetMember).
     /// </summary>
     static readonly Dictionary<string, string[][]> children = new Dictionary<string, string[][]>
     {
