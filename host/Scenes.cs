@@ -181,6 +181,44 @@ public static class Scenes
         ["TapasKitchenManager.chilliAioliSprites"] = 4,
         ["TapasKitchenManager.scaleCustomers"] = 9,
         ["TapasKitchenManager.deliveryItemOrignalScale"] = 4,
+        // Upgrades and refills (J23-J26): one detail group per upgrade screen, holding a row for each appliance, ingredient and
+        // product of the city as UpgradeManager counts them; each row's sprites and texts by level (0..3) and its three level
+        // pips; the two "!" indicators (appliances, ingredients); the exterior info panel's three level pips; the special
+        // item's 8 slots and its sprites for the 4 levels; the pasta kitchen's pan and sauce sprites by level, and the
+        // auto-cookers' three stops per pan (start, cooker, serve) and raw food by the ingredient's level
+        ["UpgradeMenuState.kitchenUpgradeDetails"] = 1, ["UpgradeMenuState.ingredientUpgradeDetails"] = 1, ["UpgradeMenuState.productUpgradeDetails"] = 1,
+        ["City1:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 7, ["City1:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City1:ProductUpgradeDetails.upgradeDetailsForProduct"] = 6,
+        ["City2:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 4, ["City2:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City2:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City3:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City3:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City3:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City4:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 5, ["City4:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 8, ["City4:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City5:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 4, ["City5:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City5:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City6:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 7, ["City6:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 6, ["City6:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City7:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 7, ["City7:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 10, ["City7:ProductUpgradeDetails.upgradeDetailsForProduct"] = 5,
+        ["City8:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City8:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City8:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City9:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 5, ["City9:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 9, ["City9:ProductUpgradeDetails.upgradeDetailsForProduct"] = 4,
+        ["City10:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 4, ["City10:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 10, ["City10:ProductUpgradeDetails.upgradeDetailsForProduct"] = 4,
+        ["City11:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 5, ["City11:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 8, ["City11:ProductUpgradeDetails.upgradeDetailsForProduct"] = 6,
+        ["City12:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City12:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 5, ["City12:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City13:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 6, ["City13:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 9, ["City13:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City14:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 12, ["City14:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 9, ["City14:ProductUpgradeDetails.upgradeDetailsForProduct"] = 5,
+        ["City15:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City15:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 6, ["City15:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City16:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 7, ["City16:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 10, ["City16:ProductUpgradeDetails.upgradeDetailsForProduct"] = 5,
+        ["City17:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City17:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City17:ProductUpgradeDetails.upgradeDetailsForProduct"] = 1,
+        ["UpgradeDetailsForKitchen.itemSprite"] = 4, ["UpgradeDetailsForKitchen.itemInfoString"] = 4, ["UpgradeDetailsForKitchen.itemDescription"] = 4, ["UpgradeDetailsForKitchen.upgradeLevelIndicator"] = 3,
+        ["UpgradeDetailsForIngredients.itemSprite"] = 4, ["UpgradeDetailsForIngredients.itemInfoString"] = 4, ["UpgradeDetailsForIngredients.upgradeLevelIndicator"] = 3,
+        ["UpgradeDetailsForProduct.itemSprite"] = 4, ["UpgradeDetailsForProduct.itemInfoString"] = 4, ["UpgradeDetailsForProduct.upgradeLevelIndicator"] = 3,
+        ["AvailabilityIndicators.indicators"] = 2, ["ExteriorUpgradeItemInfo.upgradeLevelIndicator"] = 3,
+        ["SpecialItem2.shadowObj"] = 8, ["SpecialItem2.specialItem2SpriteRenderer"] = 8, ["SpecialItem2UpgradeSprites.specialItem2Upgrade"] = 4, ["SpecialItem2Upgrade.sprites"] = 8,
+        ["KitchenManager.redSaucePan"] = 4, ["KitchenManager.redSauceCooked"] = 4, ["KitchenManager.whiteSaucePan"] = 4, ["KitchenManager.whiteSauceCooked"] = 4,
+        ["AutoCookerPan.redSaucePanTarget"] = 3, ["AutoCookerPan.whiteSaucePanTarget"] = 3,
+        ["AutoCookerPanTexMex.quesadillaPanTarget"] = 3, ["AutoCookerPanTexMex.chickenSteakPanTarget"] = 3, ["AutoCookerPanTexMex.chimichangaPanTarget"] = 3,
+        ["AutoCookerPanTexMex.quesadillaRaw"] = 4, ["AutoCookerPanTexMex.chickenSteakRaw"] = 4, ["AutoCookerPanTexMex.chimichangaRaw"] = 4,
+        ["AutoCookerPanAsian.tofuPanTarget"] = 3, ["AutoCookerPanAsian.fishPanTarget"] = 3, ["AutoCookerPanAsian.steakPanTarget"] = 3,
+        ["AutoCookerPanAsian.tofuRaw"] = 4, ["AutoCookerPanAsian.fishRaw"] = 4, ["AutoCookerPanAsian.steakRaw"] = 4,
+        ["AutoCookerBreakgast.eggPanTarget"] = 3, ["AutoCookerBreakgast.baconPanTarget"] = 3, ["AutoCookerBreakgast.sausagePanTarget"] = 3,
+        ["AutoCookerBreakgast.eggkRaw"] = 4, ["AutoCookerBreakgast.baconRaw"] = 4, ["AutoCookerBreakgast.sausageRaw"] = 4,
+        ["AutoCookerPanSpaceStreet.starSteakPanTarget"] = 3, ["AutoCookerPanSpaceStreet.grilledSpaceCrabPanTarget"] = 3, ["AutoCookerPanSpaceStreet.astroBurritoPanTarget"] = 3,
+        ["AutoCookerPanSpaceStreet.starSteakRaw"] = 4, ["AutoCookerPanSpaceStreet.grilledSpaceCrabRaw"] = 4, ["AutoCookerPanSpaceStreet.astroBurritoRaw"] = 4,
     };
 
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
@@ -197,6 +235,11 @@ public static class Scenes
     };
     static readonly string[] plateStack = { "^/PlateChunk_0", "ProductMover", "BoxCollider:1,1,1" };
     static readonly string[][] plateItem = { new[] { "^", "IngredientDetails", "inactive" } };
+    /// <summary>The special item's tray (reached from an inspector placeholder before it is set beside it) named "SpecialItem Parent".</summary>
+    static readonly string[][] trayParent = { new[] { "^/^/=SpecialItem Parent" } };
+
+    /// <summary>Upgrades and refills (J23-J26): a price or info box that the upgrade screen places by its parent's RectTransform.</summary>
+    static readonly string[][] uiBox = { new[] { "^", "RectTransform" } };
 
     /// <summary>
     /// Scene data of the second kind: what the code finds by name or child index under the placeholder made for a field
@@ -303,9 +346,9 @@ public static class Scenes
         ["AlpineKitchenManager.schorleChunk[2]"] = new[] { new[] { "=Schorle_2_Picker" } },
         ["AlpineKitchenManager.schorleChunk[3]"] = new[] { new[] { "=Schorle_3_Picker" } },
         ["AlpineKitchenManager.chocolateFondueChunk"] = new[] { new[] { "", "ProductDetails.ID=590" }, new[] { "#0", "SpriteRenderer" } },
-        // the black-forest cake (592): its tray beside its refill button, a slice for each of the 8 in stock
+        // the black-forest cake (592), its tray by the name the kitchen compares
         ["City13:CustomerHandler.item[42]"] = new[] { new[] { "", "ProductDetails.ID=592" } },
-        ["AlpineKitchenManager.refillSpecialItem"] = Tray("^/SpecialItem Parent", 8),
+        ["City13:SpecialItem2.selectedPeace"] = trayParent,
         // Tapas street (J18, City14). Order items carry their product id, the calamari (593) and the calamari with olives (594)
         // their ingredients (calamari 99, olive 101); slabs and the plate stack as on Alpine street, a plate's Item with the
         // ingredients it shows (ids 99 to 105, by the names the kitchen finds); a pan cooks what it is given
@@ -348,17 +391,45 @@ public static class Scenes
         ["TapasKitchenManager.marinatedOlive[1]"] = new[] { new[] { "=MarinatedOlive_1" } },
         ["TapasKitchenManager.marinatedOlive[2]"] = new[] { new[] { "=MarinatedOlive_2" } },
         ["TapasKitchenManager.marinatedOlive[3]"] = new[] { new[] { "=MarinatedOlive_3" } },
-        // the tres leches cake (647): its tray beside its refill button, a slice for each of the 8 in stock
+        // the tres leches cake (647), its tray by the name the kitchen compares
         ["City14:CustomerHandler.item[54]"] = new[] { new[] { "", "ProductDetails.ID=647" } },
-        ["TapasKitchenManager.refillSpecialItem"] = Tray("^/SpecialItem Parent", 8),
+        ["City14:SpecialItem2.selectedPeace"] = trayParent,
         ["City14:BeverageManager.colaDispencer[0]"] = new[] { new[] { "^", "SpriteRenderer" } },
         ["TapasKitchenManager.appetizerPlates"] = new[]
         {
             new[] { "", "SpriteRenderer" }, new[] { "#0", "SpriteRenderer" }, new[] { "#0/#0", "SpriteRenderer" }, new[] { "#1", "SpriteRenderer" },
         },
+        // Upgrades and refills (J23-J26): a row's info panel ends with its affordable marker and its "new" marker (found as
+        // the second last and last child), the "Faster Text" of the oven rows of BBQ and Ramen street, the marker at the end
+        // of a locked product's label; an indicator's count text is its last child. An auto-cooker pan shows its pan and
+        // holds the dish it cooks (child 0, with the sauce on it), its stops are spots of their own.
+        ["UpgradeDetailsForKitchen.itemInfo"] = new[] { new[] { "#1" } },
+        ["UpgradeDetailsForKitchen.coinForUpgrade"] = uiBox, ["UpgradeDetailsForKitchen.goldForUpgrade"] = uiBox,
+        ["UpgradeDetailsForIngredients.coinForUpgrade"] = uiBox, ["UpgradeDetailsForIngredients.goldForUpgrade"] = uiBox,
+        ["UpgradeDetailsForProduct.coinForUpgrade"] = uiBox, ["UpgradeDetailsForProduct.goldForUpgrade"] = uiBox, ["UpgradeDetailsForProduct.itemInfoText"] = uiBox,
+        ["City7:UpgradeDetailsForKitchen.itemInfo"] = new[] { new[] { "#1" }, new[] { "Faster Text" }, new[] { "#3" } },
+        ["City16:UpgradeDetailsForKitchen.itemInfo"] = new[] { new[] { "#1" }, new[] { "Faster Text" }, new[] { "#3" } },
+        ["UpgradeDetailsForIngredients.itemInfo"] = new[] { new[] { "#1" } },
+        ["UpgradeDetailsForProduct.itemInfo"] = new[] { new[] { "#1" } },
+        // on Tex-Mex street the special item's row places its info by the fifth child of the row (every row has them)
+        ["City3:UpgradeDetailsForProduct.itemTransform"] = new[] { new[] { "#4" } },
+        ["City3:UpgradeDetailsForProduct.itemInfo"] = new[] { new[] { "#1", "RectTransform" } },
+        ["UpgradeDetailsForProduct.unlockLevelText"] = new[] { new[] { "#0" } },
+        ["AvailabilityIndicators.indicators"] = new[] { new[] { "#0", "Text" } },
+        ["AutoCookerPan.redSaucePan"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "BoxCollider" }, new[] { "#0", "SpriteRenderer", "BoxCollider", "IngredientDetails" }, new[] { "#0/RedSauce", "SpriteRenderer" },
+        },
+        ["AutoCookerPan.whiteSaucePan"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "BoxCollider" }, new[] { "#0", "SpriteRenderer", "BoxCollider", "IngredientDetails" }, new[] { "#0/WhiteSauce", "SpriteRenderer" },
+        },
+        ["AutoCookerPan.redSaucePanTarget"] = new[] { new[] { "", "cell" } },
+        ["AutoCookerPan.whiteSaucePanTarget"] = new[] { new[] { "", "cell" } },
     };
 
     static int nextCell;
+    static Transform specialItemFields;
 
     public static void Build(string scene)
     {
@@ -372,8 +443,12 @@ public static class Scenes
             foreach (string k in slot < 0 ? new[] { key } : new[] { key, key.Substring(0, slot) })
                 foreach (string sk in new[] { scene + ":" + k, k })
                     if (children.TryGetValue(sk, out var list)) foreach (var child in list) Add(go.transform, child);
+            // Upgrades and refills (J23-J26): the special item's tray counts its children as its slots, so the other objects
+            // its inspector names sit beside it
+            if (key.StartsWith("SpecialItem2.") && specialItemFields != null) go.transform.parent.SetParent(specialItemFields, false);
         };
         nextCell = 0;
+        specialItemFields = null;
         GameObject camera = Add(new[] { "Main Camera", "Camera" });
         camera.tag = "MainCamera";
         camera.transform.position = new Vector3(0f, 0f, -10f);
@@ -387,6 +462,11 @@ public static class Scenes
             // the whole menu system of the main menu (a city opens its screens in place), then the level's managers and the kitchen
             foreach (var root in roots["MainMenu"]) Add(root);
             Add(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "LevelHandler" });
+            // Upgrades and refills (J23-J26): the special item's tray on an object of its own, whose children are its 8 slots, each
+            // a dish with its details (the kitchens reach the tray as a slot's parent)
+            Add(new[] { "SpecialItem2", "SpecialItem2", "BoxCollider:1,1,1" });
+            for (int i = 0; i < 8; i++) Add(new[] { "SpecialItem2/#" + i, "ProductDetails", "SpriteRenderer" });
+            specialItemFields = new GameObject("SpecialItem2 (inspector)").transform;
             Add(new[] { "BoostUIHandler", "BoostUIHandler" });
             Add(new[] { "BeverageManager", "BeverageManager" });
             // Quests, missions, achievements, career (J05, J28-J30): the achievements state and the quest panel come with the
@@ -464,45 +544,11 @@ public static class Scenes
         FieldInfo field = type.GetField(member.Substring(dot + 1));
         PropertyInfo property = field == null ? type.GetProperty(member.Substring(dot + 1)) : null;
         Type t = field?.FieldType ?? property.PropertyType;
-        object v = value.StartsWith("#") ? Found(go.transform, value, t)
-            : t == typeof(int[]) ? Array.ConvertAll(value.Split(','), int.Parse)
+        object v = t == typeof(int[]) ? Array.ConvertAll(value.Split(','), int.Parse)
             : t == typeof(Sprite) ? Sprite.Create(new Texture2D(1, 1), new Rect(0f, 0f, 1f, 1f), Vector2.zero)
             : Convert.ChangeType(value, t, System.Globalization.CultureInfo.InvariantCulture);
         if (v is Sprite sprite) sprite.name = value;
         if (field != null) field.SetValue(c, v); else property.SetValue(c, v);
-    }
-
-    /// <summary>The objects below by child-index paths ("#0/#1,#2"), as the member's type (an object, a component, an array of them) takes them.</summary>
-    static object Found(Transform below, string paths, Type t)
-    {
-        Type et = t.IsArray ? t.GetElementType() : t;
-        string[] each = paths.Split(',');
-        Array found = Array.CreateInstance(et, each.Length);
-        for (int i = 0; i < each.Length; i++)
-        {
-            Transform at = below;
-            foreach (string step in each[i].Split('/')) at = at.GetChild(int.Parse(step.Substring(1)));
-            found.SetValue(et == typeof(GameObject) ? at.gameObject : et == typeof(Transform) ? at : (object)at.GetComponent(et), i);
-        }
-        return t.IsArray ? found : found.GetValue(0);
-    }
-
-    /// <summary>
-    /// A special-item tray (SpecialItem2, with the collider a tap takes a piece from) at path: its pieces of stock are its
-    /// children, each with its shadow below it, which the tray's shadows name; the first piece stands for the one last taken.
-    /// </summary>
-    static string[][] Tray(string path, int pieces)
-    {
-        var specs = new List<string[]> { new[] { path, "SpecialItem2", "BoxCollider:1,1,1" } };
-        var shadows = new List<string>();
-        for (int i = 0; i < pieces; i++)
-        {
-            specs.Add(new[] { path + "/#" + i, "ProductDetails", "SpriteRenderer" });
-            specs.Add(new[] { path + "/#" + i + "/#0" });
-            shadows.Add("#" + i + "/#0");
-        }
-        specs.Add(new[] { path + "/#0/^", "SpecialItem2.shadowObj=" + string.Join(",", shadows), "SpecialItem2.selectedPeace=#0" });
-        return specs.ToArray();
     }
 
     /// <summary>A collider that a tap must reach: its size, and a cell of its own in the camera's view so that no other collider covers it.</summary>
