@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 
 /// <summary>
@@ -182,6 +183,55 @@ public static class Scenes
         ["City2:CustomerHandler.item"] = 27,
         ["City2:BeverageManager.colaDispencer"] = 1,
         ["City2:BeverageManager.colaDrop"] = 1,
+        // Alpine street (J17, City13): the street's 43 order items (550 to 592, as ProductManager matches them), four slabs,
+        // rösti pans and chunks (one per upgrade level, capacities reach 4), the pan's first cooking sprite, the cheese chunk's
+        // counter piece and held piece, nine customers to highlight, the five order scales the code reads
+        ["City13:CustomerHandler.item"] = 43,
+        ["AlpineKitchenManager.slab"] = 4,
+        ["AlpineKitchenManager.rostiPan"] = 4,
+        ["AlpineKitchenManager.plateSprites"] = 4,
+        ["AlpineKitchenManager.fryingPanRostiCombination"] = 4,
+        ["City13:PizzaProductSpriteCombination.sprite"] = 1,
+        ["AlpineKitchenManager.schorleChunk"] = 4,
+        ["AlpineKitchenManager.chocolateFondueChunk"] = 4,
+        ["AlpineKitchenManager.chocolateFondueDeliverySprite"] = 4,
+        ["AlpineKitchenManager.cheeseChunk"] = 4,
+        ["City13:PizzaCheeseChunk.obj"] = 2,
+        ["AlpineKitchenManager.scaleCustomers"] = 9,
+        ["AlpineKitchenManager.deliveryItemOrignalScale"] = 5,
+        // Tapas street (J18, City14): its 55 order items (593 to 647), four slabs and plate sprite sets, thirteen pans (calamari
+        // from 0, patatas bravas from 3, chorizo from 6, padron peppers from 9, each up to 4 by capacity), the calamari pan's first
+        // sprite, olive chunks by upgrade level, the street's four fresca dispensers (the scene's one BeverageManager) with their
+        // sprites, the food warmer's storage and sprites, the croquette plates, fryer and sprites, nine customers, four scales
+        ["City14:CustomerHandler.item"] = 55,
+        ["TapasKitchenManager.slab"] = 4,
+        ["TapasKitchenManager.plateSprites"] = 4,
+        ["TapasKitchenManager.plateSpritesLeft"] = 4,
+        ["TapasKitchenManager.fryingPan"] = 13,
+        ["TapasKitchenManager.fryingPanCalamariCombination"] = 4,
+        ["City14:PizzaProductSpriteCombination.sprite"] = 1,
+        ["TapasKitchenManager.marinatedOlive"] = 4,
+        ["City14:BeverageManager.colaDispencer"] = 4,
+        ["City14:BeverageManager.colaDrop"] = 4,
+        ["TapasKitchenManager.cucumberFreskaDispenserSprite"] = 4,
+        ["TapasKitchenManager.pineappleFreskaDispenserSprite"] = 4,
+        ["TapasKitchenManager.tamarindFreskaDispenserSprite"] = 4,
+        ["TapasKitchenManager.WatermelonFreskaDispenserSprite"] = 4,
+        ["TapasKitchenManager.storage"] = 4,
+        ["TapasKitchenManager.foodWarmerSprites"] = 4,
+        ["TapasKitchenManager.appetizerPlates"] = 4,
+        ["TapasKitchenManager.appetizerRaw"] = 1,
+        ["TapasKitchenManager.croquetteSprites"] = 4,
+        ["TapasKitchenManager.bechamelSauceSprites"] = 4,
+        ["TapasKitchenManager.calamariSprites"] = 4,
+        ["TapasKitchenManager.patatasBravasSprites"] = 4,
+        ["TapasKitchenManager.marinatedOliveSprites"] = 4,
+        ["TapasKitchenManager.lemonSliceSprites"] = 4,
+        ["TapasKitchenManager.chorizoSprites"] = 4,
+        ["TapasKitchenManager.padronPepperSprites"] = 4,
+        ["TapasKitchenManager.chilliAioliSprites"] = 4,
+        ["TapasKitchenManager.scaleCustomers"] = 9,
+        ["TapasKitchenManager.deliveryItemOrignalScale"] = 4,
         // Upgrades and refills (J23-J26): one detail group per upgrade screen, holding a row for each appliance, ingredient and
         // product of the city as UpgradeManager counts them; each row's sprites and texts by level (0..3) and its three level
         // pips; the two "!" indicators (appliances, ingredients); the exterior info panel's three level pips; the special
@@ -240,6 +290,19 @@ public static class Scenes
     {
         new[] { "", "FryingPanDetails.applianceIndex=1", "FryingPanDetails.ingredientIndex=1" }, new[] { "#0/=Item", "IngredientDetails.ID=1" },
     };
+    /// <summary>
+    /// A slab (Alpine and Tapas streets), free and unlocked, whose Item holds the dish being built on it; the plate stack beside
+    /// the first slab; a plate Item's own placeholders stand among its ingredients, so they carry an ingredient id (none).
+    /// </summary>
+    static readonly string[][] slab =
+    {
+        new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=true", "PlateDetails.isUnlocked=true", "ProductMover", "BoxCollider:1,1,1" },
+        new[] { "Item", "SpriteRenderer", "ProductManager", "BoxCollider:1,1,1" },
+    };
+    static readonly string[] plateStack = { "^/PlateChunk_0", "ProductMover", "BoxCollider:1,1,1" };
+    static readonly string[][] plateItem = { new[] { "^", "IngredientDetails", "inactive" } };
+    /// <summary>The special item's tray (reached from an inspector placeholder before it is set beside it) named "SpecialItem Parent".</summary>
+    static readonly string[][] trayParent = { new[] { "^/^/=SpecialItem Parent" } };
 
     /// <summary>Upgrades and refills (J23-J26): a price or info box that the upgrade screen places by its parent's RectTransform.</summary>
     static readonly string[][] uiBox = { new[] { "^", "RectTransform" } };
@@ -251,8 +314,9 @@ public static class Scenes
     /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach; "active" shows an object
     /// that the scene shows from the start and the code never shows (a list the code fills with rows a tap must reach),
     /// "inactive" keeps an object hidden until the code shows it, and "cell" gives a spot the code sends objects to a place
-    /// of its own in the camera's view; "Type.field=value" sets a value the code compares (SetValue). A kitchen's type name
-    /// alone ("KitchenManager") lists the objects its dispatch finds by collider name only, made under the kitchen.
+    /// of its own in the camera's view; "Type.member=value" sets a value the code reads and compares and nothing sets
+    /// (SetMember). A kitchen's type name alone ("KitchenManager") lists the objects its dispatch finds by collider name
+    /// only, made under the kitchen.
     /// </summary>
     static readonly Dictionary<string, string[][]> children = new Dictionary<string, string[][]>
     {
@@ -430,6 +494,86 @@ public static class Scenes
         ["City2:CustomerHandler.item[24]"] = new[] { new[] { "", "ProductDetails.ID=36", "ProductDetails.ingredientsContains=9,10,11,13" } },
         ["City2:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails.ID=37", "ProductDetails.ingredientsContains=9,10,12,13" } },
         ["City2:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails.ID=38", "ProductDetails.ingredientsContains=9,10,11,12,13" } },
+        // Alpine street (J17, City13). Order items carry their product id, the rösti dish (550) its ingredient (rösti, 96);
+        // a slab ("Plate_0" to "Plate_3") takes a plate from the stack ("PlateChunk_0") and holds the dish being built on its
+        // Item; a rösti pan cooks the grated potato ("Rosti Raw_0") to "RostiCooked", which melted cheese makes "RostiReady";
+        // the schorle (591) is picked from its chunk.
+        ["City13:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        ["City13:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=550", "ProductDetails.ingredientsContains=96" } },
+        ["City13:CustomerHandler.item[41]"] = new[] { new[] { "", "ProductDetails.ID=591" } },
+        ["AlpineKitchenManager.slab"] = slab,
+        ["City13:ProductManager.item"] = plateItem,
+        ["AlpineKitchenManager.slab[0]"] = new[] { new[] { "=Plate_0" }, plateStack, new[] { "^/^", "AlpineKitchenManager.platesOrignalScale=1" } },
+        ["AlpineKitchenManager.slab[1]"] = new[] { new[] { "=Plate_1" } },
+        ["AlpineKitchenManager.slab[2]"] = new[] { new[] { "=Plate_2" } },
+        ["AlpineKitchenManager.slab[3]"] = new[] { new[] { "=Plate_3" } },
+        ["AlpineKitchenManager.rostiPan"] = new[]
+        {
+            new[] { "", "FryingPanDetails.cookedSuffix=Cooked", "FryingPanDetails.applianceIndex=5", "FryingPanDetails.ingredientIndex=6" },
+            new[] { "#0", "SpriteRenderer", "IngredientDetails.ID=96", "ProductMover", "BoxCollider:1,1,1", "inactive" },
+        },
+        ["AlpineKitchenManager.rostiPan[0]"] = new[] { new[] { "^/Rosti Raw_0", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1" } },
+        ["City13:PizzaCheeseChunk.obj[0]"] = new[] { new[] { "=Emmental cheese_", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["City13:PizzaCheeseChunk.obj[1]"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=97" } },
+        ["AlpineKitchenManager.schorleChunk"] = new[] { new[] { "", "SpriteRenderer", "ProductDetails.ID=591", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["AlpineKitchenManager.schorleChunk[0]"] = new[] { new[] { "=Schorle_0_Picker" } },
+        ["AlpineKitchenManager.schorleChunk[1]"] = new[] { new[] { "=Schorle_1_Picker" } },
+        ["AlpineKitchenManager.schorleChunk[2]"] = new[] { new[] { "=Schorle_2_Picker" } },
+        ["AlpineKitchenManager.schorleChunk[3]"] = new[] { new[] { "=Schorle_3_Picker" } },
+        ["AlpineKitchenManager.chocolateFondueChunk"] = new[] { new[] { "", "ProductDetails.ID=590" }, new[] { "#0", "SpriteRenderer" } },
+        // the black-forest cake (592), its tray by the name the kitchen compares
+        ["City13:CustomerHandler.item[42]"] = new[] { new[] { "", "ProductDetails.ID=592" } },
+        ["City13:SpecialItem2.selectedPeace"] = trayParent,
+        // Tapas street (J18, City14). Order items carry their product id, the calamari (593) and the calamari with olives (594)
+        // their ingredients (calamari 99, olive 101); slabs and the plate stack as on Alpine street, a plate's Item with the
+        // ingredients it shows (ids 99 to 105, by the names the kitchen finds); a pan cooks what it is given
+        // to the name of the raw piece's sprite ("Calamari_") less "_", the calamari pans' pieces carry the calamari's id; the
+        // olive is taken from its chunk; a fresca dispenser carries its sprite above its glass; the croquette plates hold the
+        // croquette (with its béchamel) and the plate's overlay.
+        ["City14:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        ["City14:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=593", "ProductDetails.ingredientsContains=99" } },
+        ["City14:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails.ID=594", "ProductDetails.ingredientsContains=99,101" } },
+        ["TapasKitchenManager.slab"] = new[]
+        {
+            slab[0], slab[1],
+            new[] { "Item/Calamari", "SpriteRenderer", "IngredientDetails.ID=99", "inactive" },
+            new[] { "Item/PatatasBravas", "SpriteRenderer", "IngredientDetails.ID=100", "inactive" },
+            new[] { "Item/MarinatedOlive", "SpriteRenderer", "IngredientDetails.ID=101", "inactive" },
+            new[] { "Item/LemonSlice", "SpriteRenderer", "IngredientDetails.ID=102", "inactive" },
+            new[] { "Item/Chorizo", "SpriteRenderer", "IngredientDetails.ID=103", "inactive" },
+            new[] { "Item/PadronPepper", "SpriteRenderer", "IngredientDetails.ID=104", "inactive" },
+            new[] { "Item/ChilliAlioli", "SpriteRenderer", "IngredientDetails.ID=105", "inactive" },
+        },
+        ["City14:ProductManager.item"] = plateItem,
+        ["TapasKitchenManager.slab[0]"] = new[] { new[] { "=Plate_0" }, plateStack, new[] { "^/^", "TapasKitchenManager.platesOrignalScale=1" } },
+        ["TapasKitchenManager.slab[1]"] = new[] { new[] { "=Plate_1" } },
+        ["TapasKitchenManager.slab[2]"] = new[] { new[] { "=Plate_2" } },
+        ["TapasKitchenManager.slab[3]"] = new[] { new[] { "=Plate_3" } },
+        ["TapasKitchenManager.fryingPan"] = new[]
+        {
+            new[] { "", "FryingPanDetails.cookedSuffix=" },
+            new[] { "#0", "SpriteRenderer", "IngredientDetails", "ProductMover", "BoxCollider:1,1,1", "inactive" },
+        },
+        ["TapasKitchenManager.fryingPan[0]"] = new[]
+        {
+            new[] { "#0", "IngredientDetails.ID=99" },
+            new[] { "^/Ingredient_Calamari_Raw_0", "SpriteRenderer.sprite=Calamari_", "ProductMover", "BoxCollider:1,1,1" },
+        },
+        ["TapasKitchenManager.fryingPan[1]"] = new[] { new[] { "#0", "IngredientDetails.ID=99" } },
+        ["TapasKitchenManager.fryingPan[2]"] = new[] { new[] { "#0", "IngredientDetails.ID=99" } },
+        ["TapasKitchenManager.marinatedOlive"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=101", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["TapasKitchenManager.marinatedOlive[0]"] = new[] { new[] { "=MarinatedOlive_0" } },
+        ["TapasKitchenManager.marinatedOlive[1]"] = new[] { new[] { "=MarinatedOlive_1" } },
+        ["TapasKitchenManager.marinatedOlive[2]"] = new[] { new[] { "=MarinatedOlive_2" } },
+        ["TapasKitchenManager.marinatedOlive[3]"] = new[] { new[] { "=MarinatedOlive_3" } },
+        // the tres leches cake (647), its tray by the name the kitchen compares
+        ["City14:CustomerHandler.item[54]"] = new[] { new[] { "", "ProductDetails.ID=647" } },
+        ["City14:SpecialItem2.selectedPeace"] = trayParent,
+        ["City14:BeverageManager.colaDispencer[0]"] = new[] { new[] { "^", "SpriteRenderer" } },
+        ["TapasKitchenManager.appetizerPlates"] = new[]
+        {
+            new[] { "", "SpriteRenderer" }, new[] { "#0", "SpriteRenderer" }, new[] { "#0/#0", "SpriteRenderer" }, new[] { "#1", "SpriteRenderer" },
+        },
         // Upgrades and refills (J23-J26): a row's info panel ends with its affordable marker and its "new" marker (found as
         // the second last and last child), the "Faster Text" of the oven rows of BBQ and Ramen street, the marker at the end
         // of a locked product's label; an indicator's count text is its last child. An auto-cooker pan shows its pan and
@@ -497,7 +641,7 @@ public static class Scenes
             // Upgrades and refills (J23-J26): the special item's tray on an object of its own, whose children are its 8 slots, each
             // a dish with its details (the kitchens reach the tray as a slot's parent)
             Add(new[] { "SpecialItem2", "SpecialItem2", "BoxCollider:1,1,1" });
-            for (int i = 0; i < 8; i++) Add(new[] { "SpecialItem2/#" + i, "ProductDetails" });
+            for (int i = 0; i < 8; i++) Add(new[] { "SpecialItem2/#" + i, "ProductDetails", "SpriteRenderer" });
             specialItemFields = new GameObject("SpecialItem2 (inspector)").transform;
             Add(new[] { "BoostUIHandler", "BoostUIHandler" });
             Add(new[] { "BeverageManager", "BeverageManager" });
@@ -555,7 +699,8 @@ public static class Scenes
             }
             if (spec[i] == "cell") { Place(go.transform); continue; }
             if (spec[i] == "inactive") { go.SetActive(false); continue; }
-            if (spec[i].Contains("=")) { SetValue(go, spec[i]); continue; }
+            int eq = spec[i].IndexOf('=');
+            if (eq > 0) { SetMember(go, spec[i].Substring(0, eq), spec[i].Substring(eq + 1)); continue; }
             string[] part = spec[i].Split(':');
             Type type = Find(part[0]);
             if (type == null) continue;
@@ -566,20 +711,25 @@ public static class Scenes
     }
 
     /// <summary>
-    /// "Type.field=value": a value the scene gives a component and the code compares, an id or the ids a dish is made of
-    /// ("ProductDetails.ingredientsContains=0,1"), or for a reference the object itself (".") or its child of that name;
-    /// the component is added where the object has none.
+    /// A value the scene gives a component's member ("Type.member=value"), one the code reads and compares and nothing sets:
+    /// an id, a flag, a name part; "a,b" for an int array (the ids a dish is made of); the name for a sprite (a blank one,
+    /// named as the code reads it); for a reference the object itself (".") or its child of that name. The component is
+    /// added where the object has none.
     /// </summary>
-    static void SetValue(GameObject go, string token)
+    static void SetMember(GameObject go, string member, string value)
     {
-        string[] member = token.Substring(0, token.IndexOf('=')).Split('.');
-        string[] values = token.Substring(token.IndexOf('=') + 1).Split(',');
-        Type type = Find(member[0]);
+        int dot = member.LastIndexOf('.');
+        Type type = Find(member.Substring(0, dot));
         Component c = go.GetComponent(type) ?? go.AddComponent(type);
-        System.Reflection.FieldInfo f = type.GetField(member[1]);
-        Transform at = values[0] == "." ? go.transform : go.transform.Find(values[0]);
-        f.SetValue(c, typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType) ? (object)at.GetComponent(f.FieldType) : f.FieldType.IsArray ? Array.ConvertAll(values, int.Parse)
-            : Convert.ChangeType(values[0], f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+        FieldInfo field = type.GetField(member.Substring(dot + 1));
+        PropertyInfo property = field == null ? type.GetProperty(member.Substring(dot + 1)) : null;
+        Type t = field?.FieldType ?? property.PropertyType;
+        object v = t == typeof(int[]) ? Array.ConvertAll(value.Split(','), int.Parse)
+            : t == typeof(Sprite) ? Sprite.Create(new Texture2D(1, 1), new Rect(0f, 0f, 1f, 1f), Vector2.zero)
+            : typeof(Component).IsAssignableFrom(t) ? (value == "." ? go.transform : go.transform.Find(value)).GetComponent(t)
+            : Convert.ChangeType(value, t, System.Globalization.CultureInfo.InvariantCulture);
+        if (v is Sprite sprite) sprite.name = value;
+        if (field != null) field.SetValue(c, v); else property.SetValue(c, v);
     }
 
     /// <summary>A collider that a tap must reach: its size, and a cell of its own in the camera's view so that no other collider covers it.</summary>
