@@ -108,8 +108,9 @@ public static class Program
 
     static readonly Dictionary<int, string> customers = new Dictionary<int, string>();
     static int lastCoins;
+    static int lastDiscarded;
 
-    /// <summary>In a level, what the player sees change: customers coming in, waiting with their order, served and gone, and the coins picked up.</summary>
+    /// <summary>In a level, what the player sees change: customers coming in, waiting with their order, served and gone, the coins picked up and the dishes thrown away.</summary>
     static void PrintLevel()
     {
         if (CustomerHandler.instance == null) return;
@@ -128,6 +129,8 @@ public static class Program
         }
         if (GameManager.coinsCollected > lastCoins) Console.WriteLine("coins collected in the level: " + GameManager.coinsCollected);
         lastCoins = GameManager.coinsCollected;
+        if (Global.discardDishesIntoDustbinInALevel > lastDiscarded) Console.WriteLine("dishes thrown away in the level: " + Global.discardDishesIntoDustbinInALevel + " (the last one's coins lost: " + GameManager.coinsLost + ")");
+        lastDiscarded = Global.discardDishesIntoDustbinInALevel;
     }
 
     static void PrintChanges()

@@ -131,6 +131,30 @@ public static class Scenes
         ["RandomRewardPosition.imageOfRewardss"] = 28,
         ["RandomRewardPosition.comboImages"] = 8,
         ["RandomRewardPosition.noComboImages"] = 1,
+        // Tex-Mex street (J09, City3): the order items (ids 39 to 65, as CustomerHandler.item[id - 39]), four plates, three pans
+        // of four for each cooked dish (quesadilla from 0, chicken steak from 4, chimichanga from 8), the nine customers'
+        // scales, four order scales; by upgrade level (0 to 3) the toppings, the pans' sprites and the auto-cooker's raw
+        // dishes; the auto-cooker's three stops per pan
+        ["City3:CustomerHandler.item"] = 27,
+        ["LorraraKitchenManager.slab"] = 4,
+        ["LorraraKitchenManager.fryingPan"] = 12,
+        ["LorraraKitchenManager.scaleCustomers"] = 9,
+        ["LorraraKitchenManager.deliveryItemOrignalScale"] = 4,
+        ["LorraraKitchenManager.sourCream"] = 4,
+        ["LorraraKitchenManager.salad"] = 4,
+        ["LorraraKitchenManager.rice"] = 4,
+        ["LorraraKitchenManager.fryingPanQuesadillaCombination"] = 4,
+        ["LorraraKitchenManager.fryingPanChickenSteakCombination"] = 4,
+        ["LorraraKitchenManager.fryingPanChickenChimichangaCombination"] = 4,
+        ["City3:PizzaProductSpriteCombination.sprite"] = 1,
+        ["LorraraKitchenManager.churrosDeliverySprite"] = 4,
+        ["LorraraKitchenManager.smoothieDeliverySprite"] = 4,
+        ["AutoCookerPanTexMex.quesadillaPanTarget"] = 3,
+        ["AutoCookerPanTexMex.chickenSteakPanTarget"] = 3,
+        ["AutoCookerPanTexMex.chimichangaPanTarget"] = 3,
+        ["AutoCookerPanTexMex.quesadillaRaw"] = 4,
+        ["AutoCookerPanTexMex.chickenSteakRaw"] = 4,
+        ["AutoCookerPanTexMex.chimichangaRaw"] = 4,
     };
 
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
@@ -214,6 +238,66 @@ public static class Scenes
             new[] { "Girl Object_Right" }, new[] { "Girl Object_Right_Arabic" }, new[] { "PopupBg" }, new[] { "PopupBg/#0" },
             new[] { "Tapping_Hand_Left" }, new[] { "Tapping_Hand_Left_Arabic" }, new[] { "#5" }, new[] { "#6" },
         },
+        // Tex-Mex street (J09, City3). The order items: a quesadilla (14), chicken steak (15) or chimichanga (16) with any of sour
+        // cream (17), salad (18) and rice (19), ids 39 to 62 (placeholder recipes, README), the smoothie (63), corn (64) and the
+        // churros (65, its shadow child 0).
+        ["City3:CustomerHandler.item[0]"] = Dish(39, "14"), ["City3:CustomerHandler.item[1]"] = Dish(40, "14 17"), ["City3:CustomerHandler.item[2]"] = Dish(41, "14 18"), ["City3:CustomerHandler.item[3]"] = Dish(42, "14 17 18"),
+        ["City3:CustomerHandler.item[4]"] = Dish(43, "14 19"), ["City3:CustomerHandler.item[5]"] = Dish(44, "14 17 19"), ["City3:CustomerHandler.item[6]"] = Dish(45, "14 18 19"), ["City3:CustomerHandler.item[7]"] = Dish(46, "14 17 18 19"),
+        ["City3:CustomerHandler.item[8]"] = Dish(47, "15"), ["City3:CustomerHandler.item[9]"] = Dish(48, "15 17"), ["City3:CustomerHandler.item[10]"] = Dish(49, "15 18"), ["City3:CustomerHandler.item[11]"] = Dish(50, "15 17 18"),
+        ["City3:CustomerHandler.item[12]"] = Dish(51, "15 19"), ["City3:CustomerHandler.item[13]"] = Dish(52, "15 17 19"), ["City3:CustomerHandler.item[14]"] = Dish(53, "15 18 19"), ["City3:CustomerHandler.item[15]"] = Dish(54, "15 17 18 19"),
+        ["City3:CustomerHandler.item[16]"] = Dish(55, "16"), ["City3:CustomerHandler.item[17]"] = Dish(56, "16 17"), ["City3:CustomerHandler.item[18]"] = Dish(57, "16 18"), ["City3:CustomerHandler.item[19]"] = Dish(58, "16 17 18"),
+        ["City3:CustomerHandler.item[20]"] = Dish(59, "16 19"), ["City3:CustomerHandler.item[21]"] = Dish(60, "16 17 19"), ["City3:CustomerHandler.item[22]"] = Dish(61, "16 18 19"), ["City3:CustomerHandler.item[23]"] = Dish(62, "16 17 18 19"),
+        ["City3:CustomerHandler.item[24]"] = Dish(63), ["City3:CustomerHandler.item[25]"] = Dish(64),
+        ["City3:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails:ID=65" }, new[] { "#0", "SpriteRenderer" } },
+        // A plate ("Plate1".."Plate4") holds its dish as child 0 "Item", whose children are the dish's parts by ingredient id.
+        ["LorraraKitchenManager.slab"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "PlateDetails:isEmpty=True,isUnlocked=True", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Item", "SpriteRenderer", "ProductManager:item=." },
+            new[] { "Item/Q", "SpriteRenderer", "IngredientDetails:ID=14", "inactive" }, new[] { "Item/Cs", "SpriteRenderer", "IngredientDetails:ID=15", "inactive" },
+            new[] { "Item/Cc", "SpriteRenderer", "IngredientDetails:ID=16", "inactive" }, new[] { "Item/Sc", "SpriteRenderer", "IngredientDetails:ID=17", "inactive" },
+            new[] { "Item/S", "SpriteRenderer", "IngredientDetails:ID=18", "inactive" }, new[] { "Item/R", "SpriteRenderer", "IngredientDetails:ID=19", "inactive" },
+        },
+        ["LorraraKitchenManager.slab[0]"] = new[] { new[] { "=Plate1" } }, ["LorraraKitchenManager.slab[1]"] = new[] { new[] { "=Plate2" } },
+        ["LorraraKitchenManager.slab[2]"] = new[] { new[] { "=Plate3" } }, ["LorraraKitchenManager.slab[3]"] = new[] { new[] { "=Plate4" } },
+        // A pan cooks its dish on child 0, with the appliance that times it and the ingredient it cooks (its id on the item);
+        // the cooked item is named as the raw dish's sprite ("Quesadilla"), burnt with "_Burnt".
+        ["LorraraKitchenManager.fryingPan[0]"] = Pan(1, 0, 14), ["LorraraKitchenManager.fryingPan[1]"] = Pan(1, 0, 14),
+        ["LorraraKitchenManager.fryingPan[2]"] = Pan(1, 0, 14), ["LorraraKitchenManager.fryingPan[3]"] = Pan(1, 0, 14),
+        ["LorraraKitchenManager.fryingPan[4]"] = Pan(5, 1, 15), ["LorraraKitchenManager.fryingPan[5]"] = Pan(5, 1, 15),
+        ["LorraraKitchenManager.fryingPan[6]"] = Pan(5, 1, 15), ["LorraraKitchenManager.fryingPan[7]"] = Pan(5, 1, 15),
+        ["LorraraKitchenManager.fryingPan[8]"] = Pan(6, 2, 16), ["LorraraKitchenManager.fryingPan[9]"] = Pan(6, 2, 16),
+        ["LorraraKitchenManager.fryingPan[10]"] = Pan(6, 2, 16), ["LorraraKitchenManager.fryingPan[11]"] = Pan(6, 2, 16),
+        // the toppings a tap on the counter copies, by upgrade level
+        ["LorraraKitchenManager.sourCream"] = new[] { new[] { "=SourCream", "SpriteRenderer", "IngredientDetails:ID=17" } },
+        ["LorraraKitchenManager.salad"] = new[] { new[] { "=Salad", "SpriteRenderer", "IngredientDetails:ID=18" } },
+        ["LorraraKitchenManager.rice"] = new[] { new[] { "=Rice", "SpriteRenderer", "IngredientDetails:ID=19" } },
+        // the dustbin is in view from the start
+        ["City3:LorraraKitchenManager.dustbin"] = new[] { new[] { "", "active" } },
+        // on the counter: the raw dishes (their sprite names the cooked dish), the plate stack, the toppings and the churros tray
+        ["LorraraKitchenManager"] = new[]
+        {
+            new[] { "", "LorraraKitchenManager:platesOrignalScale=1,deliveryItemOrignalScale=1 1 1 1" },
+            new[] { "Ingredient_Quesadilla_Raw_0", "SpriteRenderer:sprite=Quesadilla", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Ingredient_ChickenSteak_Raw_0", "SpriteRenderer:sprite=ChickenSteak", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Ingredient_Chimichanga_Raw_0", "SpriteRenderer:sprite=Chimichanga", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "PlateChunk_0", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "SourCream_0", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Salad_0", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Rice_0", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
+        },
+    };
+
+    /// <summary>An order item: its product id and, for a dish put together on a plate, its ingredient ids in ascending order.</summary>
+    static string[][] Dish(int id, string ingredients = null)
+        => new[] { new[] { "", "ProductDetails:ID=" + id + (ingredients == null ? "" : ",ingredientsContains=" + ingredients) } };
+
+    /// <summary>A pan: the appliance that times it, the ingredient whose level picks its sprites, and what it cooks on child 0 ("Item").</summary>
+    static string[][] Pan(int appliance, int ingredient, int id) => new[]
+    {
+        new[] { "", "FryingPanDetails:applianceIndex=" + appliance + ",ingredientIndex=" + ingredient + ",cookedSuffix=" },
+        new[] { "Item", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "IngredientDetails:ID=" + id },
     };
 
     static int nextCell;
@@ -244,13 +328,18 @@ public static class Scenes
         {
             // the whole menu system of the main menu (a city opens its screens in place), then the level's managers and the kitchen
             foreach (var root in roots["MainMenu"]) Add(root);
-            Add(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "SpecialItem2", "LevelHandler" });
+            // the special-item tray sits in the kitchen where the kitchen lists it (below), else on the GameManager object
+            bool tray = children.TryGetValue(cityKitchens[n - 1], out var kitchenObjects) && Array.Exists(kitchenObjects, o => Array.IndexOf(o, "SpecialItem2") > 0);
+            Add(tray ? new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "LevelHandler" }
+                : new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "SpecialItem2", "LevelHandler" });
             Add(new[] { "BoostUIHandler", "BoostUIHandler" });
             Add(new[] { "BeverageManager", "BeverageManager" });
             // Quests, missions, achievements, career (J05, J28-J30): the achievements state and the quest panel come with the
             // main menu's system; the managers the mission and achievement checks reach through their instance
             Add(new[] { "MissionSystemManager", "MissionSystemManager", "GPAchievementManager" });
             GameObject kitchen = Add(new[] { "Kitchen", cityKitchens[n - 1], "ProductManager" });
+            // what the kitchen's dispatch finds by name and no field holds: "KitchenType" lists it under the kitchen
+            if (kitchenObjects != null) foreach (var o in kitchenObjects) Add(kitchen.transform, o);
             // one result screen, shown by LevelResultState and read by the kitchen (input stops while it is up)
             GameObject result = new GameObject("ResultScreen");
             result.SetActive(false);
@@ -303,7 +392,8 @@ public static class Scenes
             Type type = Find(part[0]);
             if (type == null) continue;
             Component c = go.GetComponent(type) ?? go.AddComponent(type);
-            if (part.Length > 1) Size(c, Array.ConvertAll(part[1].Split(','), v => float.Parse(v, System.Globalization.CultureInfo.InvariantCulture)));
+            if (part.Length > 1 && part[1].Contains("=")) Set(c, part[1]);
+            else if (part.Length > 1) Size(c, Array.ConvertAll(part[1].Split(','), v => float.Parse(v, System.Globalization.CultureInfo.InvariantCulture)));
         }
         return go;
     }
@@ -314,6 +404,36 @@ public static class Scenes
         if (collider is BoxCollider box) box.size = new Vector3(size[0], size[1], size[2]);
         else if (collider is BoxCollider2D box2) box2.size = new Vector2(size[0], size[1]);
         Place(collider.transform);
+    }
+
+    /// <summary>
+    /// What the code reads from an object and nothing sets ("Type:field=value,field=value"): an id, a price, the ingredient ids
+    /// of a dish (an array's items separated by spaces), a sprite's name (a blank sprite of that name), a transform by its path
+    /// below the object ("." the object itself).
+    /// </summary>
+    static void Set(Component c, string values)
+    {
+        var invariant = System.Globalization.CultureInfo.InvariantCulture;
+        foreach (string pair in values.Split(','))
+        {
+            string[] kv = pair.Split('=');
+            var field = c.GetType().GetField(kv[0]);
+            var property = field == null ? c.GetType().GetProperty(kv[0]) : null;
+            Type type = field?.FieldType ?? property.PropertyType;
+            object value;
+            if (type == typeof(Sprite)) value = Sprite.Create(new Texture2D(1, 1) { name = kv[1] }, new Rect(0, 0, 1, 1), Vector2.zero);
+            else if (type == typeof(Transform)) value = kv[1] == "." ? c.transform : c.transform.Find(kv[1]);
+            else if (type.IsArray)
+            {
+                string[] items = kv[1].Split(' ');
+                Array array = Array.CreateInstance(type.GetElementType(), items.Length);
+                for (int i = 0; i < items.Length; i++) array.SetValue(Convert.ChangeType(items[i], type.GetElementType(), invariant), i);
+                value = array;
+            }
+            else value = Convert.ChangeType(kv[1], type, invariant);
+            if (field != null) field.SetValue(c, value);
+            else property.SetValue(c, value);
+        }
     }
 
     static void Place(Transform t)

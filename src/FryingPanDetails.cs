@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// One pan (or grill) on a kitchen counter. The kitchen puts a raw ingredient on it, names the
-/// pan's first child "&lt;Name&gt;_Cooking" and calls startNow. Like PizzaOven, the pan then counts
+/// pan's first child "&lt;Name&gt;_Cooking" (or "&lt;Name&gt;Cooking") and calls startNow. Like PizzaOven, the pan then counts
 /// whole seconds: after the appliance's preparation time the item is renamed with cookedSuffix
 /// and gets its cooked sprite, and after Global.dishBurnTime more seconds it is renamed with
 /// burntSuffix and gets its burnt sprite. The kitchens tell the states apart by these names.
@@ -133,11 +133,11 @@ public class FryingPanDetails : MonoBehaviour
             {
                 cooked = true;
                 counter = 0;
-                // The kitchen names the item "<Name>_Cooking" right after calling startNow, so the
+                // The kitchen names the item "<Name>_Cooking" or "<Name>Cooking" right after calling startNow, so the
                 // name is read here, when cooking is done.
                 // A sandwich grill keeps its "Item" name, as the kitchen finds the grilled product
                 // by it.
-                itemBaseName = Item.name.Replace("_Cooking", string.Empty);
+                itemBaseName = Item.name.Replace("Cooking", string.Empty).TrimEnd('_');
                 if (string.IsNullOrEmpty(spriteKey))
                     Item.name = itemBaseName + cookedSuffix;
                 SetSprite(cookedSprites);

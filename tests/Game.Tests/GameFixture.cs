@@ -56,6 +56,24 @@ public abstract class GameTest : IDisposable
         PlayerLoop.SetMouse(at, false);
     }
 
+    /// <summary>A city the player has unlocked, as the saved prefs hold it before the game starts.</summary>
+    protected static void UnlockCity(int cityID) => PlayerPrefsX.SetBool("CUL" + cityID, true);
+
+    /// <summary>The active object whose collider has that name, as the player sees it in the kitchen.</summary>
+    protected static GameObject Named(string name) =>
+        System.Array.Find(UnityEngine.Object.FindObjectsOfType<Collider>(), c => c.name == name && c.gameObject.activeInHierarchy).gameObject;
+
+    /// <summary>A press on one object's collider, a drag over to another's and the release there, and the frames they take.</summary>
+    protected static void Drag(GameObject from, GameObject to)
+    {
+        Vector3 start = Camera.main.WorldToScreenPoint(from.GetComponent<Collider>().bounds.center);
+        Vector3 end = Camera.main.WorldToScreenPoint(to.GetComponent<Collider>().bounds.center);
+        PlayerLoop.SetMouse(start, true);
+        for (int i = 1; i <= 5; i++) PlayerLoop.SetMouse(Vector3.Lerp(start, end, i / 5f), true);
+        PlayerLoop.SetMouse(end, false);
+        PlayerLoop.RunFrames(10);
+    }
+
     public void Dispose()
     {
         PlayerLoop.Reset();

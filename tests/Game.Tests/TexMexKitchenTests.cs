@@ -1,0 +1,67 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Tex-Mex street (J09, City3, LorraraKitchenManager): a quesadilla cooked in a pan, plated and served by drags.</summary>
+public class TexMexKitchenTests : GameTest
+{
+    /// <summary>Level 1 of the street, its first customer sitting (a plain quesadilla, then one with sour cream).</summary>
+    static void StartLevel(float seconds)
+    {
+        UnlockCity(2);
+        EnterCity(2);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        RunSeconds(seconds);
+    }
+
+    static void TapAndRun(string name)
+    {
+        Tap(Named(name));
+        RunSeconds(0.2f);
+    }
+
+    static GameObject Customer(int id) => CustomerHandler.instance.Customers.First(c => c.gameObject.activeSelf && c.GetComponent<MoveCustomer>().customerID == id).gameObject;
+
+    [Fact]
+    public void QuesadillaCookedPlatedAndDraggedToItsCustomerIsServedAndItsCoinCollected()
+    {
+        StartLevel(4);
+        TapAndRun("PlateChunk_0");
+        TapAndRun("Ingredient_Quesadilla_Raw_0");
+        RunSeconds(6);                                     // the pan's cooking time
+        Drag(Named("Quesadilla"), Named("Plate1"));
+        Drag(Named("Plate1"), Customer(0));
+        RunSeconds(1);
+
+        CustomerDetail served = CustomerHandler.instance.customerDetails[0];
+        Assert.True(served.IsServed);
+        Assert.True(served.BillAmount > 0);
+        TapAndRun("Coin_Gold");
+        Assert.Equal(served.BillAmount + served.TipAmount, GameManager.coinsCollected);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void AWrongDishGoesBackToItsPlateAndADishDroppedInTheDustbinIsLost()
+    {
+        StartLevel(13);
+        TapAndRun("PlateChunk_0");
+        TapAndRun("Ingredient_Quesadilla_Raw_0");
+        TapAndRun("Ingredient_Quesadilla_Raw_0");
+        RunSeconds(6);
+        Drag(Named("Quesadilla"), Named("Plate1"));
+        Drag(Named("Plate1"), Customer(1));                // a plain quesadilla for the one who wants sour cream on it
+        RunSeconds(1);
+        Assert.False(CustomerHandler.instance.customerDetails[1].IsServed);
+        Assert.Equal(0, CustomerHandler.instance.customerDetails[1].BillAmount);
+        Assert.Equal(39, Named("Plate1").transform.Find("Item").GetComponent<ProductManager>().productID);
+
+        GameObject pan = Named("Quesadilla").transform.parent.gameObject;
+        Drag(Named("Quesadilla"), Named("DustBin"));
+        IngredientUpgrade quesadilla = UpgradeManager.ingredientUpgardePerCity[2].ingredientUpgrade[0];
+        Assert.Equal(quesadilla.price[quesadilla.upgradeLevel], GameManager.coinsLost);
+        Assert.Equal(1, Global.discardDishesIntoDustbinInALevel);
+        Assert.True(pan.GetComponent<FryingPanDetails>().IsEmpty);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+}
