@@ -193,12 +193,14 @@ public static class Program
         switch (words[0])
         {
             case "tap":
-                Vector3 at = ScreenPointOf(words[1]);
+                Vector3 at = ScreenPointOf(string.Join(" ", words.Skip(1)));
                 PlayerLoop.SetMouse(at, true);
                 PlayerLoop.SetMouse(at, false);
                 break;
             case "drag":
-                Vector3 from = ScreenPointOf(words[1]), to = ScreenPointOf(words[2]);
+                // a name may hold spaces ("Main Beverage"): the words split where both sides name a collider
+                int split = Enumerable.Range(2, words.Length - 2).FirstOrDefault(k => HasCollider(string.Join(" ", words.Skip(1).Take(k - 1))) && HasCollider(string.Join(" ", words.Skip(k))));
+                Vector3 from = ScreenPointOf(string.Join(" ", words.Skip(1).Take(Math.Max(split, 2) - 1))), to = ScreenPointOf(string.Join(" ", words.Skip(Math.Max(split, 2))));
                 PlayerLoop.SetMouse(from, true);
                 for (int i = 1; i <= 5; i++) PlayerLoop.SetMouse(Vector3.Lerp(from, to, i / 5f), true);
                 PlayerLoop.SetMouse(to, false);
@@ -222,10 +224,14 @@ public static class Program
         }
     }
 
+    static Collider ColliderNamed(string name) => UnityEngine.Object.FindObjectsOfType<Collider>().FirstOrDefault(c => c.name == name && c.gameObject.activeInHierarchy);
+
+    static bool HasCollider(string name) => ColliderNamed(name) != null;
+
     /// <summary>A gameplay tap: the screen point over the named object's collider.</summary>
     static Vector3 ScreenPointOf(string name)
     {
-        Collider collider = UnityEngine.Object.FindObjectsOfType<Collider>().FirstOrDefault(c => c.name == name && c.gameObject.activeInHierarchy);
+        Collider collider = ColliderNamed(name);
         if (collider == null) throw new ArgumentException("no active collider named " + name);
         return Camera.main.WorldToScreenPoint(collider.bounds.center);
     }

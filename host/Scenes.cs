@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -155,6 +156,47 @@ public static class Scenes
         ["AutoCookerPanTexMex.quesadillaRaw"] = 4,
         ["AutoCookerPanTexMex.chickenSteakRaw"] = 4,
         ["AutoCookerPanTexMex.chimichangaRaw"] = 4,
+        // Bakers street (J10, City4): the order items (ids 66 to 132, CustomerHandler.item[id - 66]), six plates (square cakes on
+        // 0 to 2, round ones on 3 to 5), four ovens with their lights, the hot chocolate's dispenser; by upgrade level the
+        // counter's cake bases and creams, the waffle stand and plates, and the cakes' sprites
+        ["City4:CustomerHandler.item"] = 67,
+        ["City4:BeverageManager.colaDispencer"] = 1,
+        ["City4:BeverageManager.colaDrop"] = 1,
+        ["BakeryKitchenManager.slab"] = 6,
+        ["BakeryKitchenManager.pizzaOven"] = 4,
+        ["BakeryKitchenManager.ovenRedLight"] = 4,
+        ["BakeryKitchenManager.ovenGreenLight"] = 4,
+        ["BakeryKitchenManager.isCakeBaking"] = 4,
+        ["BakeryKitchenManager.scaleCustomers"] = 9,
+        ["BakeryKitchenManager.deliveryItemOrignalScale"] = 4,
+        ["BakeryKitchenManager.squareCakeBase"] = 4,
+        ["BakeryKitchenManager.roundCakeBase"] = 4,
+        ["BakeryKitchenManager.butterCream"] = 4,
+        ["BakeryKitchenManager.glaze"] = 4,
+        ["BakeryKitchenManager.appetizerRaw"] = 4,
+        ["BakeryKitchenManager.appetizerPlates"] = 4,
+        ["BakeryKitchenManager.squareCakeBaseSprite"] = 4,
+        ["BakeryKitchenManager.mSquareCakeBaseSprite"] = 4,
+        ["BakeryKitchenManager.roundCakeBaseSprite"] = 4,
+        ["BakeryKitchenManager.mRoundCakeBaseSprite"] = 4,
+        ["BakeryKitchenManager.butterCreamSquareSprite"] = 4,
+        ["BakeryKitchenManager.mButterCreamSquareSprite"] = 4,
+        ["BakeryKitchenManager.butterCreamRoundSprite"] = 4,
+        ["BakeryKitchenManager.mButterCreamRoundSprite"] = 4,
+        ["BakeryKitchenManager.glazeSquareSprite"] = 4,
+        ["BakeryKitchenManager.mGlazeSquareSprite"] = 4,
+        ["BakeryKitchenManager.glazeRoundSprite"] = 4,
+        ["BakeryKitchenManager.mGlazeRoundSprite"] = 4,
+        ["BakeryKitchenManager.squareCakeBaseCookedSprite"] = 4,
+        ["BakeryKitchenManager.mSquareCakeBaseCookedSprite"] = 4,
+        ["BakeryKitchenManager.roundCakeBaseCookedSprite"] = 4,
+        ["BakeryKitchenManager.mRoundCakeBaseCookedSprite"] = 4,
+        ["BakeryKitchenManager.glazeSquareCookedSprite"] = 4,
+        ["BakeryKitchenManager.mGlazeSquareCookedSprite"] = 4,
+        ["BakeryKitchenManager.glazeRoundCookedSprite"] = 4,
+        ["BakeryKitchenManager.mGlazeRoundCookedSprite"] = 4,
+        ["BakeryKitchenManager.hotChocolateDeliverySprite"] = 4,
+        ["BakeryKitchenManager.donutDeliverySprite"] = 4,
     };
 
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
@@ -287,11 +329,86 @@ public static class Scenes
             new[] { "Rice_0", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
         },
+        // Bakers street (J10, City4). The order items: a square (20) or round (21) cake base coated with butter cream (22) and any of
+        // glaze (23), strawberry (24), pineapple (25), cherry (26) and kiwi (27), ids 66 to 129 (placeholder recipes, README), the
+        // hot chocolate (130), waffles (131) and the donut (132, its shadow child 0).
+        ["City4:CustomerHandler.item[0]"] = Dish(66, "20 22"), ["City4:CustomerHandler.item[1]"] = Dish(67, "20 22 23"), ["City4:CustomerHandler.item[2]"] = Dish(68, "20 22 24"), ["City4:CustomerHandler.item[3]"] = Dish(69, "20 22 23 24"),
+        ["City4:CustomerHandler.item[4]"] = Dish(70, "20 22 25"), ["City4:CustomerHandler.item[5]"] = Dish(71, "20 22 23 25"), ["City4:CustomerHandler.item[6]"] = Dish(72, "20 22 24 25"), ["City4:CustomerHandler.item[7]"] = Dish(73, "20 22 23 24 25"),
+        ["City4:CustomerHandler.item[8]"] = Dish(74, "20 22 26"), ["City4:CustomerHandler.item[9]"] = Dish(75, "20 22 23 26"), ["City4:CustomerHandler.item[10]"] = Dish(76, "20 22 24 26"), ["City4:CustomerHandler.item[11]"] = Dish(77, "20 22 23 24 26"),
+        ["City4:CustomerHandler.item[12]"] = Dish(78, "20 22 25 26"), ["City4:CustomerHandler.item[13]"] = Dish(79, "20 22 23 25 26"), ["City4:CustomerHandler.item[14]"] = Dish(80, "20 22 24 25 26"), ["City4:CustomerHandler.item[15]"] = Dish(81, "20 22 23 24 25 26"),
+        ["City4:CustomerHandler.item[16]"] = Dish(82, "20 22 27"), ["City4:CustomerHandler.item[17]"] = Dish(83, "20 22 23 27"), ["City4:CustomerHandler.item[18]"] = Dish(84, "20 22 24 27"), ["City4:CustomerHandler.item[19]"] = Dish(85, "20 22 23 24 27"),
+        ["City4:CustomerHandler.item[20]"] = Dish(86, "20 22 25 27"), ["City4:CustomerHandler.item[21]"] = Dish(87, "20 22 23 25 27"), ["City4:CustomerHandler.item[22]"] = Dish(88, "20 22 24 25 27"), ["City4:CustomerHandler.item[23]"] = Dish(89, "20 22 23 24 25 27"),
+        ["City4:CustomerHandler.item[24]"] = Dish(90, "20 22 26 27"), ["City4:CustomerHandler.item[25]"] = Dish(91, "20 22 23 26 27"), ["City4:CustomerHandler.item[26]"] = Dish(92, "20 22 24 26 27"), ["City4:CustomerHandler.item[27]"] = Dish(93, "20 22 23 24 26 27"),
+        ["City4:CustomerHandler.item[28]"] = Dish(94, "20 22 25 26 27"), ["City4:CustomerHandler.item[29]"] = Dish(95, "20 22 23 25 26 27"), ["City4:CustomerHandler.item[30]"] = Dish(96, "20 22 24 25 26 27"), ["City4:CustomerHandler.item[31]"] = Dish(97, "20 22 23 24 25 26 27"),
+        ["City4:CustomerHandler.item[32]"] = Dish(98, "21 22"), ["City4:CustomerHandler.item[33]"] = Dish(99, "21 22 23"), ["City4:CustomerHandler.item[34]"] = Dish(100, "21 22 24"), ["City4:CustomerHandler.item[35]"] = Dish(101, "21 22 23 24"),
+        ["City4:CustomerHandler.item[36]"] = Dish(102, "21 22 25"), ["City4:CustomerHandler.item[37]"] = Dish(103, "21 22 23 25"), ["City4:CustomerHandler.item[38]"] = Dish(104, "21 22 24 25"), ["City4:CustomerHandler.item[39]"] = Dish(105, "21 22 23 24 25"),
+        ["City4:CustomerHandler.item[40]"] = Dish(106, "21 22 26"), ["City4:CustomerHandler.item[41]"] = Dish(107, "21 22 23 26"), ["City4:CustomerHandler.item[42]"] = Dish(108, "21 22 24 26"), ["City4:CustomerHandler.item[43]"] = Dish(109, "21 22 23 24 26"),
+        ["City4:CustomerHandler.item[44]"] = Dish(110, "21 22 25 26"), ["City4:CustomerHandler.item[45]"] = Dish(111, "21 22 23 25 26"), ["City4:CustomerHandler.item[46]"] = Dish(112, "21 22 24 25 26"), ["City4:CustomerHandler.item[47]"] = Dish(113, "21 22 23 24 25 26"),
+        ["City4:CustomerHandler.item[48]"] = Dish(114, "21 22 27"), ["City4:CustomerHandler.item[49]"] = Dish(115, "21 22 23 27"), ["City4:CustomerHandler.item[50]"] = Dish(116, "21 22 24 27"), ["City4:CustomerHandler.item[51]"] = Dish(117, "21 22 23 24 27"),
+        ["City4:CustomerHandler.item[52]"] = Dish(118, "21 22 25 27"), ["City4:CustomerHandler.item[53]"] = Dish(119, "21 22 23 25 27"), ["City4:CustomerHandler.item[54]"] = Dish(120, "21 22 24 25 27"), ["City4:CustomerHandler.item[55]"] = Dish(121, "21 22 23 24 25 27"),
+        ["City4:CustomerHandler.item[56]"] = Dish(122, "21 22 26 27"), ["City4:CustomerHandler.item[57]"] = Dish(123, "21 22 23 26 27"), ["City4:CustomerHandler.item[58]"] = Dish(124, "21 22 24 26 27"), ["City4:CustomerHandler.item[59]"] = Dish(125, "21 22 23 24 26 27"),
+        ["City4:CustomerHandler.item[60]"] = Dish(126, "21 22 25 26 27"), ["City4:CustomerHandler.item[61]"] = Dish(127, "21 22 23 25 26 27"), ["City4:CustomerHandler.item[62]"] = Dish(128, "21 22 24 25 26 27"), ["City4:CustomerHandler.item[63]"] = Dish(129, "21 22 23 24 25 26 27"),
+        ["City4:CustomerHandler.item[64]"] = Dish(130), ["City4:CustomerHandler.item[65]"] = Dish(131),
+        ["City4:CustomerHandler.item[66]"] = new[] { new[] { "", "ProductDetails:ID=132" }, new[] { "#0", "SpriteRenderer" } },
+        // A plate ("Plate1".."Plate6", its id the kind of cake it takes) holds its cake as child 0 "Item".
+        ["BakeryKitchenManager.slab"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "PlateDetails:isEmpty=True,isUnlocked=True", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Item", "SpriteRenderer", "ProductManager:item=." },
+        }.Concat(Cakes("Item/")).ToArray(),
+        ["BakeryKitchenManager.slab[0]"] = new[] { new[] { "=Plate1", "PlateDetails:ID=0" } }, ["BakeryKitchenManager.slab[1]"] = new[] { new[] { "=Plate2", "PlateDetails:ID=1" } },
+        ["BakeryKitchenManager.slab[2]"] = new[] { new[] { "=Plate3", "PlateDetails:ID=2" } }, ["BakeryKitchenManager.slab[3]"] = new[] { new[] { "=Plate4", "PlateDetails:ID=3" } },
+        ["BakeryKitchenManager.slab[4]"] = new[] { new[] { "=Plate5", "PlateDetails:ID=4" } }, ["BakeryKitchenManager.slab[5]"] = new[] { new[] { "=Plate6", "PlateDetails:ID=5" } },
+        // An oven ("Slot1".."Slot4") bakes on child 0 "Item", which the player takes out once baked; its doors and lock by name.
+        ["BakeryKitchenManager.pizzaOven"] = new[] { new[] { "Item", "SpriteRenderer", "ProductManager:item=.", "BoxCollider:1,1,1", "ProductMover", "inactive" } }
+            .Concat(Cakes("Item/")).Concat(new[]
+            {
+                new[] { "Locked" }, new[] { "CloseDoor" }, new[] { "OpenDoor" },
+                new[] { "", "BoxCollider:1,1,1", "PizzaOven:isEmpty=True,isUnlocked=True,item=Item,itemRenderer=Item,slotCollider=.,closedDoor=CloseDoor,openedDoor=OpenDoor,locked=Locked" },
+            }).ToArray(),
+        ["BakeryKitchenManager.pizzaOven[0]"] = new[] { new[] { "=Slot1" } }, ["BakeryKitchenManager.pizzaOven[1]"] = new[] { new[] { "=Slot2" } },
+        ["BakeryKitchenManager.pizzaOven[2]"] = new[] { new[] { "=Slot3" } }, ["BakeryKitchenManager.pizzaOven[3]"] = new[] { new[] { "=Slot4" } },
+        // the counter by upgrade level (the code shows the level's one): the cake bases a tap puts on a plate, the butter cream and
+        // glaze a tap copies to drag on a cake; the waffle plates show their lock (child 0) and hold the waffles (child 1)
+        ["BakeryKitchenManager.squareCakeBase"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails:ID=20", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BakeryKitchenManager.squareCakeBase[0]"] = new[] { new[] { "=Ingredient_CakeBaseSquare_0" } }, ["BakeryKitchenManager.squareCakeBase[1]"] = new[] { new[] { "=Ingredient_CakeBaseSquare_1" } },
+        ["BakeryKitchenManager.squareCakeBase[2]"] = new[] { new[] { "=Ingredient_CakeBaseSquare_2" } }, ["BakeryKitchenManager.squareCakeBase[3]"] = new[] { new[] { "=Ingredient_CakeBaseSquare_3" } },
+        ["BakeryKitchenManager.roundCakeBase"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails:ID=21", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BakeryKitchenManager.roundCakeBase[0]"] = new[] { new[] { "=Ingredient_CakeBaseRound_0" } }, ["BakeryKitchenManager.roundCakeBase[1]"] = new[] { new[] { "=Ingredient_CakeBaseRound_1" } },
+        ["BakeryKitchenManager.roundCakeBase[2]"] = new[] { new[] { "=Ingredient_CakeBaseRound_2" } }, ["BakeryKitchenManager.roundCakeBase[3]"] = new[] { new[] { "=Ingredient_CakeBaseRound_3" } },
+        ["BakeryKitchenManager.butterCream"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails:ID=22", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BakeryKitchenManager.butterCream[0]"] = new[] { new[] { "=ButterCream_0" } }, ["BakeryKitchenManager.butterCream[1]"] = new[] { new[] { "=ButterCream_1" } },
+        ["BakeryKitchenManager.butterCream[2]"] = new[] { new[] { "=ButterCream_2" } }, ["BakeryKitchenManager.butterCream[3]"] = new[] { new[] { "=ButterCream_3" } },
+        ["BakeryKitchenManager.glaze"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails:ID=23", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BakeryKitchenManager.glaze[0]"] = new[] { new[] { "=Glaze_0", "active" } }, ["BakeryKitchenManager.glaze[1]"] = new[] { new[] { "=Glaze_1" } },
+        ["BakeryKitchenManager.glaze[2]"] = new[] { new[] { "=Glaze_2" } }, ["BakeryKitchenManager.glaze[3]"] = new[] { new[] { "=Glaze_3" } },
+        ["BakeryKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
+        // the hot chocolate under its dispenser (child 2 of which a tap hides), the manager two levels up
+        ["City4:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "SpriteRenderer", "BeverageDispenser", "ProductDetails:ID=130,price=10,XP=1", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^/#2" }, new[] { "^", "active" },
+        },
+        ["City4:BakeryKitchenManager.dustbin"] = new[] { new[] { "", "active" } },
+        ["BakeryKitchenManager"] = new[]
+        {
+            new[] { "", "BakeryKitchenManager:platesOrignalScale=1,deliveryItemOrignalScale=1 1 1 1" },
+            new[] { "Donut Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
+        },
     };
 
     /// <summary>An order item: its product id and, for a dish put together on a plate, its ingredient ids in ascending order.</summary>
     static string[][] Dish(int id, string ingredients = null)
         => new[] { new[] { "", "ProductDetails:ID=" + id + (ingredients == null ? "" : ",ingredientsContains=" + ingredients) } };
+
+    /// <summary>
+    /// The cakes a bakery plate or oven item shows under path: a square (20) and a round (21) base, each with its butter cream,
+    /// glaze and fruits by ingredient id and, as child 6, the mark of a baked cake.
+    /// </summary>
+    static IEnumerable<string[]> Cakes(string path) =>
+        new[] { "SquareCakeBase:20", "RoundCakeBase:21" }.SelectMany(b => new[] { new[] { path + b.Split(':')[0], "SpriteRenderer", "IngredientDetails:ID=" + b.Split(':')[1], "inactive" } }
+            .Concat(new[] { "ButterCream:22", "Glaze:23", "Strawberry:24", "Pineapple:25", "Cherry:26", "Kiwi:27", "Baked:-1" }
+                .Select(d => new[] { path + b.Split(':')[0] + "/" + d.Split(':')[0], "SpriteRenderer", "IngredientDetails:ID=" + d.Split(':')[1], "inactive" })));
 
     /// <summary>A pan: the appliance that times it, the ingredient whose level picks its sprites, and what it cooks on child 0 ("Item").</summary>
     static string[][] Pan(int appliance, int ingredient, int id) => new[]
@@ -422,7 +539,11 @@ public static class Scenes
             Type type = field?.FieldType ?? property.PropertyType;
             object value;
             if (type == typeof(Sprite)) value = Sprite.Create(new Texture2D(1, 1) { name = kv[1] }, new Rect(0, 0, 1, 1), Vector2.zero);
-            else if (type == typeof(Transform)) value = kv[1] == "." ? c.transform : c.transform.Find(kv[1]);
+            else if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
+            {
+                Transform t = kv[1] == "." ? c.transform : c.transform.Find(kv[1]);
+                value = type == typeof(GameObject) ? t.gameObject : t.GetComponent(type);
+            }
             else if (type.IsArray)
             {
                 string[] items = kv[1].Split(' ');

@@ -129,7 +129,8 @@ public class GameManager : MonoBehaviour
 
     /// <summary>
     /// The city's kitchen before a level: its ResetProgress (the cooking table and the
-    /// customers) and the items the level has unlocked, for the kitchens that have either.
+    /// customers) and the items the level has unlocked, for the kitchens that have either; a
+    /// kitchen whose Start pours its main beverage pours it again after the reset emptied it.
     /// </summary>
     void ResetKitchen(int levelNo)
     {
@@ -138,8 +139,8 @@ public class GameManager : MonoBehaviour
             case 0: KitchenManager.instance.ResetProgress(); break;
             case 1: PizzaKitchenManager.instance.ResetProgress(); break;
             case 2: LorraraKitchenManager.instance.ResetProgress(); break;
-            case 3: BakeryKitchenManager.instance.ResetProgress(); BakeryKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
-            case 4: SandwichKitchenManager.instance.ResetProgress(); SandwichKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
+            case 3: BakeryKitchenManager.instance.ResetProgress(); BakeryKitchenManager.instance.CheckForItemUnlocking(levelNo); BakeryKitchenManager.instance.StartPreparingMainBeverage(); break;
+            case 4: SandwichKitchenManager.instance.ResetProgress(); SandwichKitchenManager.instance.CheckForItemUnlocking(levelNo); SandwichKitchenManager.instance.StartPreparingMainBeverage(); break;
             case 5: AsianKitchenManager.instance.ResetProgress(); AsianKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 6: BBQKitchenManager.instance.ResetProgress(); break;
             case 7: BreakfastKitchenManager.instance.ResetProgress(); BreakfastKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
