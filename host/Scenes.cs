@@ -197,6 +197,37 @@ public static class Scenes
         ["BakeryKitchenManager.mGlazeRoundCookedSprite"] = 4,
         ["BakeryKitchenManager.hotChocolateDeliverySprite"] = 4,
         ["BakeryKitchenManager.donutDeliverySprite"] = 4,
+        // Sandwich street (J11, City5): the order items (ids 133 to 188, CustomerHandler.item[id - 133]), four plates, two grills,
+        // the cola's dispenser, a sandwich's eight parts (offsets by part), the first layer of its parts' places; by upgrade level
+        // the counter's fillings, the soup stand and plates, and the parts' sprites
+        ["City5:CustomerHandler.item"] = 56,
+        ["City5:BeverageManager.colaDispencer"] = 1,
+        ["City5:BeverageManager.colaDrop"] = 1,
+        ["SandwichKitchenManager.slab"] = 4,
+        ["SandwichKitchenManager.fryingPan"] = 2,
+        ["SandwichKitchenManager.scaleCustomers"] = 9,
+        ["SandwichKitchenManager.deliveryItemOrignalScale"] = 4,
+        ["SandwichKitchenManager.sandwich_Item_OffsetForX"] = 8,
+        ["SandwichKitchenManager.sandwich_Item_OffsetForY"] = 8,
+        ["City5:ItemPosition.layer1"] = 1,
+        ["SandwichKitchenManager.appetizerRaw"] = 4,
+        ["SandwichKitchenManager.appetizerPlates"] = 4,
+        ["SandwichKitchenManager.colaDeliverySprite"] = 4,
+        ["SandwichKitchenManager.cookiesDeliverySprite"] = 4,
+        ["SandwichKitchenManager.cheese"] = 4,
+        ["SandwichKitchenManager.avocado"] = 4,
+        ["SandwichKitchenManager.tomato"] = 4,
+        ["SandwichKitchenManager.lettuce"] = 4,
+        ["SandwichKitchenManager.ham"] = 4,
+        ["SandwichKitchenManager.onion"] = 4,
+        ["SandwichKitchenManager.breadSprites"] = 4,
+        ["SandwichKitchenManager.downBreadSprites"] = 4,
+        ["SandwichKitchenManager.cheeseSprites"] = 4,
+        ["SandwichKitchenManager.avocadoSprites"] = 4,
+        ["SandwichKitchenManager.tomatoSprites"] = 4,
+        ["SandwichKitchenManager.lettuceSprites"] = 4,
+        ["SandwichKitchenManager.hamSprites"] = 4,
+        ["SandwichKitchenManager.onionSprites"] = 4,
     };
 
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
@@ -395,6 +426,71 @@ public static class Scenes
             new[] { "", "BakeryKitchenManager:platesOrignalScale=1,deliveryItemOrignalScale=1 1 1 1" },
             new[] { "Donut Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
         },
+        // Sandwich street (J11, City5). The order items: bread (28) with the sets of cheese (29), avocado (30), tomato (31), lettuce (32),
+        // ham (33) and onion (34) that hold cheese, tomato or ham (what the grill takes), ids 133 to 185 (placeholder recipes,
+        // README), the cola (186), soup (187) and the cookies (188).
+        ["City5:CustomerHandler.item[0]"] = Dish(133, "28 29"), ["City5:CustomerHandler.item[1]"] = Dish(134, "28 29 30"), ["City5:CustomerHandler.item[2]"] = Dish(135, "28 31"), ["City5:CustomerHandler.item[3]"] = Dish(136, "28 29 31"),
+        ["City5:CustomerHandler.item[4]"] = Dish(137, "28 30 31"), ["City5:CustomerHandler.item[5]"] = Dish(138, "28 29 30 31"), ["City5:CustomerHandler.item[6]"] = Dish(139, "28 29 32"), ["City5:CustomerHandler.item[7]"] = Dish(140, "28 29 30 32"),
+        ["City5:CustomerHandler.item[8]"] = Dish(141, "28 31 32"), ["City5:CustomerHandler.item[9]"] = Dish(142, "28 29 31 32"), ["City5:CustomerHandler.item[10]"] = Dish(143, "28 30 31 32"), ["City5:CustomerHandler.item[11]"] = Dish(144, "28 29 30 31 32"),
+        ["City5:CustomerHandler.item[12]"] = Dish(145, "28 33"), ["City5:CustomerHandler.item[13]"] = Dish(146, "28 29 33"), ["City5:CustomerHandler.item[14]"] = Dish(147, "28 30 33"), ["City5:CustomerHandler.item[15]"] = Dish(148, "28 29 30 33"),
+        ["City5:CustomerHandler.item[16]"] = Dish(149, "28 31 33"), ["City5:CustomerHandler.item[17]"] = Dish(150, "28 29 31 33"), ["City5:CustomerHandler.item[18]"] = Dish(151, "28 30 31 33"), ["City5:CustomerHandler.item[19]"] = Dish(152, "28 29 30 31 33"),
+        ["City5:CustomerHandler.item[20]"] = Dish(153, "28 32 33"), ["City5:CustomerHandler.item[21]"] = Dish(154, "28 29 32 33"), ["City5:CustomerHandler.item[22]"] = Dish(155, "28 30 32 33"), ["City5:CustomerHandler.item[23]"] = Dish(156, "28 29 30 32 33"),
+        ["City5:CustomerHandler.item[24]"] = Dish(157, "28 31 32 33"), ["City5:CustomerHandler.item[25]"] = Dish(158, "28 29 31 32 33"), ["City5:CustomerHandler.item[26]"] = Dish(159, "28 30 31 32 33"), ["City5:CustomerHandler.item[27]"] = Dish(160, "28 29 30 31 32 33"),
+        ["City5:CustomerHandler.item[28]"] = Dish(161, "28 29 34"), ["City5:CustomerHandler.item[29]"] = Dish(162, "28 29 30 34"), ["City5:CustomerHandler.item[30]"] = Dish(163, "28 31 34"), ["City5:CustomerHandler.item[31]"] = Dish(164, "28 29 31 34"),
+        ["City5:CustomerHandler.item[32]"] = Dish(165, "28 30 31 34"), ["City5:CustomerHandler.item[33]"] = Dish(166, "28 29 30 31 34"), ["City5:CustomerHandler.item[34]"] = Dish(167, "28 29 32 34"), ["City5:CustomerHandler.item[35]"] = Dish(168, "28 29 30 32 34"),
+        ["City5:CustomerHandler.item[36]"] = Dish(169, "28 31 32 34"), ["City5:CustomerHandler.item[37]"] = Dish(170, "28 29 31 32 34"), ["City5:CustomerHandler.item[38]"] = Dish(171, "28 30 31 32 34"), ["City5:CustomerHandler.item[39]"] = Dish(172, "28 29 30 31 32 34"),
+        ["City5:CustomerHandler.item[40]"] = Dish(173, "28 33 34"), ["City5:CustomerHandler.item[41]"] = Dish(174, "28 29 33 34"), ["City5:CustomerHandler.item[42]"] = Dish(175, "28 30 33 34"), ["City5:CustomerHandler.item[43]"] = Dish(176, "28 29 30 33 34"),
+        ["City5:CustomerHandler.item[44]"] = Dish(177, "28 31 33 34"), ["City5:CustomerHandler.item[45]"] = Dish(178, "28 29 31 33 34"), ["City5:CustomerHandler.item[46]"] = Dish(179, "28 30 31 33 34"), ["City5:CustomerHandler.item[47]"] = Dish(180, "28 29 30 31 33 34"),
+        ["City5:CustomerHandler.item[48]"] = Dish(181, "28 32 33 34"), ["City5:CustomerHandler.item[49]"] = Dish(182, "28 29 32 33 34"), ["City5:CustomerHandler.item[50]"] = Dish(183, "28 30 32 33 34"), ["City5:CustomerHandler.item[51]"] = Dish(184, "28 29 30 32 33 34"),
+        ["City5:CustomerHandler.item[52]"] = Dish(185, "28 31 32 33 34"),
+        ["City5:CustomerHandler.item[53]"] = Dish(186), ["City5:CustomerHandler.item[54]"] = Dish(187), ["City5:CustomerHandler.item[55]"] = Dish(188),
+        // A plate ("Plate1".."Plate4") holds its sandwich as child 0 "Item", whose first eight children are its parts by ingredient
+        // id (the bottom bread -1); a grill ("Pan_01", "Pan_02") grills it on its "Item".
+        ["SandwichKitchenManager.slab"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "PlateDetails:isEmpty=True,isUnlocked=True", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Item", "SpriteRenderer", "ProductManager:item=." },
+        }.Concat(Sandwich("Item/")).ToArray(),
+        ["SandwichKitchenManager.slab[0]"] = new[] { new[] { "=Plate1", "PlateDetails:ID=0" } }, ["SandwichKitchenManager.slab[1]"] = new[] { new[] { "=Plate2", "PlateDetails:ID=1" } },
+        ["SandwichKitchenManager.slab[2]"] = new[] { new[] { "=Plate3", "PlateDetails:ID=2" } }, ["SandwichKitchenManager.slab[3]"] = new[] { new[] { "=Plate4", "PlateDetails:ID=3" } },
+        ["SandwichKitchenManager.fryingPan"] = new[] { new[] { "Item", "SpriteRenderer", "ProductManager:item=.", "BoxCollider:1,1,1", "ProductMover", "inactive" } }
+            .Concat(Sandwich("Item/")).Concat(new[] { new[] { "", "SpriteRenderer", "BoxCollider:1,1,1", "FryingPanDetails" } }).ToArray(),
+        ["SandwichKitchenManager.fryingPan[0]"] = new[] { new[] { "=Pan_01" } }, ["SandwichKitchenManager.fryingPan[1]"] = new[] { new[] { "=Pan_02" } },
+        // the fillings on the counter by upgrade level, which a tap copies to drag on a sandwich
+        ["SandwichKitchenManager.cheese"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails:ID=29", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SandwichKitchenManager.cheese[0]"] = new[] { new[] { "=Ingredient_Cheese_0", "active" } }, ["SandwichKitchenManager.cheese[1]"] = new[] { new[] { "=Ingredient_Cheese_1" } },
+        ["SandwichKitchenManager.cheese[2]"] = new[] { new[] { "=Ingredient_Cheese_2" } }, ["SandwichKitchenManager.cheese[3]"] = new[] { new[] { "=Ingredient_Cheese_3" } },
+        ["SandwichKitchenManager.avocado"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails:ID=30", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SandwichKitchenManager.avocado[0]"] = new[] { new[] { "=Ingredient_Avocado_0", "active" } }, ["SandwichKitchenManager.avocado[1]"] = new[] { new[] { "=Ingredient_Avocado_1" } },
+        ["SandwichKitchenManager.avocado[2]"] = new[] { new[] { "=Ingredient_Avocado_2" } }, ["SandwichKitchenManager.avocado[3]"] = new[] { new[] { "=Ingredient_Avocado_3" } },
+        ["SandwichKitchenManager.tomato"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails:ID=31", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SandwichKitchenManager.tomato[0]"] = new[] { new[] { "=Ingredient_Tomato_0", "active" } }, ["SandwichKitchenManager.tomato[1]"] = new[] { new[] { "=Ingredient_Tomato_1" } },
+        ["SandwichKitchenManager.tomato[2]"] = new[] { new[] { "=Ingredient_Tomato_2" } }, ["SandwichKitchenManager.tomato[3]"] = new[] { new[] { "=Ingredient_Tomato_3" } },
+        ["SandwichKitchenManager.lettuce"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails:ID=32", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SandwichKitchenManager.lettuce[0]"] = new[] { new[] { "=Ingredient_Lettuce_0", "active" } }, ["SandwichKitchenManager.lettuce[1]"] = new[] { new[] { "=Ingredient_Lettuce_1" } },
+        ["SandwichKitchenManager.lettuce[2]"] = new[] { new[] { "=Ingredient_Lettuce_2" } }, ["SandwichKitchenManager.lettuce[3]"] = new[] { new[] { "=Ingredient_Lettuce_3" } },
+        ["SandwichKitchenManager.ham"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails:ID=33", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SandwichKitchenManager.ham[0]"] = new[] { new[] { "=Ingredient_Ham_0", "active" } }, ["SandwichKitchenManager.ham[1]"] = new[] { new[] { "=Ingredient_Ham_1" } },
+        ["SandwichKitchenManager.ham[2]"] = new[] { new[] { "=Ingredient_Ham_2" } }, ["SandwichKitchenManager.ham[3]"] = new[] { new[] { "=Ingredient_Ham_3" } },
+        ["SandwichKitchenManager.onion"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails:ID=34", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SandwichKitchenManager.onion[0]"] = new[] { new[] { "=Ingredient_Onion_0", "active" } }, ["SandwichKitchenManager.onion[1]"] = new[] { new[] { "=Ingredient_Onion_1" } },
+        ["SandwichKitchenManager.onion[2]"] = new[] { new[] { "=Ingredient_Onion_2" } }, ["SandwichKitchenManager.onion[3]"] = new[] { new[] { "=Ingredient_Onion_3" } },
+        // the grilled sandwich is carried on a plate; the soup plates show their lock (child 0) and hold the soup (child 1)
+        ["SandwichKitchenManager.basePlateObj"] = new[] { new[] { "", "SpriteRenderer" } },
+        ["SandwichKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
+        // the cola under its dispenser (child 2 of which a tap hides), the manager two levels up
+        ["City5:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "SpriteRenderer", "BeverageDispenser", "ProductDetails:ID=186,price=10,XP=1", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^/#2" }, new[] { "^", "active" },
+        },
+        ["City5:SandwichKitchenManager.dustbin"] = new[] { new[] { "", "active" } },
+        ["SandwichKitchenManager"] = new[]
+        {
+            new[] { "", "SandwichKitchenManager:platesOrignalScale=1,platesOrignalScale1=1,deliveryItemOrignalScale=1 1 1 1" },
+            new[] { "Ingredient_Bread_0", "SpriteRenderer", "IngredientDetails:ID=28", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
+        },
     };
 
     /// <summary>An order item: its product id and, for a dish put together on a plate, its ingredient ids in ascending order.</summary>
@@ -409,6 +505,11 @@ public static class Scenes
         new[] { "SquareCakeBase:20", "RoundCakeBase:21" }.SelectMany(b => new[] { new[] { path + b.Split(':')[0], "SpriteRenderer", "IngredientDetails:ID=" + b.Split(':')[1], "inactive" } }
             .Concat(new[] { "ButterCream:22", "Glaze:23", "Strawberry:24", "Pineapple:25", "Cherry:26", "Kiwi:27", "Baked:-1" }
                 .Select(d => new[] { path + b.Split(':')[0] + "/" + d.Split(':')[0], "SpriteRenderer", "IngredientDetails:ID=" + d.Split(':')[1], "inactive" })));
+
+    /// <summary>The eight parts of a sandwich under path, by ingredient id, hidden until put on it: bread first, the bottom bread (-1) last.</summary>
+    static IEnumerable<string[]> Sandwich(string path) =>
+        new[] { "Bread:28", "Cheese:29", "Avocado:30", "Tomato:31", "Lettuce:32", "Ham:33", "Onion:34", "DownBread:-1" }
+            .Select(p => new[] { path + p.Split(':')[0], "SpriteRenderer", "IngredientDetails:ID=" + p.Split(':')[1], "inactive" });
 
     /// <summary>A pan: the appliance that times it, the ingredient whose level picks its sprites, and what it cooks on child 0 ("Item").</summary>
     static string[][] Pan(int appliance, int ingredient, int id) => new[]
