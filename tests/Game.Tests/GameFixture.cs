@@ -59,6 +59,31 @@ public abstract class GameTest : IDisposable
     /// <summary>A city the player has unlocked, as the saved prefs hold it before the game starts.</summary>
     protected static void UnlockCity(int cityID) => PlayerPrefsX.SetBool("CUL" + cityID, true);
 
+    /// <summary>Level 1 of a city the player has unlocked, started from its level selection, and the seconds that follow.</summary>
+    protected static void StartFirstLevel(int cityID, float seconds)
+    {
+        UnlockCity(cityID);
+        EnterCity(cityID);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        RunSeconds(seconds);
+    }
+
+    /// <summary>The customer figure in the kitchen that came for the level's customer id.</summary>
+    protected static GameObject Customer(int id) =>
+        System.Array.Find(CustomerHandler.instance.Customers, c => c.gameObject.activeSelf && c.GetComponent<MoveCustomer>().customerID == id).gameObject;
+
+    /// <summary>The level's customer id was served, and a tap on the coin it left adds its bill and tip to the level's coins.</summary>
+    protected static void AssertServedAndPaid(int id)
+    {
+        CustomerDetail served = CustomerHandler.instance.customerDetails[id];
+        Xunit.Assert.True(served.IsServed);
+        Xunit.Assert.True(served.BillAmount > 0);
+        int before = GameManager.coinsCollected;
+        Tap(Named("Coin_Gold"));
+        RunSeconds(0.2f);
+        Xunit.Assert.Equal(before + served.BillAmount + served.TipAmount, GameManager.coinsCollected);
+    }
+
     /// <summary>The active object whose collider has that name, as the player sees it in the kitchen.</summary>
     protected static GameObject Named(string name) =>
         System.Array.Find(UnityEngine.Object.FindObjectsOfType<Collider>(), c => c.name == name && c.gameObject.activeInHierarchy).gameObject;

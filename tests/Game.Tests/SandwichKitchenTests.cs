@@ -1,49 +1,38 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
 /// <summary>Sandwich street (J11, City5, SandwichKitchenManager): a sandwich put together on a plate, grilled and served by drags.</summary>
 public class SandwichKitchenTests : GameTest
 {
-    /// <summary>Level 1 of the street, its first customer sitting (a cheese sandwich, then a cola).</summary>
-    static void StartLevel(float seconds)
-    {
-        UnlockCity(4);
-        EnterCity(4);
-        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
-        RunSeconds(seconds);
-    }
+    // level 1: a cheese sandwich (133), then a cola (186)
 
-    static GameObject Customer(int id) => CustomerHandler.instance.Customers.First(c => c.gameObject.activeSelf && c.GetComponent<MoveCustomer>().customerID == id).gameObject;
+    /// <summary>Bread on the first plate and cheese dragged onto it.</summary>
+    static void MakeCheeseSandwich()
+    {
+        Tap(Named("Ingredient_Bread_0"));
+        RunSeconds(0.2f);
+        Drag(Named("Ingredient_Cheese_0"), Named("Plate1"));
+    }
 
     [Fact]
     public void CheeseSandwichGrilledAndDraggedToItsCustomerIsServedAndItsCoinCollected()
     {
-        StartLevel(4);
-        Tap(Named("Ingredient_Bread_0"));
-        RunSeconds(0.2f);
-        Drag(Named("Ingredient_Cheese_0"), Named("Plate1"));
+        StartFirstLevel(4, 4);
+        MakeCheeseSandwich();
         Drag(Named("Plate1"), Named("Pan_01"));
         RunSeconds(6);                                     // the grill's time
         Drag(Named("Item"), Customer(0));
         RunSeconds(1);
-
-        CustomerDetail served = CustomerHandler.instance.customerDetails[0];
-        Assert.True(served.IsServed);
         Assert.True(Named("Pan_01").GetComponent<FryingPanDetails>().IsEmpty);
-        Tap(Named("Coin_Gold"));
-        RunSeconds(0.2f);
-        Assert.Equal(served.BillAmount + served.TipAmount, GameManager.coinsCollected);
+        AssertServedAndPaid(0);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 
     [Fact]
     public void AnUngrilledSandwichIsRefusedAndCheeseDroppedInTheDustbinIsLost()
     {
-        StartLevel(6);
-        Tap(Named("Ingredient_Bread_0"));
-        RunSeconds(0.2f);
-        Drag(Named("Ingredient_Cheese_0"), Named("Plate1"));
+        StartFirstLevel(4, 6);
+        MakeCheeseSandwich();
         Drag(Named("Plate1"), Customer(0));                // the right sandwich, not grilled yet
         RunSeconds(3);
         Assert.False(CustomerHandler.instance.customerDetails[0].IsServed);

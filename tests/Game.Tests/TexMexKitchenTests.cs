@@ -1,18 +1,10 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
 /// <summary>Tex-Mex street (J09, City3, LorraraKitchenManager): a quesadilla cooked in a pan, plated and served by drags.</summary>
 public class TexMexKitchenTests : GameTest
 {
-    /// <summary>Level 1 of the street, its first customer sitting (a plain quesadilla, then one with sour cream).</summary>
-    static void StartLevel(float seconds)
-    {
-        UnlockCity(2);
-        EnterCity(2);
-        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
-        RunSeconds(seconds);
-    }
+    // level 1: a plain quesadilla (39), then one with sour cream (40)
 
     static void TapAndRun(string name)
     {
@@ -20,31 +12,24 @@ public class TexMexKitchenTests : GameTest
         RunSeconds(0.2f);
     }
 
-    static GameObject Customer(int id) => CustomerHandler.instance.Customers.First(c => c.gameObject.activeSelf && c.GetComponent<MoveCustomer>().customerID == id).gameObject;
-
     [Fact]
     public void QuesadillaCookedPlatedAndDraggedToItsCustomerIsServedAndItsCoinCollected()
     {
-        StartLevel(4);
+        StartFirstLevel(2, 4);
         TapAndRun("PlateChunk_0");
         TapAndRun("Ingredient_Quesadilla_Raw_0");
         RunSeconds(6);                                     // the pan's cooking time
         Drag(Named("Quesadilla"), Named("Plate1"));
         Drag(Named("Plate1"), Customer(0));
         RunSeconds(1);
-
-        CustomerDetail served = CustomerHandler.instance.customerDetails[0];
-        Assert.True(served.IsServed);
-        Assert.True(served.BillAmount > 0);
-        TapAndRun("Coin_Gold");
-        Assert.Equal(served.BillAmount + served.TipAmount, GameManager.coinsCollected);
+        AssertServedAndPaid(0);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 
     [Fact]
     public void AWrongDishGoesBackToItsPlateAndADishDroppedInTheDustbinIsLost()
     {
-        StartLevel(13);
+        StartFirstLevel(2, 13);
         TapAndRun("PlateChunk_0");
         TapAndRun("Ingredient_Quesadilla_Raw_0");
         TapAndRun("Ingredient_Quesadilla_Raw_0");
