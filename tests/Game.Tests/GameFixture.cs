@@ -47,25 +47,32 @@ public abstract class GameTest : IDisposable
         PlayerLoop.RunUntil(() => MenuSystem.instance.CurrentStateID == StateID.LevelSelectionState, 30);
     }
 
-    /// <summary>A city unlocked in the saved data, entered from the main menu, and its first level started from level selection.</summary>
-    protected static void StartFirstLevel(int cityID)
+    /// <summary>A city unlocked in the saved data, entered from the main menu, its first level started from level selection, and the seconds that follow.</summary>
+    protected static void StartFirstLevel(int cityID, float seconds = 0f)
     {
         PlayerPrefsX.SetBool("CUL" + cityID, true);
         Restart();
         EnterCity(cityID);
         MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        RunSeconds(seconds);
     }
 
-    /// <summary>The customer served; its coin, the one shown, tapped: the level's coins are its bill and tip.</summary>
+    /// <summary>The customer served; a tap on the coin it left adds its bill and tip to the level's coins.</summary>
     protected static void AssertServedAndPaid(int customerID)
     {
         CustomerDetail order = CustomerHandler.instance.customerDetails[customerID];
         Xunit.Assert.True(order.IsServed);
-        Tap(System.Array.Find(CustomerSpawnHandler.instance.coinObj, c => c.activeSelf));
+        Xunit.Assert.True(order.BillAmount > 0);
+        int before = GameManager.coinsCollected;
+        Tap(CustomerSpawnHandler.instance.coinObj[CustomerSpawnHandler.instance.placeDetails.FindIndex(p => p.CustomerID == customerID)]);
         RunSeconds(0.5f);
         Xunit.Assert.True(order.IsCoinCollected);
-        Xunit.Assert.Equal(order.BillAmount + order.TipAmount, GameManager.coinsCollected);
+        Xunit.Assert.Equal(before + order.BillAmount + order.TipAmount, GameManager.coinsCollected);
     }
+
+    /// <summary>The active object whose collider has that name, as the player sees it in the kitchen.</summary>
+    protected static GameObject Named(string name) =>
+        System.Array.Find(UnityEngine.Object.FindObjectsOfType<Collider>(), c => c.name == name && c.gameObject.activeInHierarchy).gameObject;
 
     /// <summary>A dish the customer refused: nothing served, nothing billed.</summary>
     protected static void AssertRefused(int customerID)
