@@ -47,6 +47,40 @@ public abstract class GameTest : IDisposable
         PlayerLoop.RunUntil(() => MenuSystem.instance.CurrentStateID == StateID.LevelSelectionState, 30);
     }
 
+    /// <summary>A city unlocked in the saved data, entered from the main menu, its first level started from level selection, and the seconds that follow.</summary>
+    protected static void StartFirstLevel(int cityID, float seconds = 0f)
+    {
+        PlayerPrefsX.SetBool("CUL" + cityID, true);
+        Restart();
+        EnterCity(cityID);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        RunSeconds(seconds);
+    }
+
+    /// <summary>The customer served; a tap on the coin it left adds its bill and tip to the level's coins.</summary>
+    protected static void AssertServedAndPaid(int customerID)
+    {
+        CustomerDetail order = CustomerHandler.instance.customerDetails[customerID];
+        Xunit.Assert.True(order.IsServed);
+        Xunit.Assert.True(order.BillAmount > 0);
+        int before = GameManager.coinsCollected;
+        Tap(CustomerSpawnHandler.instance.coinObj[CustomerSpawnHandler.instance.placeDetails.FindIndex(p => p.CustomerID == customerID)]);
+        RunSeconds(0.5f);
+        Xunit.Assert.True(order.IsCoinCollected);
+        Xunit.Assert.Equal(before + order.BillAmount + order.TipAmount, GameManager.coinsCollected);
+    }
+
+    /// <summary>The active object whose collider has that name, as the player sees it in the kitchen.</summary>
+    protected static GameObject Named(string name) =>
+        System.Array.Find(UnityEngine.Object.FindObjectsOfType<Collider>(), c => c.name == name && c.gameObject.activeInHierarchy).gameObject;
+
+    /// <summary>A dish the customer refused: nothing served, nothing billed.</summary>
+    protected static void AssertRefused(int customerID)
+    {
+        Xunit.Assert.False(CustomerHandler.instance.customerDetails[customerID].IsServed);
+        Xunit.Assert.Equal(0, CustomerHandler.instance.customerDetails[customerID].BillAmount);
+    }
+
     protected static void RunSeconds(float seconds) => PlayerLoop.RunFrames((int)(seconds * Time.captureFramerate));
 
     /// <summary>A tap on the object's collider, through Input and the raycast, as the player's finger.</summary>
@@ -74,26 +108,6 @@ public abstract class GameTest : IDisposable
         for (int i = 1; i <= 5; i++) PlayerLoop.SetMouse(Vector3.Lerp(a, b, i / 5f), true);
         PlayerLoop.SetMouse(b, false);
         PlayerLoop.RunFrames(7);
-    }
-
-    /// <summary>Level 1 of a city entered from the menus, the city unlocked by its saved flag as a player's save has it.</summary>
-    protected static void StartLevelOne(int cityID)
-    {
-        PlayerPrefsX.SetBool("CUL" + cityID, true);
-        EnterCity(cityID);
-        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
-    }
-
-    /// <summary>The served customer's coin, tapped once it lies on the seat, brings its bill and tip into the level's coins.</summary>
-    protected static void AssertPaysItsCoin(int customerID)
-    {
-        Xunit.Assert.True(CustomerHandler.instance.customerDetails[customerID].IsServed);
-        PlayerLoop.RunUntil(() => GameObject.Find("Coin_Gold") != null, 300);
-        Tap(GameObject.Find("Coin_Gold"));
-        RunSeconds(1);
-        CustomerDetail paid = CustomerHandler.instance.customerDetails[customerID];
-        Xunit.Assert.Equal(paid.BillAmount + paid.TipAmount, GameManager.coinsCollected);
-        Xunit.Assert.Empty(PlayerLoop.Exceptions);
     }
 
     public void Dispose()

@@ -8,7 +8,7 @@ public class RamenStreetKitchenTests : GameTest
     static void StartLevel()
     {
         Global.isRamenStreetLevel1OnBoardingDone = true;
-        StartLevelOne(15);
+        StartFirstLevel(15);
     }
 
     /// <summary>A bowl of broth from the pot with noodles boiled on a pan.</summary>
@@ -29,7 +29,8 @@ public class RamenStreetKitchenTests : GameTest
         Assert.Equal(675, bowl.transform.GetChild(0).GetComponent<ProductManager>().productID);
 
         Drag(bowl, Seated(0));
-        AssertPaysItsCoin(0);
+        AssertServedAndPaid(0);
+        Assert.Empty(PlayerLoop.Exceptions);
     }
 
     [Fact]
@@ -38,8 +39,7 @@ public class RamenStreetKitchenTests : GameTest
         StartLevel();
         Drag(GameObject.Find("ChocolateSticks_0"), Seated(0));
         RunSeconds(2);
-        Assert.False(CustomerHandler.instance.customerDetails[0].IsServed);
-        Assert.Equal(0, CustomerHandler.instance.customerDetails[0].BillAmount);
+        AssertRefused(0);
 
         GameObject bowl = RamenBowl();
         int price = bowl.transform.GetChild(0).GetComponent<ProductManager>().productPrice;

@@ -8,7 +8,7 @@ public class SpaceStreetKitchenTests : GameTest
     static void StartLevel()
     {
         Global.IsSpaceStreetGamePlayBoardingDone = true;
-        StartLevelOne(14);
+        StartFirstLevel(14);
     }
 
     [Fact]
@@ -22,7 +22,8 @@ public class SpaceStreetKitchenTests : GameTest
         Assert.Equal(650, GameObject.Find("Plate1").transform.GetChild(0).GetComponent<ProductManager>().productID);
 
         Drag(GameObject.Find("Plate1"), Seated(1));
-        AssertPaysItsCoin(1);
+        AssertServedAndPaid(1);
+        Assert.Empty(PlayerLoop.Exceptions);
     }
 
     [Fact]
@@ -34,7 +35,7 @@ public class SpaceStreetKitchenTests : GameTest
         GameObject kabab = GameObject.Find("Appetizer");
         Drag(kabab, Seated(1));
         RunSeconds(3);                                            // it slides back to the stew pot
-        Assert.False(CustomerHandler.instance.customerDetails[1].IsServed);
+        AssertRefused(1);
         Assert.True(kabab.activeSelf && kabab.GetComponent<SpriteRenderer>().enabled);
 
         Drag(kabab, GameObject.Find("DustBin"));

@@ -11,7 +11,7 @@ public class TacoKitchenTests : GameTest
     static void StartLevel()
     {
         Global.isTacoStreetLevel1TacoOnBoardingDone = true;
-        StartLevelOne(16);
+        StartFirstLevel(16);
     }
 
     /// <summary>A hard shell taco: a tortilla on the maker, the maker tapped, the cooked taco on a plate from the stack.</summary>
@@ -34,7 +34,8 @@ public class TacoKitchenTests : GameTest
         Assert.Equal(705, plate.transform.Find("Item").GetComponent<ProductManager>().productID);
 
         Drag(plate, Seated(0));
-        AssertPaysItsCoin(0);
+        AssertServedAndPaid(0);
+        Assert.Empty(PlayerLoop.Exceptions);
     }
 
     [Fact]
@@ -47,7 +48,7 @@ public class TacoKitchenTests : GameTest
 
         Drag(plate, Seated(0));
         RunSeconds(2);
-        Assert.False(CustomerHandler.instance.customerDetails[0].IsServed);
+        AssertRefused(0);
 
         int price = plate.transform.Find("Item").GetComponent<ProductManager>().productPrice;
         Drag(plate, GameObject.Find("DustBin"));
