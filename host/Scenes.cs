@@ -131,10 +131,53 @@ public static class Scenes
         ["RandomRewardPosition.imageOfRewardss"] = 28,
         ["RandomRewardPosition.comboImages"] = 8,
         ["RandomRewardPosition.noComboImages"] = 1,
+        // Oriental street (J12, City6): four slabs (the slab machine's capacity, levels 0-3), a tofu, fish and steak pan for
+        // each unit of capacity (tofu from 0, fish from 4, steak from 8), nine customers' scales, the order icons' four
+        // scales; per upgrade level (0-3) the toppings, warmer storage and appetizer plates, sprites and pan sprite sets
+        // (each three frames), per pudding level (0-2) its sprites; one green tea dispenser; the auto cooker's three targets
+        // and raw sprites per level; a pudding tray of eight pieces
+        ["AsianKitchenManager.slab"] = 4,
+        ["AsianKitchenManager.fryingPan"] = 12,
+        ["AsianKitchenManager.scaleCustomers"] = 9,
+        ["AsianKitchenManager.deliveryItemOrignalScale"] = 4,
+        ["AsianKitchenManager.bokChoy"] = 4,
+        ["AsianKitchenManager.soyGravy"] = 4,
+        ["AsianKitchenManager.noodles"] = 4,
+        ["AsianKitchenManager.storage"] = 4,
+        ["AsianKitchenManager.appetizerRaw"] = 4,
+        ["AsianKitchenManager.appetizerPlates"] = 4,
+        ["AsianKitchenManager.foodWarmerSprites"] = 4,
+        ["AsianKitchenManager.plateSprites"] = 4,
+        ["AsianKitchenManager.tofuSprites"] = 4,
+        ["AsianKitchenManager.fishSprites"] = 4,
+        ["AsianKitchenManager.steakSprites"] = 4,
+        ["AsianKitchenManager.bokchoySprites"] = 4,
+        ["AsianKitchenManager.soygravySprites"] = 4,
+        ["AsianKitchenManager.noodlesSprites"] = 4,
+        ["AsianKitchenManager.greenTeaDeliverySprite"] = 4,
+        ["AsianKitchenManager.dumplingDelivarySprite"] = 4,
+        ["AsianKitchenManager.puddingDeliverySprite"] = 3,
+        ["AsianKitchenManager.fryingPanTofuCombination"] = 4,
+        ["AsianKitchenManager.fryingPanFishCombination"] = 4,
+        ["AsianKitchenManager.fryingPanSteakCombination"] = 4,
+        ["City6:PizzaProductSpriteCombination.sprite"] = 3,
+        ["City6:BeverageManager.colaDispencer"] = 1,
+        ["City6:BeverageManager.colaDrop"] = 1,
+        ["City6:BeverageManager.steamParticle"] = 1,
+        ["AutoCookerPanAsian.tofuPanTarget"] = 3,
+        ["AutoCookerPanAsian.fishPanTarget"] = 3,
+        ["AutoCookerPanAsian.steakPanTarget"] = 3,
+        ["AutoCookerPanAsian.tofuRaw"] = 4,
+        ["AutoCookerPanAsian.fishRaw"] = 4,
+        ["AutoCookerPanAsian.steakRaw"] = 4,
+        ["City6:SpecialItem2.specialItem2SpriteRenderer"] = 8,
+        ["City6:SpecialItem2.shadowObj"] = 8,
+        ["City6:SpecialItem2UpgradeSprites.specialItem2Upgrade"] = 3,
+        ["City6:SpecialItem2Upgrade.sprites"] = 8,
     };
 
-    /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
-    static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1" }, new[] { "open" }, new[] { "close" } };
+    /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, shown from the start, and the lid states the kitchen switches.</summary>
+    static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1", "active" }, new[] { "open" }, new[] { "close" } };
 
     /// <summary>
     /// Scene data of the second kind: what the code finds by name or child index under the placeholder made for a field
@@ -214,7 +257,96 @@ public static class Scenes
             new[] { "Girl Object_Right" }, new[] { "Girl Object_Right_Arabic" }, new[] { "PopupBg" }, new[] { "PopupBg/#0" },
             new[] { "Tapping_Hand_Left" }, new[] { "Tapping_Hand_Left_Arabic" }, new[] { "#5" }, new[] { "#6" },
         },
+        // Oriental street (J12, City6). On the kitchen: its plates' scale, the raw tofu (its sprite's name is what the pan's
+        // item is called while cooking, "Tofu_Cooking", and cooked, "Tofu") and the plate stack at each upgrade level. A slab
+        // ("Plate1".."Plate4", open and empty) holds its dish "Item", whose toppings T, F, S, B, Sg and N stand for the
+        // ingredients 35 to 40. A pan cooks its first child, the item a tap picks up (tofu pans on appliance 3, fish on 4,
+        // steak on 6, each keeping its ingredient's name when cooked). The toppings at each level are on the counter. The
+        // green tea glass stands under its dispenser, whose third child hides while it is carried; the pudding tray holds
+        // SpecialItem2.
+        ["AsianKitchenManager"] = new[]
+        {
+            new[] { "", "AsianKitchenManager.platesOrignalScale=1" },
+            new[] { "Ingredient_Tofu_Raw_0", "SpriteRenderer.sprite=Tofu_", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "Ingredient_Tofu_Raw_1", "SpriteRenderer.sprite=Tofu_", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "Ingredient_Tofu_Raw_2", "SpriteRenderer.sprite=Tofu_", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "Ingredient_Tofu_Raw_3", "SpriteRenderer.sprite=Tofu_", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "PlateChunk_0", "ProductMover", "BoxCollider:1,1,1" }, new[] { "PlateChunk_1", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "PlateChunk_2", "ProductMover", "BoxCollider:1,1,1" }, new[] { "PlateChunk_3", "ProductMover", "BoxCollider:1,1,1" },
+        },
+        ["AsianKitchenManager.slab"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=true", "PlateDetails.isUnlocked=true", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "Item", "SpriteRenderer", "ProductManager.item=." },
+            new[] { "Item/T", "SpriteRenderer", "IngredientDetails.ID=35", "inactive" }, new[] { "Item/F", "SpriteRenderer", "IngredientDetails.ID=36", "inactive" },
+            new[] { "Item/S", "SpriteRenderer", "IngredientDetails.ID=37", "inactive" }, new[] { "Item/B", "SpriteRenderer", "IngredientDetails.ID=38", "inactive" },
+            new[] { "Item/Sg", "SpriteRenderer", "IngredientDetails.ID=39", "inactive" }, new[] { "Item/N", "SpriteRenderer", "IngredientDetails.ID=40", "inactive" },
+        },
+        ["AsianKitchenManager.slab[0]"] = new[] { new[] { "=Plate1" } },
+        ["AsianKitchenManager.slab[1]"] = new[] { new[] { "=Plate2" } },
+        ["AsianKitchenManager.slab[2]"] = new[] { new[] { "=Plate3" } },
+        ["AsianKitchenManager.slab[3]"] = new[] { new[] { "=Plate4" } },
+        ["AsianKitchenManager.fryingPan"] = new[]
+        {
+            new[] { "", "FryingPanDetails.cookedSuffix=" },
+            new[] { "#0/=Item", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1", "inactive" },
+        },
+        ["AsianKitchenManager.fryingPan[0]"] = AsianPan(3, 0), ["AsianKitchenManager.fryingPan[1]"] = AsianPan(3, 0),
+        ["AsianKitchenManager.fryingPan[2]"] = AsianPan(3, 0), ["AsianKitchenManager.fryingPan[3]"] = AsianPan(3, 0),
+        ["AsianKitchenManager.fryingPan[4]"] = AsianPan(4, 1), ["AsianKitchenManager.fryingPan[5]"] = AsianPan(4, 1),
+        ["AsianKitchenManager.fryingPan[6]"] = AsianPan(4, 1), ["AsianKitchenManager.fryingPan[7]"] = AsianPan(4, 1),
+        ["AsianKitchenManager.fryingPan[8]"] = AsianPan(6, 2), ["AsianKitchenManager.fryingPan[9]"] = AsianPan(6, 2),
+        ["AsianKitchenManager.fryingPan[10]"] = AsianPan(6, 2), ["AsianKitchenManager.fryingPan[11]"] = AsianPan(6, 2),
+        ["AsianKitchenManager.bokChoy"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=38", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["AsianKitchenManager.bokChoy[0]"] = new[] { new[] { "=BokChoy_0" } },
+        ["AsianKitchenManager.bokChoy[1]"] = new[] { new[] { "=BokChoy_1" } },
+        ["AsianKitchenManager.bokChoy[2]"] = new[] { new[] { "=BokChoy_2" } },
+        ["AsianKitchenManager.bokChoy[3]"] = new[] { new[] { "=BokChoy_3" } },
+        ["City6:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "SpriteRenderer", "ProductDetails.ID=213", "ProductDetails.price=4", "BeverageDispenser", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "^/#2" },
+        },
+        ["AsianKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
+        ["AsianKitchenManager.puddingTray"] = new[] { new[] { "=SpecialItem Parent", "ProductMover", "SpecialItem2", "BoxCollider:1,1,1" } },
     };
+
+    /// <summary>The cities (scene numbers) whose kitchen data places the special-item tray, SpecialItem2, under the kitchen.</summary>
+    static readonly HashSet<int> trayInKitchen = new HashSet<int>
+    {
+        6, 7,   // Oriental and BBQ streets (J12, J13)
+    };
+
+    /// <summary>An Oriental street pan: the appliance whose time it cooks by and the ingredient it cooks (35 tofu, 36 fish, 37 steak).</summary>
+    static string[][] AsianPan(int appliance, int ingredient) => new[]
+    {
+        new[] { "", "FryingPanDetails.applianceIndex=" + appliance, "FryingPanDetails.ingredientIndex=" + ingredient },
+        new[] { "#0", "IngredientDetails.ID=" + (35 + ingredient) },
+    };
+
+    /// <summary>
+    /// A city's order items, CustomerHandler.item in its scene ("id:ingredient ids", as many as its kitchen's matcher reads):
+    /// each is named after its product id, which the kitchens compare, and carries the id and the ingredients it is made of.
+    /// </summary>
+    static void Orders(string scene, params string[] items)
+    {
+        lengths[scene + ":CustomerHandler.item"] = items.Length;
+        for (int i = 0; i < items.Length; i++)
+        {
+            string[] item = items[i].Split(':');
+            children[scene + ":CustomerHandler.item[" + i + "]"] = new[] { new[] { "=" + item[0], "ProductDetails.ID=" + item[0], "ProductDetails.ingredientsContains=" + item[1] } };
+        }
+    }
+
+    static Scenes()
+    {
+        // Oriental street (J12, City6): the 24 plated dishes 189-212 are one cooked item (35 tofu, 36 fish, 37 steak) with any
+        // of bok choy (38), soy gravy (39) and noodles (40), in that order; then green tea, dumplings and pudding
+        Orders("City6", "189:35", "190:35,38", "191:35,39", "192:35,38,39", "193:35,40", "194:35,38,40", "195:35,39,40", "196:35,38,39,40",
+            "197:36", "198:36,38", "199:36,39", "200:36,38,39", "201:36,40", "202:36,38,40", "203:36,39,40", "204:36,38,39,40",
+            "205:37", "206:37,38", "207:37,39", "208:37,38,39", "209:37,40", "210:37,38,40", "211:37,39,40", "212:37,38,39,40",
+            "213:", "214:", "215:");
+    }
 
     static int nextCell;
 
@@ -244,13 +376,18 @@ public static class Scenes
         {
             // the whole menu system of the main menu (a city opens its screens in place), then the level's managers and the kitchen
             foreach (var root in roots["MainMenu"]) Add(root);
-            Add(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "SpecialItem2", "LevelHandler" });
+            // a kitchen whose special-item tray the scene data places holds SpecialItem2 there, on the tray's own object
+            var managers = new List<string> { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "SpecialItem2", "LevelHandler" };
+            if (trayInKitchen.Contains(n)) managers.Remove("SpecialItem2");
+            Add(managers.ToArray());
             Add(new[] { "BoostUIHandler", "BoostUIHandler" });
             Add(new[] { "BeverageManager", "BeverageManager" });
             // Quests, missions, achievements, career (J05, J28-J30): the achievements state and the quest panel come with the
             // main menu's system; the managers the mission and achievement checks reach through their instance
             Add(new[] { "MissionSystemManager", "MissionSystemManager", "GPAchievementManager" });
             GameObject kitchen = Add(new[] { "Kitchen", cityKitchens[n - 1], "ProductManager" });
+            // what the kitchen itself holds: the counter's objects that no field names, and its own inspector values
+            if (children.TryGetValue(cityKitchens[n - 1], out var own)) foreach (var spec in own) Add(kitchen.transform, spec);
             // one result screen, shown by LevelResultState and read by the kitchen (input stops while it is up)
             GameObject result = new GameObject("ResultScreen");
             result.SetActive(false);
@@ -299,6 +436,7 @@ public static class Scenes
             }
             if (spec[i] == "cell") { Place(go.transform); continue; }
             if (spec[i] == "inactive") { go.SetActive(false); continue; }
+            if (spec[i].IndexOf('=') > 0) { SetValue(go, spec[i]); continue; }
             string[] part = spec[i].Split(':');
             Type type = Find(part[0]);
             if (type == null) continue;
@@ -306,6 +444,35 @@ public static class Scenes
             if (part.Length > 1) Size(c, Array.ConvertAll(part[1].Split(','), v => float.Parse(v, System.Globalization.CultureInfo.InvariantCulture)));
         }
         return go;
+    }
+
+    /// <summary>
+    /// "Type.member=value": what the inspector gives a component's field where the code reads it and nothing sets it (an
+    /// id, a flag, a name's suffix, a scale): a number, a flag, text, ids separated by commas, a blank sprite of that name,
+    /// or "." for a reference to the object itself. The component is added where the object has none.
+    /// </summary>
+    static void SetValue(GameObject go, string token)
+    {
+        int eq = token.IndexOf('='), dot = token.LastIndexOf('.', eq);
+        string value = token.Substring(eq + 1);
+        Type type = Find(token.Substring(0, dot));
+        Component c = go.GetComponent(type) ?? go.AddComponent(type);
+        var field = type.GetField(token.Substring(dot + 1, eq - dot - 1));
+        var property = field == null ? type.GetProperty(token.Substring(dot + 1, eq - dot - 1)) : null;
+        Type vt = field?.FieldType ?? property.PropertyType;
+        object v = vt == typeof(string) ? value
+            : vt == typeof(int[]) ? (value == "" ? new int[0] : Array.ConvertAll(value.Split(','), int.Parse))
+            : vt == typeof(Transform) ? go.transform
+            : vt == typeof(Sprite) ? Blank<Sprite>(value)
+            : Convert.ChangeType(value, vt, System.Globalization.CultureInfo.InvariantCulture);
+        if (field != null) field.SetValue(c, v); else property.SetValue(c, v);
+    }
+
+    static T Blank<T>(string name) where T : UnityEngine.Object
+    {
+        T asset = (T)Activator.CreateInstance(typeof(T), true);
+        asset.name = name;
+        return asset;
     }
 
     /// <summary>A collider that a tap must reach: its size, and a cell of its own in the camera's view so that no other collider covers it.</summary>

@@ -1,0 +1,67 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Oriental street (J12, City6): a level's plated tofu dishes cooked, plated and served by taps and drags.</summary>
+public class AsianKitchenTests : GameTest
+{
+    static GameObject Named(string name) => Object.FindObjectsOfType<Collider>().First(c => c.name == name && c.gameObject.activeInHierarchy).gameObject;
+
+    /// <summary>Level 1 of the street, up to its first customer waiting: customers order 189 (tofu), 190 (tofu and bok choy), 189.</summary>
+    static void StartLevel()
+    {
+        Global.LoadCityDetails();
+        Global.citiesUnlocked[5] = Global.citiesDownloaded[5] = true;
+        Global.SaveCityDetails();
+        EnterCity(5);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        RunSeconds(4);
+    }
+
+    /// <summary>Raw tofu into a pan and a plate onto the first free slab, then the cooked tofu onto Plate1.</summary>
+    static void TofuOnPlate1()
+    {
+        Tap(Named("Ingredient_Tofu_Raw_0"));
+        Tap(Named("PlateChunk_0"));
+        RunSeconds(6);
+        Drag(Named("Tofu"), Named("Plate1"));
+        RunSeconds(1);
+    }
+
+    [Fact]
+    public void TofuCookedPlatedAndDraggedToItsCustomerIsPaidAndItsCoinCollected()
+    {
+        StartLevel();
+        TofuOnPlate1();
+        Drag(Named("Plate1"), Named("Customer1"));
+        RunSeconds(1);
+        CustomerDetail first = CustomerHandler.instance.customerDetails[0];
+        Assert.True(first.IsServed);
+        Assert.True(first.BillAmount > 0);
+
+        Tap(Named("Coin_Gold"));
+        RunSeconds(1);
+        Assert.Equal(first.BillAmount + first.TipAmount, GameManager.coinsCollected);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void AWrongDishIsRefusedAndGoesBackAndTheDustbinCostsTheDishsPrice()
+    {
+        StartLevel();
+        TofuOnPlate1();
+        RunSeconds(8);                                   // the second customer, who wants tofu with bok choy, waits
+        Drag(Named("Plate1"), Named("Customer2"));
+        RunSeconds(2);
+        ProductManager dish = Named("Plate1").transform.Find("Item").GetComponent<ProductManager>();
+        Assert.False(CustomerHandler.instance.customerDetails[1].IsServed);
+        Assert.Equal(189, dish.productID);
+
+        int price = dish.productPrice;
+        Drag(Named("Plate1"), Named("DustBin"));
+        RunSeconds(1);
+        Assert.Equal(price, GameManager.coinsLost);
+        Assert.Equal(-1, dish.productID);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+}
