@@ -174,6 +174,47 @@ public static class Scenes
         ["City6:SpecialItem2.shadowObj"] = 8,
         ["City6:SpecialItem2UpgradeSprites.specialItem2Upgrade"] = 3,
         ["City6:SpecialItem2Upgrade.sprites"] = 8,
+        // BBQ street (J13, City7): four main plates (the slab capacity, levels 0-3), two side trays (plate types 4 and 5), a
+        // pork chop grill for each unit of capacity, nine customers' scales, ten order icon scales; per upgrade level (0-3)
+        // the sides on the counter, their sprites, the plate and chop sprites, the merchandise, the mac'n'cheese and corn dog
+        // plates, the root beer sprites; per key lime pie level (0-2) its sprites; one root beer dispenser; a key lime pie
+        // tray of eight pieces
+        ["BBQKitchenManager.slab"] = 4,
+        ["BBQKitchenManager.tray"] = 2,
+        ["BBQKitchenManager.fryingPan"] = 4,
+        ["BBQKitchenManager.scaleCustomers"] = 9,
+        ["BBQKitchenManager.deliveryItemOrignalScale"] = 10,
+        ["BBQKitchenManager.mashedPotato"] = 4,
+        ["BBQKitchenManager.hushPuppies"] = 4,
+        ["BBQKitchenManager.bakedBeans"] = 4,
+        ["BBQKitchenManager.bread"] = 4,
+        ["BBQKitchenManager.grilledCorn"] = 4,
+        ["BBQKitchenManager.grilledZuchhini"] = 4,
+        ["BBQKitchenManager.mashedPotatoSprites"] = 4,
+        ["BBQKitchenManager.hushPuppiesSprites"] = 4,
+        ["BBQKitchenManager.bakedBeansSprites"] = 4,
+        ["BBQKitchenManager.breadSprites"] = 4,
+        ["BBQKitchenManager.grilledCornSprites"] = 4,
+        ["BBQKitchenManager.grilledZucchiniSprites"] = 4,
+        ["BBQKitchenManager.porkChopsSpritesRaw"] = 4,
+        ["BBQKitchenManager.porkChopsSpritesCooked"] = 4,
+        ["BBQKitchenManager.plateSprites"] = 4,
+        ["BBQKitchenManager.plateLeftSprites"] = 4,
+        ["BBQKitchenManager.caps"] = 4,
+        ["BBQKitchenManager.cottonCandy"] = 4,
+        ["BBQKitchenManager.lollipop"] = 4,
+        ["BBQKitchenManager.mugs"] = 4,
+        ["BBQKitchenManager.macCheesePlate"] = 4,
+        ["BBQKitchenManager.cornDogPlate"] = 4,
+        ["BBQKitchenManager.rootBeerDeliverySprite"] = 4,
+        ["BBQKitchenManager.keyLimePieDeliverySprite"] = 3,
+        ["City7:BeverageManager.colaDispencer"] = 1,
+        ["City7:BeverageManager.colaDrop"] = 1,
+        ["City7:BeverageManager.steamParticle"] = 1,
+        ["City7:SpecialItem2.specialItem2SpriteRenderer"] = 8,
+        ["City7:SpecialItem2.shadowObj"] = 8,
+        ["City7:SpecialItem2UpgradeSprites.specialItem2Upgrade"] = 3,
+        ["City7:SpecialItem2Upgrade.sprites"] = 8,
     };
 
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, shown from the start, and the lid states the kitchen switches.</summary>
@@ -298,10 +339,6 @@ public static class Scenes
         ["AsianKitchenManager.fryingPan[8]"] = AsianPan(6, 2), ["AsianKitchenManager.fryingPan[9]"] = AsianPan(6, 2),
         ["AsianKitchenManager.fryingPan[10]"] = AsianPan(6, 2), ["AsianKitchenManager.fryingPan[11]"] = AsianPan(6, 2),
         ["AsianKitchenManager.bokChoy"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=38", "ProductMover", "BoxCollider:1,1,1", "active" } },
-        ["AsianKitchenManager.bokChoy[0]"] = new[] { new[] { "=BokChoy_0" } },
-        ["AsianKitchenManager.bokChoy[1]"] = new[] { new[] { "=BokChoy_1" } },
-        ["AsianKitchenManager.bokChoy[2]"] = new[] { new[] { "=BokChoy_2" } },
-        ["AsianKitchenManager.bokChoy[3]"] = new[] { new[] { "=BokChoy_3" } },
         ["City6:BeverageManager.colaDispencer"] = new[]
         {
             new[] { "=Main Beverage", "SpriteRenderer", "ProductDetails.ID=213", "ProductDetails.price=4", "BeverageDispenser", "ProductMover", "BoxCollider:1,1,1" },
@@ -309,6 +346,58 @@ public static class Scenes
         },
         ["AsianKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
         ["AsianKitchenManager.puddingTray"] = new[] { new[] { "=SpecialItem Parent", "ProductMover", "SpecialItem2", "BoxCollider:1,1,1" } },
+        // BBQ street (J13, City7). On the kitchen: its plates' scale, the raw pork chops at each upgrade level and the plate
+        // stack. A main plate ("plate1".."plate4", types 0-3) holds its dish "Item" with the pork chops (41, drawn in two
+        // layers), grilled corn (44), grilled zucchini (46) and bread (48); a side tray ("Tray1", "Tray2", types 4 and 5)
+        // holds mashed potato (42), hush puppies (43), bread and baked beans (49). A grill cooks its first child, the pork
+        // chop a tap picks up. The sides at each level are on the counter. The root beer glass (ingredient 45) stands under
+        // its dispenser; the key lime pie tray holds SpecialItem2.
+        ["BBQKitchenManager"] = new[]
+        {
+            new[] { "", "BBQKitchenManager.platesOrignalScale=1" },
+            new[] { "PorkChopsRaw_0", "ProductMover", "BoxCollider:1,1,1" }, new[] { "PorkChopsRaw_1", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "PorkChopsRaw_2", "ProductMover", "BoxCollider:1,1,1" }, new[] { "PorkChopsRaw_3", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "PorkChopsPlatesChunk", "ProductMover", "BoxCollider:1,1,1" },
+        },
+        ["BBQKitchenManager.slab"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=true", "PlateDetails.isUnlocked=true", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "Item", "SpriteRenderer", "ProductManager.item=." },
+            new[] { "Item/PorkChops", "SpriteRenderer", "IngredientDetails.ID=41", "inactive" }, new[] { "Item/PorkChops/#0", "SpriteRenderer" },
+            new[] { "Item/GrilledCorn", "SpriteRenderer", "IngredientDetails.ID=44", "inactive" },
+            new[] { "Item/GrilledZucchini", "SpriteRenderer", "IngredientDetails.ID=46", "inactive" },
+            new[] { "Item/Bread", "SpriteRenderer", "IngredientDetails.ID=48", "inactive" },
+        },
+        ["BBQKitchenManager.slab[0]"] = new[] { new[] { "=plate1", "PlateDetails.ID=0" } },
+        ["BBQKitchenManager.slab[1]"] = new[] { new[] { "=plate2", "PlateDetails.ID=1" } },
+        ["BBQKitchenManager.slab[2]"] = new[] { new[] { "=plate3", "PlateDetails.ID=2" } },
+        ["BBQKitchenManager.slab[3]"] = new[] { new[] { "=plate4", "PlateDetails.ID=3" } },
+        ["BBQKitchenManager.tray"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=true", "PlateDetails.isUnlocked=true", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "Item", "SpriteRenderer", "ProductManager.item=." },
+            new[] { "Item/MashedPotato", "SpriteRenderer", "IngredientDetails.ID=42", "inactive" },
+            new[] { "Item/HushPuppies", "SpriteRenderer", "IngredientDetails.ID=43", "inactive" },
+            new[] { "Item/Bread", "SpriteRenderer", "IngredientDetails.ID=48", "inactive" },
+            new[] { "Item/BakedBeans", "SpriteRenderer", "IngredientDetails.ID=49", "inactive" },
+        },
+        ["BBQKitchenManager.tray[0]"] = new[] { new[] { "=Tray1", "PlateDetails.ID=4" } },
+        ["BBQKitchenManager.tray[1]"] = new[] { new[] { "=Tray2", "PlateDetails.ID=5" } },
+        ["BBQKitchenManager.fryingPan"] = new[]
+        {
+            new[] { "", "FryingPanDetails" },
+            new[] { "#0", "SpriteRenderer", "IngredientDetails.ID=41", "ProductMover", "BoxCollider:1,1,1", "inactive" },
+        },
+        ["BBQKitchenManager.mashedPotato"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=42", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["BBQKitchenManager.hushPuppies"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=43", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["City7:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "SpriteRenderer", "ProductDetails.ID=220", "ProductDetails.price=4", "IngredientDetails.ID=45", "BeverageDispenser", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "^/#2" },
+        },
+        // an onboarding step that ends in a level gives the pause button back (BBQ street's tutorial, J13)
+        ["InGameState.pauseBtn"] = new[] { new[] { "", "Button" } },
+        ["BBQKitchenManager.KeyLimePieTray"] = new[] { new[] { "=SpecialItem Parent", "ProductMover", "SpecialItem2", "BoxCollider:1,1,1" } },
     };
 
     /// <summary>The cities (scene numbers) whose kitchen data places the special-item tray, SpecialItem2, under the kitchen.</summary>
@@ -338,14 +427,31 @@ public static class Scenes
         }
     }
 
+    /// <summary>Names the slots of a field's array by upgrade level as the kitchen compares them ("BokChoy_0".."BokChoy_3").</summary>
+    static void LevelNames(string key, string prefix)
+    {
+        for (int level = 0; level < 4; level++) children[key + "[" + level + "]"] = new[] { new[] { "=" + prefix + level } };
+    }
+
     static Scenes()
     {
+        // the toppings and sides on the counters of Oriental and BBQ streets (J12, J13)
+        LevelNames("AsianKitchenManager.bokChoy", "BokChoy_");
+        LevelNames("BBQKitchenManager.mashedPotato", "MashedPotato_");
+        LevelNames("BBQKitchenManager.hushPuppies", "HushPuppies_");
         // Oriental street (J12, City6): the 24 plated dishes 189-212 are one cooked item (35 tofu, 36 fish, 37 steak) with any
         // of bok choy (38), soy gravy (39) and noodles (40), in that order; then green tea, dumplings and pudding
         Orders("City6", "189:35", "190:35,38", "191:35,39", "192:35,38,39", "193:35,40", "194:35,38,40", "195:35,39,40", "196:35,38,39,40",
             "197:36", "198:36,38", "199:36,39", "200:36,38,39", "201:36,40", "202:36,38,40", "203:36,39,40", "204:36,38,39,40",
             "205:37", "206:37,38", "207:37,39", "208:37,38,39", "209:37,40", "210:37,38,40", "211:37,39,40", "212:37,38,39,40",
             "213:", "214:", "215:");
+        // BBQ street (J13, City7), 216-244: pork chops (41) alone, with grilled corn (44) or zucchini (46), and with bread (48);
+        // side trays of one to four of mashed potato (42), hush puppies (43), bread and baked beans (49); corn dog (50) alone
+        // and with zucchini; mac'n'cheese (47) alone and with root beer (45); root beer, key lime pie and merchandise ready-made
+        Orders("City7", "216:41", "217:42", "218:43", "219:50", "220:", "221:47", "222:41,44", "223:41,46", "224:41,48",
+            "225:42,43", "226:42,48", "227:42,49", "228:43,48", "229:43,49", "230:48,49", "231:46,50", "232:45,47", "233:41,46,48",
+            "234:41,44,48", "235:42,43,48", "236:42,43,49", "237:42,48,49", "238:43,48,49", "239:42,43,48,49",
+            "240:", "241:", "242:", "243:", "244:");
     }
 
     static int nextCell;

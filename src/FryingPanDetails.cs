@@ -152,6 +152,12 @@ public class FryingPanDetails : MonoBehaviour
                 PlayParticle(friedParticle, false);
                 if (MenuSystem.instance != null && MenuSystem.instance.CurrentStateID == StateID.InGameState)
                     SoundManager.instance.PlaySFX(SoundState.SFX_ITEM_PREPARED);
+                // The BBQ tutorial's wait for the pork chop ends when it is cooked: next, a plate.
+                if (OnBoarding.instance != null && OnBoarding.instance.onBoardingPlaying && OnBoarding.instance.currentBoardingID == InGameBoardingIDs.porkChopCooking)
+                {
+                    OnBoarding.instance.HideInGameOnBoarding(InGameBoardingIDs.porkChopCooking);
+                    OnBoarding.instance.DisplayInGameOnBoarding(InGameBoardingIDs.tapOnPlate);
+                }
             }
         }
         else if (counter >= Global.dishBurnTime)

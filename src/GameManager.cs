@@ -164,7 +164,9 @@ public class GameManager : MonoBehaviour
             return;
         levelTimeCounter += Time.deltaTime;
         currentEarnLabel.text = coinsCollected.ToString();
-        if (canGoInside && levelTimeCounter >= level.completionTime)
+        // the shop closes at the level's time on the customers' clock (CustomerHandler.startTime), which a tutorial step
+        // holds back by the time it kept the level waiting
+        if (canGoInside && Time.time - CustomerHandler.instance.startTime >= level.completionTime)
         {
             canGoInside = false;
         }

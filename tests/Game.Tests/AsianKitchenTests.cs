@@ -1,18 +1,13 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
 /// <summary>Oriental street (J12, City6): a level's plated tofu dishes cooked, plated and served by taps and drags.</summary>
 public class AsianKitchenTests : GameTest
 {
-    static GameObject Named(string name) => Object.FindObjectsOfType<Collider>().First(c => c.name == name && c.gameObject.activeInHierarchy).gameObject;
-
     /// <summary>Level 1 of the street, up to its first customer waiting: customers order 189 (tofu), 190 (tofu and bok choy), 189.</summary>
     static void StartLevel()
     {
-        Global.LoadCityDetails();
-        Global.citiesUnlocked[5] = Global.citiesDownloaded[5] = true;
-        Global.SaveCityDetails();
+        UnlockCity(5);
         EnterCity(5);
         MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
         RunSeconds(4);
@@ -38,10 +33,7 @@ public class AsianKitchenTests : GameTest
         CustomerDetail first = CustomerHandler.instance.customerDetails[0];
         Assert.True(first.IsServed);
         Assert.True(first.BillAmount > 0);
-
-        Tap(Named("Coin_Gold"));
-        RunSeconds(1);
-        Assert.Equal(first.BillAmount + first.TipAmount, GameManager.coinsCollected);
+        CollectCoinOf(first);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 
@@ -57,11 +49,7 @@ public class AsianKitchenTests : GameTest
         Assert.False(CustomerHandler.instance.customerDetails[1].IsServed);
         Assert.Equal(189, dish.productID);
 
-        int price = dish.productPrice;
-        Drag(Named("Plate1"), Named("DustBin"));
-        RunSeconds(1);
-        Assert.Equal(price, GameManager.coinsLost);
-        Assert.Equal(-1, dish.productID);
+        ThrowAway(Named("Plate1"), dish);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 }

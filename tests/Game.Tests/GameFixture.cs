@@ -46,6 +46,18 @@ public abstract class GameTest : IDisposable
         PlayerLoop.RunUntil(() => MenuSystem.instance.CurrentStateID == StateID.LevelSelectionState, 30);
     }
 
+    /// <summary>A city the player has unlocked and downloaded before this start.</summary>
+    protected static void UnlockCity(int cityID)
+    {
+        Global.LoadCityDetails();
+        Global.citiesUnlocked[cityID] = Global.citiesDownloaded[cityID] = true;
+        Global.SaveCityDetails();
+    }
+
+    /// <summary>The active object whose collider has that name (the name a kitchen compares).</summary>
+    protected static GameObject Named(string name) =>
+        System.Linq.Enumerable.First(UnityEngine.Object.FindObjectsOfType<Collider>(), c => c.name == name && c.gameObject.activeInHierarchy).gameObject;
+
     protected static void RunSeconds(float seconds) => PlayerLoop.RunFrames((int)(seconds * Time.captureFramerate));
 
     /// <summary>A tap on the object's collider, through Input and the raycast, as the player's finger.</summary>
@@ -63,6 +75,24 @@ public abstract class GameTest : IDisposable
         PlayerLoop.SetMouse(start, true);
         for (int i = 1; i <= 5; i++) PlayerLoop.SetMouse(Vector3.Lerp(start, end, i / 5f), true);
         PlayerLoop.SetMouse(end, false);
+    }
+
+    /// <summary>The coin the served customer left, tapped: the level's coins are the bill and the tip.</summary>
+    protected static void CollectCoinOf(CustomerDetail served)
+    {
+        Tap(Named("Coin_Gold"));
+        RunSeconds(1);
+        Xunit.Assert.Equal(served.BillAmount + served.TipAmount, GameManager.coinsCollected);
+    }
+
+    /// <summary>The dish on a plate dragged to the kitchen's dustbin: thrown away, its price the coins lost.</summary>
+    protected static void ThrowAway(GameObject plate, ProductManager dish)
+    {
+        int price = dish.productPrice;
+        Drag(plate, Named("DustBin"));
+        RunSeconds(1);
+        Xunit.Assert.Equal(price, GameManager.coinsLost);
+        Xunit.Assert.Equal(-1, dish.productID);
     }
 
     public void Dispose()

@@ -1,0 +1,57 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>BBQ street (J13, City7): pork chops grilled and plated through the street's tutorial, side trays built from the counter.</summary>
+public class BBQKitchenTests : GameTest
+{
+    /// <summary>Level 1 of the street with its first customer waiting: customers order 216 (pork chops), 225 (mashed potato and hush puppies), 216.</summary>
+    static void StartLevel()
+    {
+        UnlockCity(6);
+        EnterCity(6);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        RunSeconds(12);
+    }
+
+    [Fact]
+    public void PorkChopGrilledPlatedAndServedThroughTheTutorialIsPaidAndEndsIt()
+    {
+        StartLevel();
+        Assert.Equal(InGameBoardingIDs.tapOnPorkChop, OnBoarding.instance.currentBoardingID);
+        Tap(Named("PorkChopsRaw_0"));
+        RunSeconds(7);                                   // grilled: the tutorial asks for a plate
+        Tap(Named("PorkChopsPlatesChunk"));
+        RunSeconds(1);
+        Drag(Named("PorkChops_Cooked"), Named("plate1"));
+        RunSeconds(1);
+        Drag(Named("plate1"), Named("Customer1"));
+        RunSeconds(1);
+        CustomerDetail first = CustomerHandler.instance.customerDetails[0];
+        Assert.True(first.IsServed);
+        Assert.True(Global.isMashPotatoOnBoardingDone);
+        Assert.False(OnBoarding.instance.onBoardingPlaying);
+        CollectCoinOf(first);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void ASideTrayIsRefusedByAPorkChopCustomerAndTheDustbinCostsItsPrice()
+    {
+        Global.isMashPotatoOnBoardingDone = true;
+        StartLevel();
+        Drag(Named("MashedPotato_0"), Named("Tray1"));
+        RunSeconds(1);
+        Drag(Named("HushPuppies_0"), Named("Tray1"));
+        RunSeconds(1);
+        ProductManager tray = Named("Tray1").transform.GetChild(0).GetComponent<ProductManager>();
+        Assert.Equal(225, tray.productID);
+
+        Drag(Named("Tray1"), Named("Customer1"));        // the first customer wants pork chops
+        RunSeconds(3);
+        Assert.False(CustomerHandler.instance.customerDetails[0].IsServed);
+        Assert.Equal(225, tray.productID);
+
+        ThrowAway(Named("Tray1"), tray);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+}
