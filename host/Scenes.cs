@@ -170,8 +170,6 @@ public static class Scenes
         ["AutoCookerPanAsian.tofuRaw"] = 4,
         ["AutoCookerPanAsian.fishRaw"] = 4,
         ["AutoCookerPanAsian.steakRaw"] = 4,
-        ["City6:SpecialItem2.specialItem2SpriteRenderer"] = 8,
-        ["City6:SpecialItem2.shadowObj"] = 8,
         ["City6:SpecialItem2UpgradeSprites.specialItem2Upgrade"] = 3,
         ["City6:SpecialItem2Upgrade.sprites"] = 8,
         // BBQ street (J13, City7): four main plates (the slab capacity, levels 0-3), two side trays (plate types 4 and 5), a
@@ -211,8 +209,6 @@ public static class Scenes
         ["City7:BeverageManager.colaDispencer"] = 1,
         ["City7:BeverageManager.colaDrop"] = 1,
         ["City7:BeverageManager.steamParticle"] = 1,
-        ["City7:SpecialItem2.specialItem2SpriteRenderer"] = 8,
-        ["City7:SpecialItem2.shadowObj"] = 8,
         ["City7:SpecialItem2UpgradeSprites.specialItem2Upgrade"] = 3,
         ["City7:SpecialItem2Upgrade.sprites"] = 8,
     };
@@ -345,7 +341,7 @@ public static class Scenes
             new[] { "^/#2" },
         },
         ["AsianKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
-        ["AsianKitchenManager.puddingTray"] = new[] { new[] { "=SpecialItem Parent", "ProductMover", "SpecialItem2", "BoxCollider:1,1,1" } },
+        ["AsianKitchenManager.puddingTray"] = SpecialItemTray(),
         // BBQ street (J13, City7). On the kitchen: its plates' scale, the raw pork chops at each upgrade level and the plate
         // stack. A main plate ("plate1".."plate4", types 0-3) holds its dish "Item" with the pork chops (41, drawn in two
         // layers), grilled corn (44), grilled zucchini (46) and bread (48); a side tray ("Tray1", "Tray2", types 4 and 5)
@@ -397,7 +393,7 @@ public static class Scenes
         },
         // an onboarding step that ends in a level gives the pause button back (BBQ street's tutorial, J13)
         ["InGameState.pauseBtn"] = new[] { new[] { "", "Button" } },
-        ["BBQKitchenManager.KeyLimePieTray"] = new[] { new[] { "=SpecialItem Parent", "ProductMover", "SpecialItem2", "BoxCollider:1,1,1" } },
+        ["BBQKitchenManager.KeyLimePieTray"] = SpecialItemTray(),
     };
 
     /// <summary>The cities (scene numbers) whose kitchen data places the special-item tray, SpecialItem2, under the kitchen.</summary>
@@ -405,6 +401,27 @@ public static class Scenes
     {
         6, 7,   // Oriental and BBQ streets (J12, J13)
     };
+
+    /// <summary>
+    /// A special-item tray ("SpecialItem Parent", Oriental and BBQ streets): SpecialItem2 on the tray the kitchen's tap
+    /// reaches, its eight pieces its only children (SpecialItem2 fills them from the last by child index), each with its
+    /// shadow, which the tray's arrays reference by the same index.
+    /// </summary>
+    static string[][] SpecialItemTray()
+    {
+        var spec = new List<string[]>();
+        string pieces = "", shadows = "";
+        for (int i = 0; i < 8; i++)
+        {
+            spec.Add(new[] { "#" + i, "ProductDetails", "SpriteRenderer" });
+            spec.Add(new[] { "#" + i + "/Shadow" });
+            pieces += (i == 0 ? "" : ",") + "#" + i;
+            shadows += (i == 0 ? "" : ",") + "#" + i + "/Shadow";
+        }
+        spec.Add(new[] { "=SpecialItem Parent", "ProductMover", "SpecialItem2", "BoxCollider:1,1,1", "SpecialItem2.specialItem2SpriteRenderer=" + pieces,
+            "SpecialItem2.shadowObj=" + shadows, "SpecialItem2.selectedPeace=." });
+        return spec.ToArray();
+    }
 
     /// <summary>An Oriental street pan: the appliance whose time it cooks by and the ingredient it cooks (35 tofu, 36 fish, 37 steak).</summary>
     static string[][] AsianPan(int appliance, int ingredient) => new[]
@@ -568,10 +585,26 @@ public static class Scenes
         Type vt = field?.FieldType ?? property.PropertyType;
         object v = vt == typeof(string) ? value
             : vt == typeof(int[]) ? (value == "" ? new int[0] : Array.ConvertAll(value.Split(','), int.Parse))
-            : vt == typeof(Transform) ? go.transform
             : vt == typeof(Sprite) ? Blank<Sprite>(value)
+            : vt.IsArray ? References(go.transform, value.Split(','), vt.GetElementType())
+            : typeof(UnityEngine.Object).IsAssignableFrom(vt) ? Reference(go.transform, value, vt)
             : Convert.ChangeType(value, vt, System.Globalization.CultureInfo.InvariantCulture);
         if (field != null) field.SetValue(c, v); else property.SetValue(c, v);
+    }
+
+    /// <summary>The objects at paths below t ("#n" the child at index n, "." t itself), as the element type.</summary>
+    static Array References(Transform t, string[] paths, Type type)
+    {
+        Array refs = Array.CreateInstance(type, paths.Length);
+        for (int i = 0; i < paths.Length; i++) refs.SetValue(Reference(t, paths[i], type), i);
+        return refs;
+    }
+
+    static object Reference(Transform t, string path, Type type)
+    {
+        foreach (string part in path.Split('/'))
+            if (part != ".") t = part.StartsWith("#") ? t.GetChild(int.Parse(part.Substring(1))) : t.Find(part);
+        return type == typeof(GameObject) ? t.gameObject : type == typeof(Transform) ? t : (object)t.GetComponent(type);
     }
 
     static T Blank<T>(string name) where T : UnityEngine.Object
