@@ -129,7 +129,8 @@ public class GameManager : MonoBehaviour
 
     /// <summary>
     /// The city's kitchen before a level: its ResetProgress (the cooking table and the
-    /// customers) and the items the level has unlocked, for the kitchens that have either.
+    /// customers) and the items the level has unlocked, for the kitchens that have either; where
+    /// ResetProgress empties the drink dispensers, they pour again as when the street opened.
     /// </summary>
     void ResetKitchen(int levelNo)
     {
@@ -140,8 +141,8 @@ public class GameManager : MonoBehaviour
             case 2: LorraraKitchenManager.instance.ResetProgress(); break;
             case 3: BakeryKitchenManager.instance.ResetProgress(); BakeryKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 4: SandwichKitchenManager.instance.ResetProgress(); SandwichKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
-            case 5: AsianKitchenManager.instance.ResetProgress(); AsianKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
-            case 6: BBQKitchenManager.instance.ResetProgress(); break;
+            case 5: AsianKitchenManager.instance.ResetProgress(); AsianKitchenManager.instance.CheckForItemUnlocking(levelNo); AsianKitchenManager.instance.StartPreparingMainBeverage(); break;
+            case 6: BBQKitchenManager.instance.ResetProgress(); BBQKitchenManager.instance.StartPreparingMainBeverage(); break;
             case 7: BreakfastKitchenManager.instance.ResetProgress(); BreakfastKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 8: WaffleKitchenManager.instance.ResetProgress(); WaffleKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 10: BubbleTeaKitchenManager.instance.ResetProgress(); BubbleTeaKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
