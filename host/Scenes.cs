@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -131,11 +132,98 @@ public static class Scenes
         ["RandomRewardPosition.imageOfRewardss"] = 28,
         ["RandomRewardPosition.comboImages"] = 8,
         ["RandomRewardPosition.noComboImages"] = 1,
+        // Pasta street (J07, City1): a counter plate and its sparkle per slot (white pasta from slot 3, "4 or 5" slots), a
+        // pan per sauce (white sauce in pan 4) and the ready sparkle of each plate id, the delivery bubble sizes (0 to 5) and
+        // the six customers the drag enlarges, the raw sauce and delivery art per upgrade level (0 to 3; the pans' art is
+        // with the upgrades' lengths); the order items 0 to 11
+        // (ProductManager.CheckProduct reads them) and the coffee dispenser (BeverageType.COFFEE, index 0) with its pour
+        // and steam
+        ["KitchenManager.slab"] = 5,
+        ["KitchenManager.plateParticleObject"] = 5,
+        ["KitchenManager.fryingPan"] = 5,
+        ["KitchenManager.pastaReadyParticleObject"] = 5,
+        ["KitchenManager.deliveryItemOrignalScale"] = 6,
+        ["KitchenManager.scaleCustomers"] = 6,
+        ["KitchenManager.redSauceRaw"] = 4,
+        ["KitchenManager.whiteSauceRaw"] = 4,
+        ["KitchenManager.coffeeDeliverySprite"] = 4,
+        ["City1:CustomerHandler.item"] = 12,
+        ["City1:BeverageManager.colaDispencer"] = 1,
+        ["City1:BeverageManager.colaDrop"] = 1,
+        ["City1:BeverageManager.steamParticle"] = 1,
+        // Pizza street (J08, City2): four counter plates (PlateDetails.ID up to 3) and their sparkles, two ovens, the delivery
+        // bubble sizes (0 to 5) and eight customers the drag enlarges, the topping prefabs and every pizza and delivery
+        // sprite per upgrade level (0 to 3); the order items 0 to 26 (ProductManager.CheckProduct and Start read them) and
+        // the lemon iced tea dispenser (index 0)
+        ["PizzaKitchenManager.slab"] = 4,
+        ["PizzaKitchenManager.plateParticleObject"] = 4,
+        ["PizzaKitchenManager.pizzaOven"] = 2,
+        ["PizzaKitchenManager.deliveryItemOrignalScale"] = 6,
+        ["PizzaKitchenManager.scaleCustomers"] = 8,
+        ["PizzaKitchenManager.pizzaCheese"] = 4, ["PizzaKitchenManager.pizzaOlive"] = 4,
+        ["PizzaKitchenManager.pizzaPepperoni"] = 4, ["PizzaKitchenManager.pizzaJalapeno"] = 4,
+        ["PizzaKitchenManager.cheeseCakeDeliverySprite"] = 4, ["PizzaKitchenManager.coffeeDeliverySprite"] = 4, ["PizzaKitchenManager.roundPizzaBaseBurntSprites"] = 4,
+        ["PizzaKitchenManager.roundPizzaBaseCookedSprites"] = 4, ["PizzaKitchenManager.roundPizzaBaseSprites"] = 4, ["PizzaKitchenManager.roundPizzaCheeseBurntSprites"] = 4,
+        ["PizzaKitchenManager.roundPizzaCheeseCookedSprites"] = 4, ["PizzaKitchenManager.roundPizzaCheeseSprites"] = 4, ["PizzaKitchenManager.roundPizzaJalapenoBurntSprites"] = 4,
+        ["PizzaKitchenManager.roundPizzaJalapenoCookedSprites"] = 4, ["PizzaKitchenManager.roundPizzaJalapenoSprites"] = 4, ["PizzaKitchenManager.roundPizzaOliveBurntSprites"] = 4,
+        ["PizzaKitchenManager.roundPizzaOliveCookedSprites"] = 4, ["PizzaKitchenManager.roundPizzaOliveSprites"] = 4, ["PizzaKitchenManager.roundPizzaPepperoniBurntSprites"] = 4,
+        ["PizzaKitchenManager.roundPizzaPepperoniCookedSprites"] = 4, ["PizzaKitchenManager.roundPizzaPepperoniSprites"] = 4, ["PizzaKitchenManager.squarePizzaBaseBurntSprites"] = 4,
+        ["PizzaKitchenManager.squarePizzaBaseCookedLeftSprites"] = 4, ["PizzaKitchenManager.squarePizzaBaseCookedSprites"] = 4, ["PizzaKitchenManager.squarePizzaBaseLeftSprites"] = 4,
+        ["PizzaKitchenManager.squarePizzaBaseSprites"] = 4, ["PizzaKitchenManager.squarePizzaCheeseBurntSprites"] = 4, ["PizzaKitchenManager.squarePizzaCheeseCookedLeftSprites"] = 4,
+        ["PizzaKitchenManager.squarePizzaCheeseCookedSprites"] = 4, ["PizzaKitchenManager.squarePizzaCheeseLeftSprites"] = 4, ["PizzaKitchenManager.squarePizzaCheeseSprites"] = 4,
+        ["PizzaKitchenManager.squarePizzaJalapenoBurntSprites"] = 4, ["PizzaKitchenManager.squarePizzaJalapenoCookedSprites"] = 4, ["PizzaKitchenManager.squarePizzaJalapenoSprites"] = 4,
+        ["PizzaKitchenManager.squarePizzaOliveBurntSprites"] = 4, ["PizzaKitchenManager.squarePizzaOliveCookedSprites"] = 4, ["PizzaKitchenManager.squarePizzaOliveSprites"] = 4,
+        ["PizzaKitchenManager.squarePizzaPepperoniBurntSprites"] = 4, ["PizzaKitchenManager.squarePizzaPepperoniCookedSprites"] = 4, ["PizzaKitchenManager.squarePizzaPepperoniSprites"] = 4,
+        ["PizzaKitchenManager.trianglePizzaBaseBurntSprites"] = 4, ["PizzaKitchenManager.trianglePizzaBaseCookedSprites"] = 4, ["PizzaKitchenManager.trianglePizzaBaseSprites"] = 4,
+        ["PizzaKitchenManager.trianglePizzaCheeseBurntSprites"] = 4, ["PizzaKitchenManager.trianglePizzaCheeseCookedSprites"] = 4, ["PizzaKitchenManager.trianglePizzaCheeseSprites"] = 4,
+        ["PizzaKitchenManager.trianglePizzaJalapenoBurntSprites"] = 4, ["PizzaKitchenManager.trianglePizzaJalapenoCookedSprites"] = 4, ["PizzaKitchenManager.trianglePizzaJalapenoSprites"] = 4,
+        ["PizzaKitchenManager.trianglePizzaOliveBurntSprites"] = 4, ["PizzaKitchenManager.trianglePizzaOliveCookedSprites"] = 4, ["PizzaKitchenManager.trianglePizzaOliveSprites"] = 4,
+        ["PizzaKitchenManager.trianglePizzaPepperoniBurntSprites"] = 4, ["PizzaKitchenManager.trianglePizzaPepperoniCookedSprites"] = 4, ["PizzaKitchenManager.trianglePizzaPepperoniSprites"] = 4,
+        ["City2:CustomerHandler.item"] = 27,
+        ["City2:BeverageManager.colaDispencer"] = 1,
+        ["City2:BeverageManager.colaDrop"] = 1,
+        // Upgrades and refills (J23-J26): one detail group per upgrade screen, holding a row for each appliance, ingredient and
+        // product of the city as UpgradeManager counts them; each row's sprites and texts by level (0..3) and its three level
+        // pips; the two "!" indicators (appliances, ingredients); the exterior info panel's three level pips; the special
+        // item's 8 slots and its sprites for the 4 levels; the pasta kitchen's pan and sauce sprites by level, and the
+        // auto-cookers' three stops per pan (start, cooker, serve) and raw food by the ingredient's level
+        ["UpgradeMenuState.kitchenUpgradeDetails"] = 1, ["UpgradeMenuState.ingredientUpgradeDetails"] = 1, ["UpgradeMenuState.productUpgradeDetails"] = 1,
+        ["City1:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 7, ["City1:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City1:ProductUpgradeDetails.upgradeDetailsForProduct"] = 6,
+        ["City2:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 4, ["City2:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City2:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City3:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City3:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City3:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City4:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 5, ["City4:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 8, ["City4:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City5:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 4, ["City5:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City5:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City6:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 7, ["City6:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 6, ["City6:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City7:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 7, ["City7:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 10, ["City7:ProductUpgradeDetails.upgradeDetailsForProduct"] = 5,
+        ["City8:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City8:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City8:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City9:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 5, ["City9:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 9, ["City9:ProductUpgradeDetails.upgradeDetailsForProduct"] = 4,
+        ["City10:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 4, ["City10:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 10, ["City10:ProductUpgradeDetails.upgradeDetailsForProduct"] = 4,
+        ["City11:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 5, ["City11:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 8, ["City11:ProductUpgradeDetails.upgradeDetailsForProduct"] = 6,
+        ["City12:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City12:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 5, ["City12:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City13:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 6, ["City13:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 9, ["City13:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City14:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 12, ["City14:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 9, ["City14:ProductUpgradeDetails.upgradeDetailsForProduct"] = 5,
+        ["City15:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City15:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 6, ["City15:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City16:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 7, ["City16:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 10, ["City16:ProductUpgradeDetails.upgradeDetailsForProduct"] = 5,
+        ["City17:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City17:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City17:ProductUpgradeDetails.upgradeDetailsForProduct"] = 1,
+        ["UpgradeDetailsForKitchen.itemSprite"] = 4, ["UpgradeDetailsForKitchen.itemInfoString"] = 4, ["UpgradeDetailsForKitchen.itemDescription"] = 4, ["UpgradeDetailsForKitchen.upgradeLevelIndicator"] = 3,
+        ["UpgradeDetailsForIngredients.itemSprite"] = 4, ["UpgradeDetailsForIngredients.itemInfoString"] = 4, ["UpgradeDetailsForIngredients.upgradeLevelIndicator"] = 3,
+        ["UpgradeDetailsForProduct.itemSprite"] = 4, ["UpgradeDetailsForProduct.itemInfoString"] = 4, ["UpgradeDetailsForProduct.upgradeLevelIndicator"] = 3,
+        ["AvailabilityIndicators.indicators"] = 2, ["ExteriorUpgradeItemInfo.upgradeLevelIndicator"] = 3,
+        ["SpecialItem2.shadowObj"] = 8, ["SpecialItem2.specialItem2SpriteRenderer"] = 8, ["SpecialItem2UpgradeSprites.specialItem2Upgrade"] = 4, ["SpecialItem2Upgrade.sprites"] = 8,
+        ["KitchenManager.redSaucePan"] = 4, ["KitchenManager.redSauceCooked"] = 4, ["KitchenManager.whiteSaucePan"] = 4, ["KitchenManager.whiteSauceCooked"] = 4,
+        ["AutoCookerPan.redSaucePanTarget"] = 3, ["AutoCookerPan.whiteSaucePanTarget"] = 3,
+        ["AutoCookerPanTexMex.quesadillaPanTarget"] = 3, ["AutoCookerPanTexMex.chickenSteakPanTarget"] = 3, ["AutoCookerPanTexMex.chimichangaPanTarget"] = 3,
+        ["AutoCookerPanTexMex.quesadillaRaw"] = 4, ["AutoCookerPanTexMex.chickenSteakRaw"] = 4, ["AutoCookerPanTexMex.chimichangaRaw"] = 4,
+        ["AutoCookerPanAsian.tofuPanTarget"] = 3, ["AutoCookerPanAsian.fishPanTarget"] = 3, ["AutoCookerPanAsian.steakPanTarget"] = 3,
+        ["AutoCookerPanAsian.tofuRaw"] = 4, ["AutoCookerPanAsian.fishRaw"] = 4, ["AutoCookerPanAsian.steakRaw"] = 4,
+        ["AutoCookerBreakgast.eggPanTarget"] = 3, ["AutoCookerBreakgast.baconPanTarget"] = 3, ["AutoCookerBreakgast.sausagePanTarget"] = 3,
+        ["AutoCookerBreakgast.eggkRaw"] = 4, ["AutoCookerBreakgast.baconRaw"] = 4, ["AutoCookerBreakgast.sausageRaw"] = 4,
+        ["AutoCookerPanSpaceStreet.starSteakPanTarget"] = 3, ["AutoCookerPanSpaceStreet.grilledSpaceCrabPanTarget"] = 3, ["AutoCookerPanSpaceStreet.astroBurritoPanTarget"] = 3,
+        ["AutoCookerPanSpaceStreet.starSteakRaw"] = 4, ["AutoCookerPanSpaceStreet.grilledSpaceCrabRaw"] = 4, ["AutoCookerPanSpaceStreet.astroBurritoRaw"] = 4,
         // Oriental street (J12, City6): four slabs (the slab machine's capacity, levels 0-3), a tofu, fish and steak pan for
         // each unit of capacity (tofu from 0, fish from 4, steak from 8), nine customers' scales, the order icons' four
         // scales; per upgrade level (0-3) the toppings, warmer storage and appetizer plates, sprites and pan sprite sets
-        // (each three frames), per pudding level (0-2) its sprites; one green tea dispenser; the auto cooker's three targets
-        // and raw sprites per level; a pudding tray of eight pieces
+        // (each three frames), per pudding level (0-2) its sprites; one green tea dispenser
         ["AsianKitchenManager.slab"] = 4,
         ["AsianKitchenManager.fryingPan"] = 12,
         ["AsianKitchenManager.scaleCustomers"] = 9,
@@ -164,19 +252,10 @@ public static class Scenes
         ["City6:BeverageManager.colaDispencer"] = 1,
         ["City6:BeverageManager.colaDrop"] = 1,
         ["City6:BeverageManager.steamParticle"] = 1,
-        ["AutoCookerPanAsian.tofuPanTarget"] = 3,
-        ["AutoCookerPanAsian.fishPanTarget"] = 3,
-        ["AutoCookerPanAsian.steakPanTarget"] = 3,
-        ["AutoCookerPanAsian.tofuRaw"] = 4,
-        ["AutoCookerPanAsian.fishRaw"] = 4,
-        ["AutoCookerPanAsian.steakRaw"] = 4,
-        ["City6:SpecialItem2UpgradeSprites.specialItem2Upgrade"] = 3,
-        ["City6:SpecialItem2Upgrade.sprites"] = 8,
         // BBQ street (J13, City7): four main plates (the slab capacity, levels 0-3), two side trays (plate types 4 and 5), a
         // pork chop grill for each unit of capacity, nine customers' scales, ten order icon scales; per upgrade level (0-3)
         // the sides on the counter, their sprites, the plate and chop sprites, the merchandise, the mac'n'cheese and corn dog
-        // plates, the root beer sprites; per key lime pie level (0-2) its sprites; one root beer dispenser; a key lime pie
-        // tray of eight pieces
+        // plates, the root beer sprites; per key lime pie level (0-2) its sprites; one root beer dispenser
         ["BBQKitchenManager.slab"] = 4,
         ["BBQKitchenManager.tray"] = 2,
         ["BBQKitchenManager.fryingPan"] = 4,
@@ -209,12 +288,29 @@ public static class Scenes
         ["City7:BeverageManager.colaDispencer"] = 1,
         ["City7:BeverageManager.colaDrop"] = 1,
         ["City7:BeverageManager.steamParticle"] = 1,
-        ["City7:SpecialItem2UpgradeSprites.specialItem2Upgrade"] = 3,
-        ["City7:SpecialItem2Upgrade.sprites"] = 8,
     };
 
-    /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, shown from the start, and the lid states the kitchen switches.</summary>
+    /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
     static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1", "active" }, new[] { "open" }, new[] { "close" } };
+
+    /// <summary>An object the kitchen finds by a name ending in an ingredient's upgrade level, once for each level (0 to 3).</summary>
+    static string[][] PerLevel(string name, params string[] components) =>
+        Array.ConvertAll(new[] { 0, 1, 2, 3 }, level => new[] { name + level }.Concat(components).ToArray());
+
+    /// <summary>Pizza street (J08): the pizza on a plate or in an oven, a child per base shape with the toppings under each.</summary>
+    static readonly string[][] pizzaItem = new[] { new[] { "Item", "SpriteRenderer", "ProductManager.item=." } }
+        .Concat(new[] { "Round 7", "Square 8", "Triangle 9" }.SelectMany(shape => new[] { new[] { "Item/" + shape, "SpriteRenderer", "IngredientDetails.ID=" + shape.Split(' ')[1], "inactive" } }
+            .Concat(new[] { "Cheese 10", "Olive 11", "Pepperoni 12", "Jalapeno 13" }.Select(top => new[] { "Item/" + shape + "/" + top, "SpriteRenderer", "IngredientDetails.ID=" + top.Split(' ')[1], "inactive" }))))
+        .ToArray();
+
+    /// <summary>Pasta street (J07): a red sauce pan (ingredient and appliance 1) and the sauce on it.</summary>
+    static readonly string[][] redSaucePan =
+    {
+        new[] { "", "FryingPanDetails.applianceIndex=1", "FryingPanDetails.ingredientIndex=1" }, new[] { "#0/=Item", "IngredientDetails.ID=1" },
+    };
+
+    /// <summary>Upgrades and refills (J23-J26): a price or info box that the upgrade screen places by its parent's RectTransform.</summary>
+    static readonly string[][] uiBox = { new[] { "^", "RectTransform" } };
 
     /// <summary>
     /// Scene data of the second kind: what the code finds by name or child index under the placeholder made for a field
@@ -223,7 +319,8 @@ public static class Scenes
     /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach; "active" shows an object
     /// that the scene shows from the start and the code never shows (a list the code fills with rows a tap must reach),
     /// "inactive" keeps an object hidden until the code shows it, and "cell" gives a spot the code sends objects to a place
-    /// of its own in the camera's view.
+    /// of its own in the camera's view; "Type.field=value" sets a value the code compares (SetValue). A kitchen's type name
+    /// alone ("KitchenManager") lists the objects its dispatch finds by collider name only, made under the kitchen.
     /// </summary>
     static readonly Dictionary<string, string[][]> children = new Dictionary<string, string[][]>
     {
@@ -294,26 +391,155 @@ public static class Scenes
             new[] { "Girl Object_Right" }, new[] { "Girl Object_Right_Arabic" }, new[] { "PopupBg" }, new[] { "PopupBg/#0" },
             new[] { "Tapping_Hand_Left" }, new[] { "Tapping_Hand_Left_Arabic" }, new[] { "#5" }, new[] { "#6" },
         },
+        // Pasta street (J07, City1). The pasta and the red sauce a tap starts, by name at each upgrade level; a counter
+        // plate ("Plate" in its name) holds the dish as its first child "Item" (its ProductManager's item); a pan's first child is the sauce it cooks
+        // (child "RedSauce" or "WhiteSauce" shown), carried to a plate by its own collider; the coffee glass
+        // ("Main Beverage") stands under its dispenser beside the froth (the dispenser's child 2). The order items carry
+        // their product ids, the pasta dishes the ingredient ids they are made of (PastaID: pasta 0 with red sauce 1, cheese
+        // 2, olive 3; white pasta 4 with white sauce 5, basil 6).
+        // the in-level tutorial greys out the pause button while a step shows (OnBoarding.HideInGameOnBoarding)
+        ["InGameState.pauseBtn"] = new[] { new[] { "", "Button" } },
+        ["KitchenManager"] = PerLevel("Ingredient0_", "IngredientDetails", "BoxCollider:1,1,1", "ProductMover")
+            .Concat(PerLevel("Ingredient1_Raw", "BoxCollider:1,1,1", "ProductMover")).ToArray(),
+        ["KitchenManager.slab"] = new[] { new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Item", "SpriteRenderer", "ProductManager.item=." } },
+        ["KitchenManager.slab[0]"] = new[] { new[] { "=Plate1" } },
+        ["KitchenManager.slab[1]"] = new[] { new[] { "=Plate2", "PlateDetails.ID=1" } },
+        ["KitchenManager.slab[2]"] = new[] { new[] { "=Plate3", "PlateDetails.ID=2" } },
+        ["KitchenManager.slab[3]"] = new[] { new[] { "=Plate4", "PlateDetails.ID=3" } },
+        ["KitchenManager.slab[4]"] = new[] { new[] { "=Plate5", "PlateDetails.ID=4" } },
+        ["KitchenManager.fryingPan"] = new[]
+        {
+            new[] { "", "FryingPanDetails" }, new[] { "#0/=Item", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "#0/RedSauce", "SpriteRenderer" }, new[] { "#0/WhiteSauce", "SpriteRenderer" },
+        },
+        ["KitchenManager.fryingPan[0]"] = redSaucePan, ["KitchenManager.fryingPan[1]"] = redSaucePan,
+        ["KitchenManager.fryingPan[2]"] = redSaucePan, ["KitchenManager.fryingPan[3]"] = redSaucePan,
+        ["KitchenManager.fryingPan[4]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=5", "FryingPanDetails.ingredientIndex=5" }, new[] { "#0/=Item", "IngredientDetails.ID=5" } },
+        ["City1:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "BeverageDispenser", "ProductDetails.ID=4", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "^/#2" },
+        },
+        ["City1:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        ["City1:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=0", "ProductDetails.ingredientsContains=0,1" } },
+        ["City1:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails.ID=1", "ProductDetails.ingredientsContains=0,1,2" } },
+        ["City1:CustomerHandler.item[2]"] = new[] { new[] { "", "ProductDetails.ID=2", "ProductDetails.ingredientsContains=0,1,3" } },
+        ["City1:CustomerHandler.item[3]"] = new[] { new[] { "", "ProductDetails.ID=3", "ProductDetails.ingredientsContains=0,1,2,3" } },
+        ["City1:CustomerHandler.item[4]"] = new[] { new[] { "", "ProductDetails.ID=4" } },
+        ["City1:CustomerHandler.item[5]"] = new[] { new[] { "", "ProductDetails.ID=5", "ProductDetails.ingredientsContains=4,5" } },
+        ["City1:CustomerHandler.item[6]"] = new[] { new[] { "", "ProductDetails.ID=6", "ProductDetails.ingredientsContains=4,5,6" } },
+        ["City1:CustomerHandler.item[7]"] = new[] { new[] { "", "ProductDetails.ID=7" } },
+        ["City1:CustomerHandler.item[8]"] = new[] { new[] { "", "ProductDetails.ID=8" } },
+        ["City1:CustomerHandler.item[9]"] = new[] { new[] { "", "ProductDetails.ID=9" } },
+        ["City1:CustomerHandler.item[10]"] = new[] { new[] { "", "ProductDetails.ID=10" } },
+        ["City1:CustomerHandler.item[11]"] = new[] { new[] { "", "ProductDetails.ID=11" } },
+        // Pizza street (J08, City2). The three bases (ingredients 7 round, 8 square, 9 triangle) a tap puts on a plate and
+        // the toppings (10 cheese, 11 olive, 12 pepperoni, 13 jalapeno) a drag takes from their prefabs, by name at each
+        // upgrade level; a counter plate holds its pizza as its first child "Item" (its ProductManager's item), with a child
+        // per base shape (0 round, 1 square, 2 triangle) and the toppings under each; an oven ("Slot" in its name) bakes the
+        // pizza on its own "Item", shown while it bakes, whose collider takes the baked pizza to a customer; the lemon iced
+        // tea glass ("Main Beverage") stands under its dispenser beside its child 2. The order items carry their product ids
+        // in slot order from 12: the pizzas 12 to 22 and 26 to 38 are a base with cheese and a set of toppings, in the order
+        // of PizzaKitchenManager.Start's delivery numbers (12 round with cheese, 13 with olive too: the tutorials' first two);
+        // 23 is the iced tea, 24 the chicken wings, 25 the chocolate truffle. The wings fryer ("Appetizer_Raw", the station
+        // on its appliance 1) is the tutorial's third step.
+        ["PizzaKitchenManager"] = PerLevel("Ingredient_PizzaBaseRound_", "IngredientDetails.ID=7", "BoxCollider:1,1,1", "ProductMover")
+            .Concat(PerLevel("Ingredient_PizzaBaseSqaure_", "IngredientDetails.ID=8", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("Ingredient_PizzaBaseTriangle_", "IngredientDetails.ID=9", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("PizzaCheese_", "BoxCollider:1,1,1", "ProductMover")).Concat(PerLevel("Olive_", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("Pepperoni_", "BoxCollider:1,1,1", "ProductMover")).Concat(PerLevel("Jalapeno_", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(new[] { new[] { "Appetizer_Raw", "BoxCollider:1,1,1", "ProductMover" }, new[] { "ChickenWings", "PotatoWedgesManager", "PotatoWedgesManager.applianceIndex=1" } }).ToArray(),
+        ["PizzaKitchenManager.slab"] = new[] { new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" } }.Concat(pizzaItem).ToArray(),
+        ["PizzaKitchenManager.slab[0]"] = new[] { new[] { "=Plate1" } },
+        ["PizzaKitchenManager.slab[1]"] = new[] { new[] { "=Plate2", "PlateDetails.ID=1" } },
+        ["PizzaKitchenManager.slab[2]"] = new[] { new[] { "=Plate3", "PlateDetails.ID=2" } },
+        ["PizzaKitchenManager.slab[3]"] = new[] { new[] { "=Plate4", "PlateDetails.ID=3" } },
+        ["PizzaKitchenManager.pizzaOven"] = new[] { new[] { "", "PizzaOven", "BoxCollider:1,1,1" } }.Concat(pizzaItem)
+            .Concat(new[] { new[] { "#0", "BoxCollider:1,1,1", "ProductMover", "inactive" }, new[] { "", "PizzaOven.item=Item", "PizzaOven.itemRenderer=Item", "PizzaOven.slotCollider=." } }).ToArray(),
+        ["PizzaKitchenManager.pizzaOven[0]"] = new[] { new[] { "=Slot1" } },
+        ["PizzaKitchenManager.pizzaOven[1]"] = new[] { new[] { "=Slot2" } },
+        ["PizzaOven.light"] = new[] { new[] { "", "SpriteRenderer" } },
+        ["PizzaKitchenManager.pizzaCheese"] = new[] { new[] { "", "IngredientDetails.ID=10", "SpriteRenderer" } },
+        ["PizzaKitchenManager.pizzaOlive"] = new[] { new[] { "", "IngredientDetails.ID=11", "SpriteRenderer" } },
+        ["PizzaKitchenManager.pizzaPepperoni"] = new[] { new[] { "", "IngredientDetails.ID=12", "SpriteRenderer" } },
+        ["PizzaKitchenManager.pizzaJalapeno"] = new[] { new[] { "", "IngredientDetails.ID=13", "SpriteRenderer" } },
+        ["PizzaKitchenManager.pizzaCheese[0]"] = new[] { new[] { "=PizzaCheese_0" } }, ["PizzaKitchenManager.pizzaCheese[1]"] = new[] { new[] { "=PizzaCheese_1" } }, ["PizzaKitchenManager.pizzaCheese[2]"] = new[] { new[] { "=PizzaCheese_2" } }, ["PizzaKitchenManager.pizzaCheese[3]"] = new[] { new[] { "=PizzaCheese_3" } },
+        ["PizzaKitchenManager.pizzaOlive[0]"] = new[] { new[] { "=Olive_0" } }, ["PizzaKitchenManager.pizzaOlive[1]"] = new[] { new[] { "=Olive_1" } }, ["PizzaKitchenManager.pizzaOlive[2]"] = new[] { new[] { "=Olive_2" } }, ["PizzaKitchenManager.pizzaOlive[3]"] = new[] { new[] { "=Olive_3" } },
+        ["PizzaKitchenManager.pizzaPepperoni[0]"] = new[] { new[] { "=Pepperoni_0" } }, ["PizzaKitchenManager.pizzaPepperoni[1]"] = new[] { new[] { "=Pepperoni_1" } }, ["PizzaKitchenManager.pizzaPepperoni[2]"] = new[] { new[] { "=Pepperoni_2" } }, ["PizzaKitchenManager.pizzaPepperoni[3]"] = new[] { new[] { "=Pepperoni_3" } },
+        ["PizzaKitchenManager.pizzaJalapeno[0]"] = new[] { new[] { "=Jalapeno_0" } }, ["PizzaKitchenManager.pizzaJalapeno[1]"] = new[] { new[] { "=Jalapeno_1" } }, ["PizzaKitchenManager.pizzaJalapeno[2]"] = new[] { new[] { "=Jalapeno_2" } }, ["PizzaKitchenManager.pizzaJalapeno[3]"] = new[] { new[] { "=Jalapeno_3" } },
+        ["City2:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "BeverageDispenser", "ProductDetails.ID=23", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "^/#2" },
+        },
+        ["City2:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        ["City2:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=12", "ProductDetails.ingredientsContains=7,10" } },
+        ["City2:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails.ID=13", "ProductDetails.ingredientsContains=7,10,11" } },
+        ["City2:CustomerHandler.item[2]"] = new[] { new[] { "", "ProductDetails.ID=14", "ProductDetails.ingredientsContains=7,10,12" } },
+        ["City2:CustomerHandler.item[3]"] = new[] { new[] { "", "ProductDetails.ID=15", "ProductDetails.ingredientsContains=7,10,11,12" } },
+        ["City2:CustomerHandler.item[4]"] = new[] { new[] { "", "ProductDetails.ID=16", "ProductDetails.ingredientsContains=7,10,13" } },
+        ["City2:CustomerHandler.item[5]"] = new[] { new[] { "", "ProductDetails.ID=17", "ProductDetails.ingredientsContains=7,10,11,13" } },
+        ["City2:CustomerHandler.item[6]"] = new[] { new[] { "", "ProductDetails.ID=18", "ProductDetails.ingredientsContains=7,10,12,13" } },
+        ["City2:CustomerHandler.item[7]"] = new[] { new[] { "", "ProductDetails.ID=19", "ProductDetails.ingredientsContains=7,10,11,12,13" } },
+        ["City2:CustomerHandler.item[8]"] = new[] { new[] { "", "ProductDetails.ID=20", "ProductDetails.ingredientsContains=8,10" } },
+        ["City2:CustomerHandler.item[9]"] = new[] { new[] { "", "ProductDetails.ID=21", "ProductDetails.ingredientsContains=8,10,11" } },
+        ["City2:CustomerHandler.item[10]"] = new[] { new[] { "", "ProductDetails.ID=22", "ProductDetails.ingredientsContains=8,10,12" } },
+        ["City2:CustomerHandler.item[11]"] = new[] { new[] { "", "ProductDetails.ID=23" } },
+        ["City2:CustomerHandler.item[12]"] = new[] { new[] { "", "ProductDetails.ID=24" } },
+        ["City2:CustomerHandler.item[13]"] = new[] { new[] { "", "ProductDetails.ID=25" } },
+        ["City2:CustomerHandler.item[14]"] = new[] { new[] { "", "ProductDetails.ID=26", "ProductDetails.ingredientsContains=8,10,11,12" } },
+        ["City2:CustomerHandler.item[15]"] = new[] { new[] { "", "ProductDetails.ID=27", "ProductDetails.ingredientsContains=8,10,13" } },
+        ["City2:CustomerHandler.item[16]"] = new[] { new[] { "", "ProductDetails.ID=28", "ProductDetails.ingredientsContains=8,10,11,13" } },
+        ["City2:CustomerHandler.item[17]"] = new[] { new[] { "", "ProductDetails.ID=29", "ProductDetails.ingredientsContains=8,10,12,13" } },
+        ["City2:CustomerHandler.item[18]"] = new[] { new[] { "", "ProductDetails.ID=30", "ProductDetails.ingredientsContains=8,10,11,12,13" } },
+        ["City2:CustomerHandler.item[19]"] = new[] { new[] { "", "ProductDetails.ID=31", "ProductDetails.ingredientsContains=9,10" } },
+        ["City2:CustomerHandler.item[20]"] = new[] { new[] { "", "ProductDetails.ID=32", "ProductDetails.ingredientsContains=9,10,11" } },
+        ["City2:CustomerHandler.item[21]"] = new[] { new[] { "", "ProductDetails.ID=33", "ProductDetails.ingredientsContains=9,10,12" } },
+        ["City2:CustomerHandler.item[22]"] = new[] { new[] { "", "ProductDetails.ID=34", "ProductDetails.ingredientsContains=9,10,11,12" } },
+        ["City2:CustomerHandler.item[23]"] = new[] { new[] { "", "ProductDetails.ID=35", "ProductDetails.ingredientsContains=9,10,13" } },
+        ["City2:CustomerHandler.item[24]"] = new[] { new[] { "", "ProductDetails.ID=36", "ProductDetails.ingredientsContains=9,10,11,13" } },
+        ["City2:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails.ID=37", "ProductDetails.ingredientsContains=9,10,12,13" } },
+        ["City2:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails.ID=38", "ProductDetails.ingredientsContains=9,10,11,12,13" } },
+        // Upgrades and refills (J23-J26): a row's info panel ends with its affordable marker and its "new" marker (found as
+        // the second last and last child), the "Faster Text" of the oven rows of BBQ and Ramen street, the marker at the end
+        // of a locked product's label; an indicator's count text is its last child. An auto-cooker pan shows its pan and
+        // holds the dish it cooks (child 0, with the sauce on it), its stops are spots of their own.
+        ["UpgradeDetailsForKitchen.itemInfo"] = new[] { new[] { "#1" } },
+        ["UpgradeDetailsForKitchen.coinForUpgrade"] = uiBox, ["UpgradeDetailsForKitchen.goldForUpgrade"] = uiBox,
+        ["UpgradeDetailsForIngredients.coinForUpgrade"] = uiBox, ["UpgradeDetailsForIngredients.goldForUpgrade"] = uiBox,
+        ["UpgradeDetailsForProduct.coinForUpgrade"] = uiBox, ["UpgradeDetailsForProduct.goldForUpgrade"] = uiBox, ["UpgradeDetailsForProduct.itemInfoText"] = uiBox,
+        ["City7:UpgradeDetailsForKitchen.itemInfo"] = new[] { new[] { "#1" }, new[] { "Faster Text" }, new[] { "#3" } },
+        ["City16:UpgradeDetailsForKitchen.itemInfo"] = new[] { new[] { "#1" }, new[] { "Faster Text" }, new[] { "#3" } },
+        ["UpgradeDetailsForIngredients.itemInfo"] = new[] { new[] { "#1" } },
+        ["UpgradeDetailsForProduct.itemInfo"] = new[] { new[] { "#1" } },
+        // on Tex-Mex street the special item's row places its info by the fifth child of the row (every row has them)
+        ["City3:UpgradeDetailsForProduct.itemTransform"] = new[] { new[] { "#4" } },
+        ["City3:UpgradeDetailsForProduct.itemInfo"] = new[] { new[] { "#1", "RectTransform" } },
+        ["UpgradeDetailsForProduct.unlockLevelText"] = new[] { new[] { "#0" } },
+        ["AvailabilityIndicators.indicators"] = new[] { new[] { "#0", "Text" } },
+        ["City1:AutoCookerPan.redSaucePan"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "BoxCollider" }, new[] { "#0", "SpriteRenderer", "BoxCollider", "IngredientDetails" }, new[] { "#0/RedSauce", "SpriteRenderer" },
+        },
+        ["City1:AutoCookerPan.whiteSaucePan"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "BoxCollider" }, new[] { "#0", "SpriteRenderer", "BoxCollider", "IngredientDetails" }, new[] { "#0/WhiteSauce", "SpriteRenderer" },
+        },
+        ["City1:AutoCookerPan.redSaucePanTarget"] = new[] { new[] { "", "cell" } },
+        ["City1:AutoCookerPan.whiteSaucePanTarget"] = new[] { new[] { "", "cell" } },
+        // ProductMover's KitchenManager is Pasta street's kitchen, which no other city holds: there the scene leaves it
+        // unassigned, so the placeholder made for it stays out of play (its Awake, plates and dustbin with it)
+        ["ProductMover.KitchenManager"] = new[] { new[] { "", "inactive" } },
         // Oriental street (J12, City6). On the kitchen: its plates' scale, the raw tofu (its sprite's name is what the pan's
         // item is called while cooking, "Tofu_Cooking", and cooked, "Tofu") and the plate stack at each upgrade level. A slab
-        // ("Plate1".."Plate4", open and empty) holds its dish "Item", whose toppings T, F, S, B, Sg and N stand for the
+        // ("Plate1".."Plate4") holds its dish "Item", whose toppings T, F, S, B, Sg and N stand for the
         // ingredients 35 to 40. A pan cooks its first child, the item a tap picks up (tofu pans on appliance 3, fish on 4,
         // steak on 6, each keeping its ingredient's name when cooked). The toppings at each level are on the counter. The
-        // green tea glass stands under its dispenser, whose third child hides while it is carried; the pudding tray holds
-        // SpecialItem2.
-        ["AsianKitchenManager"] = new[]
-        {
-            new[] { "", "AsianKitchenManager.platesOrignalScale=1" },
-            new[] { "Ingredient_Tofu_Raw_0", "SpriteRenderer.sprite=Tofu_", "ProductMover", "BoxCollider:1,1,1" },
-            new[] { "Ingredient_Tofu_Raw_1", "SpriteRenderer.sprite=Tofu_", "ProductMover", "BoxCollider:1,1,1" },
-            new[] { "Ingredient_Tofu_Raw_2", "SpriteRenderer.sprite=Tofu_", "ProductMover", "BoxCollider:1,1,1" },
-            new[] { "Ingredient_Tofu_Raw_3", "SpriteRenderer.sprite=Tofu_", "ProductMover", "BoxCollider:1,1,1" },
-            new[] { "PlateChunk_0", "ProductMover", "BoxCollider:1,1,1" }, new[] { "PlateChunk_1", "ProductMover", "BoxCollider:1,1,1" },
-            new[] { "PlateChunk_2", "ProductMover", "BoxCollider:1,1,1" }, new[] { "PlateChunk_3", "ProductMover", "BoxCollider:1,1,1" },
-        },
+        // green tea glass stands under its dispenser, whose third child hides while it is carried.
+        ["AsianKitchenManager"] = new[] { new[] { "", "AsianKitchenManager.platesOrignalScale=1" } }
+            .Concat(PerLevel("Ingredient_Tofu_Raw_", "SpriteRenderer.sprite=Tofu_", "ProductMover", "BoxCollider:1,1,1"))
+            .Concat(PerLevel("PlateChunk_", "ProductMover", "BoxCollider:1,1,1")).ToArray(),
         ["AsianKitchenManager.slab"] = new[]
         {
-            new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=true", "PlateDetails.isUnlocked=true", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "", "SpriteRenderer", "PlateDetails", "ProductMover", "BoxCollider:1,1,1" },
             new[] { "Item", "SpriteRenderer", "ProductManager.item=." },
             new[] { "Item/T", "SpriteRenderer", "IngredientDetails.ID=35", "inactive" }, new[] { "Item/F", "SpriteRenderer", "IngredientDetails.ID=36", "inactive" },
             new[] { "Item/S", "SpriteRenderer", "IngredientDetails.ID=37", "inactive" }, new[] { "Item/B", "SpriteRenderer", "IngredientDetails.ID=38", "inactive" },
@@ -337,27 +563,21 @@ public static class Scenes
         ["AsianKitchenManager.bokChoy"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=38", "ProductMover", "BoxCollider:1,1,1", "active" } },
         ["City6:BeverageManager.colaDispencer"] = new[]
         {
-            new[] { "=Main Beverage", "SpriteRenderer", "ProductDetails.ID=213", "ProductDetails.price=4", "BeverageDispenser", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "=Main Beverage", "SpriteRenderer", "ProductDetails.ID=213", "BeverageDispenser", "ProductMover", "BoxCollider:1,1,1" },
             new[] { "^/#2" },
         },
         ["AsianKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
-        ["AsianKitchenManager.puddingTray"] = SpecialItemTray(),
         // BBQ street (J13, City7). On the kitchen: its plates' scale, the raw pork chops at each upgrade level and the plate
         // stack. A main plate ("plate1".."plate4", types 0-3) holds its dish "Item" with the pork chops (41, drawn in two
         // layers), grilled corn (44), grilled zucchini (46) and bread (48); a side tray ("Tray1", "Tray2", types 4 and 5)
         // holds mashed potato (42), hush puppies (43), bread and baked beans (49). A grill cooks its first child, the pork
         // chop a tap picks up. The sides at each level are on the counter. The root beer glass (ingredient 45) stands under
-        // its dispenser; the key lime pie tray holds SpecialItem2.
-        ["BBQKitchenManager"] = new[]
-        {
-            new[] { "", "BBQKitchenManager.platesOrignalScale=1" },
-            new[] { "PorkChopsRaw_0", "ProductMover", "BoxCollider:1,1,1" }, new[] { "PorkChopsRaw_1", "ProductMover", "BoxCollider:1,1,1" },
-            new[] { "PorkChopsRaw_2", "ProductMover", "BoxCollider:1,1,1" }, new[] { "PorkChopsRaw_3", "ProductMover", "BoxCollider:1,1,1" },
-            new[] { "PorkChopsPlatesChunk", "ProductMover", "BoxCollider:1,1,1" },
-        },
+        // its dispenser.
+        ["BBQKitchenManager"] = new[] { new[] { "", "BBQKitchenManager.platesOrignalScale=1" }, new[] { "PorkChopsPlatesChunk", "ProductMover", "BoxCollider:1,1,1" } }
+            .Concat(PerLevel("PorkChopsRaw_", "ProductMover", "BoxCollider:1,1,1")).ToArray(),
         ["BBQKitchenManager.slab"] = new[]
         {
-            new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=true", "PlateDetails.isUnlocked=true", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1" },
             new[] { "Item", "SpriteRenderer", "ProductManager.item=." },
             new[] { "Item/PorkChops", "SpriteRenderer", "IngredientDetails.ID=41", "inactive" }, new[] { "Item/PorkChops/#0", "SpriteRenderer" },
             new[] { "Item/GrilledCorn", "SpriteRenderer", "IngredientDetails.ID=44", "inactive" },
@@ -370,7 +590,7 @@ public static class Scenes
         ["BBQKitchenManager.slab[3]"] = new[] { new[] { "=plate4", "PlateDetails.ID=3" } },
         ["BBQKitchenManager.tray"] = new[]
         {
-            new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=true", "PlateDetails.isUnlocked=true", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1" },
             new[] { "Item", "SpriteRenderer", "ProductManager.item=." },
             new[] { "Item/MashedPotato", "SpriteRenderer", "IngredientDetails.ID=42", "inactive" },
             new[] { "Item/HushPuppies", "SpriteRenderer", "IngredientDetails.ID=43", "inactive" },
@@ -391,37 +611,8 @@ public static class Scenes
             new[] { "=Main Beverage", "SpriteRenderer", "ProductDetails.ID=220", "ProductDetails.price=4", "IngredientDetails.ID=45", "BeverageDispenser", "ProductMover", "BoxCollider:1,1,1" },
             new[] { "^/#2" },
         },
-        // an onboarding step that ends in a level gives the pause button back (BBQ street's tutorial, J13)
-        ["InGameState.pauseBtn"] = new[] { new[] { "", "Button" } },
-        ["BBQKitchenManager.KeyLimePieTray"] = SpecialItemTray(),
     };
 
-    /// <summary>The cities (scene numbers) whose kitchen data places the special-item tray, SpecialItem2, under the kitchen.</summary>
-    static readonly HashSet<int> trayInKitchen = new HashSet<int>
-    {
-        6, 7,   // Oriental and BBQ streets (J12, J13)
-    };
-
-    /// <summary>
-    /// A special-item tray ("SpecialItem Parent", Oriental and BBQ streets): SpecialItem2 on the tray the kitchen's tap
-    /// reaches, its eight pieces its only children (SpecialItem2 fills them from the last by child index), each with its
-    /// shadow, which the tray's arrays reference by the same index.
-    /// </summary>
-    static string[][] SpecialItemTray()
-    {
-        var spec = new List<string[]>();
-        string pieces = "", shadows = "";
-        for (int i = 0; i < 8; i++)
-        {
-            spec.Add(new[] { "#" + i, "ProductDetails", "SpriteRenderer" });
-            spec.Add(new[] { "#" + i + "/Shadow" });
-            pieces += (i == 0 ? "" : ",") + "#" + i;
-            shadows += (i == 0 ? "" : ",") + "#" + i + "/Shadow";
-        }
-        spec.Add(new[] { "=SpecialItem Parent", "ProductMover", "SpecialItem2", "BoxCollider:1,1,1", "SpecialItem2.specialItem2SpriteRenderer=" + pieces,
-            "SpecialItem2.shadowObj=" + shadows, "SpecialItem2.selectedPeace=." });
-        return spec.ToArray();
-    }
 
     /// <summary>An Oriental street pan: the appliance whose time it cooks by and the ingredient it cooks (35 tofu, 36 fish, 37 steak).</summary>
     static string[][] AsianPan(int appliance, int ingredient) => new[]
@@ -472,6 +663,7 @@ public static class Scenes
     }
 
     static int nextCell;
+    static Transform specialItemFields;
 
     public static void Build(string scene)
     {
@@ -485,8 +677,12 @@ public static class Scenes
             foreach (string k in slot < 0 ? new[] { key } : new[] { key, key.Substring(0, slot) })
                 foreach (string sk in new[] { scene + ":" + k, k })
                     if (children.TryGetValue(sk, out var list)) foreach (var child in list) Add(go.transform, child);
+            // Upgrades and refills (J23-J26): the special item's tray counts its children as its slots, so the other objects
+            // its inspector names sit beside it
+            if (key.StartsWith("SpecialItem2.") && specialItemFields != null) go.transform.parent.SetParent(specialItemFields, false);
         };
         nextCell = 0;
+        specialItemFields = null;
         GameObject camera = Add(new[] { "Main Camera", "Camera" });
         camera.tag = "MainCamera";
         camera.transform.position = new Vector3(0f, 0f, -10f);
@@ -499,18 +695,23 @@ public static class Scenes
         {
             // the whole menu system of the main menu (a city opens its screens in place), then the level's managers and the kitchen
             foreach (var root in roots["MainMenu"]) Add(root);
-            // a kitchen whose special-item tray the scene data places holds SpecialItem2 there, on the tray's own object
-            var managers = new List<string> { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "SpecialItem2", "LevelHandler" };
-            if (trayInKitchen.Contains(n)) managers.Remove("SpecialItem2");
-            Add(managers.ToArray());
+            Add(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "LevelHandler" });
+            // Upgrades and refills (J23-J26): the special item's tray on an object of its own, whose children are its 8 slots, each
+            // a dish with its details (the kitchens reach the tray as a slot's parent)
+            // named as the kitchen's tap compares it: "SpecialItem2" on Pasta and Pizza streets (and Bakers street, which taps
+            // none), "SpecialItem Parent" on the others (Oriental and BBQ streets, J12 and J13, ...)
+            string tray = n == 1 || n == 2 || n == 4 ? "SpecialItem2" : "SpecialItem Parent";
+            Add(new[] { tray, "SpecialItem2", "BoxCollider:1,1,1" });
+            for (int i = 0; i < 8; i++) Add(new[] { tray + "/#" + i, "ProductDetails" });
+            specialItemFields = new GameObject("SpecialItem2 (inspector)").transform;
             Add(new[] { "BoostUIHandler", "BoostUIHandler" });
             Add(new[] { "BeverageManager", "BeverageManager" });
             // Quests, missions, achievements, career (J05, J28-J30): the achievements state and the quest panel come with the
             // main menu's system; the managers the mission and achievement checks reach through their instance
             Add(new[] { "MissionSystemManager", "MissionSystemManager", "GPAchievementManager" });
             GameObject kitchen = Add(new[] { "Kitchen", cityKitchens[n - 1], "ProductManager" });
-            // what the kitchen itself holds: the counter's objects that no field names, and its own inspector values
-            if (children.TryGetValue(cityKitchens[n - 1], out var own)) foreach (var spec in own) Add(kitchen.transform, spec);
+            // what the kitchen's dispatch finds by collider name alone (its ingredients), listed under the kitchen's type
+            if (children.TryGetValue(cityKitchens[n - 1], out var named)) foreach (var child in named) Add(kitchen.transform, child);
             // one result screen, shown by LevelResultState and read by the kitchen (input stops while it is up)
             GameObject result = new GameObject("ResultScreen");
             result.SetActive(false);
@@ -559,7 +760,7 @@ public static class Scenes
             }
             if (spec[i] == "cell") { Place(go.transform); continue; }
             if (spec[i] == "inactive") { go.SetActive(false); continue; }
-            if (spec[i].IndexOf('=') > 0) { SetValue(go, spec[i]); continue; }
+            if (spec[i].Contains("=")) { SetValue(go, spec[i]); continue; }
             string[] part = spec[i].Split(':');
             Type type = Find(part[0]);
             if (type == null) continue;
@@ -570,9 +771,9 @@ public static class Scenes
     }
 
     /// <summary>
-    /// "Type.member=value": what the inspector gives a component's field where the code reads it and nothing sets it (an
-    /// id, a flag, a name's suffix, a scale): a number, a flag, text, ids separated by commas, a blank sprite of that name,
-    /// or "." for a reference to the object itself. The component is added where the object has none.
+    /// "Type.member=value": a value the scene gives a component and the code reads, an id, a flag, a name's suffix, a scale,
+    /// the ids a dish is made of ("ProductDetails.ingredientsContains=0,1", none after "="), a blank sprite of that name, or
+    /// for a reference the object itself (".") or its child of that name; the component is added where the object has none.
     /// </summary>
     static void SetValue(GameObject go, string token)
     {
@@ -583,28 +784,13 @@ public static class Scenes
         var field = type.GetField(token.Substring(dot + 1, eq - dot - 1));
         var property = field == null ? type.GetProperty(token.Substring(dot + 1, eq - dot - 1)) : null;
         Type vt = field?.FieldType ?? property.PropertyType;
+        Transform at = value == "." ? go.transform : go.transform.Find(value);
         object v = vt == typeof(string) ? value
             : vt == typeof(int[]) ? (value == "" ? new int[0] : Array.ConvertAll(value.Split(','), int.Parse))
             : vt == typeof(Sprite) ? Blank<Sprite>(value)
-            : vt.IsArray ? References(go.transform, value.Split(','), vt.GetElementType())
-            : typeof(UnityEngine.Object).IsAssignableFrom(vt) ? Reference(go.transform, value, vt)
+            : typeof(UnityEngine.Object).IsAssignableFrom(vt) ? (object)at.GetComponent(vt)
             : Convert.ChangeType(value, vt, System.Globalization.CultureInfo.InvariantCulture);
         if (field != null) field.SetValue(c, v); else property.SetValue(c, v);
-    }
-
-    /// <summary>The objects at paths below t ("#n" the child at index n, "." t itself), as the element type.</summary>
-    static Array References(Transform t, string[] paths, Type type)
-    {
-        Array refs = Array.CreateInstance(type, paths.Length);
-        for (int i = 0; i < paths.Length; i++) refs.SetValue(Reference(t, paths[i], type), i);
-        return refs;
-    }
-
-    static object Reference(Transform t, string path, Type type)
-    {
-        foreach (string part in path.Split('/'))
-            if (part != ".") t = part.StartsWith("#") ? t.GetChild(int.Parse(part.Substring(1))) : t.Find(part);
-        return type == typeof(GameObject) ? t.gameObject : type == typeof(Transform) ? t : (object)t.GetComponent(type);
     }
 
     static T Blank<T>(string name) where T : UnityEngine.Object

@@ -38,6 +38,12 @@ public class FryingPanDetails : MonoBehaviour
     public ParticleSystem friedParticle;
     public ParticleSystem burntParticle;
 
+    static readonly System.Collections.Generic.Dictionary<InGameBoardingIDs, InGameBoardingIDs> stepAfterCooking = new System.Collections.Generic.Dictionary<InGameBoardingIDs, InGameBoardingIDs>
+    {
+        [InGameBoardingIDs.sauceWillNeedSomeTimeMsg] = InGameBoardingIDs.tapNPourRedSauceMsg,
+        [InGameBoardingIDs.porkChopCooking] = InGameBoardingIDs.tapOnPlate,
+    };
+
     Transform item;
     string itemBaseName = string.Empty;
     string spriteKey = string.Empty;
@@ -139,7 +145,7 @@ public class FryingPanDetails : MonoBehaviour
                 // by it.
                 itemBaseName = Item.name.Replace("_Cooking", string.Empty);
                 if (string.IsNullOrEmpty(spriteKey))
-                    Item.name = itemBaseName + cookedSuffix;
+                    Item.name = StateName("_Cooked", cookedSuffix);
                 SetSprite(cookedSprites);
                 SetItemCollider(true);
                 ProductManager product = Item.GetComponent<ProductManager>();
@@ -152,11 +158,12 @@ public class FryingPanDetails : MonoBehaviour
                 PlayParticle(friedParticle, false);
                 if (MenuSystem.instance != null && MenuSystem.instance.CurrentStateID == StateID.InGameState)
                     SoundManager.instance.PlaySFX(SoundState.SFX_ITEM_PREPARED);
-                // The BBQ tutorial's wait for the pork chop ends when it is cooked: next, a plate.
-                if (OnBoarding.instance != null && OnBoarding.instance.onBoardingPlaying && OnBoarding.instance.currentBoardingID == InGameBoardingIDs.porkChopCooking)
+                // a tutorial's wait for the cooking ends when it is cooked: the pasta sauce is poured next, the BBQ pork chop
+                // wants a plate
+                if (OnBoarding.instance != null && OnBoarding.instance.onBoardingPlaying && stepAfterCooking.TryGetValue(OnBoarding.instance.currentBoardingID, out InGameBoardingIDs next))
                 {
-                    OnBoarding.instance.HideInGameOnBoarding(InGameBoardingIDs.porkChopCooking);
-                    OnBoarding.instance.DisplayInGameOnBoarding(InGameBoardingIDs.tapOnPlate);
+                    OnBoarding.instance.HideInGameOnBoarding(OnBoarding.instance.currentBoardingID);
+                    OnBoarding.instance.DisplayInGameOnBoarding(next);
                 }
             }
         }
@@ -164,7 +171,7 @@ public class FryingPanDetails : MonoBehaviour
         {
             cooking = false;
             if (string.IsNullOrEmpty(spriteKey))
-                Item.name = itemBaseName + burntSuffix;
+                Item.name = StateName("_Burn", burntSuffix);
             SetSprite(burntSprites);
             PlayParticle(burntParticle, true);
             if (GameManager.canGoInside)
@@ -175,6 +182,19 @@ public class FryingPanDetails : MonoBehaviour
             }
             GPAchievementManager.instance.CheckGPAchievement(GPAchievementID.burn100Dishes);
         }
+    }
+
+    /// <summary>
+    /// The item's name in its new state. Pasta street names its raw sauce "Ingredient&lt;n&gt;_Raw&lt;level&gt;Cooking"
+    /// (white sauce "..._0Cooking") and looks for "Ingredient&lt;n&gt;_Cooked&lt;level&gt;" (white sauce with "_&lt;appliance
+    /// level&gt;" after it), "_Burn" once burnt, at the current upgrade levels; other kitchens add the suffix.
+    /// </summary>
+    string StateName(string pastaState, string suffix)
+    {
+        if (!itemBaseName.StartsWith("Ingredient") || !itemBaseName.Contains("_Raw"))
+            return itemBaseName + suffix;
+        string name = "Ingredient" + ingredientIndex + pastaState + UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[ingredientIndex].upgradeLevel;
+        return itemBaseName.EndsWith("_0Cooking") ? name + "_" + UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[applianceIndex].upgradeLevel : name;
     }
 
     int CookingTime()

@@ -97,7 +97,8 @@ public class GameManager : MonoBehaviour
     /// Starts the level chosen in level selection (Global.levelNumber, 1 for the city's first),
     /// unless one is running: the kitchen is cleared and opens what the level has reached, the
     /// level's counters start from zero, the shop opens and the customer flow starts now, with the
-    /// level's customers (CustomerSpawnHandler sends each in at its time).
+    /// level's customers (CustomerSpawnHandler sends each in at its time), and the city's
+    /// auto-cooker, where it is on.
     /// </summary>
     public void StartLevel()
     {
@@ -125,23 +126,27 @@ public class GameManager : MonoBehaviour
         canGoInside = true;
         CustomerHandler.instance.startTime = Time.time;
         CustomerSpawnHandler.instance.SetCustomers(level.customerDetails);
+        // a bought auto-cooker that is switched on starts cooking with the level
+        AutoCookerManager.instance.StartBoth();
     }
 
     /// <summary>
     /// The city's kitchen before a level: its ResetProgress (the cooking table and the
-    /// customers) and the items the level has unlocked, for the kitchens that have either; where
-    /// ResetProgress empties the drink dispensers, they pour again as when the street opened.
+    /// customers) and the items the level has unlocked, for the kitchens that have either.
     /// </summary>
     void ResetKitchen(int levelNo)
     {
         switch (Global.cityID)
         {
-            case 0: KitchenManager.instance.ResetProgress(); break;
-            case 1: PizzaKitchenManager.instance.ResetProgress(); break;
+            // the coffee pours from the start once its tutorial, which pours it for its customer, is done
+            case 0: KitchenManager.instance.ResetProgress(); PrepareMainBeverage(Global.isCoffeeOnBoardingDone); break;
+            case 1: PizzaKitchenManager.instance.ResetProgress(); PrepareMainBeverage(true); break;
             case 2: LorraraKitchenManager.instance.ResetProgress(); break;
             case 3: BakeryKitchenManager.instance.ResetProgress(); BakeryKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 4: SandwichKitchenManager.instance.ResetProgress(); SandwichKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
-            case 5: AsianKitchenManager.instance.ResetProgress(); AsianKitchenManager.instance.CheckForItemUnlocking(levelNo); AsianKitchenManager.instance.StartPreparingMainBeverage(); break;
+            // the green tea (the street's product 0) pours as at the opening of the street, which ResetProgress empties
+            case 5: AsianKitchenManager.instance.ResetProgress(); AsianKitchenManager.instance.CheckForItemUnlocking(levelNo); PrepareMainBeverage(true); break;
+            // the root beer pours as at the opening of the street
             case 6: BBQKitchenManager.instance.ResetProgress(); BBQKitchenManager.instance.StartPreparingMainBeverage(); break;
             case 7: BreakfastKitchenManager.instance.ResetProgress(); BreakfastKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 8: WaffleKitchenManager.instance.ResetProgress(); WaffleKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
@@ -155,19 +160,30 @@ public class GameManager : MonoBehaviour
     }
 
     /// <summary>
+    /// The kitchen's main drink (dispenser 0, its product upgrade 0: Pasta street's coffee, Pizza street's lemon iced tea,
+    /// Oriental street's green tea)
+    /// sells at its upgrade's price; it pours from the start of the level when asked.
+    /// </summary>
+    void PrepareMainBeverage(bool pour)
+    {
+        ProductUpgrade drink = UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[0];
+        BeverageManager.instance.colaDispencer[0].GetComponent<ProductDetails>().price = drink.price[drink.upgradeLevel];
+        if (pour) BeverageManager.instance.StartNow(0);
+    }
+
+    /// <summary>
     /// While a level is played: its time counts and the earnings label shows the coins picked
-    /// up; the shop closes at the level's time, and once every customer has left and paid the
-    /// level ends on the result screen.
+    /// up; the shop closes at the level's time (which stands still while a tutorial step holds the
+    /// timers), and once every customer has left and paid the level ends on the result screen.
     /// </summary>
     void Update()
     {
         if (level == null || MenuSystem.instance.CurrentStateID != StateID.InGameState)
             return;
-        levelTimeCounter += Time.deltaTime;
+        if (!OnBoarding.instance.disableTimer)
+            levelTimeCounter += Time.deltaTime;
         currentEarnLabel.text = coinsCollected.ToString();
-        // the shop closes at the level's time on the customers' clock (CustomerHandler.startTime), which a tutorial step
-        // holds back by the time it kept the level waiting
-        if (canGoInside && Time.time - CustomerHandler.instance.startTime >= level.completionTime)
+        if (canGoInside && levelTimeCounter >= level.completionTime)
         {
             canGoInside = false;
         }

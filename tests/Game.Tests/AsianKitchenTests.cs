@@ -16,10 +16,10 @@ public class AsianKitchenTests : GameTest
     /// <summary>Raw tofu into a pan and a plate onto the first free slab, then the cooked tofu onto Plate1.</summary>
     static void TofuOnPlate1()
     {
-        Tap(Named("Ingredient_Tofu_Raw_0"));
-        Tap(Named("PlateChunk_0"));
+        Tap(GameObject.Find("Ingredient_Tofu_Raw_0"));
+        Tap(GameObject.Find("PlateChunk_0"));
         RunSeconds(6);
-        Drag(Named("Tofu"), Named("Plate1"));
+        Drag(GameObject.Find("Tofu"), GameObject.Find("Plate1"));
         RunSeconds(1);
     }
 
@@ -28,7 +28,7 @@ public class AsianKitchenTests : GameTest
     {
         StartLevel();
         TofuOnPlate1();
-        Drag(Named("Plate1"), Named("Customer1"));
+        Drag(GameObject.Find("Plate1"), Seated(0));
         RunSeconds(1);
         CustomerDetail first = CustomerHandler.instance.customerDetails[0];
         Assert.True(first.IsServed);
@@ -43,13 +43,13 @@ public class AsianKitchenTests : GameTest
         StartLevel();
         TofuOnPlate1();
         RunSeconds(8);                                   // the second customer, who wants tofu with bok choy, waits
-        Drag(Named("Plate1"), Named("Customer2"));
+        Drag(GameObject.Find("Plate1"), Seated(1));
         RunSeconds(2);
-        ProductManager dish = Named("Plate1").transform.Find("Item").GetComponent<ProductManager>();
+        ProductManager dish = GameObject.Find("Plate1").transform.Find("Item").GetComponent<ProductManager>();
         Assert.False(CustomerHandler.instance.customerDetails[1].IsServed);
         Assert.Equal(189, dish.productID);
 
-        ThrowAway(Named("Plate1"), dish);
+        ThrowAway(GameObject.Find("Plate1"), dish);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 }

@@ -18,13 +18,13 @@ public class BBQKitchenTests : GameTest
     {
         StartLevel();
         Assert.Equal(InGameBoardingIDs.tapOnPorkChop, OnBoarding.instance.currentBoardingID);
-        Tap(Named("PorkChopsRaw_0"));
+        Tap(GameObject.Find("PorkChopsRaw_0"));
         RunSeconds(7);                                   // grilled: the tutorial asks for a plate
-        Tap(Named("PorkChopsPlatesChunk"));
+        Tap(GameObject.Find("PorkChopsPlatesChunk"));
         RunSeconds(1);
-        Drag(Named("PorkChops_Cooked"), Named("plate1"));
+        Drag(GameObject.Find("PorkChops_Cooked"), GameObject.Find("plate1"));
         RunSeconds(1);
-        Drag(Named("plate1"), Named("Customer1"));
+        Drag(GameObject.Find("plate1"), Seated(0));
         RunSeconds(1);
         CustomerDetail first = CustomerHandler.instance.customerDetails[0];
         Assert.True(first.IsServed);
@@ -39,19 +39,19 @@ public class BBQKitchenTests : GameTest
     {
         Global.isMashPotatoOnBoardingDone = true;
         StartLevel();
-        Drag(Named("MashedPotato_0"), Named("Tray1"));
+        Drag(GameObject.Find("MashedPotato_0"), GameObject.Find("Tray1"));
         RunSeconds(1);
-        Drag(Named("HushPuppies_0"), Named("Tray1"));
+        Drag(GameObject.Find("HushPuppies_0"), GameObject.Find("Tray1"));
         RunSeconds(1);
-        ProductManager tray = Named("Tray1").transform.GetChild(0).GetComponent<ProductManager>();
+        ProductManager tray = GameObject.Find("Tray1").transform.GetChild(0).GetComponent<ProductManager>();
         Assert.Equal(225, tray.productID);
 
-        Drag(Named("Tray1"), Named("Customer1"));        // the first customer wants pork chops
+        Drag(GameObject.Find("Tray1"), Seated(0));        // the first customer wants pork chops
         RunSeconds(3);
         Assert.False(CustomerHandler.instance.customerDetails[0].IsServed);
         Assert.Equal(225, tray.productID);
 
-        ThrowAway(Named("Tray1"), tray);
+        ThrowAway(GameObject.Find("Tray1"), tray);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>Gives each test a fresh engine and its own empty data folder (Application.persistentDataPath).</summary>
@@ -54,10 +55,6 @@ public abstract class GameTest : IDisposable
         Global.SaveCityDetails();
     }
 
-    /// <summary>The active object whose collider has that name (the name a kitchen compares).</summary>
-    protected static GameObject Named(string name) =>
-        System.Linq.Enumerable.First(UnityEngine.Object.FindObjectsOfType<Collider>(), c => c.name == name && c.gameObject.activeInHierarchy).gameObject;
-
     protected static void RunSeconds(float seconds) => PlayerLoop.RunFrames((int)(seconds * Time.captureFramerate));
 
     /// <summary>A tap on the object's collider, through Input and the raycast, as the player's finger.</summary>
@@ -68,19 +65,29 @@ public abstract class GameTest : IDisposable
         PlayerLoop.SetMouse(at, false);
     }
 
-    /// <summary>A drag from one object's collider to another's, through Input and the raycast: pressed, moved in five steps, released.</summary>
+    /// <summary>The customer figure serving the level's customer id, once it has walked in to its seat.</summary>
+    protected static GameObject Seated(int customerID)
+    {
+        Func<Transform> seated = () => CustomerHandler.instance.Customers.FirstOrDefault(c => c.gameObject.activeSelf
+            && c.GetComponent<MoveCustomer>().customerID == customerID && !c.GetComponent<MoveCustomer>().isComing);
+        Xunit.Assert.True(PlayerLoop.RunUntil(() => seated() != null, 30 * Time.captureFramerate));
+        return seated().gameObject;
+    }
+
+    /// <summary>A finger pressed on one object's collider, moved over a few frames and lifted over another's, and those frames run.</summary>
     protected static void Drag(GameObject from, GameObject to)
     {
-        Vector3 start = Camera.main.WorldToScreenPoint(from.GetComponent<Collider>().bounds.center), end = Camera.main.WorldToScreenPoint(to.GetComponent<Collider>().bounds.center);
-        PlayerLoop.SetMouse(start, true);
-        for (int i = 1; i <= 5; i++) PlayerLoop.SetMouse(Vector3.Lerp(start, end, i / 5f), true);
-        PlayerLoop.SetMouse(end, false);
+        Vector3 a = Camera.main.WorldToScreenPoint(from.GetComponent<Collider>().bounds.center), b = Camera.main.WorldToScreenPoint(to.GetComponent<Collider>().bounds.center);
+        PlayerLoop.SetMouse(a, true);
+        for (int i = 1; i <= 5; i++) PlayerLoop.SetMouse(Vector3.Lerp(a, b, i / 5f), true);
+        PlayerLoop.SetMouse(b, false);
+        PlayerLoop.RunFrames(7);
     }
 
     /// <summary>The coin the served customer left, tapped: the level's coins are the bill and the tip.</summary>
     protected static void CollectCoinOf(CustomerDetail served)
     {
-        Tap(Named("Coin_Gold"));
+        Tap(CustomerSpawnHandler.instance.coinObj.First(c => c.activeSelf));
         RunSeconds(1);
         Xunit.Assert.Equal(served.BillAmount + served.TipAmount, GameManager.coinsCollected);
     }
@@ -89,7 +96,7 @@ public abstract class GameTest : IDisposable
     protected static void ThrowAway(GameObject plate, ProductManager dish)
     {
         int price = dish.productPrice;
-        Drag(plate, Named("DustBin"));
+        Drag(plate, GameObject.Find("DustBin"));
         RunSeconds(1);
         Xunit.Assert.Equal(price, GameManager.coinsLost);
         Xunit.Assert.Equal(-1, dish.productID);
