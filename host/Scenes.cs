@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 
 /// <summary>
@@ -182,6 +183,144 @@ public static class Scenes
         ["City2:CustomerHandler.item"] = 27,
         ["City2:BeverageManager.colaDispencer"] = 1,
         ["City2:BeverageManager.colaDrop"] = 1,
+        // Alpine street (J17, City13): the street's 43 order items (550 to 592, as ProductManager matches them), four slabs,
+        // rösti pans and chunks (one per upgrade level, capacities reach 4), the pan's first cooking sprite, the cheese chunk's
+        // counter piece and held piece, nine customers to highlight, the five order scales the code reads
+        ["City13:CustomerHandler.item"] = 43,
+        ["AlpineKitchenManager.slab"] = 4,
+        ["AlpineKitchenManager.rostiPan"] = 4,
+        ["AlpineKitchenManager.plateSprites"] = 4,
+        ["AlpineKitchenManager.fryingPanRostiCombination"] = 4,
+        ["City13:PizzaProductSpriteCombination.sprite"] = 1,
+        ["AlpineKitchenManager.schorleChunk"] = 4,
+        ["AlpineKitchenManager.chocolateFondueChunk"] = 4,
+        ["AlpineKitchenManager.chocolateFondueDeliverySprite"] = 4,
+        ["AlpineKitchenManager.cheeseChunk"] = 4,
+        ["City13:PizzaCheeseChunk.obj"] = 2,
+        ["AlpineKitchenManager.scaleCustomers"] = 9,
+        ["AlpineKitchenManager.deliveryItemOrignalScale"] = 5,
+        // Tapas street (J18, City14): its 55 order items (593 to 647), four slabs and plate sprite sets, thirteen pans (calamari
+        // from 0, patatas bravas from 3, chorizo from 6, padron peppers from 9, each up to 4 by capacity), the calamari pan's first
+        // sprite, olive chunks by upgrade level, the street's four fresca dispensers (the scene's one BeverageManager) with their
+        // sprites, the food warmer's storage and sprites, the croquette plates, fryer and sprites, nine customers, four scales
+        ["City14:CustomerHandler.item"] = 55,
+        ["TapasKitchenManager.slab"] = 4,
+        ["TapasKitchenManager.plateSprites"] = 4,
+        ["TapasKitchenManager.plateSpritesLeft"] = 4,
+        ["TapasKitchenManager.fryingPan"] = 13,
+        ["TapasKitchenManager.fryingPanCalamariCombination"] = 4,
+        ["City14:PizzaProductSpriteCombination.sprite"] = 1,
+        ["TapasKitchenManager.marinatedOlive"] = 4,
+        ["City14:BeverageManager.colaDispencer"] = 4,
+        ["City14:BeverageManager.colaDrop"] = 4,
+        ["TapasKitchenManager.cucumberFreskaDispenserSprite"] = 4,
+        ["TapasKitchenManager.pineappleFreskaDispenserSprite"] = 4,
+        ["TapasKitchenManager.tamarindFreskaDispenserSprite"] = 4,
+        ["TapasKitchenManager.WatermelonFreskaDispenserSprite"] = 4,
+        ["TapasKitchenManager.storage"] = 4,
+        ["TapasKitchenManager.foodWarmerSprites"] = 4,
+        ["TapasKitchenManager.appetizerPlates"] = 4,
+        ["TapasKitchenManager.appetizerRaw"] = 1,
+        ["TapasKitchenManager.croquetteSprites"] = 4,
+        ["TapasKitchenManager.bechamelSauceSprites"] = 4,
+        ["TapasKitchenManager.calamariSprites"] = 4,
+        ["TapasKitchenManager.patatasBravasSprites"] = 4,
+        ["TapasKitchenManager.marinatedOliveSprites"] = 4,
+        ["TapasKitchenManager.lemonSliceSprites"] = 4,
+        ["TapasKitchenManager.chorizoSprites"] = 4,
+        ["TapasKitchenManager.padronPepperSprites"] = 4,
+        ["TapasKitchenManager.chilliAioliSprites"] = 4,
+        ["TapasKitchenManager.scaleCustomers"] = 9,
+        ["TapasKitchenManager.deliveryItemOrignalScale"] = 4,
+        // Tex-Mex street (J09, City3): the order items (ids 39 to 65, as CustomerHandler.item[id - 39]), four plates, three pans
+        // of four for each cooked dish (quesadilla from 0, chicken steak from 4, chimichanga from 8), the nine customers'
+        // scales, four order scales; by upgrade level (0 to 3) the toppings and the pans' sprites
+        ["City3:CustomerHandler.item"] = 27,
+        ["LorraraKitchenManager.slab"] = 4,
+        ["LorraraKitchenManager.fryingPan"] = 12,
+        ["LorraraKitchenManager.scaleCustomers"] = 9,
+        ["LorraraKitchenManager.deliveryItemOrignalScale"] = 4,
+        ["LorraraKitchenManager.sourCream"] = 4,
+        ["LorraraKitchenManager.salad"] = 4,
+        ["LorraraKitchenManager.rice"] = 4,
+        ["LorraraKitchenManager.fryingPanQuesadillaCombination"] = 4,
+        ["LorraraKitchenManager.fryingPanChickenSteakCombination"] = 4,
+        ["LorraraKitchenManager.fryingPanChickenChimichangaCombination"] = 4,
+        ["City3:PizzaProductSpriteCombination.sprite"] = 1,
+        ["LorraraKitchenManager.churrosDeliverySprite"] = 4,
+        ["LorraraKitchenManager.smoothieDeliverySprite"] = 4,
+        // Bakers street (J10, City4): the order items (ids 66 to 132, CustomerHandler.item[id - 66]), six plates (square cakes on
+        // 0 to 2, round ones on 3 to 5), four ovens with their lights, the hot chocolate's dispenser; by upgrade level the
+        // counter's cake bases and creams, the waffle stand and plates, and the cakes' sprites
+        ["City4:CustomerHandler.item"] = 67,
+        ["City4:BeverageManager.colaDispencer"] = 1,
+        ["City4:BeverageManager.colaDrop"] = 1,
+        ["BakeryKitchenManager.slab"] = 6,
+        ["BakeryKitchenManager.pizzaOven"] = 4,
+        ["BakeryKitchenManager.ovenRedLight"] = 4,
+        ["BakeryKitchenManager.ovenGreenLight"] = 4,
+        ["BakeryKitchenManager.isCakeBaking"] = 4,
+        ["BakeryKitchenManager.scaleCustomers"] = 9,
+        ["BakeryKitchenManager.deliveryItemOrignalScale"] = 4,
+        ["BakeryKitchenManager.squareCakeBase"] = 4,
+        ["BakeryKitchenManager.roundCakeBase"] = 4,
+        ["BakeryKitchenManager.butterCream"] = 4,
+        ["BakeryKitchenManager.glaze"] = 4,
+        ["BakeryKitchenManager.appetizerRaw"] = 4,
+        ["BakeryKitchenManager.appetizerPlates"] = 4,
+        ["BakeryKitchenManager.squareCakeBaseSprite"] = 4,
+        ["BakeryKitchenManager.mSquareCakeBaseSprite"] = 4,
+        ["BakeryKitchenManager.roundCakeBaseSprite"] = 4,
+        ["BakeryKitchenManager.mRoundCakeBaseSprite"] = 4,
+        ["BakeryKitchenManager.butterCreamSquareSprite"] = 4,
+        ["BakeryKitchenManager.mButterCreamSquareSprite"] = 4,
+        ["BakeryKitchenManager.butterCreamRoundSprite"] = 4,
+        ["BakeryKitchenManager.mButterCreamRoundSprite"] = 4,
+        ["BakeryKitchenManager.glazeSquareSprite"] = 4,
+        ["BakeryKitchenManager.mGlazeSquareSprite"] = 4,
+        ["BakeryKitchenManager.glazeRoundSprite"] = 4,
+        ["BakeryKitchenManager.mGlazeRoundSprite"] = 4,
+        ["BakeryKitchenManager.squareCakeBaseCookedSprite"] = 4,
+        ["BakeryKitchenManager.mSquareCakeBaseCookedSprite"] = 4,
+        ["BakeryKitchenManager.roundCakeBaseCookedSprite"] = 4,
+        ["BakeryKitchenManager.mRoundCakeBaseCookedSprite"] = 4,
+        ["BakeryKitchenManager.glazeSquareCookedSprite"] = 4,
+        ["BakeryKitchenManager.mGlazeSquareCookedSprite"] = 4,
+        ["BakeryKitchenManager.glazeRoundCookedSprite"] = 4,
+        ["BakeryKitchenManager.mGlazeRoundCookedSprite"] = 4,
+        ["BakeryKitchenManager.hotChocolateDeliverySprite"] = 4,
+        ["BakeryKitchenManager.donutDeliverySprite"] = 4,
+        // Sandwich street (J11, City5): the order items (ids 133 to 188, CustomerHandler.item[id - 133]), four plates, two grills,
+        // the cola's dispenser, a sandwich's eight parts (offsets by part), the first layer of its parts' places; by upgrade level
+        // the counter's fillings, the soup stand and plates, and the parts' sprites
+        ["City5:CustomerHandler.item"] = 56,
+        ["City5:BeverageManager.colaDispencer"] = 1,
+        ["City5:BeverageManager.colaDrop"] = 1,
+        ["SandwichKitchenManager.slab"] = 4,
+        ["SandwichKitchenManager.fryingPan"] = 2,
+        ["SandwichKitchenManager.scaleCustomers"] = 9,
+        ["SandwichKitchenManager.deliveryItemOrignalScale"] = 4,
+        ["SandwichKitchenManager.sandwich_Item_OffsetForX"] = 8,
+        ["SandwichKitchenManager.sandwich_Item_OffsetForY"] = 8,
+        ["City5:ItemPosition.layer1"] = 1,
+        ["SandwichKitchenManager.appetizerRaw"] = 4,
+        ["SandwichKitchenManager.appetizerPlates"] = 4,
+        ["SandwichKitchenManager.colaDeliverySprite"] = 4,
+        ["SandwichKitchenManager.cookiesDeliverySprite"] = 4,
+        ["SandwichKitchenManager.cheese"] = 4,
+        ["SandwichKitchenManager.avocado"] = 4,
+        ["SandwichKitchenManager.tomato"] = 4,
+        ["SandwichKitchenManager.lettuce"] = 4,
+        ["SandwichKitchenManager.ham"] = 4,
+        ["SandwichKitchenManager.onion"] = 4,
+        ["SandwichKitchenManager.breadSprites"] = 4,
+        ["SandwichKitchenManager.downBreadSprites"] = 4,
+        ["SandwichKitchenManager.cheeseSprites"] = 4,
+        ["SandwichKitchenManager.avocadoSprites"] = 4,
+        ["SandwichKitchenManager.tomatoSprites"] = 4,
+        ["SandwichKitchenManager.lettuceSprites"] = 4,
+        ["SandwichKitchenManager.hamSprites"] = 4,
+        ["SandwichKitchenManager.onionSprites"] = 4,
         // Upgrades and refills (J23-J26): one detail group per upgrade screen, holding a row for each appliance, ingredient and
         // product of the city as UpgradeManager counts them; each row's sprites and texts by level (0..3) and its three level
         // pips; the two "!" indicators (appliances, ingredients); the exterior info panel's three level pips; the special
@@ -308,6 +447,19 @@ public static class Scenes
     {
         new[] { "", "FryingPanDetails.applianceIndex=1", "FryingPanDetails.ingredientIndex=1" }, new[] { "#0/=Item", "IngredientDetails.ID=1" },
     };
+    /// <summary>
+    /// A slab (Alpine and Tapas streets), free and unlocked, whose Item holds the dish being built on it; the plate stack beside
+    /// the first slab; a plate Item's own placeholders stand among its ingredients, so they carry an ingredient id (none).
+    /// </summary>
+    static readonly string[][] slab =
+    {
+        new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=true", "PlateDetails.isUnlocked=true", "ProductMover", "BoxCollider:1,1,1" },
+        new[] { "Item", "SpriteRenderer", "ProductManager", "BoxCollider:1,1,1" },
+    };
+    static readonly string[] plateStack = { "^/PlateChunk_0", "ProductMover", "BoxCollider:1,1,1" };
+    static readonly string[][] plateItem = { new[] { "^", "IngredientDetails", "inactive" } };
+    /// <summary>The special item's tray (reached from an inspector placeholder before it is set beside it) named "SpecialItem Parent".</summary>
+    static readonly string[][] trayParent = { new[] { "^/^/=SpecialItem Parent" } };
 
     /// <summary>Upgrades and refills (J23-J26): a price or info box that the upgrade screen places by its parent's RectTransform.</summary>
     static readonly string[][] uiBox = { new[] { "^", "RectTransform" } };
@@ -319,8 +471,9 @@ public static class Scenes
     /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach; "active" shows an object
     /// that the scene shows from the start and the code never shows (a list the code fills with rows a tap must reach),
     /// "inactive" keeps an object hidden until the code shows it, and "cell" gives a spot the code sends objects to a place
-    /// of its own in the camera's view; "Type.field=value" sets a value the code compares (SetValue). A kitchen's type name
-    /// alone ("KitchenManager") lists the objects its dispatch finds by collider name only, made under the kitchen.
+    /// of its own in the camera's view; "Type.member=value" sets a value the code reads and compares and nothing sets
+    /// (SetMember). A kitchen's type name alone ("KitchenManager") lists the objects its dispatch finds by collider name
+    /// only, made under the kitchen.
     /// </summary>
     static readonly Dictionary<string, string[][]> children = new Dictionary<string, string[][]>
     {
@@ -498,6 +651,266 @@ public static class Scenes
         ["City2:CustomerHandler.item[24]"] = new[] { new[] { "", "ProductDetails.ID=36", "ProductDetails.ingredientsContains=9,10,11,13" } },
         ["City2:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails.ID=37", "ProductDetails.ingredientsContains=9,10,12,13" } },
         ["City2:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails.ID=38", "ProductDetails.ingredientsContains=9,10,11,12,13" } },
+        // Alpine street (J17, City13). Order items carry their product id, the rösti dish (550) its ingredient (rösti, 96);
+        // a slab ("Plate_0" to "Plate_3") takes a plate from the stack ("PlateChunk_0") and holds the dish being built on its
+        // Item; a rösti pan cooks the grated potato ("Rosti Raw_0") to "RostiCooked", which melted cheese makes "RostiReady";
+        // the schorle (591) is picked from its chunk.
+        ["City13:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        ["City13:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=550", "ProductDetails.ingredientsContains=96" } },
+        ["City13:CustomerHandler.item[41]"] = new[] { new[] { "", "ProductDetails.ID=591" } },
+        ["AlpineKitchenManager.slab"] = slab,
+        ["City13:ProductManager.item"] = plateItem,
+        ["AlpineKitchenManager.slab[0]"] = new[] { new[] { "=Plate_0" }, plateStack, new[] { "^/^", "AlpineKitchenManager.platesOrignalScale=1" } },
+        ["AlpineKitchenManager.slab[1]"] = new[] { new[] { "=Plate_1" } },
+        ["AlpineKitchenManager.slab[2]"] = new[] { new[] { "=Plate_2" } },
+        ["AlpineKitchenManager.slab[3]"] = new[] { new[] { "=Plate_3" } },
+        ["AlpineKitchenManager.rostiPan"] = new[]
+        {
+            new[] { "", "FryingPanDetails.cookedSuffix=Cooked", "FryingPanDetails.applianceIndex=5", "FryingPanDetails.ingredientIndex=6" },
+            new[] { "#0", "SpriteRenderer", "IngredientDetails.ID=96", "ProductMover", "BoxCollider:1,1,1", "inactive" },
+        },
+        ["AlpineKitchenManager.rostiPan[0]"] = new[] { new[] { "^/Rosti Raw_0", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1" } },
+        ["City13:PizzaCheeseChunk.obj[0]"] = new[] { new[] { "=Emmental cheese_", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["City13:PizzaCheeseChunk.obj[1]"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=97" } },
+        ["AlpineKitchenManager.schorleChunk"] = new[] { new[] { "", "SpriteRenderer", "ProductDetails.ID=591", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["AlpineKitchenManager.schorleChunk[0]"] = new[] { new[] { "=Schorle_0_Picker" } },
+        ["AlpineKitchenManager.schorleChunk[1]"] = new[] { new[] { "=Schorle_1_Picker" } },
+        ["AlpineKitchenManager.schorleChunk[2]"] = new[] { new[] { "=Schorle_2_Picker" } },
+        ["AlpineKitchenManager.schorleChunk[3]"] = new[] { new[] { "=Schorle_3_Picker" } },
+        ["AlpineKitchenManager.chocolateFondueChunk"] = new[] { new[] { "", "ProductDetails.ID=590" }, new[] { "#0", "SpriteRenderer" } },
+        // the black-forest cake (592), its tray by the name the kitchen compares
+        ["City13:CustomerHandler.item[42]"] = new[] { new[] { "", "ProductDetails.ID=592" } },
+        ["City13:SpecialItem2.selectedPeace"] = trayParent,
+        // Tapas street (J18, City14). Order items carry their product id, the calamari (593) and the calamari with olives (594)
+        // their ingredients (calamari 99, olive 101); slabs and the plate stack as on Alpine street, a plate's Item with the
+        // ingredients it shows (ids 99 to 105, by the names the kitchen finds); a pan cooks what it is given
+        // to the name of the raw piece's sprite ("Calamari_") less "_", the calamari pans' pieces carry the calamari's id; the
+        // olive is taken from its chunk; a fresca dispenser carries its sprite above its glass; the croquette plates hold the
+        // croquette (with its béchamel) and the plate's overlay.
+        ["City14:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        ["City14:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=593", "ProductDetails.ingredientsContains=99" } },
+        ["City14:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails.ID=594", "ProductDetails.ingredientsContains=99,101" } },
+        ["TapasKitchenManager.slab"] = new[]
+        {
+            slab[0], slab[1],
+            new[] { "Item/Calamari", "SpriteRenderer", "IngredientDetails.ID=99", "inactive" },
+            new[] { "Item/PatatasBravas", "SpriteRenderer", "IngredientDetails.ID=100", "inactive" },
+            new[] { "Item/MarinatedOlive", "SpriteRenderer", "IngredientDetails.ID=101", "inactive" },
+            new[] { "Item/LemonSlice", "SpriteRenderer", "IngredientDetails.ID=102", "inactive" },
+            new[] { "Item/Chorizo", "SpriteRenderer", "IngredientDetails.ID=103", "inactive" },
+            new[] { "Item/PadronPepper", "SpriteRenderer", "IngredientDetails.ID=104", "inactive" },
+            new[] { "Item/ChilliAlioli", "SpriteRenderer", "IngredientDetails.ID=105", "inactive" },
+        },
+        ["City14:ProductManager.item"] = plateItem,
+        ["TapasKitchenManager.slab[0]"] = new[] { new[] { "=Plate_0" }, plateStack, new[] { "^/^", "TapasKitchenManager.platesOrignalScale=1" } },
+        ["TapasKitchenManager.slab[1]"] = new[] { new[] { "=Plate_1" } },
+        ["TapasKitchenManager.slab[2]"] = new[] { new[] { "=Plate_2" } },
+        ["TapasKitchenManager.slab[3]"] = new[] { new[] { "=Plate_3" } },
+        ["TapasKitchenManager.fryingPan"] = new[]
+        {
+            new[] { "", "FryingPanDetails.cookedSuffix=" },
+            new[] { "#0", "SpriteRenderer", "IngredientDetails", "ProductMover", "BoxCollider:1,1,1", "inactive" },
+        },
+        ["TapasKitchenManager.fryingPan[0]"] = new[]
+        {
+            new[] { "#0", "IngredientDetails.ID=99" },
+            new[] { "^/Ingredient_Calamari_Raw_0", "SpriteRenderer.sprite=Calamari_", "ProductMover", "BoxCollider:1,1,1" },
+        },
+        ["TapasKitchenManager.fryingPan[1]"] = new[] { new[] { "#0", "IngredientDetails.ID=99" } },
+        ["TapasKitchenManager.fryingPan[2]"] = new[] { new[] { "#0", "IngredientDetails.ID=99" } },
+        ["TapasKitchenManager.marinatedOlive"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=101", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["TapasKitchenManager.marinatedOlive[0]"] = new[] { new[] { "=MarinatedOlive_0" } },
+        ["TapasKitchenManager.marinatedOlive[1]"] = new[] { new[] { "=MarinatedOlive_1" } },
+        ["TapasKitchenManager.marinatedOlive[2]"] = new[] { new[] { "=MarinatedOlive_2" } },
+        ["TapasKitchenManager.marinatedOlive[3]"] = new[] { new[] { "=MarinatedOlive_3" } },
+        // the tres leches cake (647), its tray by the name the kitchen compares
+        ["City14:CustomerHandler.item[54]"] = new[] { new[] { "", "ProductDetails.ID=647" } },
+        ["City14:SpecialItem2.selectedPeace"] = trayParent,
+        ["City14:BeverageManager.colaDispencer[0]"] = new[] { new[] { "^", "SpriteRenderer" } },
+        ["TapasKitchenManager.appetizerPlates"] = new[]
+        {
+            new[] { "", "SpriteRenderer" }, new[] { "#0", "SpriteRenderer" }, new[] { "#0/#0", "SpriteRenderer" }, new[] { "#1", "SpriteRenderer" },
+        },
+        // Tex-Mex street (J09, City3). The order items: a quesadilla (14), chicken steak (15) or chimichanga (16) with any of sour
+        // cream (17), salad (18) and rice (19), ids 39 to 62 (placeholder recipes, README), the smoothie (63), corn (64) and the
+        // churros (65, its shadow child 0).
+        ["City3:CustomerHandler.item[0]"] = Dish(39, "14"), ["City3:CustomerHandler.item[1]"] = Dish(40, "14 17"), ["City3:CustomerHandler.item[2]"] = Dish(41, "14 18"), ["City3:CustomerHandler.item[3]"] = Dish(42, "14 17 18"),
+        ["City3:CustomerHandler.item[4]"] = Dish(43, "14 19"), ["City3:CustomerHandler.item[5]"] = Dish(44, "14 17 19"), ["City3:CustomerHandler.item[6]"] = Dish(45, "14 18 19"), ["City3:CustomerHandler.item[7]"] = Dish(46, "14 17 18 19"),
+        ["City3:CustomerHandler.item[8]"] = Dish(47, "15"), ["City3:CustomerHandler.item[9]"] = Dish(48, "15 17"), ["City3:CustomerHandler.item[10]"] = Dish(49, "15 18"), ["City3:CustomerHandler.item[11]"] = Dish(50, "15 17 18"),
+        ["City3:CustomerHandler.item[12]"] = Dish(51, "15 19"), ["City3:CustomerHandler.item[13]"] = Dish(52, "15 17 19"), ["City3:CustomerHandler.item[14]"] = Dish(53, "15 18 19"), ["City3:CustomerHandler.item[15]"] = Dish(54, "15 17 18 19"),
+        ["City3:CustomerHandler.item[16]"] = Dish(55, "16"), ["City3:CustomerHandler.item[17]"] = Dish(56, "16 17"), ["City3:CustomerHandler.item[18]"] = Dish(57, "16 18"), ["City3:CustomerHandler.item[19]"] = Dish(58, "16 17 18"),
+        ["City3:CustomerHandler.item[20]"] = Dish(59, "16 19"), ["City3:CustomerHandler.item[21]"] = Dish(60, "16 17 19"), ["City3:CustomerHandler.item[22]"] = Dish(61, "16 18 19"), ["City3:CustomerHandler.item[23]"] = Dish(62, "16 17 18 19"),
+        ["City3:CustomerHandler.item[24]"] = Dish(63), ["City3:CustomerHandler.item[25]"] = Dish(64),
+        ["City3:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails.ID=65" }, new[] { "#0", "SpriteRenderer" } },
+        // A plate ("Plate1".."Plate4") holds its dish as child 0 "Item", whose children are the dish's parts by ingredient id.
+        ["LorraraKitchenManager.slab"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=True", "PlateDetails.isUnlocked=True", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Item", "SpriteRenderer", "ProductManager.item=." },
+            new[] { "Item/Q", "SpriteRenderer", "IngredientDetails.ID=14", "inactive" }, new[] { "Item/Cs", "SpriteRenderer", "IngredientDetails.ID=15", "inactive" },
+            new[] { "Item/Cc", "SpriteRenderer", "IngredientDetails.ID=16", "inactive" }, new[] { "Item/Sc", "SpriteRenderer", "IngredientDetails.ID=17", "inactive" },
+            new[] { "Item/S", "SpriteRenderer", "IngredientDetails.ID=18", "inactive" }, new[] { "Item/R", "SpriteRenderer", "IngredientDetails.ID=19", "inactive" },
+        },
+        ["LorraraKitchenManager.slab[0]"] = new[] { new[] { "=Plate1" } }, ["LorraraKitchenManager.slab[1]"] = new[] { new[] { "=Plate2" } },
+        ["LorraraKitchenManager.slab[2]"] = new[] { new[] { "=Plate3" } }, ["LorraraKitchenManager.slab[3]"] = new[] { new[] { "=Plate4" } },
+        // A pan cooks its dish on child 0, with the appliance that times it and the ingredient it cooks (its id on the item);
+        // the cooked item is named as the raw dish's sprite ("Quesadilla"), burnt with "_Burnt".
+        ["LorraraKitchenManager.fryingPan[0]"] = Pan(1, 0, 14), ["LorraraKitchenManager.fryingPan[1]"] = Pan(1, 0, 14),
+        ["LorraraKitchenManager.fryingPan[2]"] = Pan(1, 0, 14), ["LorraraKitchenManager.fryingPan[3]"] = Pan(1, 0, 14),
+        ["LorraraKitchenManager.fryingPan[4]"] = Pan(5, 1, 15), ["LorraraKitchenManager.fryingPan[5]"] = Pan(5, 1, 15),
+        ["LorraraKitchenManager.fryingPan[6]"] = Pan(5, 1, 15), ["LorraraKitchenManager.fryingPan[7]"] = Pan(5, 1, 15),
+        ["LorraraKitchenManager.fryingPan[8]"] = Pan(6, 2, 16), ["LorraraKitchenManager.fryingPan[9]"] = Pan(6, 2, 16),
+        ["LorraraKitchenManager.fryingPan[10]"] = Pan(6, 2, 16), ["LorraraKitchenManager.fryingPan[11]"] = Pan(6, 2, 16),
+        // the toppings a tap on the counter copies, by upgrade level
+        ["LorraraKitchenManager.sourCream"] = new[] { new[] { "=SourCream", "SpriteRenderer", "IngredientDetails.ID=17" } },
+        ["LorraraKitchenManager.salad"] = new[] { new[] { "=Salad", "SpriteRenderer", "IngredientDetails.ID=18" } },
+        ["LorraraKitchenManager.rice"] = new[] { new[] { "=Rice", "SpriteRenderer", "IngredientDetails.ID=19" } },
+        // the dustbin is in view from the start
+        ["City3:LorraraKitchenManager.dustbin"] = new[] { new[] { "", "active" } },
+        // on the counter: the raw dishes (their sprite names the cooked dish), the plate stack, the toppings and the churros tray
+        ["LorraraKitchenManager"] = new[]
+        {
+            new[] { "", "LorraraKitchenManager.platesOrignalScale=1", "LorraraKitchenManager.deliveryItemOrignalScale=1,1,1,1" },
+            new[] { "Ingredient_Quesadilla_Raw_0", "SpriteRenderer.sprite=Quesadilla", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Ingredient_ChickenSteak_Raw_0", "SpriteRenderer.sprite=ChickenSteak", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Ingredient_Chimichanga_Raw_0", "SpriteRenderer.sprite=Chimichanga", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "PlateChunk_0", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "SourCream_0", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Salad_0", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Rice_0", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
+        },
+        // Bakers street (J10, City4). The order items: a square (20) or round (21) cake base coated with butter cream (22) and any of
+        // glaze (23), strawberry (24), pineapple (25), cherry (26) and kiwi (27), ids 66 to 129 (placeholder recipes, README), the
+        // hot chocolate (130), waffles (131) and the donut (132, its shadow child 0).
+        ["City4:CustomerHandler.item[0]"] = Dish(66, "20 22"), ["City4:CustomerHandler.item[1]"] = Dish(67, "20 22 23"), ["City4:CustomerHandler.item[2]"] = Dish(68, "20 22 24"), ["City4:CustomerHandler.item[3]"] = Dish(69, "20 22 23 24"),
+        ["City4:CustomerHandler.item[4]"] = Dish(70, "20 22 25"), ["City4:CustomerHandler.item[5]"] = Dish(71, "20 22 23 25"), ["City4:CustomerHandler.item[6]"] = Dish(72, "20 22 24 25"), ["City4:CustomerHandler.item[7]"] = Dish(73, "20 22 23 24 25"),
+        ["City4:CustomerHandler.item[8]"] = Dish(74, "20 22 26"), ["City4:CustomerHandler.item[9]"] = Dish(75, "20 22 23 26"), ["City4:CustomerHandler.item[10]"] = Dish(76, "20 22 24 26"), ["City4:CustomerHandler.item[11]"] = Dish(77, "20 22 23 24 26"),
+        ["City4:CustomerHandler.item[12]"] = Dish(78, "20 22 25 26"), ["City4:CustomerHandler.item[13]"] = Dish(79, "20 22 23 25 26"), ["City4:CustomerHandler.item[14]"] = Dish(80, "20 22 24 25 26"), ["City4:CustomerHandler.item[15]"] = Dish(81, "20 22 23 24 25 26"),
+        ["City4:CustomerHandler.item[16]"] = Dish(82, "20 22 27"), ["City4:CustomerHandler.item[17]"] = Dish(83, "20 22 23 27"), ["City4:CustomerHandler.item[18]"] = Dish(84, "20 22 24 27"), ["City4:CustomerHandler.item[19]"] = Dish(85, "20 22 23 24 27"),
+        ["City4:CustomerHandler.item[20]"] = Dish(86, "20 22 25 27"), ["City4:CustomerHandler.item[21]"] = Dish(87, "20 22 23 25 27"), ["City4:CustomerHandler.item[22]"] = Dish(88, "20 22 24 25 27"), ["City4:CustomerHandler.item[23]"] = Dish(89, "20 22 23 24 25 27"),
+        ["City4:CustomerHandler.item[24]"] = Dish(90, "20 22 26 27"), ["City4:CustomerHandler.item[25]"] = Dish(91, "20 22 23 26 27"), ["City4:CustomerHandler.item[26]"] = Dish(92, "20 22 24 26 27"), ["City4:CustomerHandler.item[27]"] = Dish(93, "20 22 23 24 26 27"),
+        ["City4:CustomerHandler.item[28]"] = Dish(94, "20 22 25 26 27"), ["City4:CustomerHandler.item[29]"] = Dish(95, "20 22 23 25 26 27"), ["City4:CustomerHandler.item[30]"] = Dish(96, "20 22 24 25 26 27"), ["City4:CustomerHandler.item[31]"] = Dish(97, "20 22 23 24 25 26 27"),
+        ["City4:CustomerHandler.item[32]"] = Dish(98, "21 22"), ["City4:CustomerHandler.item[33]"] = Dish(99, "21 22 23"), ["City4:CustomerHandler.item[34]"] = Dish(100, "21 22 24"), ["City4:CustomerHandler.item[35]"] = Dish(101, "21 22 23 24"),
+        ["City4:CustomerHandler.item[36]"] = Dish(102, "21 22 25"), ["City4:CustomerHandler.item[37]"] = Dish(103, "21 22 23 25"), ["City4:CustomerHandler.item[38]"] = Dish(104, "21 22 24 25"), ["City4:CustomerHandler.item[39]"] = Dish(105, "21 22 23 24 25"),
+        ["City4:CustomerHandler.item[40]"] = Dish(106, "21 22 26"), ["City4:CustomerHandler.item[41]"] = Dish(107, "21 22 23 26"), ["City4:CustomerHandler.item[42]"] = Dish(108, "21 22 24 26"), ["City4:CustomerHandler.item[43]"] = Dish(109, "21 22 23 24 26"),
+        ["City4:CustomerHandler.item[44]"] = Dish(110, "21 22 25 26"), ["City4:CustomerHandler.item[45]"] = Dish(111, "21 22 23 25 26"), ["City4:CustomerHandler.item[46]"] = Dish(112, "21 22 24 25 26"), ["City4:CustomerHandler.item[47]"] = Dish(113, "21 22 23 24 25 26"),
+        ["City4:CustomerHandler.item[48]"] = Dish(114, "21 22 27"), ["City4:CustomerHandler.item[49]"] = Dish(115, "21 22 23 27"), ["City4:CustomerHandler.item[50]"] = Dish(116, "21 22 24 27"), ["City4:CustomerHandler.item[51]"] = Dish(117, "21 22 23 24 27"),
+        ["City4:CustomerHandler.item[52]"] = Dish(118, "21 22 25 27"), ["City4:CustomerHandler.item[53]"] = Dish(119, "21 22 23 25 27"), ["City4:CustomerHandler.item[54]"] = Dish(120, "21 22 24 25 27"), ["City4:CustomerHandler.item[55]"] = Dish(121, "21 22 23 24 25 27"),
+        ["City4:CustomerHandler.item[56]"] = Dish(122, "21 22 26 27"), ["City4:CustomerHandler.item[57]"] = Dish(123, "21 22 23 26 27"), ["City4:CustomerHandler.item[58]"] = Dish(124, "21 22 24 26 27"), ["City4:CustomerHandler.item[59]"] = Dish(125, "21 22 23 24 26 27"),
+        ["City4:CustomerHandler.item[60]"] = Dish(126, "21 22 25 26 27"), ["City4:CustomerHandler.item[61]"] = Dish(127, "21 22 23 25 26 27"), ["City4:CustomerHandler.item[62]"] = Dish(128, "21 22 24 25 26 27"), ["City4:CustomerHandler.item[63]"] = Dish(129, "21 22 23 24 25 26 27"),
+        ["City4:CustomerHandler.item[64]"] = Dish(130), ["City4:CustomerHandler.item[65]"] = Dish(131),
+        ["City4:CustomerHandler.item[66]"] = new[] { new[] { "", "ProductDetails.ID=132" }, new[] { "#0", "SpriteRenderer" } },
+        // A plate ("Plate1".."Plate6", its id the kind of cake it takes) holds its cake as child 0 "Item".
+        ["BakeryKitchenManager.slab"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=True", "PlateDetails.isUnlocked=True", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Item", "SpriteRenderer", "ProductManager.item=." },
+        }.Concat(Cakes("Item/")).ToArray(),
+        ["BakeryKitchenManager.slab[0]"] = new[] { new[] { "=Plate1", "PlateDetails.ID=0" } }, ["BakeryKitchenManager.slab[1]"] = new[] { new[] { "=Plate2", "PlateDetails.ID=1" } },
+        ["BakeryKitchenManager.slab[2]"] = new[] { new[] { "=Plate3", "PlateDetails.ID=2" } }, ["BakeryKitchenManager.slab[3]"] = new[] { new[] { "=Plate4", "PlateDetails.ID=3" } },
+        ["BakeryKitchenManager.slab[4]"] = new[] { new[] { "=Plate5", "PlateDetails.ID=4" } }, ["BakeryKitchenManager.slab[5]"] = new[] { new[] { "=Plate6", "PlateDetails.ID=5" } },
+        // An oven ("Slot1".."Slot4") bakes on child 0 "Item", which the player takes out once baked; its doors and lock by name.
+        ["BakeryKitchenManager.pizzaOven"] = new[] { new[] { "Item", "SpriteRenderer", "ProductManager.item=.", "BoxCollider:1,1,1", "ProductMover", "inactive" } }
+            .Concat(Cakes("Item/")).Concat(new[]
+            {
+                new[] { "Locked" }, new[] { "CloseDoor" }, new[] { "OpenDoor" },
+                new[] { "", "BoxCollider:1,1,1", "PizzaOven.isEmpty=True", "PizzaOven.isUnlocked=True", "PizzaOven.item=Item", "PizzaOven.itemRenderer=Item", "PizzaOven.slotCollider=.", "PizzaOven.closedDoor=CloseDoor", "PizzaOven.openedDoor=OpenDoor", "PizzaOven.locked=Locked" },
+            }).ToArray(),
+        ["BakeryKitchenManager.pizzaOven[0]"] = new[] { new[] { "=Slot1" } }, ["BakeryKitchenManager.pizzaOven[1]"] = new[] { new[] { "=Slot2" } },
+        ["BakeryKitchenManager.pizzaOven[2]"] = new[] { new[] { "=Slot3" } }, ["BakeryKitchenManager.pizzaOven[3]"] = new[] { new[] { "=Slot4" } },
+        // the counter by upgrade level (the code shows the level's one): the cake bases a tap puts on a plate, the butter cream and
+        // glaze a tap copies to drag on a cake; the waffle plates show their lock (child 0) and hold the waffles (child 1)
+        ["BakeryKitchenManager.squareCakeBase"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=20", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BakeryKitchenManager.squareCakeBase[0]"] = new[] { new[] { "=Ingredient_CakeBaseSquare_0" } }, ["BakeryKitchenManager.squareCakeBase[1]"] = new[] { new[] { "=Ingredient_CakeBaseSquare_1" } },
+        ["BakeryKitchenManager.squareCakeBase[2]"] = new[] { new[] { "=Ingredient_CakeBaseSquare_2" } }, ["BakeryKitchenManager.squareCakeBase[3]"] = new[] { new[] { "=Ingredient_CakeBaseSquare_3" } },
+        ["BakeryKitchenManager.roundCakeBase"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=21", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BakeryKitchenManager.roundCakeBase[0]"] = new[] { new[] { "=Ingredient_CakeBaseRound_0" } }, ["BakeryKitchenManager.roundCakeBase[1]"] = new[] { new[] { "=Ingredient_CakeBaseRound_1" } },
+        ["BakeryKitchenManager.roundCakeBase[2]"] = new[] { new[] { "=Ingredient_CakeBaseRound_2" } }, ["BakeryKitchenManager.roundCakeBase[3]"] = new[] { new[] { "=Ingredient_CakeBaseRound_3" } },
+        ["BakeryKitchenManager.butterCream"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=22", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BakeryKitchenManager.butterCream[0]"] = new[] { new[] { "=ButterCream_0" } }, ["BakeryKitchenManager.butterCream[1]"] = new[] { new[] { "=ButterCream_1" } },
+        ["BakeryKitchenManager.butterCream[2]"] = new[] { new[] { "=ButterCream_2" } }, ["BakeryKitchenManager.butterCream[3]"] = new[] { new[] { "=ButterCream_3" } },
+        ["BakeryKitchenManager.glaze"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=23", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BakeryKitchenManager.glaze[0]"] = new[] { new[] { "=Glaze_0", "active" } }, ["BakeryKitchenManager.glaze[1]"] = new[] { new[] { "=Glaze_1" } },
+        ["BakeryKitchenManager.glaze[2]"] = new[] { new[] { "=Glaze_2" } }, ["BakeryKitchenManager.glaze[3]"] = new[] { new[] { "=Glaze_3" } },
+        ["BakeryKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
+        // the hot chocolate under its dispenser (child 2 of which a tap hides), the manager two levels up
+        ["City4:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "SpriteRenderer", "BeverageDispenser", "ProductDetails.ID=130", "ProductDetails.price=10", "ProductDetails.XP=1", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^/#2" }, new[] { "^", "active" },
+        },
+        ["City4:BakeryKitchenManager.dustbin"] = new[] { new[] { "", "active" } },
+        ["BakeryKitchenManager"] = new[]
+        {
+            new[] { "", "BakeryKitchenManager.platesOrignalScale=1", "BakeryKitchenManager.deliveryItemOrignalScale=1,1,1,1" },
+            new[] { "Donut Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
+        },
+        // Sandwich street (J11, City5). The order items: bread (28) with the sets of cheese (29), avocado (30), tomato (31), lettuce (32),
+        // ham (33) and onion (34) that hold cheese, tomato or ham (what the grill takes), ids 133 to 185 (placeholder recipes,
+        // README), the cola (186), soup (187) and the cookies (188).
+        ["City5:CustomerHandler.item[0]"] = Dish(133, "28 29"), ["City5:CustomerHandler.item[1]"] = Dish(134, "28 29 30"), ["City5:CustomerHandler.item[2]"] = Dish(135, "28 31"), ["City5:CustomerHandler.item[3]"] = Dish(136, "28 29 31"),
+        ["City5:CustomerHandler.item[4]"] = Dish(137, "28 30 31"), ["City5:CustomerHandler.item[5]"] = Dish(138, "28 29 30 31"), ["City5:CustomerHandler.item[6]"] = Dish(139, "28 29 32"), ["City5:CustomerHandler.item[7]"] = Dish(140, "28 29 30 32"),
+        ["City5:CustomerHandler.item[8]"] = Dish(141, "28 31 32"), ["City5:CustomerHandler.item[9]"] = Dish(142, "28 29 31 32"), ["City5:CustomerHandler.item[10]"] = Dish(143, "28 30 31 32"), ["City5:CustomerHandler.item[11]"] = Dish(144, "28 29 30 31 32"),
+        ["City5:CustomerHandler.item[12]"] = Dish(145, "28 33"), ["City5:CustomerHandler.item[13]"] = Dish(146, "28 29 33"), ["City5:CustomerHandler.item[14]"] = Dish(147, "28 30 33"), ["City5:CustomerHandler.item[15]"] = Dish(148, "28 29 30 33"),
+        ["City5:CustomerHandler.item[16]"] = Dish(149, "28 31 33"), ["City5:CustomerHandler.item[17]"] = Dish(150, "28 29 31 33"), ["City5:CustomerHandler.item[18]"] = Dish(151, "28 30 31 33"), ["City5:CustomerHandler.item[19]"] = Dish(152, "28 29 30 31 33"),
+        ["City5:CustomerHandler.item[20]"] = Dish(153, "28 32 33"), ["City5:CustomerHandler.item[21]"] = Dish(154, "28 29 32 33"), ["City5:CustomerHandler.item[22]"] = Dish(155, "28 30 32 33"), ["City5:CustomerHandler.item[23]"] = Dish(156, "28 29 30 32 33"),
+        ["City5:CustomerHandler.item[24]"] = Dish(157, "28 31 32 33"), ["City5:CustomerHandler.item[25]"] = Dish(158, "28 29 31 32 33"), ["City5:CustomerHandler.item[26]"] = Dish(159, "28 30 31 32 33"), ["City5:CustomerHandler.item[27]"] = Dish(160, "28 29 30 31 32 33"),
+        ["City5:CustomerHandler.item[28]"] = Dish(161, "28 29 34"), ["City5:CustomerHandler.item[29]"] = Dish(162, "28 29 30 34"), ["City5:CustomerHandler.item[30]"] = Dish(163, "28 31 34"), ["City5:CustomerHandler.item[31]"] = Dish(164, "28 29 31 34"),
+        ["City5:CustomerHandler.item[32]"] = Dish(165, "28 30 31 34"), ["City5:CustomerHandler.item[33]"] = Dish(166, "28 29 30 31 34"), ["City5:CustomerHandler.item[34]"] = Dish(167, "28 29 32 34"), ["City5:CustomerHandler.item[35]"] = Dish(168, "28 29 30 32 34"),
+        ["City5:CustomerHandler.item[36]"] = Dish(169, "28 31 32 34"), ["City5:CustomerHandler.item[37]"] = Dish(170, "28 29 31 32 34"), ["City5:CustomerHandler.item[38]"] = Dish(171, "28 30 31 32 34"), ["City5:CustomerHandler.item[39]"] = Dish(172, "28 29 30 31 32 34"),
+        ["City5:CustomerHandler.item[40]"] = Dish(173, "28 33 34"), ["City5:CustomerHandler.item[41]"] = Dish(174, "28 29 33 34"), ["City5:CustomerHandler.item[42]"] = Dish(175, "28 30 33 34"), ["City5:CustomerHandler.item[43]"] = Dish(176, "28 29 30 33 34"),
+        ["City5:CustomerHandler.item[44]"] = Dish(177, "28 31 33 34"), ["City5:CustomerHandler.item[45]"] = Dish(178, "28 29 31 33 34"), ["City5:CustomerHandler.item[46]"] = Dish(179, "28 30 31 33 34"), ["City5:CustomerHandler.item[47]"] = Dish(180, "28 29 30 31 33 34"),
+        ["City5:CustomerHandler.item[48]"] = Dish(181, "28 32 33 34"), ["City5:CustomerHandler.item[49]"] = Dish(182, "28 29 32 33 34"), ["City5:CustomerHandler.item[50]"] = Dish(183, "28 30 32 33 34"), ["City5:CustomerHandler.item[51]"] = Dish(184, "28 29 30 32 33 34"),
+        ["City5:CustomerHandler.item[52]"] = Dish(185, "28 31 32 33 34"),
+        ["City5:CustomerHandler.item[53]"] = Dish(186), ["City5:CustomerHandler.item[54]"] = Dish(187), ["City5:CustomerHandler.item[55]"] = Dish(188),
+        // A plate ("Plate1".."Plate4") holds its sandwich as child 0 "Item", whose first eight children are its parts by ingredient
+        // id (the bottom bread -1); a grill ("Pan_01", "Pan_02") grills it on its "Item".
+        ["SandwichKitchenManager.slab"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=True", "PlateDetails.isUnlocked=True", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Item", "SpriteRenderer", "ProductManager.item=." },
+        }.Concat(Sandwich("Item/")).ToArray(),
+        ["SandwichKitchenManager.slab[0]"] = new[] { new[] { "=Plate1", "PlateDetails.ID=0" } }, ["SandwichKitchenManager.slab[1]"] = new[] { new[] { "=Plate2", "PlateDetails.ID=1" } },
+        ["SandwichKitchenManager.slab[2]"] = new[] { new[] { "=Plate3", "PlateDetails.ID=2" } }, ["SandwichKitchenManager.slab[3]"] = new[] { new[] { "=Plate4", "PlateDetails.ID=3" } },
+        ["SandwichKitchenManager.fryingPan"] = new[] { new[] { "Item", "SpriteRenderer", "ProductManager.item=.", "BoxCollider:1,1,1", "ProductMover", "inactive" } }
+            .Concat(Sandwich("Item/")).Concat(new[] { new[] { "", "SpriteRenderer", "BoxCollider:1,1,1", "FryingPanDetails" } }).ToArray(),
+        ["SandwichKitchenManager.fryingPan[0]"] = new[] { new[] { "=Pan_01" } }, ["SandwichKitchenManager.fryingPan[1]"] = new[] { new[] { "=Pan_02" } },
+        // the fillings on the counter by upgrade level, which a tap copies to drag on a sandwich
+        ["SandwichKitchenManager.cheese"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=29", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SandwichKitchenManager.cheese[0]"] = new[] { new[] { "=Ingredient_Cheese_0", "active" } }, ["SandwichKitchenManager.cheese[1]"] = new[] { new[] { "=Ingredient_Cheese_1" } },
+        ["SandwichKitchenManager.cheese[2]"] = new[] { new[] { "=Ingredient_Cheese_2" } }, ["SandwichKitchenManager.cheese[3]"] = new[] { new[] { "=Ingredient_Cheese_3" } },
+        ["SandwichKitchenManager.avocado"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=30", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SandwichKitchenManager.avocado[0]"] = new[] { new[] { "=Ingredient_Avocado_0", "active" } }, ["SandwichKitchenManager.avocado[1]"] = new[] { new[] { "=Ingredient_Avocado_1" } },
+        ["SandwichKitchenManager.avocado[2]"] = new[] { new[] { "=Ingredient_Avocado_2" } }, ["SandwichKitchenManager.avocado[3]"] = new[] { new[] { "=Ingredient_Avocado_3" } },
+        ["SandwichKitchenManager.tomato"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=31", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SandwichKitchenManager.tomato[0]"] = new[] { new[] { "=Ingredient_Tomato_0", "active" } }, ["SandwichKitchenManager.tomato[1]"] = new[] { new[] { "=Ingredient_Tomato_1" } },
+        ["SandwichKitchenManager.tomato[2]"] = new[] { new[] { "=Ingredient_Tomato_2" } }, ["SandwichKitchenManager.tomato[3]"] = new[] { new[] { "=Ingredient_Tomato_3" } },
+        ["SandwichKitchenManager.lettuce"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=32", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SandwichKitchenManager.lettuce[0]"] = new[] { new[] { "=Ingredient_Lettuce_0", "active" } }, ["SandwichKitchenManager.lettuce[1]"] = new[] { new[] { "=Ingredient_Lettuce_1" } },
+        ["SandwichKitchenManager.lettuce[2]"] = new[] { new[] { "=Ingredient_Lettuce_2" } }, ["SandwichKitchenManager.lettuce[3]"] = new[] { new[] { "=Ingredient_Lettuce_3" } },
+        ["SandwichKitchenManager.ham"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=33", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SandwichKitchenManager.ham[0]"] = new[] { new[] { "=Ingredient_Ham_0", "active" } }, ["SandwichKitchenManager.ham[1]"] = new[] { new[] { "=Ingredient_Ham_1" } },
+        ["SandwichKitchenManager.ham[2]"] = new[] { new[] { "=Ingredient_Ham_2" } }, ["SandwichKitchenManager.ham[3]"] = new[] { new[] { "=Ingredient_Ham_3" } },
+        ["SandwichKitchenManager.onion"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=34", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SandwichKitchenManager.onion[0]"] = new[] { new[] { "=Ingredient_Onion_0", "active" } }, ["SandwichKitchenManager.onion[1]"] = new[] { new[] { "=Ingredient_Onion_1" } },
+        ["SandwichKitchenManager.onion[2]"] = new[] { new[] { "=Ingredient_Onion_2" } }, ["SandwichKitchenManager.onion[3]"] = new[] { new[] { "=Ingredient_Onion_3" } },
+        // the grilled sandwich is carried on a plate; the soup plates show their lock (child 0) and hold the soup (child 1)
+        ["SandwichKitchenManager.basePlateObj"] = new[] { new[] { "", "SpriteRenderer" } },
+        ["SandwichKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
+        // the cola under its dispenser (child 2 of which a tap hides), the manager two levels up
+        ["City5:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "SpriteRenderer", "BeverageDispenser", "ProductDetails.ID=186", "ProductDetails.price=10", "ProductDetails.XP=1", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^/#2" }, new[] { "^", "active" },
+        },
+        ["City5:SandwichKitchenManager.dustbin"] = new[] { new[] { "", "active" } },
+        ["SandwichKitchenManager"] = new[]
+        {
+            new[] { "", "SandwichKitchenManager.platesOrignalScale=1", "SandwichKitchenManager.platesOrignalScale1=1", "SandwichKitchenManager.deliveryItemOrignalScale=1,1,1,1" },
+            new[] { "Ingredient_Bread_0", "SpriteRenderer", "IngredientDetails.ID=28", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
+        },
         // Upgrades and refills (J23-J26): a row's info panel ends with its affordable marker and its "new" marker (found as
         // the second last and last child), the "Faster Text" of the oven rows of BBQ and Ramen street, the marker at the end
         // of a locked product's label; an indicator's count text is its last child. An auto-cooker pan shows its pan and
@@ -533,8 +946,8 @@ public static class Scenes
         // ("Plate1".."Plate4") holds its dish "Item", whose toppings T, F, S, B, Sg and N stand for the
         // ingredients 35 to 40. A pan cooks its first child, the item a tap picks up (tofu pans on appliance 3, fish on 4,
         // steak on 6, each keeping its ingredient's name when cooked). The toppings at each level are on the counter. The
-        // green tea glass stands under its dispenser, whose third child hides while it is carried.
-        ["AsianKitchenManager"] = new[] { new[] { "", "AsianKitchenManager.platesOrignalScale=1" } }
+        // green tea glass stands under its dispenser, whose third child hides while it is carried; the pudding tray.
+        ["AsianKitchenManager"] = new[] { new[] { "", "AsianKitchenManager.platesOrignalScale=1" }, new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1" } }
             .Concat(PerLevel("Ingredient_Tofu_Raw_", "SpriteRenderer.sprite=Tofu_", "ProductMover", "BoxCollider:1,1,1"))
             .Concat(PerLevel("PlateChunk_", "ProductMover", "BoxCollider:1,1,1")).ToArray(),
         ["AsianKitchenManager.slab"] = new[]
@@ -549,17 +962,12 @@ public static class Scenes
         ["AsianKitchenManager.slab[1]"] = new[] { new[] { "=Plate2" } },
         ["AsianKitchenManager.slab[2]"] = new[] { new[] { "=Plate3" } },
         ["AsianKitchenManager.slab[3]"] = new[] { new[] { "=Plate4" } },
-        ["AsianKitchenManager.fryingPan"] = new[]
-        {
-            new[] { "", "FryingPanDetails.cookedSuffix=" },
-            new[] { "#0/=Item", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1", "inactive" },
-        },
-        ["AsianKitchenManager.fryingPan[0]"] = AsianPan(3, 0), ["AsianKitchenManager.fryingPan[1]"] = AsianPan(3, 0),
-        ["AsianKitchenManager.fryingPan[2]"] = AsianPan(3, 0), ["AsianKitchenManager.fryingPan[3]"] = AsianPan(3, 0),
-        ["AsianKitchenManager.fryingPan[4]"] = AsianPan(4, 1), ["AsianKitchenManager.fryingPan[5]"] = AsianPan(4, 1),
-        ["AsianKitchenManager.fryingPan[6]"] = AsianPan(4, 1), ["AsianKitchenManager.fryingPan[7]"] = AsianPan(4, 1),
-        ["AsianKitchenManager.fryingPan[8]"] = AsianPan(6, 2), ["AsianKitchenManager.fryingPan[9]"] = AsianPan(6, 2),
-        ["AsianKitchenManager.fryingPan[10]"] = AsianPan(6, 2), ["AsianKitchenManager.fryingPan[11]"] = AsianPan(6, 2),
+        ["AsianKitchenManager.fryingPan[0]"] = Pan(3, 0, 35), ["AsianKitchenManager.fryingPan[1]"] = Pan(3, 0, 35),
+        ["AsianKitchenManager.fryingPan[2]"] = Pan(3, 0, 35), ["AsianKitchenManager.fryingPan[3]"] = Pan(3, 0, 35),
+        ["AsianKitchenManager.fryingPan[4]"] = Pan(4, 1, 36), ["AsianKitchenManager.fryingPan[5]"] = Pan(4, 1, 36),
+        ["AsianKitchenManager.fryingPan[6]"] = Pan(4, 1, 36), ["AsianKitchenManager.fryingPan[7]"] = Pan(4, 1, 36),
+        ["AsianKitchenManager.fryingPan[8]"] = Pan(6, 2, 37), ["AsianKitchenManager.fryingPan[9]"] = Pan(6, 2, 37),
+        ["AsianKitchenManager.fryingPan[10]"] = Pan(6, 2, 37), ["AsianKitchenManager.fryingPan[11]"] = Pan(6, 2, 37),
         ["AsianKitchenManager.bokChoy"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=38", "ProductMover", "BoxCollider:1,1,1", "active" } },
         ["City6:BeverageManager.colaDispencer"] = new[]
         {
@@ -572,8 +980,12 @@ public static class Scenes
         // layers), grilled corn (44), grilled zucchini (46) and bread (48); a side tray ("Tray1", "Tray2", types 4 and 5)
         // holds mashed potato (42), hush puppies (43), bread and baked beans (49). A grill cooks its first child, the pork
         // chop a tap picks up. The sides at each level are on the counter. The root beer glass (ingredient 45) stands under
-        // its dispenser.
-        ["BBQKitchenManager"] = new[] { new[] { "", "BBQKitchenManager.platesOrignalScale=1" }, new[] { "PorkChopsPlatesChunk", "ProductMover", "BoxCollider:1,1,1" } }
+        // its dispenser; the key lime pie tray.
+        ["BBQKitchenManager"] = new[]
+            {
+                new[] { "", "BBQKitchenManager.platesOrignalScale=1" }, new[] { "PorkChopsPlatesChunk", "ProductMover", "BoxCollider:1,1,1" },
+                new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1" },
+            }
             .Concat(PerLevel("PorkChopsRaw_", "ProductMover", "BoxCollider:1,1,1")).ToArray(),
         ["BBQKitchenManager.slab"] = new[]
         {
@@ -613,25 +1025,39 @@ public static class Scenes
         },
     };
 
-
-    /// <summary>An Oriental street pan: the appliance whose time it cooks by and the ingredient it cooks (35 tofu, 36 fish, 37 steak).</summary>
-    static string[][] AsianPan(int appliance, int ingredient) => new[]
-    {
-        new[] { "", "FryingPanDetails.applianceIndex=" + appliance, "FryingPanDetails.ingredientIndex=" + ingredient },
-        new[] { "#0", "IngredientDetails.ID=" + (35 + ingredient) },
-    };
+    /// <summary>An order item: its product id and, for a dish put together on a plate, its ingredient ids in ascending order.</summary>
+    static string[][] Dish(int id, string ingredients = null)
+        => new[] { new[] { "", "ProductDetails.ID=" + id }.Concat(ingredients == null ? new string[0] : new[] { "ProductDetails.ingredientsContains=" + ingredients.Replace(' ', ',') }).ToArray() };
 
     /// <summary>
-    /// A city's order items, CustomerHandler.item in its scene ("id:ingredient ids", as many as its kitchen's matcher reads):
-    /// each is named after its product id, which the kitchens compare, and carries the id and the ingredients it is made of.
+    /// The cakes a bakery plate or oven item shows under path: a square (20) and a round (21) base, each with its butter cream,
+    /// glaze and fruits by ingredient id and, as child 6, the mark of a baked cake.
     /// </summary>
+    static IEnumerable<string[]> Cakes(string path) =>
+        new[] { "SquareCakeBase:20", "RoundCakeBase:21" }.SelectMany(b => new[] { new[] { path + b.Split(':')[0], "SpriteRenderer", "IngredientDetails.ID=" + b.Split(':')[1], "inactive" } }
+            .Concat(new[] { "ButterCream:22", "Glaze:23", "Strawberry:24", "Pineapple:25", "Cherry:26", "Kiwi:27", "Baked:-1" }
+                .Select(d => new[] { path + b.Split(':')[0] + "/" + d.Split(':')[0], "SpriteRenderer", "IngredientDetails.ID=" + d.Split(':')[1], "inactive" })));
+
+    /// <summary>The eight parts of a sandwich under path, by ingredient id, hidden until put on it: bread first, the bottom bread (-1) last.</summary>
+    static IEnumerable<string[]> Sandwich(string path) =>
+        new[] { "Bread:28", "Cheese:29", "Avocado:30", "Tomato:31", "Lettuce:32", "Ham:33", "Onion:34", "DownBread:-1" }
+            .Select(p => new[] { path + p.Split(':')[0], "SpriteRenderer", "IngredientDetails.ID=" + p.Split(':')[1], "inactive" });
+
+    /// <summary>A pan: the appliance that times it, the ingredient whose level picks its sprites, and what it cooks on child 0 ("Item").</summary>
+    static string[][] Pan(int appliance, int ingredient, int id) => new[]
+    {
+        new[] { "", "FryingPanDetails.applianceIndex=" + appliance, "FryingPanDetails.ingredientIndex=" + ingredient, "FryingPanDetails.cookedSuffix=" },
+        new[] { "Item", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "IngredientDetails.ID=" + id },
+    };
+
+    /// <summary>A city's order items, CustomerHandler.item in its scene, in slot order ("id" or "id:ingredient ids"), as many as its kitchen's matcher reads.</summary>
     static void Orders(string scene, params string[] items)
     {
         lengths[scene + ":CustomerHandler.item"] = items.Length;
         for (int i = 0; i < items.Length; i++)
         {
             string[] item = items[i].Split(':');
-            children[scene + ":CustomerHandler.item[" + i + "]"] = new[] { new[] { "=" + item[0], "ProductDetails.ID=" + item[0], "ProductDetails.ingredientsContains=" + item[1] } };
+            children[scene + ":CustomerHandler.item[" + i + "]"] = Dish(int.Parse(item[0]), item.Length > 1 ? item[1] : null);
         }
     }
 
@@ -649,17 +1075,17 @@ public static class Scenes
         LevelNames("BBQKitchenManager.hushPuppies", "HushPuppies_");
         // Oriental street (J12, City6): the 24 plated dishes 189-212 are one cooked item (35 tofu, 36 fish, 37 steak) with any
         // of bok choy (38), soy gravy (39) and noodles (40), in that order; then green tea, dumplings and pudding
-        Orders("City6", "189:35", "190:35,38", "191:35,39", "192:35,38,39", "193:35,40", "194:35,38,40", "195:35,39,40", "196:35,38,39,40",
-            "197:36", "198:36,38", "199:36,39", "200:36,38,39", "201:36,40", "202:36,38,40", "203:36,39,40", "204:36,38,39,40",
-            "205:37", "206:37,38", "207:37,39", "208:37,38,39", "209:37,40", "210:37,38,40", "211:37,39,40", "212:37,38,39,40",
-            "213:", "214:", "215:");
+        Orders("City6", "189:35", "190:35 38", "191:35 39", "192:35 38 39", "193:35 40", "194:35 38 40", "195:35 39 40", "196:35 38 39 40",
+            "197:36", "198:36 38", "199:36 39", "200:36 38 39", "201:36 40", "202:36 38 40", "203:36 39 40", "204:36 38 39 40",
+            "205:37", "206:37 38", "207:37 39", "208:37 38 39", "209:37 40", "210:37 38 40", "211:37 39 40", "212:37 38 39 40",
+            "213", "214", "215");
         // BBQ street (J13, City7), 216-244: pork chops (41) alone, with grilled corn (44) or zucchini (46), and with bread (48);
         // side trays of one to four of mashed potato (42), hush puppies (43), bread and baked beans (49); corn dog (50) alone
         // and with zucchini; mac'n'cheese (47) alone and with root beer (45); root beer, key lime pie and merchandise ready-made
-        Orders("City7", "216:41", "217:42", "218:43", "219:50", "220:", "221:47", "222:41,44", "223:41,46", "224:41,48",
-            "225:42,43", "226:42,48", "227:42,49", "228:43,48", "229:43,49", "230:48,49", "231:46,50", "232:45,47", "233:41,46,48",
-            "234:41,44,48", "235:42,43,48", "236:42,43,49", "237:42,48,49", "238:43,48,49", "239:42,43,48,49",
-            "240:", "241:", "242:", "243:", "244:");
+        Orders("City7", "216:41", "217:42", "218:43", "219:50", "220", "221:47", "222:41 44", "223:41 46", "224:41 48",
+            "225:42 43", "226:42 48", "227:42 49", "228:43 48", "229:43 49", "230:48 49", "231:46 50", "232:45 47", "233:41 46 48",
+            "234:41 44 48", "235:42 43 48", "236:42 43 49", "237:42 48 49", "238:43 48 49", "239:42 43 48 49",
+            "240", "241", "242", "243", "244");
     }
 
     static int nextCell;
@@ -697,12 +1123,11 @@ public static class Scenes
             foreach (var root in roots["MainMenu"]) Add(root);
             Add(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "LevelHandler" });
             // Upgrades and refills (J23-J26): the special item's tray on an object of its own, whose children are its 8 slots, each
-            // a dish with its details (the kitchens reach the tray as a slot's parent)
-            // named as the kitchen's tap compares it: "SpecialItem2" on Pasta and Pizza streets (and Bakers street, which taps
-            // none), "SpecialItem Parent" on the others (Oriental and BBQ streets, J12 and J13, ...)
-            string tray = n == 1 || n == 2 || n == 4 ? "SpecialItem2" : "SpecialItem Parent";
-            Add(new[] { tray, "SpecialItem2", "BoxCollider:1,1,1" });
-            for (int i = 0; i < 8; i++) Add(new[] { tray + "/#" + i, "ProductDetails" });
+            // a dish with its details (the kitchens reach the tray as a slot's parent); named as the kitchen's dispatch compares
+            // it where the kitchen lists it (below)
+            string[] tray = children.TryGetValue(cityKitchens[n - 1], out var kitchenObjects) ? Array.Find(kitchenObjects, o => Array.IndexOf(o, "SpecialItem2") > 0) : null;
+            Add(tray ?? new[] { "SpecialItem2", "SpecialItem2", "BoxCollider:1,1,1" });
+            for (int i = 0; i < 8; i++) Add(new[] { (tray?[0] ?? "SpecialItem2") + "/#" + i, "ProductDetails" });
             specialItemFields = new GameObject("SpecialItem2 (inspector)").transform;
             Add(new[] { "BoostUIHandler", "BoostUIHandler" });
             Add(new[] { "BeverageManager", "BeverageManager" });
@@ -710,8 +1135,8 @@ public static class Scenes
             // main menu's system; the managers the mission and achievement checks reach through their instance
             Add(new[] { "MissionSystemManager", "MissionSystemManager", "GPAchievementManager" });
             GameObject kitchen = Add(new[] { "Kitchen", cityKitchens[n - 1], "ProductManager" });
-            // what the kitchen's dispatch finds by collider name alone (its ingredients), listed under the kitchen's type
-            if (children.TryGetValue(cityKitchens[n - 1], out var named)) foreach (var child in named) Add(kitchen.transform, child);
+            // what the kitchen's dispatch finds by name and no field holds: "KitchenType" lists it under the kitchen
+            if (kitchenObjects != null) foreach (var o in kitchenObjects) if (o != tray) Add(kitchen.transform, o);
             // one result screen, shown by LevelResultState and read by the kitchen (input stops while it is up)
             GameObject result = new GameObject("ResultScreen");
             result.SetActive(false);
@@ -760,7 +1185,8 @@ public static class Scenes
             }
             if (spec[i] == "cell") { Place(go.transform); continue; }
             if (spec[i] == "inactive") { go.SetActive(false); continue; }
-            if (spec[i].Contains("=")) { SetValue(go, spec[i]); continue; }
+            int eq = spec[i].IndexOf('=');
+            if (eq > 0) { SetMember(go, spec[i].Substring(0, eq), spec[i].Substring(eq + 1)); continue; }
             string[] part = spec[i].Split(':');
             Type type = Find(part[0]);
             if (type == null) continue;
@@ -771,33 +1197,41 @@ public static class Scenes
     }
 
     /// <summary>
-    /// "Type.member=value": a value the scene gives a component and the code reads, an id, a flag, a name's suffix, a scale,
-    /// the ids a dish is made of ("ProductDetails.ingredientsContains=0,1", none after "="), a blank sprite of that name, or
-    /// for a reference the object itself (".") or its child of that name; the component is added where the object has none.
+    /// A value the scene gives a component's member ("Type.member=value"), one the code reads and compares and nothing sets:
+    /// an id, a flag, a price, a name part; "a,b" for an array (the ids a dish is made of); the name for a sprite (a blank
+    /// one, named as the code reads it); for a reference the object itself (".") or the object at that path below it. The
+    /// component is added where the object has none.
     /// </summary>
-    static void SetValue(GameObject go, string token)
+    static void SetMember(GameObject go, string member, string value)
     {
-        int eq = token.IndexOf('='), dot = token.LastIndexOf('.', eq);
-        string value = token.Substring(eq + 1);
-        Type type = Find(token.Substring(0, dot));
+        var invariant = System.Globalization.CultureInfo.InvariantCulture;
+        int dot = member.LastIndexOf('.');
+        Type type = Find(member.Substring(0, dot));
         Component c = go.GetComponent(type) ?? go.AddComponent(type);
-        var field = type.GetField(token.Substring(dot + 1, eq - dot - 1));
-        var property = field == null ? type.GetProperty(token.Substring(dot + 1, eq - dot - 1)) : null;
-        Type vt = field?.FieldType ?? property.PropertyType;
-        Transform at = value == "." ? go.transform : go.transform.Find(value);
-        object v = vt == typeof(string) ? value
-            : vt == typeof(int[]) ? (value == "" ? new int[0] : Array.ConvertAll(value.Split(','), int.Parse))
-            : vt == typeof(Sprite) ? Blank<Sprite>(value)
-            : typeof(UnityEngine.Object).IsAssignableFrom(vt) ? (object)at.GetComponent(vt)
-            : Convert.ChangeType(value, vt, System.Globalization.CultureInfo.InvariantCulture);
+        FieldInfo field = type.GetField(member.Substring(dot + 1));
+        PropertyInfo property = field == null ? type.GetProperty(member.Substring(dot + 1)) : null;
+        Type t = field?.FieldType ?? property.PropertyType;
+        object v;
+        if (t == typeof(Sprite))
+        {
+            Sprite sprite = Sprite.Create(new Texture2D(1, 1) { name = value }, new Rect(0f, 0f, 1f, 1f), Vector2.zero);
+            sprite.name = value;
+            v = sprite;
+        }
+        else if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
+        {
+            Transform at = value == "." ? go.transform : go.transform.Find(value);
+            v = t == typeof(GameObject) ? (object)at.gameObject : at.GetComponent(t);
+        }
+        else if (t.IsArray)
+        {
+            string[] items = value.Split(',');
+            Array array = Array.CreateInstance(t.GetElementType(), items.Length);
+            for (int i = 0; i < items.Length; i++) array.SetValue(Convert.ChangeType(items[i], t.GetElementType(), invariant), i);
+            v = array;
+        }
+        else v = Convert.ChangeType(value, t, invariant);
         if (field != null) field.SetValue(c, v); else property.SetValue(c, v);
-    }
-
-    static T Blank<T>(string name) where T : UnityEngine.Object
-    {
-        T asset = (T)Activator.CreateInstance(typeof(T), true);
-        asset.name = name;
-        return asset;
     }
 
     /// <summary>A collider that a tap must reach: its size, and a cell of its own in the camera's view so that no other collider covers it.</summary>

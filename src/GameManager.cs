@@ -132,7 +132,8 @@ public class GameManager : MonoBehaviour
 
     /// <summary>
     /// The city's kitchen before a level: its ResetProgress (the cooking table and the
-    /// customers) and the items the level has unlocked, for the kitchens that have either.
+    /// customers) and the items the level has unlocked, for the kitchens that have either; a
+    /// kitchen whose Start pours its main beverage pours it again after the reset emptied it.
     /// </summary>
     void ResetKitchen(int levelNo)
     {
@@ -142,16 +143,18 @@ public class GameManager : MonoBehaviour
             case 0: KitchenManager.instance.ResetProgress(); PrepareMainBeverage(Global.isCoffeeOnBoardingDone); break;
             case 1: PizzaKitchenManager.instance.ResetProgress(); PrepareMainBeverage(true); break;
             case 2: LorraraKitchenManager.instance.ResetProgress(); break;
-            case 3: BakeryKitchenManager.instance.ResetProgress(); BakeryKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
-            case 4: SandwichKitchenManager.instance.ResetProgress(); SandwichKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
-            // the green tea (the street's product 0) pours as at the opening of the street, which ResetProgress empties
+            case 3: BakeryKitchenManager.instance.ResetProgress(); BakeryKitchenManager.instance.CheckForItemUnlocking(levelNo); BakeryKitchenManager.instance.StartPreparingMainBeverage(); break;
+            case 4: SandwichKitchenManager.instance.ResetProgress(); SandwichKitchenManager.instance.CheckForItemUnlocking(levelNo); SandwichKitchenManager.instance.StartPreparingMainBeverage(); break;
+            // the green tea is the street's product 0, priced by its upgrade
             case 5: AsianKitchenManager.instance.ResetProgress(); AsianKitchenManager.instance.CheckForItemUnlocking(levelNo); PrepareMainBeverage(true); break;
-            // the root beer pours as at the opening of the street
             case 6: BBQKitchenManager.instance.ResetProgress(); BBQKitchenManager.instance.StartPreparingMainBeverage(); break;
             case 7: BreakfastKitchenManager.instance.ResetProgress(); BreakfastKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 8: WaffleKitchenManager.instance.ResetProgress(); WaffleKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 10: BubbleTeaKitchenManager.instance.ResetProgress(); BubbleTeaKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
-            case 12: AlpineKitchenManager.instance.ResetProgress(); AlpineKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
+            case 12:
+                // the prices and sprites of what the level unlocks, which Start sets for the items unlocked when the street opens
+                AlpineKitchenManager.instance.ResetProgress(); AlpineKitchenManager.instance.CheckForItemUnlocking(levelNo);
+                AlpineKitchenManager.instance.ChangeItemSpriteAccordingToUpgradeLevel(); break;
             case 13: TapasKitchenManager.instance.ResetProgress(); TapasKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 14: SpaceStreetKitchenManager.instance.ResetProgress(); SpaceStreetKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 15: RamenStreetKitchenManager.instance.ResetProgress(); RamenStreetKitchenManager.instance.CheckForItemUnlocking(levelNo); break;

@@ -47,12 +47,38 @@ public abstract class GameTest : IDisposable
         PlayerLoop.RunUntil(() => MenuSystem.instance.CurrentStateID == StateID.LevelSelectionState, 30);
     }
 
-    /// <summary>A city the player has unlocked and downloaded before this start.</summary>
-    protected static void UnlockCity(int cityID)
+    /// <summary>A city unlocked in the saved data, entered from the main menu, its first level started from level selection, and the seconds that follow.</summary>
+    protected static void StartFirstLevel(int cityID, float seconds = 0f)
     {
-        Global.LoadCityDetails();
-        Global.citiesUnlocked[cityID] = Global.citiesDownloaded[cityID] = true;
-        Global.SaveCityDetails();
+        PlayerPrefsX.SetBool("CUL" + cityID, true);
+        Restart();
+        EnterCity(cityID);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        RunSeconds(seconds);
+    }
+
+    /// <summary>The customer served; a tap on the coin it left adds its bill and tip to the level's coins.</summary>
+    protected static void AssertServedAndPaid(int customerID)
+    {
+        CustomerDetail order = CustomerHandler.instance.customerDetails[customerID];
+        Xunit.Assert.True(order.IsServed);
+        Xunit.Assert.True(order.BillAmount > 0);
+        int before = GameManager.coinsCollected;
+        Tap(CustomerSpawnHandler.instance.coinObj[CustomerSpawnHandler.instance.placeDetails.FindIndex(p => p.CustomerID == customerID)]);
+        RunSeconds(0.5f);
+        Xunit.Assert.True(order.IsCoinCollected);
+        Xunit.Assert.Equal(before + order.BillAmount + order.TipAmount, GameManager.coinsCollected);
+    }
+
+    /// <summary>The active object whose collider has that name, as the player sees it in the kitchen.</summary>
+    protected static GameObject Named(string name) =>
+        System.Array.Find(UnityEngine.Object.FindObjectsOfType<Collider>(), c => c.name == name && c.gameObject.activeInHierarchy).gameObject;
+
+    /// <summary>A dish the customer refused: nothing served, nothing billed.</summary>
+    protected static void AssertRefused(int customerID)
+    {
+        Xunit.Assert.False(CustomerHandler.instance.customerDetails[customerID].IsServed);
+        Xunit.Assert.Equal(0, CustomerHandler.instance.customerDetails[customerID].BillAmount);
     }
 
     protected static void RunSeconds(float seconds) => PlayerLoop.RunFrames((int)(seconds * Time.captureFramerate));
@@ -82,14 +108,6 @@ public abstract class GameTest : IDisposable
         for (int i = 1; i <= 5; i++) PlayerLoop.SetMouse(Vector3.Lerp(a, b, i / 5f), true);
         PlayerLoop.SetMouse(b, false);
         PlayerLoop.RunFrames(7);
-    }
-
-    /// <summary>The coin the served customer left, tapped: the level's coins are the bill and the tip.</summary>
-    protected static void CollectCoinOf(CustomerDetail served)
-    {
-        Tap(CustomerSpawnHandler.instance.coinObj.First(c => c.activeSelf));
-        RunSeconds(1);
-        Xunit.Assert.Equal(served.BillAmount + served.TipAmount, GameManager.coinsCollected);
     }
 
     /// <summary>The dish on a plate dragged to the kitchen's dustbin: thrown away, its price the coins lost.</summary>

@@ -1,0 +1,52 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>Tex-Mex street (J09, City3, LorraraKitchenManager): a quesadilla cooked in a pan, plated and served by drags.</summary>
+public class TexMexKitchenTests : GameTest
+{
+    // level 1: a plain quesadilla (39), then one with sour cream (40)
+
+    static void TapAndRun(string name)
+    {
+        Tap(Named(name));
+        RunSeconds(0.2f);
+    }
+
+    [Fact]
+    public void QuesadillaCookedPlatedAndDraggedToItsCustomerIsServedAndItsCoinCollected()
+    {
+        StartFirstLevel(2, 4);
+        TapAndRun("PlateChunk_0");
+        TapAndRun("Ingredient_Quesadilla_Raw_0");
+        RunSeconds(6);                                     // the pan's cooking time
+        Drag(Named("Quesadilla"), Named("Plate1"));
+        Drag(Named("Plate1"), Seated(0));
+        RunSeconds(1);
+        AssertServedAndPaid(0);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void AWrongDishGoesBackToItsPlateAndADishDroppedInTheDustbinIsLost()
+    {
+        StartFirstLevel(2, 13);
+        TapAndRun("PlateChunk_0");
+        TapAndRun("Ingredient_Quesadilla_Raw_0");
+        TapAndRun("Ingredient_Quesadilla_Raw_0");
+        RunSeconds(6);
+        Drag(Named("Quesadilla"), Named("Plate1"));
+        Drag(Named("Plate1"), Seated(1));                // a plain quesadilla for the one who wants sour cream on it
+        RunSeconds(1);
+        Assert.False(CustomerHandler.instance.customerDetails[1].IsServed);
+        Assert.Equal(0, CustomerHandler.instance.customerDetails[1].BillAmount);
+        Assert.Equal(39, Named("Plate1").transform.Find("Item").GetComponent<ProductManager>().productID);
+
+        GameObject pan = Named("Quesadilla").transform.parent.gameObject;
+        Drag(Named("Quesadilla"), Named("DustBin"));
+        IngredientUpgrade quesadilla = UpgradeManager.ingredientUpgardePerCity[2].ingredientUpgrade[0];
+        Assert.Equal(quesadilla.price[quesadilla.upgradeLevel], GameManager.coinsLost);
+        Assert.Equal(1, Global.discardDishesIntoDustbinInALevel);
+        Assert.True(pan.GetComponent<FryingPanDetails>().IsEmpty);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+}
