@@ -38,6 +38,12 @@ public class FryingPanDetails : MonoBehaviour
     public ParticleSystem friedParticle;
     public ParticleSystem burntParticle;
 
+    static readonly System.Collections.Generic.Dictionary<InGameBoardingIDs, InGameBoardingIDs> stepAfterCooking = new System.Collections.Generic.Dictionary<InGameBoardingIDs, InGameBoardingIDs>
+    {
+        [InGameBoardingIDs.sauceWillNeedSomeTimeMsg] = InGameBoardingIDs.tapNPourRedSauceMsg,
+        [InGameBoardingIDs.porkChopCooking] = InGameBoardingIDs.tapOnPlate,
+    };
+
     Transform item;
     string itemBaseName = string.Empty;
     string spriteKey = string.Empty;
@@ -152,11 +158,12 @@ public class FryingPanDetails : MonoBehaviour
                 PlayParticle(friedParticle, false);
                 if (MenuSystem.instance != null && MenuSystem.instance.CurrentStateID == StateID.InGameState)
                     SoundManager.instance.PlaySFX(SoundState.SFX_ITEM_PREPARED);
-                // the tutorial's sauce is cooked: its next step asks for it to be poured
-                if (OnBoarding.instance != null && OnBoarding.instance.onBoardingPlaying && OnBoarding.instance.currentBoardingID == InGameBoardingIDs.sauceWillNeedSomeTimeMsg)
+                // a tutorial's wait for the cooking ends when it is cooked: the pasta sauce is poured next, the BBQ pork chop
+                // wants a plate
+                if (OnBoarding.instance != null && OnBoarding.instance.onBoardingPlaying && stepAfterCooking.TryGetValue(OnBoarding.instance.currentBoardingID, out InGameBoardingIDs next))
                 {
-                    OnBoarding.instance.HideInGameOnBoarding(InGameBoardingIDs.sauceWillNeedSomeTimeMsg);
-                    OnBoarding.instance.DisplayInGameOnBoarding(InGameBoardingIDs.tapNPourRedSauceMsg);
+                    OnBoarding.instance.HideInGameOnBoarding(OnBoarding.instance.currentBoardingID);
+                    OnBoarding.instance.DisplayInGameOnBoarding(next);
                 }
             }
         }

@@ -145,8 +145,9 @@ public class GameManager : MonoBehaviour
             case 2: LorraraKitchenManager.instance.ResetProgress(); break;
             case 3: BakeryKitchenManager.instance.ResetProgress(); BakeryKitchenManager.instance.CheckForItemUnlocking(levelNo); BakeryKitchenManager.instance.StartPreparingMainBeverage(); break;
             case 4: SandwichKitchenManager.instance.ResetProgress(); SandwichKitchenManager.instance.CheckForItemUnlocking(levelNo); SandwichKitchenManager.instance.StartPreparingMainBeverage(); break;
-            case 5: AsianKitchenManager.instance.ResetProgress(); AsianKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
-            case 6: BBQKitchenManager.instance.ResetProgress(); break;
+            // the green tea is the street's product 0, priced by its upgrade
+            case 5: AsianKitchenManager.instance.ResetProgress(); AsianKitchenManager.instance.CheckForItemUnlocking(levelNo); PrepareMainBeverage(true); break;
+            case 6: BBQKitchenManager.instance.ResetProgress(); BBQKitchenManager.instance.StartPreparingMainBeverage(); break;
             case 7: BreakfastKitchenManager.instance.ResetProgress(); BreakfastKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 8: WaffleKitchenManager.instance.ResetProgress(); WaffleKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 10: BubbleTeaKitchenManager.instance.ResetProgress(); BubbleTeaKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
@@ -162,7 +163,8 @@ public class GameManager : MonoBehaviour
     }
 
     /// <summary>
-    /// The kitchen's main drink (dispenser 0, its product upgrade 0: Pasta street's coffee, Pizza street's lemon iced tea)
+    /// The kitchen's main drink (dispenser 0, its product upgrade 0: Pasta street's coffee, Pizza street's lemon iced tea,
+    /// Oriental street's green tea)
     /// sells at its upgrade's price; it pours from the start of the level when asked.
     /// </summary>
     void PrepareMainBeverage(bool pour)

@@ -1,0 +1,46 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>BBQ street (J13, City7): pork chops grilled and plated through the street's tutorial, side trays built from the counter.</summary>
+public class BBQKitchenTests : GameTest
+{
+    // level 1's customers order 216 (pork chops), 225 (mashed potato and hush puppies), 216
+
+    [Fact]
+    public void PorkChopGrilledPlatedAndServedThroughTheTutorialIsPaidAndEndsIt()
+    {
+        StartFirstLevel(6, 12);
+        Assert.Equal(InGameBoardingIDs.tapOnPorkChop, OnBoarding.instance.currentBoardingID);
+        Tap(Named("PorkChopsRaw_0"));
+        RunSeconds(7);                                     // grilled: the tutorial asks for a plate
+        Tap(Named("PorkChopsPlatesChunk"));
+        RunSeconds(1);
+        Drag(Named("PorkChops_Cooked"), Named("plate1"));
+        RunSeconds(1);
+        Drag(Named("plate1"), Seated(0));
+        RunSeconds(1);
+        Assert.True(Global.isMashPotatoOnBoardingDone);
+        Assert.False(OnBoarding.instance.onBoardingPlaying);
+        AssertServedAndPaid(0);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void ASideTrayIsRefusedByAPorkChopCustomerAndTheDustbinCostsItsPrice()
+    {
+        Global.isMashPotatoOnBoardingDone = true;
+        StartFirstLevel(6, 4);
+        Drag(Named("MashedPotato_0"), Named("Tray1"));
+        Drag(Named("HushPuppies_0"), Named("Tray1"));
+        ProductManager tray = Named("Tray1").transform.GetChild(0).GetComponent<ProductManager>();
+        Assert.Equal(225, tray.productID);
+
+        Drag(Named("Tray1"), Seated(0));                   // the first customer wants pork chops
+        RunSeconds(3);
+        AssertRefused(0);
+        Assert.Equal(225, tray.productID);
+
+        ThrowAway(Named("Tray1"), tray);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+}
