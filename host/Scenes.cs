@@ -162,7 +162,6 @@ public static class Scenes
         ["City15:PizzaProductSpriteCombination.sprite"] = 2,
         ["SpaceStreetKitchenManager.scaleCustomers"] = 9,
         ["SpaceStreetKitchenManager.deliveryItemOrignalScale"] = 3,
-        ["City15:CustomerHandler.item"] = 27,
         // Ramen street (J20, City16): bowls, trays and pans up to the largest capacity (4) with their locks, three gyoza and
         // takoyaki plates (the loop over them), one entry per upgrade level (0 to 3) for the level-indexed sprites, chunks,
         // pickers, pans, makers and light positions; a plate chunk per tray capacity (1 to 4); the 29 order items (675-703,
@@ -223,7 +222,6 @@ public static class Scenes
         ["RamenStreetKitchenManager.gyozaPan"] = 4,
         ["RamenStreetKitchenManager.takoyakiPan"] = 4,
         ["RamenStreetKitchenManager.takoyakiMakerObject"] = 4,
-        ["City16:CustomerHandler.item"] = 29,
         // Taco street (J21, City17): plates, chips plates and taco makers up to the largest capacity (4), one entry per
         // upgrade level (0 to 3) for the level-indexed sprites and makers, a maker's four fryer fronts (its loop) and its
         // lights by level; the 25 order items (704-728, the flan at 24)
@@ -261,7 +259,6 @@ public static class Scenes
         ["TacoCooking.redLight"] = 4,
         ["TacoCooking.greenLight"] = 4,
         ["TacoCooking.hardShellTakoFryerFront"] = 4,
-        ["City17:CustomerHandler.item"] = 25,
         // Pasta street (J07, City1): a counter plate and its sparkle per slot (white pasta from slot 3, "4 or 5" slots), a
         // pan per sauce (white sauce in pan 4) and the ready sparkle of each plate id, the delivery bubble sizes (0 to 5) and
         // the six customers the drag enlarges, the raw sauce and delivery art per upgrade level (0 to 3; the pans' art is
@@ -488,35 +485,79 @@ public static class Scenes
         ["AutoCookerBreakgast.eggkRaw"] = 4, ["AutoCookerBreakgast.baconRaw"] = 4, ["AutoCookerBreakgast.sausageRaw"] = 4,
         ["AutoCookerPanSpaceStreet.starSteakPanTarget"] = 3, ["AutoCookerPanSpaceStreet.grilledSpaceCrabPanTarget"] = 3, ["AutoCookerPanSpaceStreet.astroBurritoPanTarget"] = 3,
         ["AutoCookerPanSpaceStreet.starSteakRaw"] = 4, ["AutoCookerPanSpaceStreet.grilledSpaceCrabRaw"] = 4, ["AutoCookerPanSpaceStreet.astroBurritoRaw"] = 4,
+        // Oriental street (J12, City6): four slabs (the slab machine's capacity, levels 0-3), a tofu, fish and steak pan for
+        // each unit of capacity (tofu from 0, fish from 4, steak from 8), nine customers' scales, the order icons' four
+        // scales; per upgrade level (0-3) the toppings, warmer storage and appetizer plates, sprites and pan sprite sets
+        // (each three frames), per pudding level (0-2) its sprites; one green tea dispenser
+        ["AsianKitchenManager.slab"] = 4,
+        ["AsianKitchenManager.fryingPan"] = 12,
+        ["AsianKitchenManager.scaleCustomers"] = 9,
+        ["AsianKitchenManager.deliveryItemOrignalScale"] = 4,
+        ["AsianKitchenManager.bokChoy"] = 4,
+        ["AsianKitchenManager.soyGravy"] = 4,
+        ["AsianKitchenManager.noodles"] = 4,
+        ["AsianKitchenManager.storage"] = 4,
+        ["AsianKitchenManager.appetizerRaw"] = 4,
+        ["AsianKitchenManager.appetizerPlates"] = 4,
+        ["AsianKitchenManager.foodWarmerSprites"] = 4,
+        ["AsianKitchenManager.plateSprites"] = 4,
+        ["AsianKitchenManager.tofuSprites"] = 4,
+        ["AsianKitchenManager.fishSprites"] = 4,
+        ["AsianKitchenManager.steakSprites"] = 4,
+        ["AsianKitchenManager.bokchoySprites"] = 4,
+        ["AsianKitchenManager.soygravySprites"] = 4,
+        ["AsianKitchenManager.noodlesSprites"] = 4,
+        ["AsianKitchenManager.greenTeaDeliverySprite"] = 4,
+        ["AsianKitchenManager.dumplingDelivarySprite"] = 4,
+        ["AsianKitchenManager.puddingDeliverySprite"] = 3,
+        ["AsianKitchenManager.fryingPanTofuCombination"] = 4,
+        ["AsianKitchenManager.fryingPanFishCombination"] = 4,
+        ["AsianKitchenManager.fryingPanSteakCombination"] = 4,
+        ["City6:PizzaProductSpriteCombination.sprite"] = 3,
+        ["City6:BeverageManager.colaDispencer"] = 1,
+        ["City6:BeverageManager.colaDrop"] = 1,
+        ["City6:BeverageManager.steamParticle"] = 1,
+        // BBQ street (J13, City7): four main plates (the slab capacity, levels 0-3), two side trays (plate types 4 and 5), a
+        // pork chop grill for each unit of capacity, nine customers' scales, ten order icon scales; per upgrade level (0-3)
+        // the sides on the counter, their sprites, the plate and chop sprites, the merchandise, the mac'n'cheese and corn dog
+        // plates, the root beer sprites; per key lime pie level (0-2) its sprites; one root beer dispenser
+        ["BBQKitchenManager.slab"] = 4,
+        ["BBQKitchenManager.tray"] = 2,
+        ["BBQKitchenManager.fryingPan"] = 4,
+        ["BBQKitchenManager.scaleCustomers"] = 9,
+        ["BBQKitchenManager.deliveryItemOrignalScale"] = 10,
+        ["BBQKitchenManager.mashedPotato"] = 4,
+        ["BBQKitchenManager.hushPuppies"] = 4,
+        ["BBQKitchenManager.bakedBeans"] = 4,
+        ["BBQKitchenManager.bread"] = 4,
+        ["BBQKitchenManager.grilledCorn"] = 4,
+        ["BBQKitchenManager.grilledZuchhini"] = 4,
+        ["BBQKitchenManager.mashedPotatoSprites"] = 4,
+        ["BBQKitchenManager.hushPuppiesSprites"] = 4,
+        ["BBQKitchenManager.bakedBeansSprites"] = 4,
+        ["BBQKitchenManager.breadSprites"] = 4,
+        ["BBQKitchenManager.grilledCornSprites"] = 4,
+        ["BBQKitchenManager.grilledZucchiniSprites"] = 4,
+        ["BBQKitchenManager.porkChopsSpritesRaw"] = 4,
+        ["BBQKitchenManager.porkChopsSpritesCooked"] = 4,
+        ["BBQKitchenManager.plateSprites"] = 4,
+        ["BBQKitchenManager.plateLeftSprites"] = 4,
+        ["BBQKitchenManager.caps"] = 4,
+        ["BBQKitchenManager.cottonCandy"] = 4,
+        ["BBQKitchenManager.lollipop"] = 4,
+        ["BBQKitchenManager.mugs"] = 4,
+        ["BBQKitchenManager.macCheesePlate"] = 4,
+        ["BBQKitchenManager.cornDogPlate"] = 4,
+        ["BBQKitchenManager.rootBeerDeliverySprite"] = 4,
+        ["BBQKitchenManager.keyLimePieDeliverySprite"] = 3,
+        ["City7:BeverageManager.colaDispencer"] = 1,
+        ["City7:BeverageManager.colaDrop"] = 1,
+        ["City7:BeverageManager.steamParticle"] = 1,
     };
 
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
     static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1", "active" }, new[] { "open" }, new[] { "close" } };
 
-    /// <summary>
-    /// Space, Ramen and Taco streets (J19-J21): each order item of a city, slot by slot from its first product id, with the
-    /// ingredients its dish is made of (design placeholders named in the README).
-    /// </summary>
-    static Scenes()
-    {
-        OrderItems("City15", 648, "", "", "108", "108,111", "108,112", "108,111,112", "108,113", "108,111,113",
-            "108,112,113", "108,111,112,113", "109", "109,111", "109,112", "109,111,112", "109,113", "109,111,113",
-            "109,112,113", "109,111,112,113", "110", "110,111", "110,112", "110,111,112", "110,113", "110,111,113",
-            "110,112,113", "110,111,112,113", "");
-        OrderItems("City16", 675, "114", "115", "116", "115,116", "118", "120", "114,121", "114,117,121", "114,119,121",
-            "115,122", "116,122", "121", "115,121", "116,121", "115,116,122", "119,123", "118,120", "114,117", "114,119",
-            "121,122", "115,116,121", "115,121,122", "116,121,122", "115,116,121,122", "", "", "", "", "");
-        OrderItems("City17", 704, "", "132", "125,132", "126,132", "128,132", "127,132", "125,126,132", "125,127,132",
-            "126,127,132", "125,126,127,132", "133", "125,133", "126,133", "128,133", "127,133", "130,133",
-            "125,126,133", "125,127,133", "126,127,133", "125,126,127,133", "131", "125,131", "127,131", "", "");
-    }
-
-    static void OrderItems(string scene, int firstID, params string[] ingredients)
-    {
-        for (int i = 0; i < ingredients.Length; i++)
-            children[scene + ":CustomerHandler.item[" + i + "]"] = new[] { new[] { "", "ProductDetails.ID=" + (firstID + i) }
-                .Concat(ingredients[i] == "" ? new string[0] : new[] { "ProductDetails.ingredientsContains=" + ingredients[i] }).ToArray() };
-    }
 
     /// <summary>An object the kitchen finds by a name ending in an ingredient's upgrade level, once for each level (0 to 3).</summary>
     static string[][] PerLevel(string name, params string[] components) =>
@@ -662,7 +703,6 @@ public static class Scenes
             new[] { "=Storage", "StorageDetails", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "IngredientDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "inactive" }, new[] { "#1" },
         },
         ["SpaceStreetKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
-        ["City15:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
         ["AutoCookerPanSpaceStreet.starSteakRaw"] = new[] { new[] { "", "SpriteRenderer.sprite=StarSteak", "BoxCollider:1,1,1", "ProductMover" } },
         ["AutoCookerPanSpaceStreet.starSteakRaw[0]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_0" } },
         ["AutoCookerPanSpaceStreet.starSteakRaw[1]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_1" } },
@@ -712,7 +752,6 @@ public static class Scenes
         ["RamenStreetKitchenManager.chocolateSticksPicker[3]"] = new[] { new[] { "^/ChocolateSticks_3", "BoxCollider:1,1,1", "ProductMover" } },
         ["RamenStreetKitchenManager.kitsuneMaskPicker"] = new[] { new[] { "", "ProductDetails" } },
         ["RamenStreetKitchenManager.japaneseFanPicker"] = new[] { new[] { "", "ProductDetails" } },
-        ["City16:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
         // the kitchen holds a dragged dish 7 % of the screen above the finger (StartGameplay's offsetY, 0.7 units here) and drops
         // it where the dish is, so a bowl, a customer or the dustbin a dish is dropped on reaches that far above its cell
         ["City16:CustomerHandler.Customers"] = new[] { new[] { "", "BoxCollider:1,1.6,1" } },
@@ -755,7 +794,6 @@ public static class Scenes
         },
         ["TacoCooking.burnedObjectRef"] = new[] { new[] { "=Taco_Burned", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "SpriteRenderer" } },
         ["TacoKitchenManager"] = new[] { new[] { "", "GamePlayTimer" }, new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" } },
-        ["City17:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
         // Pasta street (J07, City1). The pasta and the red sauce a tap starts, by name at each upgrade level; a counter
         // plate ("Plate" in its name) holds the dish as its first child "Item" (its ProductManager's item); a pan's first child is the sauce it cooks
         // (child "RedSauce" or "WhiteSauce" shown), carried to a plate by its own collider; the coffee glass
@@ -1140,16 +1178,101 @@ public static class Scenes
         ["City3:UpgradeDetailsForProduct.itemInfo"] = new[] { new[] { "#1", "RectTransform" } },
         ["UpgradeDetailsForProduct.unlockLevelText"] = new[] { new[] { "#0" } },
         ["AvailabilityIndicators.indicators"] = new[] { new[] { "#0", "Text" } },
-        ["AutoCookerPan.redSaucePan"] = new[]
+        ["City1:AutoCookerPan.redSaucePan"] = new[]
         {
             new[] { "", "SpriteRenderer", "BoxCollider" }, new[] { "#0", "SpriteRenderer", "BoxCollider", "IngredientDetails" }, new[] { "#0/RedSauce", "SpriteRenderer" },
         },
-        ["AutoCookerPan.whiteSaucePan"] = new[]
+        ["City1:AutoCookerPan.whiteSaucePan"] = new[]
         {
             new[] { "", "SpriteRenderer", "BoxCollider" }, new[] { "#0", "SpriteRenderer", "BoxCollider", "IngredientDetails" }, new[] { "#0/WhiteSauce", "SpriteRenderer" },
         },
-        ["AutoCookerPan.redSaucePanTarget"] = new[] { new[] { "", "cell" } },
-        ["AutoCookerPan.whiteSaucePanTarget"] = new[] { new[] { "", "cell" } },
+        ["City1:AutoCookerPan.redSaucePanTarget"] = new[] { new[] { "", "cell" } },
+        ["City1:AutoCookerPan.whiteSaucePanTarget"] = new[] { new[] { "", "cell" } },
+        // ProductMover's KitchenManager is Pasta street's kitchen, which no other city holds: there the scene leaves it
+        // unassigned, so the placeholder made for it stays out of play (its Awake, plates and dustbin with it)
+        ["ProductMover.KitchenManager"] = new[] { new[] { "", "inactive" } },
+        // Oriental street (J12, City6). On the kitchen: its plates' scale, the raw tofu (its sprite's name is what the pan's
+        // item is called while cooking, "Tofu_Cooking", and cooked, "Tofu") and the plate stack at each upgrade level. A slab
+        // ("Plate1".."Plate4") holds its dish "Item", whose toppings T, F, S, B, Sg and N stand for the
+        // ingredients 35 to 40. A pan cooks its first child, the item a tap picks up (tofu pans on appliance 3, fish on 4,
+        // steak on 6, each keeping its ingredient's name when cooked). The toppings at each level are on the counter. The
+        // green tea glass stands under its dispenser, whose third child hides while it is carried; the pudding tray.
+        ["AsianKitchenManager"] = new[] { new[] { "", "AsianKitchenManager.platesOrignalScale=1" }, new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1" } }
+            .Concat(PerLevel("Ingredient_Tofu_Raw_", "SpriteRenderer.sprite=Tofu_", "ProductMover", "BoxCollider:1,1,1"))
+            .Concat(PerLevel("PlateChunk_", "ProductMover", "BoxCollider:1,1,1")).ToArray(),
+        ["AsianKitchenManager.slab"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "PlateDetails", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "Item", "SpriteRenderer", "ProductManager.item=." },
+            new[] { "Item/T", "SpriteRenderer", "IngredientDetails.ID=35", "inactive" }, new[] { "Item/F", "SpriteRenderer", "IngredientDetails.ID=36", "inactive" },
+            new[] { "Item/S", "SpriteRenderer", "IngredientDetails.ID=37", "inactive" }, new[] { "Item/B", "SpriteRenderer", "IngredientDetails.ID=38", "inactive" },
+            new[] { "Item/Sg", "SpriteRenderer", "IngredientDetails.ID=39", "inactive" }, new[] { "Item/N", "SpriteRenderer", "IngredientDetails.ID=40", "inactive" },
+        },
+        ["AsianKitchenManager.slab[0]"] = new[] { new[] { "=Plate1" } },
+        ["AsianKitchenManager.slab[1]"] = new[] { new[] { "=Plate2" } },
+        ["AsianKitchenManager.slab[2]"] = new[] { new[] { "=Plate3" } },
+        ["AsianKitchenManager.slab[3]"] = new[] { new[] { "=Plate4" } },
+        ["AsianKitchenManager.fryingPan[0]"] = Pan(3, 0, 35), ["AsianKitchenManager.fryingPan[1]"] = Pan(3, 0, 35),
+        ["AsianKitchenManager.fryingPan[2]"] = Pan(3, 0, 35), ["AsianKitchenManager.fryingPan[3]"] = Pan(3, 0, 35),
+        ["AsianKitchenManager.fryingPan[4]"] = Pan(4, 1, 36), ["AsianKitchenManager.fryingPan[5]"] = Pan(4, 1, 36),
+        ["AsianKitchenManager.fryingPan[6]"] = Pan(4, 1, 36), ["AsianKitchenManager.fryingPan[7]"] = Pan(4, 1, 36),
+        ["AsianKitchenManager.fryingPan[8]"] = Pan(6, 2, 37), ["AsianKitchenManager.fryingPan[9]"] = Pan(6, 2, 37),
+        ["AsianKitchenManager.fryingPan[10]"] = Pan(6, 2, 37), ["AsianKitchenManager.fryingPan[11]"] = Pan(6, 2, 37),
+        ["AsianKitchenManager.bokChoy"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=38", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["City6:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "SpriteRenderer", "ProductDetails.ID=213", "BeverageDispenser", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "^/#2" },
+        },
+        ["AsianKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
+        // BBQ street (J13, City7). On the kitchen: its plates' scale, the raw pork chops at each upgrade level and the plate
+        // stack. A main plate ("plate1".."plate4", types 0-3) holds its dish "Item" with the pork chops (41, drawn in two
+        // layers), grilled corn (44), grilled zucchini (46) and bread (48); a side tray ("Tray1", "Tray2", types 4 and 5)
+        // holds mashed potato (42), hush puppies (43), bread and baked beans (49). A grill cooks its first child, the pork
+        // chop a tap picks up. The sides at each level are on the counter. The root beer glass (ingredient 45) stands under
+        // its dispenser; the key lime pie tray.
+        ["BBQKitchenManager"] = new[]
+            {
+                new[] { "", "BBQKitchenManager.platesOrignalScale=1" }, new[] { "PorkChopsPlatesChunk", "ProductMover", "BoxCollider:1,1,1" },
+                new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1" },
+            }
+            .Concat(PerLevel("PorkChopsRaw_", "ProductMover", "BoxCollider:1,1,1")).ToArray(),
+        ["BBQKitchenManager.slab"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "Item", "SpriteRenderer", "ProductManager.item=." },
+            new[] { "Item/PorkChops", "SpriteRenderer", "IngredientDetails.ID=41", "inactive" }, new[] { "Item/PorkChops/#0", "SpriteRenderer" },
+            new[] { "Item/GrilledCorn", "SpriteRenderer", "IngredientDetails.ID=44", "inactive" },
+            new[] { "Item/GrilledZucchini", "SpriteRenderer", "IngredientDetails.ID=46", "inactive" },
+            new[] { "Item/Bread", "SpriteRenderer", "IngredientDetails.ID=48", "inactive" },
+        },
+        ["BBQKitchenManager.slab[0]"] = new[] { new[] { "=plate1", "PlateDetails.ID=0" } },
+        ["BBQKitchenManager.slab[1]"] = new[] { new[] { "=plate2", "PlateDetails.ID=1" } },
+        ["BBQKitchenManager.slab[2]"] = new[] { new[] { "=plate3", "PlateDetails.ID=2" } },
+        ["BBQKitchenManager.slab[3]"] = new[] { new[] { "=plate4", "PlateDetails.ID=3" } },
+        ["BBQKitchenManager.tray"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "Item", "SpriteRenderer", "ProductManager.item=." },
+            new[] { "Item/MashedPotato", "SpriteRenderer", "IngredientDetails.ID=42", "inactive" },
+            new[] { "Item/HushPuppies", "SpriteRenderer", "IngredientDetails.ID=43", "inactive" },
+            new[] { "Item/Bread", "SpriteRenderer", "IngredientDetails.ID=48", "inactive" },
+            new[] { "Item/BakedBeans", "SpriteRenderer", "IngredientDetails.ID=49", "inactive" },
+        },
+        ["BBQKitchenManager.tray[0]"] = new[] { new[] { "=Tray1", "PlateDetails.ID=4" } },
+        ["BBQKitchenManager.tray[1]"] = new[] { new[] { "=Tray2", "PlateDetails.ID=5" } },
+        ["BBQKitchenManager.fryingPan"] = new[]
+        {
+            new[] { "", "FryingPanDetails" },
+            new[] { "#0", "SpriteRenderer", "IngredientDetails.ID=41", "ProductMover", "BoxCollider:1,1,1", "inactive" },
+        },
+        ["BBQKitchenManager.mashedPotato"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=42", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["BBQKitchenManager.hushPuppies"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=43", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["City7:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "SpriteRenderer", "ProductDetails.ID=220", "ProductDetails.price=4", "IngredientDetails.ID=45", "BeverageDispenser", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "^/#2" },
+        },
     };
 
     /// <summary>An order item: its product id and, for a dish put together on a plate, its ingredient ids in ascending order.</summary>
@@ -1176,6 +1299,63 @@ public static class Scenes
         new[] { "", "FryingPanDetails.applianceIndex=" + appliance, "FryingPanDetails.ingredientIndex=" + ingredient, "FryingPanDetails.cookedSuffix=" },
         new[] { "Item", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "IngredientDetails.ID=" + id },
     };
+
+    /// <summary>A city's order items, CustomerHandler.item in its scene, in slot order ("id" or "id:ingredient ids"), as many as its kitchen's matcher reads.</summary>
+    static void Orders(string scene, params string[] items)
+    {
+        lengths[scene + ":CustomerHandler.item"] = items.Length;
+        for (int i = 0; i < items.Length; i++)
+        {
+            string[] item = items[i].Split(':');
+            children[scene + ":CustomerHandler.item[" + i + "]"] = Dish(int.Parse(item[0]), item.Length > 1 ? item[1] : null);
+        }
+    }
+
+    /// <summary>Names the slots of a field's array by upgrade level as the kitchen compares them ("BokChoy_0".."BokChoy_3").</summary>
+    static void LevelNames(string key, string prefix)
+    {
+        for (int level = 0; level < 4; level++) children[key + "[" + level + "]"] = new[] { new[] { "=" + prefix + level } };
+    }
+
+    static Scenes()
+    {
+        // the toppings and sides on the counters of Oriental and BBQ streets (J12, J13)
+        LevelNames("AsianKitchenManager.bokChoy", "BokChoy_");
+        LevelNames("BBQKitchenManager.mashedPotato", "MashedPotato_");
+        LevelNames("BBQKitchenManager.hushPuppies", "HushPuppies_");
+        // Oriental street (J12, City6): the 24 plated dishes 189-212 are one cooked item (35 tofu, 36 fish, 37 steak) with any
+        // of bok choy (38), soy gravy (39) and noodles (40), in that order; then green tea, dumplings and pudding
+        Orders("City6", "189:35", "190:35 38", "191:35 39", "192:35 38 39", "193:35 40", "194:35 38 40", "195:35 39 40", "196:35 38 39 40",
+            "197:36", "198:36 38", "199:36 39", "200:36 38 39", "201:36 40", "202:36 38 40", "203:36 39 40", "204:36 38 39 40",
+            "205:37", "206:37 38", "207:37 39", "208:37 38 39", "209:37 40", "210:37 38 40", "211:37 39 40", "212:37 38 39 40",
+            "213", "214", "215");
+        // BBQ street (J13, City7), 216-244: pork chops (41) alone, with grilled corn (44) or zucchini (46), and with bread (48);
+        // side trays of one to four of mashed potato (42), hush puppies (43), bread and baked beans (49); corn dog (50) alone
+        // and with zucchini; mac'n'cheese (47) alone and with root beer (45); root beer, key lime pie and merchandise ready-made
+        Orders("City7", "216:41", "217:42", "218:43", "219:50", "220", "221:47", "222:41 44", "223:41 46", "224:41 48",
+            "225:42 43", "226:42 48", "227:42 49", "228:43 48", "229:43 49", "230:48 49", "231:46 50", "232:45 47", "233:41 46 48",
+            "234:41 44 48", "235:42 43 48", "236:42 43 49", "237:42 48 49", "238:43 48 49", "239:42 43 48 49",
+            "240", "241", "242", "243", "244");
+        // Space street (J19, City15), 648-674: the kabab and the drink ready-made; the plates, a cooked base (108 star steak,
+        // 109 crab, 110 burrito) with the sides 111-113 in the order of the bits of 0 to 7; the churros
+        Orders("City15", "648", "649", "650:108", "651:108 111", "652:108 112", "653:108 111 112", "654:108 113",
+            "655:108 111 113", "656:108 112 113", "657:108 111 112 113", "658:109", "659:109 111", "660:109 112",
+            "661:109 111 112", "662:109 113", "663:109 111 113", "664:109 112 113", "665:109 111 112 113", "666:110",
+            "667:110 111", "668:110 112", "669:110 111 112", "670:110 113", "671:110 111 113", "672:110 112 113",
+            "673:110 111 112 113", "674");
+        // Ramen street (J20, City16), 675-703: ramen (noodles 114 in broth), onigiri, egg rolls, kombucha, gyoza, the other
+        // bowls, trays and plates of the ingredients 114-123; the mochi and the souvenirs (700 chocolate sticks) ready-made
+        Orders("City16", "675:114", "676:115", "677:116", "678:115 116", "679:118", "680:120", "681:114 121",
+            "682:114 117 121", "683:114 119 121", "684:115 122", "685:116 122", "686:121", "687:115 121", "688:116 121",
+            "689:115 116 122", "690:119 123", "691:118 120", "692:114 117", "693:114 119", "694:121 122", "695:115 116 121",
+            "696:115 121 122", "697:116 121 122", "698:115 116 121 122", "699", "700", "701", "702", "703");
+        // Taco street (J21, City17), 704-728: hard shell tacos (132) alone and with the toppings 125 guacamole, 126 cheese,
+        // 127 salsa, 128 rice; bowl tacos (133); chips (131); 704, the empanada and the flan ready-made
+        Orders("City17", "704", "705:132", "706:125 132", "707:126 132", "708:128 132", "709:127 132", "710:125 126 132",
+            "711:125 127 132", "712:126 127 132", "713:125 126 127 132", "714:133", "715:125 133", "716:126 133",
+            "717:128 133", "718:127 133", "719:130 133", "720:125 126 133", "721:125 127 133", "722:126 127 133",
+            "723:125 126 127 133", "724:131", "725:125 131", "726:127 131", "727", "728");
+    }
 
     static int nextCell;
     static Transform specialItemFields;

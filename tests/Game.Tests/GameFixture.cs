@@ -110,6 +110,16 @@ public abstract class GameTest : IDisposable
         PlayerLoop.RunFrames(7);
     }
 
+    /// <summary>The dish on a plate dragged to the kitchen's dustbin: thrown away, its price the coins lost.</summary>
+    protected static void ThrowAway(GameObject plate, ProductManager dish)
+    {
+        int price = dish.productPrice;
+        Drag(plate, GameObject.Find("DustBin"));
+        RunSeconds(1);
+        Xunit.Assert.Equal(price, GameManager.coinsLost);
+        Xunit.Assert.Equal(-1, dish.productID);
+    }
+
     public void Dispose()
     {
         PlayerLoop.Reset();
