@@ -107,7 +107,7 @@ public static class Program
     }
 
     static readonly Dictionary<int, string> customers = new Dictionary<int, string>();
-    static int lastCoins;
+    static int lastCoins, lastDiscards;
 
     /// <summary>In a level, what the player sees change: customers coming in, waiting with their order, served and gone, and the coins picked up.</summary>
     static void PrintLevel()
@@ -128,6 +128,9 @@ public static class Program
         }
         if (GameManager.coinsCollected > lastCoins) Console.WriteLine("coins collected in the level: " + GameManager.coinsCollected);
         lastCoins = GameManager.coinsCollected;
+        // a dish dropped on the dustbin: the kitchen counts it and sets what it cost (coinsLost)
+        if (Global.discardDishesIntoDustbinInALevel > lastDiscards) Console.WriteLine("dish thrown away, coins lost: " + GameManager.coinsLost);
+        lastDiscards = Global.discardDishesIntoDustbinInALevel;
     }
 
     static void PrintChanges()

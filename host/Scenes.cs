@@ -131,16 +131,55 @@ public static class Scenes
         ["RandomRewardPosition.imageOfRewardss"] = 28,
         ["RandomRewardPosition.comboImages"] = 8,
         ["RandomRewardPosition.noComboImages"] = 1,
+        // Breakfast street (J14, City8): four plates (the plate stack fills as many as its appliance's capacity, 4 at
+        // most), eleven pans (egg pans 0-3, bacon 4-7, sausage 8-10, as the raw taps fill them), storage, food warmer
+        // and appetizer plates as many as their capacity, the sprite and prefab sets by upgrade level (0 to 3), the pan
+        // food's raw, cooked and burnt sprites, four delivery scales, the auto cooker's three targets, the nine customers'
+        // scales; the street's 27 order items (245 to 271), and the Danish pastry tray's eight shadows (its stock)
+        ["BreakfastKitchenManager.slab"] = 4,
+        ["BreakfastKitchenManager.fryingPan"] = 11,
+        ["BreakfastKitchenManager.storage"] = 4,
+        ["BreakfastKitchenManager.storageItemScale"] = 4,
+        ["BreakfastKitchenManager.storageItemTargetScale"] = 4,
+        ["BreakfastKitchenManager.foodWarmerSprites"] = 4,
+        ["BreakfastKitchenManager.appetizerPlates"] = 4,
+        ["BreakfastKitchenManager.appetizerRaw"] = 4,
+        ["BreakfastKitchenManager.tomatoesFry"] = 4,
+        ["BreakfastKitchenManager.toast"] = 4,
+        ["BreakfastKitchenManager.bakedBeans"] = 4,
+        ["BreakfastKitchenManager.breakfastEggSprites"] = 4,
+        ["BreakfastKitchenManager.friedTomatoeskSprites"] = 4,
+        ["BreakfastKitchenManager.toastSprites"] = 4,
+        ["BreakfastKitchenManager.baconSprites"] = 4,
+        ["BreakfastKitchenManager.sausageSprites"] = 4,
+        ["BreakfastKitchenManager.bakedBeansSprites"] = 4,
+        ["BreakfastKitchenManager.fryingPanEggCombination"] = 4,
+        ["BreakfastKitchenManager.fryingPanBaconCombination"] = 4,
+        ["BreakfastKitchenManager.fryingPanSausageCombination"] = 4,
+        ["City8:PizzaProductSpriteCombination.sprite"] = 3,
+        ["BreakfastKitchenManager.danishPastryDeliverySprite"] = 4,
+        ["BreakfastKitchenManager.orangeJuiceDeliverySprite"] = 4,
+        ["BreakfastKitchenManager.deliveryItemOrignalScale"] = 4,
+        ["BreakfastKitchenManager.scaleCustomers"] = 9,
+        ["AutoCookerBreakgast.eggPanTarget"] = 3,
+        ["AutoCookerBreakgast.baconPanTarget"] = 3,
+        ["AutoCookerBreakgast.sausagePanTarget"] = 3,
+        ["AutoCookerBreakgast.eggkRaw"] = 4,
+        ["AutoCookerBreakgast.baconRaw"] = 4,
+        ["AutoCookerBreakgast.sausageRaw"] = 4,
+        ["City8:CustomerHandler.item"] = 27,
+        ["City8:SpecialItem2.shadowObj"] = 8,
     };
 
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
-    static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1" }, new[] { "open" }, new[] { "close" } };
+    static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1", "active" }, new[] { "open" }, new[] { "close" } };
 
     /// <summary>
     /// Scene data of the second kind: what the code finds by name or child index under the placeholder made for a field
     /// ("Type.field", each slot of an array, or "Type.field[i]", one slot; "City2:Type.field" in one scene only): a path below it ("#n" the child at index n, "" the placeholder itself, "=Name"
     /// the object reached so far by the name the code compares, "^" that object's parent), then its components;
-    /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach; "active" shows an object
+    /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach (other components take what
+    /// Set reads: a sprite's name, an item's ID); "active" shows an object
     /// that the scene shows from the start and the code never shows (a list the code fills with rows a tap must reach),
     /// "inactive" keeps an object hidden until the code shows it, and "cell" gives a spot the code sends objects to a place
     /// of its own in the camera's view.
@@ -214,7 +253,88 @@ public static class Scenes
             new[] { "Girl Object_Right" }, new[] { "Girl Object_Right_Arabic" }, new[] { "PopupBg" }, new[] { "PopupBg/#0" },
             new[] { "Tapping_Hand_Left" }, new[] { "Tapping_Hand_Left_Arabic" }, new[] { "#5" }, new[] { "#6" },
         },
+        // Breakfast street (J14, City8). What the kitchen's taps compare by name, on the counter: the raw egg (its sprite
+        // names the pan's food), the fried tomatoes and the toast of upgrade level 0, and the plate stack.
+        ["BreakfastKitchenManager.fryingPan[0]"] = new[]
+        {
+            new[] { "^/^/Ingredient_Egg_Raw_0", "SpriteRenderer:Egg", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^/^/Tomatoes_0", "SpriteRenderer:Tomatoes", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^/^/Toast_0", "SpriteRenderer:Toast", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^/^/PlateChunk_0", "SpriteRenderer:PlateChunk", "BoxCollider:1,1,1", "ProductMover" },
+        },
+        // a pan holds its food as child 0, taken from it to a plate
+        ["BreakfastKitchenManager.fryingPan"] = new[] { new[] { "", "FryingPanDetails" }, new[] { "Item", "SpriteRenderer", "IngredientDetails", "BoxCollider:1,1,1", "ProductMover", "inactive" } },
+        // the fried tomatoes, toast and beans of each upgrade level that a tap takes (as a copy), by the name the dustbin
+        // compares, with the ingredient ID a plate adds
+        ["BreakfastKitchenManager.tomatoesFry"] = new[] { new[] { "", "IngredientDetails:52", "SpriteRenderer" } },
+        ["BreakfastKitchenManager.toast"] = new[] { new[] { "", "IngredientDetails:53", "SpriteRenderer" } },
+        ["BreakfastKitchenManager.bakedBeans"] = new[] { new[] { "", "IngredientDetails:56", "SpriteRenderer" } },
+        ["BreakfastKitchenManager.tomatoesFry[0]"] = new[] { new[] { "=Tomatoes_0" } }, ["BreakfastKitchenManager.tomatoesFry[1]"] = new[] { new[] { "=Tomatoes_1" } },
+        ["BreakfastKitchenManager.tomatoesFry[2]"] = new[] { new[] { "=Tomatoes_2" } }, ["BreakfastKitchenManager.tomatoesFry[3]"] = new[] { new[] { "=Tomatoes_3" } },
+        ["BreakfastKitchenManager.toast[0]"] = new[] { new[] { "=Toast_0" } }, ["BreakfastKitchenManager.toast[1]"] = new[] { new[] { "=Toast_1" } },
+        ["BreakfastKitchenManager.toast[2]"] = new[] { new[] { "=Toast_2" } }, ["BreakfastKitchenManager.toast[3]"] = new[] { new[] { "=Toast_3" } },
+        ["BreakfastKitchenManager.bakedBeans[0]"] = new[] { new[] { "=Beans_0" } }, ["BreakfastKitchenManager.bakedBeans[1]"] = new[] { new[] { "=Beans_1" } },
+        ["BreakfastKitchenManager.bakedBeans[2]"] = new[] { new[] { "=Beans_2" } }, ["BreakfastKitchenManager.bakedBeans[3]"] = new[] { new[] { "=Beans_3" } },
+        // a plate (a name with "Plate") holds its dish as child "Item", and the dish its ingredients by name (E egg,
+        // Ft fried tomatoes, Tt toast, B bacon, Ss sausage, Bn beans) with their IDs
+        ["BreakfastKitchenManager.slab"] = new[]
+        {
+            new[] { "", "PlateDetails", "SpriteRenderer:Plate", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Item", "ProductManager", "SpriteRenderer" },
+            new[] { "Item/E", "IngredientDetails:51", "SpriteRenderer", "inactive" }, new[] { "Item/Ft", "IngredientDetails:52", "SpriteRenderer", "inactive" },
+            new[] { "Item/Tt", "IngredientDetails:53", "SpriteRenderer", "inactive" }, new[] { "Item/B", "IngredientDetails:54", "SpriteRenderer", "inactive" },
+            new[] { "Item/Ss", "IngredientDetails:55", "SpriteRenderer", "inactive" }, new[] { "Item/Bn", "IngredientDetails:56", "SpriteRenderer", "inactive" },
+        },
+        ["BreakfastKitchenManager.slab[0]"] = new[] { new[] { "=Plate1" } },
+        ["BreakfastKitchenManager.slab[1]"] = new[] { new[] { "=Plate2" } },
+        ["BreakfastKitchenManager.slab[2]"] = new[] { new[] { "=Plate3" } },
+        ["BreakfastKitchenManager.slab[3]"] = new[] { new[] { "=Plate4" } },
+        // an appetizer plate's overlay and dish
+        ["BreakfastKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
+        // the Danish pastry tray: SpecialItem2 on the tray the kitchen shows, a piece for each of its eight slots
+        ["BreakfastKitchenManager.danishPastryTray"] = new[]
+        {
+            new[] { "=SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "#0", "ProductDetails", "SpriteRenderer", "inactive" }, new[] { "#1", "ProductDetails", "SpriteRenderer", "inactive" },
+            new[] { "#2", "ProductDetails", "SpriteRenderer", "inactive" }, new[] { "#3", "ProductDetails", "SpriteRenderer", "inactive" },
+            new[] { "#4", "ProductDetails", "SpriteRenderer", "inactive" }, new[] { "#5", "ProductDetails", "SpriteRenderer", "inactive" },
+            new[] { "#6", "ProductDetails", "SpriteRenderer", "inactive" }, new[] { "#7", "ProductDetails", "SpriteRenderer", "inactive" },
+        },
+        // the order items by product ID: a dish by its ingredients in ascending order (placeholders: egg 245, bacon 246,
+        // sausage 247 alone, then each with fried tomatoes, toast, beans and their pairs and all three), the orange juice
+        // 248, the pancake 249, the Danish pastry 271
+        ["City8:CustomerHandler.item"] = new[] { new[] { "", "SpriteRenderer" } },
+        ["City8:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails:245:51" } },
+        ["City8:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails:246:54" } },
+        ["City8:CustomerHandler.item[2]"] = new[] { new[] { "", "ProductDetails:247:55" } },
+        ["City8:CustomerHandler.item[3]"] = new[] { new[] { "", "ProductDetails:248" } },
+        ["City8:CustomerHandler.item[4]"] = new[] { new[] { "", "ProductDetails:249" } },
+        ["City8:CustomerHandler.item[5]"] = new[] { new[] { "", "ProductDetails:250:51,52" } },
+        ["City8:CustomerHandler.item[6]"] = new[] { new[] { "", "ProductDetails:251:51,53" } },
+        ["City8:CustomerHandler.item[7]"] = new[] { new[] { "", "ProductDetails:252:51,56" } },
+        ["City8:CustomerHandler.item[8]"] = new[] { new[] { "", "ProductDetails:253:51,52,53" } },
+        ["City8:CustomerHandler.item[9]"] = new[] { new[] { "", "ProductDetails:254:51,52,56" } },
+        ["City8:CustomerHandler.item[10]"] = new[] { new[] { "", "ProductDetails:255:51,53,56" } },
+        ["City8:CustomerHandler.item[11]"] = new[] { new[] { "", "ProductDetails:256:51,52,53,56" } },
+        ["City8:CustomerHandler.item[12]"] = new[] { new[] { "", "ProductDetails:257:52,54" } },
+        ["City8:CustomerHandler.item[13]"] = new[] { new[] { "", "ProductDetails:258:53,54" } },
+        ["City8:CustomerHandler.item[14]"] = new[] { new[] { "", "ProductDetails:259:54,56" } },
+        ["City8:CustomerHandler.item[15]"] = new[] { new[] { "", "ProductDetails:260:52,53,54" } },
+        ["City8:CustomerHandler.item[16]"] = new[] { new[] { "", "ProductDetails:261:52,54,56" } },
+        ["City8:CustomerHandler.item[17]"] = new[] { new[] { "", "ProductDetails:262:53,54,56" } },
+        ["City8:CustomerHandler.item[18]"] = new[] { new[] { "", "ProductDetails:263:52,53,54,56" } },
+        ["City8:CustomerHandler.item[19]"] = new[] { new[] { "", "ProductDetails:264:52,55" } },
+        ["City8:CustomerHandler.item[20]"] = new[] { new[] { "", "ProductDetails:265:53,55" } },
+        ["City8:CustomerHandler.item[21]"] = new[] { new[] { "", "ProductDetails:266:55,56" } },
+        ["City8:CustomerHandler.item[22]"] = new[] { new[] { "", "ProductDetails:267:52,53,55" } },
+        ["City8:CustomerHandler.item[23]"] = new[] { new[] { "", "ProductDetails:268:52,55,56" } },
+        ["City8:CustomerHandler.item[24]"] = new[] { new[] { "", "ProductDetails:269:53,55,56" } },
+        ["City8:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails:270:52,53,55,56" } },
+        ["City8:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails:271" } },
     };
+
+    /// <summary>The city scenes whose kitchen holds SpecialItem2 on its special-item tray.</summary>
+    static readonly string[] specialItemTrays = { "City8" };
 
     static int nextCell;
 
@@ -244,7 +364,9 @@ public static class Scenes
         {
             // the whole menu system of the main menu (a city opens its screens in place), then the level's managers and the kitchen
             foreach (var root in roots["MainMenu"]) Add(root);
-            Add(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "SpecialItem2", "LevelHandler" });
+            // SpecialItem2 sits on the kitchen's special-item tray where the scene data puts one there
+            Add(Array.FindAll(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "SpecialItem2", "LevelHandler" },
+                c => c != "SpecialItem2" || Array.IndexOf(specialItemTrays, scene) < 0));
             Add(new[] { "BoostUIHandler", "BoostUIHandler" });
             Add(new[] { "BeverageManager", "BeverageManager" });
             // Quests, missions, achievements, career (J05, J28-J30): the achievements state and the quest panel come with the
@@ -303,9 +425,30 @@ public static class Scenes
             Type type = Find(part[0]);
             if (type == null) continue;
             Component c = go.GetComponent(type) ?? go.AddComponent(type);
-            if (part.Length > 1) Size(c, Array.ConvertAll(part[1].Split(','), v => float.Parse(v, System.Globalization.CultureInfo.InvariantCulture)));
+            if (part.Length > 1) Set(c, part);
         }
         return go;
+    }
+
+    /// <summary>
+    /// What the scene sets on a component and the code reads: a collider's size ("BoxCollider:x,y,z"), the blank sprite a
+    /// renderer shows, by its name ("SpriteRenderer:Eggs"), or the ID the code tells an item by, with the ingredient IDs an
+    /// order item is matched on ("IngredientDetails:53", "ProductDetails:251:51,53").
+    /// </summary>
+    static void Set(Component c, string[] part)
+    {
+        if (c is Collider || c is Collider2D)
+            Size(c, Array.ConvertAll(part[1].Split(','), v => float.Parse(v, System.Globalization.CultureInfo.InvariantCulture)));
+        else if (c is SpriteRenderer renderer)
+        {
+            renderer.sprite = Sprite.Create(null, new Rect(0f, 0f, 1f, 1f), Vector2.zero);
+            renderer.sprite.name = part[1];
+        }
+        else
+        {
+            c.GetType().GetField("ID").SetValue(c, int.Parse(part[1]));
+            if (part.Length > 2) c.GetType().GetField("ingredientsContains").SetValue(c, Array.ConvertAll(part[2].Split(','), int.Parse));
+        }
     }
 
     /// <summary>A collider that a tap must reach: its size, and a cell of its own in the camera's view so that no other collider covers it.</summary>

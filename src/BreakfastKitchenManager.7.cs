@@ -724,6 +724,28 @@ public partial class BreakfastKitchenManager : MonoBehaviour
         return isDishRemain;
     }
 
+    /// <summary>
+    /// The food on a pan is done (FryingPanDetails): the egg pans come first in fryingPan, the bacon pans from 4 and
+    /// the sausage pans from 8, as the raw taps fill them. Cooked food is named and valued as the auto cooker names its
+    /// own ("Eggs" 51, "Bacon" 54, "Sausage" 55) and shows the pan's cooked sprite; burnt food is "Egg_Burnt",
+    /// "Bacon_Burnt" or "Sausage_Burnt" with the burnt sprite and ID -1, so no plate takes it.
+    /// </summary>
+    public void PanItemDone(Transform pan, bool burnt)
+    {
+        int kind = System.Array.IndexOf(fryingPan, pan) < 4 ? 0 : System.Array.IndexOf(fryingPan, pan) < 8 ? 1 : 2;
+        int[] ids = { 51, 54, 55 }, slots = { 0, 3, 4 };
+        string[] names = burnt ? new[] { "Egg_Burnt", "Bacon_Burnt", "Sausage_Burnt" } : new[] { "Eggs", "Bacon", "Sausage" };
+        PizzaProductSpriteCombination[][] sprites = { fryingPanEggCombination, fryingPanBaconCombination, fryingPanSausageCombination };
+        IngredientUpgrade ingredient = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[slots[kind]];
+        Transform food = pan.GetChild(0);
+        food.name = names[kind];
+        food.GetComponent<SpriteRenderer>().sprite = sprites[kind][ingredient.upgradeLevel].sprite[burnt ? 2 : 1];
+        IngredientDetails details = food.GetComponent<IngredientDetails>();
+        details.ID = burnt ? -1 : ids[kind];
+        details.price = ingredient.price[ingredient.upgradeLevel];
+        details.XP = Ingredients.IngredientXP[ids[kind]];
+    }
+
     //Check All to Empty
     public void CheckItemEggPan()
     {

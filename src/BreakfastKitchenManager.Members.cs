@@ -23,7 +23,8 @@ public partial class BreakfastKitchenManager : MonoBehaviour
 	// Set in the inspector.
 	public ScaleCustomersPizza[] scaleCustomers;
 	public Transform[] slab;
-	public float platesOrignalScale;
+	// the plates' resting scale, which the drag and the drop set them back to (the scene's value; 0 would leave no plate to drop on)
+	public float platesOrignalScale = 1f;
 	public float[] deliveryItemOrignalScale;
 	public Transform[] fryingPan;
 	public float scaleOffset;

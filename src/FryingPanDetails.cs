@@ -142,6 +142,8 @@ public class FryingPanDetails : MonoBehaviour
                     Item.name = itemBaseName + cookedSuffix;
                 SetSprite(cookedSprites);
                 SetItemCollider(true);
+                if (Global.cityID == 7)
+                    BreakfastKitchenManager.instance.PanItemDone(transform, false);
                 ProductManager product = Item.GetComponent<ProductManager>();
                 if (product != null)
                 {
@@ -160,6 +162,8 @@ public class FryingPanDetails : MonoBehaviour
             if (string.IsNullOrEmpty(spriteKey))
                 Item.name = itemBaseName + burntSuffix;
             SetSprite(burntSprites);
+            if (Global.cityID == 7)
+                BreakfastKitchenManager.instance.PanItemDone(transform, true);
             PlayParticle(burntParticle, true);
             if (GameManager.canGoInside)
             {

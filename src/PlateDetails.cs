@@ -2,8 +2,9 @@ using UnityEngine;
 
 public class PlateDetails : MonoBehaviour {
 	public int ID;
-	public bool isEmpty;
-	public bool isUnlocked;
+	// a plate starts empty and open to use: the kitchens read both before anything sets them
+	public bool isEmpty = true;
+	public bool isUnlocked = true;
 	void Start () {
 	}
 

@@ -15,6 +15,7 @@ namespace UnityEngine
         internal string m_Tag = "Untagged";
         internal int m_Layer;
         internal bool m_IsAsset;
+        internal bool m_Holder;
         internal int m_SceneHandle;
         internal long m_Seq;
 

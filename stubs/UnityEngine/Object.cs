@@ -216,6 +216,7 @@ namespace UnityEngine
             go.m_ActiveSelf = false; // nothing wakes until the whole copy is in place
             go.m_Tag = src.m_Tag;
             go.m_Layer = src.m_Layer;
+            go.m_Holder = src.m_Holder;
             map[src] = go;
             Transform st = src.transform, dt = go.transform;
             map[st] = dt;

@@ -296,10 +296,11 @@ namespace UnityEngine
         }
 
         // Each placeholder sits under a holder of its own below the owner, as a scene's panel sits under its own canvas,
-        // so that code which shows or hides a panel's parent touches that panel alone, never the owner's object.
+        // so that code which shows or hides a panel's parent touches that panel alone, never the owner's object; the game
+        // does not count the holder among the owner's children (Transform.childCount), as a scene keeps it elsewhere.
         static GameObject NewChild(GameObject owner, string name, bool rect, bool canvas = false)
         {
-            var holder = new GameObject(name + " (parent)", rect, false);
+            var holder = new GameObject(name + " (parent)", rect, false) { m_Holder = true };
             holder.transform.SetParentNoNotify(owner.transform);
             if (canvas) holder.AddComponent<Canvas>();
             var go = new GameObject(name, rect, false);

@@ -109,12 +109,16 @@ namespace UnityEngine
         // ---- hierarchy ----
         public Transform parent { get => m_Parent; set => SetParent(value, true); }
         public Transform root { get { Transform t = this; while (!(t.m_Parent is null)) t = t.m_Parent; return t; } }
-        public int childCount => m_Children.Count;
+        // the holder of a placeholder (an inspector reference the scene left unset) is no child the game sees: in a
+        // scene the referenced object sits elsewhere, so a kitchen that counts a tray's pieces counts only them
+        List<Transform> Shown => m_Children.FindAll(ch => !ch.m_GameObject.m_Holder);
+        public int childCount => Shown.Count;
 
         public Transform GetChild(int index)
         {
-            if (index < 0 || index >= m_Children.Count) throw new UnityException("Transform child out of bounds");
-            return m_Children[index];
+            List<Transform> shown = Shown;
+            if (index < 0 || index >= shown.Count) throw new UnityException("Transform child out of bounds");
+            return shown[index];
         }
 
         public Transform Find(string n)
@@ -222,7 +226,7 @@ namespace UnityEngine
 
         public IEnumerator GetEnumerator()
         {
-            for (int i = 0; i < m_Children.Count; i++) yield return m_Children[i];
+            foreach (var ch in Shown) yield return ch;
         }
     }
 

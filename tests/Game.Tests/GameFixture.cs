@@ -56,6 +56,16 @@ public abstract class GameTest : IDisposable
         PlayerLoop.SetMouse(at, false);
     }
 
+    /// <summary>A drag from one object's collider to another's, through Input and the raycast, as the player's finger.</summary>
+    protected static void Drag(GameObject from, GameObject to)
+    {
+        Vector3 start = Camera.main.WorldToScreenPoint(from.GetComponent<Collider>().bounds.center);
+        Vector3 end = Camera.main.WorldToScreenPoint(to.GetComponent<Collider>().bounds.center);
+        PlayerLoop.SetMouse(start, true);
+        for (int i = 1; i <= 5; i++) PlayerLoop.SetMouse(Vector3.Lerp(start, end, i / 5f), true);
+        PlayerLoop.SetMouse(end, false);
+    }
+
     public void Dispose()
     {
         PlayerLoop.Reset();
