@@ -143,7 +143,8 @@ public class GameManager : MonoBehaviour
             case 5: AsianKitchenManager.instance.ResetProgress(); AsianKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 6: BBQKitchenManager.instance.ResetProgress(); break;
             case 7: BreakfastKitchenManager.instance.ResetProgress(); BreakfastKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
-            case 8: WaffleKitchenManager.instance.ResetProgress(); WaffleKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
+            // the prices of the milkshakes the level has unlocked are set with their sprites
+            case 8: WaffleKitchenManager.instance.ResetProgress(); WaffleKitchenManager.instance.CheckForItemUnlocking(levelNo); WaffleKitchenManager.instance.ChangeItemSpriteAccordingToUpgradeLevel(); break;
             case 10: BubbleTeaKitchenManager.instance.ResetProgress(); BubbleTeaKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 12: AlpineKitchenManager.instance.ResetProgress(); AlpineKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 13: TapasKitchenManager.instance.ResetProgress(); TapasKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
@@ -162,7 +163,9 @@ public class GameManager : MonoBehaviour
     {
         if (level == null || MenuSystem.instance.CurrentStateID != StateID.InGameState)
             return;
-        levelTimeCounter += Time.deltaTime;
+        // a tutorial step holds the level's clock, as it holds the customers' patience
+        if (!OnBoarding.instance.disableTimer)
+            levelTimeCounter += Time.deltaTime;
         currentEarnLabel.text = coinsCollected.ToString();
         if (canGoInside && levelTimeCounter >= level.completionTime)
         {

@@ -38,6 +38,15 @@ public class ProductManager : MonoBehaviour
 	private int activeChild = 0;
 
 	/// <summary>
+	/// item is the dish this component sits on, as the scene sets it: its parent is the plate and its
+	/// children are the layers the code shows by ID and by name.
+	/// </summary>
+	private void Awake()
+	{
+		item = transform;
+	}
+
+	/// <summary>
 	/// The SpriteRenderer is cached here for Reset, which clears or hides it in several cities.
 	/// </summary>
 	private void Start()

@@ -433,7 +433,7 @@ public partial class WaffleKitchenManager : MonoBehaviour {
 	/// and XP, storage sprites for the slots allowed by the current capacity, and the sprites of
 	/// ingredients already on slabs and in storage.
 	/// </summary>
-	private void ChangeItemSpriteAccordingToUpgradeLevel()
+	public void ChangeItemSpriteAccordingToUpgradeLevel()
 	{
 		ProductUpgrade productUpgradeObj = UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade [1];
 		if (Global.VanilaMilkShakeUnlock != 0) {

@@ -21,7 +21,8 @@ public partial class WaffleKitchenManager : MonoBehaviour
 	public float[] deliveryItemOrignalScale;
 	public GameObject[] storageContainerTop;
 	public float scaleOffset;
-	public float platesOrignalScale;
+	// the plates' resting scale, which the drag and the drop set them back to (the scene's value; 0 would leave no plate to drop on)
+	public float platesOrignalScale = 1f;
 	public GameObject dustbin;
 	public float scaleOnDrag;
 	public Text scoreDeduction;
