@@ -217,6 +217,39 @@ public static class Scenes
         ["WaffleMaker.wafflesOverM_PlateSprite"] = 4,
         ["City9:CustomerHandler.item"] = 100,
         ["City9:SpecialItem2.shadowObj"] = 8,
+        // Bubble Tea street (J16, City11): four glasses and their shadows (as many as the glass stack's capacity), the
+        // sprites and pickable chunks by upgrade level (0 to 3), each chunk's two objects (the stack and what a tap
+        // carries), five delivery scales, nine customers' scales, six blenders, three boba and pretzel slots, five steamer
+        // lights, the street's 55 order items (476 to 530) and the fortune cookie tray's eight shadows
+        ["BubbleTeaKitchenManager.glass"] = 4,
+        ["BubbleTeaKitchenManager.glassShadow"] = 4,
+        ["BubbleTeaKitchenManager.glassEmptySprite"] = 4,
+        ["BubbleTeaKitchenManager.glassfilledSprite"] = 4,
+        ["BubbleTeaKitchenManager.whippedCreamWithTeaSprite"] = 4,
+        ["BubbleTeaKitchenManager.lime_MatchaSpriteTeaSprite"] = 4,
+        ["BubbleTeaKitchenManager.taro_LavenderSpriteTeaSprite"] = 4,
+        ["BubbleTeaKitchenManager.coconut_VanilaSpriteTeaSprite"] = 4,
+        ["BubbleTeaKitchenManager.mango_PassionFruitSpriteTeaSprite"] = 4,
+        ["BubbleTeaKitchenManager.fruitgarnishWithTeaSprite"] = 4,
+        ["BubbleTeaKitchenManager.blueberry_BlackberryTeaSprite"] = 4,
+        ["BubbleTeaKitchenManager.strawberry_RaspberrySpriteTeaSprite"] = 4,
+        ["BubbleTeaKitchenManager.bobaWithTeaSprite"] = 4,
+        ["BubbleTeaKitchenManager.fortuneCakeDeliverySprite"] = 4,
+        ["BubbleTeaKitchenManager.baloonChunk"] = 4,
+        ["BubbleTeaKitchenManager.cupChunk"] = 4,
+        ["BubbleTeaKitchenManager.lolipopChunk"] = 4,
+        ["BubbleTeaKitchenManager.popcornChunk"] = 4,
+        ["BubbleTeaKitchenManager.fruit_GarnishChunk"] = 4,
+        ["BubbleTeaKitchenManager.whippedCreameChunk"] = 4,
+        ["City11:IngredientChunk.obj"] = 2,
+        ["BubbleTeaKitchenManager.deliveryItemOrignalScale"] = 5,
+        ["BubbleTeaKitchenManager.scaleCustomers"] = 9,
+        ["JuiceMaker.juiceMakers"] = 6,
+        ["BobaSteamer.boba"] = 3,
+        ["BobaSteamer.greenlight"] = 5,
+        ["PretzelOvenMaker.pretzel"] = 3,
+        ["City11:CustomerHandler.item"] = 55,
+        ["City11:SpecialItem2.shadowObj"] = 8,
     };
 
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
@@ -499,10 +532,101 @@ public static class Scenes
         ["City9:CustomerHandler.item[94]"] = new[] { new[] { "", "ProductDetails:366:57,60,61,64,65" } }, ["City9:CustomerHandler.item[95]"] = new[] { new[] { "", "ProductDetails:367:57,59,60,61,64,65" } },
         ["City9:CustomerHandler.item[96]"] = new[] { new[] { "", "ProductDetails:368" } }, ["City9:CustomerHandler.item[97]"] = new[] { new[] { "", "ProductDetails:369" } },
         ["City9:CustomerHandler.item[98]"] = new[] { new[] { "", "ProductDetails:370" } }, ["City9:CustomerHandler.item[99]"] = new[] { new[] { "", "ProductDetails:371" } },
+        // Bubble Tea street (J16, City11). On the counter: the lime matcha bowl (its ID starts its blender), the blenders
+        // (JuiceMaker), the boba steamer, the whipped cream, the balloons, the glass stack of upgrade level 0, the pretzel
+        // oven and the fortune cookie tray (SpecialItem2) with a piece for each of its eight slots.
+        ["BubbleTeaKitchenManager.whipperedcreamSpoonOnIcecream"] = new[]
+        {
+            new[] { "^/^/Lime_Matcha_0", "IngredientDetails:77", "SpriteRenderer:LimeMatcha", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^/^/JuiceMaker", "JuiceMaker" },
+            new[] { "^/^/BobaSteamer", "BobaSteamer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^/^/WhippedCream_0", "SpriteRenderer:WhippedCream", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^/^/Baloon_0", "SpriteRenderer:Baloon", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^/^/GlassChunk_0", "SpriteRenderer:GlassChunk", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^/^/Pretzel Oven Maker", "PretzelOvenMaker", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^/^/SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^/^/SpecialItem Parent/#0", "ProductDetails", "SpriteRenderer", "inactive" }, new[] { "^/^/SpecialItem Parent/#1", "ProductDetails", "SpriteRenderer", "inactive" },
+            new[] { "^/^/SpecialItem Parent/#2", "ProductDetails", "SpriteRenderer", "inactive" }, new[] { "^/^/SpecialItem Parent/#3", "ProductDetails", "SpriteRenderer", "inactive" },
+            new[] { "^/^/SpecialItem Parent/#4", "ProductDetails", "SpriteRenderer", "inactive" }, new[] { "^/^/SpecialItem Parent/#5", "ProductDetails", "SpriteRenderer", "inactive" },
+            new[] { "^/^/SpecialItem Parent/#6", "ProductDetails", "SpriteRenderer", "inactive" }, new[] { "^/^/SpecialItem Parent/#7", "ProductDetails", "SpriteRenderer", "inactive" },
+        },
+        // a blender's juice (the name the kitchen compares, the ID a glass adds), on its blender (JuiceDetails, by the
+        // blender's index) with its lid (child 0)
+        ["JuiceMaker.juiceMakers/Blender.juiceMakerJuice"] = new[] { new[] { "", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "SpriteRenderer" } },
+        ["JuiceMaker.juiceMakers[0]/Blender.juiceMakerJuice"] = new[] { new[] { "=Blueberry_blackberry_Juice", "IngredientDetails:82" }, new[] { "^", "JuiceDetails:0" } },
+        ["JuiceMaker.juiceMakers[1]/Blender.juiceMakerJuice"] = new[] { new[] { "=Coconut_Vanila_Juice", "IngredientDetails:79" }, new[] { "^", "JuiceDetails:1" } },
+        ["JuiceMaker.juiceMakers[2]/Blender.juiceMakerJuice"] = new[] { new[] { "=Strawberry_Raspberry_Juice", "IngredientDetails:83" }, new[] { "^", "JuiceDetails:2" } },
+        ["JuiceMaker.juiceMakers[3]/Blender.juiceMakerJuice"] = new[] { new[] { "=Taro_Lavender_Juice", "IngredientDetails:78" }, new[] { "^", "JuiceDetails:3" } },
+        ["JuiceMaker.juiceMakers[4]/Blender.juiceMakerJuice"] = new[] { new[] { "=Lime_Matcha_Juice", "IngredientDetails:77" }, new[] { "^", "JuiceDetails:4" } },
+        ["JuiceMaker.juiceMakers[5]/Blender.juiceMakerJuice"] = new[] { new[] { "=Mango_PassionFruit_Juice", "IngredientDetails:80" }, new[] { "^", "JuiceDetails:5" } },
+        // the steamer's bobas, named from 1, with the ID a glass adds
+        ["BobaSteamer.boba"] = new[] { new[] { "", "IngredientDetails:84", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BobaSteamer.boba[0]"] = new[] { new[] { "=Boba_1" } }, ["BobaSteamer.boba[1]"] = new[] { new[] { "=Boba_2" } }, ["BobaSteamer.boba[2]"] = new[] { new[] { "=Boba_3" } },
+        // what a tap on the whipped cream, the balloons and the other merchandise carries (the chunk's object 1): the
+        // ingredient a glass adds, or the product a customer is served
+        ["BubbleTeaKitchenManager.whippedCreameChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "IngredientDetails:76", "SpriteRenderer" } },
+        ["BubbleTeaKitchenManager.whippedCreameChunk[0]/IngredientChunk.obj[1]"] = new[] { new[] { "=WhippedCream_0" } },
+        ["BubbleTeaKitchenManager.whippedCreameChunk[1]/IngredientChunk.obj[1]"] = new[] { new[] { "=WhippedCream_1" } },
+        ["BubbleTeaKitchenManager.whippedCreameChunk[2]/IngredientChunk.obj[1]"] = new[] { new[] { "=WhippedCream_2" } },
+        ["BubbleTeaKitchenManager.whippedCreameChunk[3]/IngredientChunk.obj[1]"] = new[] { new[] { "=WhippedCream_3" } },
+        ["BubbleTeaKitchenManager.baloonChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "ProductDetails:524", "SpriteRenderer" } },
+        ["BubbleTeaKitchenManager.cupChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "ProductDetails:525", "SpriteRenderer" } },
+        ["BubbleTeaKitchenManager.lolipopChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "ProductDetails:526", "SpriteRenderer" } },
+        ["BubbleTeaKitchenManager.popcornChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "ProductDetails:527", "SpriteRenderer" } },
+        // a glass (a name with "Glass"; its PlateDetails.ID picks its shadow) holds its tea as child "Item", and the tea
+        // its layers by name with their IDs: Wcr whipped cream, the teas Lmch lime matcha, Tlv taro lavender, Cvl coconut
+        // vanilla, Mpf mango passion fruit, Bbr blueberry blackberry, Strrs strawberry raspberry, FGs fruit garnish, Boba
+        ["BubbleTeaKitchenManager.glass"] = new[]
+        {
+            new[] { "", "PlateDetails", "SpriteRenderer:Glass", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Item", "ProductManager", "SpriteRenderer" },
+            new[] { "Item/Wcr", "IngredientDetails:76", "SpriteRenderer", "inactive" }, new[] { "Item/Lmch", "IngredientDetails:77", "SpriteRenderer", "inactive" },
+            new[] { "Item/Tlv", "IngredientDetails:78", "SpriteRenderer", "inactive" }, new[] { "Item/Cvl", "IngredientDetails:79", "SpriteRenderer", "inactive" },
+            new[] { "Item/Mpf", "IngredientDetails:80", "SpriteRenderer", "inactive" }, new[] { "Item/FGs", "IngredientDetails:81", "SpriteRenderer", "inactive" },
+            new[] { "Item/Bbr", "IngredientDetails:82", "SpriteRenderer", "inactive" }, new[] { "Item/Strrs", "IngredientDetails:83", "SpriteRenderer", "inactive" },
+            new[] { "Item/Boba", "IngredientDetails:84", "SpriteRenderer", "inactive" },
+        },
+        ["BubbleTeaKitchenManager.glass[0]"] = new[] { new[] { "=Glass1", "PlateDetails:0" } },
+        ["BubbleTeaKitchenManager.glass[1]"] = new[] { new[] { "=Glass2", "PlateDetails:1" } },
+        ["BubbleTeaKitchenManager.glass[2]"] = new[] { new[] { "=Glass3", "PlateDetails:2" } },
+        ["BubbleTeaKitchenManager.glass[3]"] = new[] { new[] { "=Glass4", "PlateDetails:3" } },
+        // the order items by product ID: a tea by its ingredients in ascending order (placeholders: lime matcha, taro
+        // lavender, coconut vanilla, mango passion fruit, blueberry blackberry, strawberry raspberry, each alone, with
+        // whipped cream, fruit garnish, boba, boba and cream, cream and garnish, garnish and boba, all three, 476 to 523),
+        // the balloon 524, cups 525, lollipop 526, popcorn 527, pretzel 528, 529, the fortune cookies 530
+        ["City11:CustomerHandler.item"] = new[] { new[] { "", "SpriteRenderer" } },
+        ["City11:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails:476:77" } }, ["City11:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails:477:76,77" } },
+        ["City11:CustomerHandler.item[2]"] = new[] { new[] { "", "ProductDetails:478:77,81" } }, ["City11:CustomerHandler.item[3]"] = new[] { new[] { "", "ProductDetails:479:77,84" } },
+        ["City11:CustomerHandler.item[4]"] = new[] { new[] { "", "ProductDetails:480:76,77,84" } }, ["City11:CustomerHandler.item[5]"] = new[] { new[] { "", "ProductDetails:481:76,77,81" } },
+        ["City11:CustomerHandler.item[6]"] = new[] { new[] { "", "ProductDetails:482:77,81,84" } }, ["City11:CustomerHandler.item[7]"] = new[] { new[] { "", "ProductDetails:483:76,77,81,84" } },
+        ["City11:CustomerHandler.item[8]"] = new[] { new[] { "", "ProductDetails:484:78" } }, ["City11:CustomerHandler.item[9]"] = new[] { new[] { "", "ProductDetails:485:76,78" } },
+        ["City11:CustomerHandler.item[10]"] = new[] { new[] { "", "ProductDetails:486:78,81" } }, ["City11:CustomerHandler.item[11]"] = new[] { new[] { "", "ProductDetails:487:78,84" } },
+        ["City11:CustomerHandler.item[12]"] = new[] { new[] { "", "ProductDetails:488:76,78,84" } }, ["City11:CustomerHandler.item[13]"] = new[] { new[] { "", "ProductDetails:489:76,78,81" } },
+        ["City11:CustomerHandler.item[14]"] = new[] { new[] { "", "ProductDetails:490:78,81,84" } }, ["City11:CustomerHandler.item[15]"] = new[] { new[] { "", "ProductDetails:491:76,78,81,84" } },
+        ["City11:CustomerHandler.item[16]"] = new[] { new[] { "", "ProductDetails:492:79" } }, ["City11:CustomerHandler.item[17]"] = new[] { new[] { "", "ProductDetails:493:76,79" } },
+        ["City11:CustomerHandler.item[18]"] = new[] { new[] { "", "ProductDetails:494:79,81" } }, ["City11:CustomerHandler.item[19]"] = new[] { new[] { "", "ProductDetails:495:79,84" } },
+        ["City11:CustomerHandler.item[20]"] = new[] { new[] { "", "ProductDetails:496:76,79,84" } }, ["City11:CustomerHandler.item[21]"] = new[] { new[] { "", "ProductDetails:497:76,79,81" } },
+        ["City11:CustomerHandler.item[22]"] = new[] { new[] { "", "ProductDetails:498:79,81,84" } }, ["City11:CustomerHandler.item[23]"] = new[] { new[] { "", "ProductDetails:499:76,79,81,84" } },
+        ["City11:CustomerHandler.item[24]"] = new[] { new[] { "", "ProductDetails:500:80" } }, ["City11:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails:501:76,80" } },
+        ["City11:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails:502:80,81" } }, ["City11:CustomerHandler.item[27]"] = new[] { new[] { "", "ProductDetails:503:80,84" } },
+        ["City11:CustomerHandler.item[28]"] = new[] { new[] { "", "ProductDetails:504:76,80,84" } }, ["City11:CustomerHandler.item[29]"] = new[] { new[] { "", "ProductDetails:505:76,80,81" } },
+        ["City11:CustomerHandler.item[30]"] = new[] { new[] { "", "ProductDetails:506:80,81,84" } }, ["City11:CustomerHandler.item[31]"] = new[] { new[] { "", "ProductDetails:507:76,80,81,84" } },
+        ["City11:CustomerHandler.item[32]"] = new[] { new[] { "", "ProductDetails:508:82" } }, ["City11:CustomerHandler.item[33]"] = new[] { new[] { "", "ProductDetails:509:76,82" } },
+        ["City11:CustomerHandler.item[34]"] = new[] { new[] { "", "ProductDetails:510:81,82" } }, ["City11:CustomerHandler.item[35]"] = new[] { new[] { "", "ProductDetails:511:82,84" } },
+        ["City11:CustomerHandler.item[36]"] = new[] { new[] { "", "ProductDetails:512:76,82,84" } }, ["City11:CustomerHandler.item[37]"] = new[] { new[] { "", "ProductDetails:513:76,81,82" } },
+        ["City11:CustomerHandler.item[38]"] = new[] { new[] { "", "ProductDetails:514:81,82,84" } }, ["City11:CustomerHandler.item[39]"] = new[] { new[] { "", "ProductDetails:515:76,81,82,84" } },
+        ["City11:CustomerHandler.item[40]"] = new[] { new[] { "", "ProductDetails:516:83" } }, ["City11:CustomerHandler.item[41]"] = new[] { new[] { "", "ProductDetails:517:76,83" } },
+        ["City11:CustomerHandler.item[42]"] = new[] { new[] { "", "ProductDetails:518:81,83" } }, ["City11:CustomerHandler.item[43]"] = new[] { new[] { "", "ProductDetails:519:83,84" } },
+        ["City11:CustomerHandler.item[44]"] = new[] { new[] { "", "ProductDetails:520:76,83,84" } }, ["City11:CustomerHandler.item[45]"] = new[] { new[] { "", "ProductDetails:521:76,81,83" } },
+        ["City11:CustomerHandler.item[46]"] = new[] { new[] { "", "ProductDetails:522:81,83,84" } }, ["City11:CustomerHandler.item[47]"] = new[] { new[] { "", "ProductDetails:523:76,81,83,84" } },
+        ["City11:CustomerHandler.item[48]"] = new[] { new[] { "", "ProductDetails:524" } }, ["City11:CustomerHandler.item[49]"] = new[] { new[] { "", "ProductDetails:525" } },
+        ["City11:CustomerHandler.item[50]"] = new[] { new[] { "", "ProductDetails:526" } }, ["City11:CustomerHandler.item[51]"] = new[] { new[] { "", "ProductDetails:527" } },
+        ["City11:CustomerHandler.item[52]"] = new[] { new[] { "", "ProductDetails:528" } }, ["City11:CustomerHandler.item[53]"] = new[] { new[] { "", "ProductDetails:529" } },
+        ["City11:CustomerHandler.item[54]"] = new[] { new[] { "", "ProductDetails:530" } },
     };
 
     /// <summary>The city scenes whose kitchen holds SpecialItem2 on its special-item tray.</summary>
-    static readonly string[] specialItemTrays = { "City8", "City9" };
+    static readonly string[] specialItemTrays = { "City8", "City9", "City11" };
 
     static int nextCell;
 
@@ -513,9 +637,7 @@ public static class Scenes
             lengths.TryGetValue(scene + ":" + type.Name + "." + field, out int n) || lengths.TryGetValue(type.Name + "." + field, out n) ? n : 0;
         PlayerLoop.PlaceholderMade = (key, go) =>
         {
-            // an array's slot "Type.field[i]" takes its own, then what every slot of the field takes
-            int slot = key.IndexOf('[');
-            foreach (string k in slot < 0 ? new[] { key } : new[] { key, key.Substring(0, slot) })
+            foreach (string k in Keys(key))
                 foreach (string sk in new[] { scene + ":" + k, k })
                     if (children.TryGetValue(sk, out var list)) foreach (var child in list) Add(go.transform, child);
         };
@@ -549,6 +671,23 @@ public static class Scenes
                 c?.GetType().GetField("resultScreen")?.SetValue(c, result);
         }
     }
+
+    /// <summary>
+    /// The keys a placeholder takes scene data from, most particular first: an array's slot "Type.field[i]" its own, then
+    /// what every slot of the field takes; a field of a class nested in a component ("Owner.field[i]/Type.field") what the
+    /// owner's field (or its slot) lists for it, then what the class's field lists anywhere.
+    /// </summary>
+    static IEnumerable<string> Keys(string key)
+    {
+        int cut = key.LastIndexOf('/');
+        string[] own = Slots(key.Substring(cut + 1));
+        if (cut >= 0)
+            foreach (string owner in Slots(key.Substring(0, cut)))
+                foreach (string field in own) yield return owner + "/" + field;
+        foreach (string field in own) yield return field;
+    }
+
+    static string[] Slots(string key) => key.EndsWith("]") ? new[] { key, key.Substring(0, key.LastIndexOf('[')) } : new[] { key };
 
     static GameObject Add(string[] root) => Add(null, root);
 

@@ -442,7 +442,7 @@ public partial class BubbleTeaKitchenManager : MonoBehaviour
 	/// upgradeLevel indexes both the chunk array and the price array, so each must have an entry
 	/// for every level.
 	/// </summary>
-	private void ChangeItemSpriteAccordingToUpgradeLevel()
+	public void ChangeItemSpriteAccordingToUpgradeLevel()
 	{
 		// This starting value is overwritten in every branch that uses it.
 		ProductUpgrade productUpgrade = UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[4];

@@ -15,7 +15,8 @@ public partial class BubbleTeaKitchenManager : MonoBehaviour
 	public float[] deliveryItemOrignalScale;
 	public ScaleCustomersPizza[] scaleCustomers;
 	public Transform[] glass;
-	public float platesOrignalScale;
+	// the glasses' resting scale, which the drag and the drop set them back to (the scene's value; 0 would leave no glass to drop on)
+	public float platesOrignalScale = 1f;
 	public float scaleOffset;
 	public float scaleOnDrag;
 	public float maxScaledSizeOfDeliveryItem;

@@ -217,7 +217,7 @@ namespace UnityEngine
                 {
                     var item = queue.Dequeue();
                     if (item.Key.m_Destroyed || !filled.Add(item.Key)) continue;
-                    FillFields(item.Key, item.Key.GetType(), item.Key.m_GameObject, item.Value, 0, sceneHandle, firstSeq, queue);
+                    FillFields(item.Key, item.Key.GetType(), item.Key.m_GameObject, item.Value, 0, null, sceneHandle, firstSeq, queue);
                 }
             } while (Engine.Components.Any(c => c.m_Seq > firstSeq && !c.m_Destroyed && IsGameComponent(c) && c.m_GameObject.Root.m_SceneHandle == sceneHandle && !filled.Contains(c)));
         }
@@ -232,19 +232,21 @@ namespace UnityEngine
             if (Serialization.IsCustomSerializable(et) && classDepth < MaxDepth)
             {
                 object slot = NewInstance(et);
-                FillFields(slot, et, owner, depth, classDepth + 1, sceneHandle, firstSeq, queue);
+                FillFields(slot, et, owner, depth, classDepth + 1, key, sceneHandle, firstSeq, queue);
                 return slot;
             }
             return et.IsValueType ? Activator.CreateInstance(et) : null;
         }
 
-        static void FillFields(object target, Type type, GameObject owner, int depth, int classDepth, int sceneHandle, long firstSeq, Queue<KeyValuePair<MonoBehaviour, int>> queue)
+        // path: the key of the field a class instance is nested in ("Owner.field[i]"), which the keys of its own fields
+        // start with ("Owner.field[i]/Type.field"), so that two fields of one class type are told apart
+        static void FillFields(object target, Type type, GameObject owner, int depth, int classDepth, string path, int sceneHandle, long firstSeq, Queue<KeyValuePair<MonoBehaviour, int>> queue)
         {
             foreach (var f in Serialization.Fields(type, true))
             {
                 Type ft = f.FieldType;
                 object v = f.GetValue(target);
-                string key = type.Name + "." + f.Name;
+                string key = (path == null ? "" : path + "/") + type.Name + "." + f.Name;
                 int length = (ft.IsArray || (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))) && !f.IsDefined(typeof(HideInInspector), true) ? LengthOf(type, f.Name) : 0;
                 if (length > 0 && (v == null || ((System.Collections.ICollection)v).Count < length))
                 {
@@ -261,7 +263,7 @@ namespace UnityEngine
                 if (v != null)
                 {
                     if (!(v is Object) && !(v is UnityEventBase) && Serialization.IsCustomSerializable(v.GetType()) && classDepth < MaxDepth)
-                        FillFields(v, v.GetType(), owner, depth, classDepth + 1, sceneHandle, firstSeq, queue);
+                        FillFields(v, v.GetType(), owner, depth, classDepth + 1, key, sceneHandle, firstSeq, queue);
                     continue;
                 }
                 object fill = null;
@@ -277,7 +279,7 @@ namespace UnityEngine
                 else if (Serialization.IsCustomSerializable(ft) && classDepth < MaxDepth)
                 {
                     fill = NewInstance(ft);
-                    FillFields(fill, ft, owner, depth, classDepth + 1, sceneHandle, firstSeq, queue);
+                    FillFields(fill, ft, owner, depth, classDepth + 1, key, sceneHandle, firstSeq, queue);
                 }
                 if (fill != null) f.SetValue(target, fill);
             }

@@ -56,6 +56,29 @@ public abstract class GameTest : IDisposable
         PlayerLoop.SetMouse(at, false);
     }
 
+    /// <summary>Level 1 of a city that the saved values show unlocked and downloaded, from the main menu, up to its first customer's order.</summary>
+    protected static void StartFirstLevel(int cityID)
+    {
+        PlayerPrefsX.SetBool("CUL" + cityID, true);
+        PlayerPrefsX.SetBool("citiesDownloaded" + cityID, true);
+        EnterCity(cityID);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        RunSeconds(4);
+    }
+
+    /// <summary>The customer of the running level with that id (its order's index), standing in the kitchen.</summary>
+    protected static Transform Customer(int id) => System.Linq.Enumerable.First(CustomerHandler.instance.Customers, c => c.gameObject.activeSelf && c.GetComponent<MoveCustomer>().customerID == id);
+
+    /// <summary>The served customer's coin tapped up: the level's coins are what it paid, its bill and tip.</summary>
+    protected static void AssertCoinCollected(int id)
+    {
+        Tap(System.Linq.Enumerable.First(CustomerSpawnHandler.instance.coinObj, c => c.activeSelf));
+        RunSeconds(1);
+        CustomerDetail paid = CustomerHandler.instance.customerDetails[id];
+        Xunit.Assert.True(paid.IsServed && paid.BillAmount > 0);
+        Xunit.Assert.Equal(paid.BillAmount + paid.TipAmount, GameManager.coinsCollected);
+    }
+
     /// <summary>A drag from one object's collider to another's, through Input and the raycast, as the player's finger.</summary>
     protected static void Drag(GameObject from, GameObject to)
     {
