@@ -82,11 +82,13 @@ public static class Program
         PrintScreens();
     }
 
-    // the level-up screens, the onboarding step and the holiday offer popup, printed as they open and close
+    // the level-up screens, the onboarding step, the holiday offer popup and the mini store, printed as they open and close
     static readonly string[] screens =
     {
         "MainMenuState.playerLevelUpScreen", "MainMenuState.newCityUnlockLevelUpScreen", "ThanksGivingEvent.thanksGivingOfferPopUp",
         "ThanksGivingEvent.cyberMondayOfferPopUp",
+        // Upgrades and refills (J23-J26): the mini store, where a purchase short of coins or gems sends the player
+        "MiniStoreScript.miniStorePanel",
     };
     static readonly Dictionary<string, bool> shown = new Dictionary<string, bool>();
     static InGameBoardingIDs lastStep;
@@ -107,9 +109,9 @@ public static class Program
     }
 
     static readonly Dictionary<int, string> customers = new Dictionary<int, string>();
-    static int lastCoins, lastDiscards;
+    static int lastCoins, lastDiscarded;
 
-    /// <summary>In a level, what the player sees change: customers coming in, waiting with their order, served and gone, and the coins picked up.</summary>
+    /// <summary>In a level, what the player sees change: customers coming in, waiting with their order, served and gone, the coins picked up and the dishes thrown away.</summary>
     static void PrintLevel()
     {
         if (CustomerHandler.instance == null) return;
@@ -128,9 +130,8 @@ public static class Program
         }
         if (GameManager.coinsCollected > lastCoins) Console.WriteLine("coins collected in the level: " + GameManager.coinsCollected);
         lastCoins = GameManager.coinsCollected;
-        // a dish dropped on the dustbin: the kitchen counts it and sets what it cost (coinsLost)
-        if (Global.discardDishesIntoDustbinInALevel > lastDiscards) Console.WriteLine("dish thrown away, coins lost: " + GameManager.coinsLost);
-        lastDiscards = Global.discardDishesIntoDustbinInALevel;
+        if (Global.discardDishesIntoDustbinInALevel > lastDiscarded) Console.WriteLine("dish thrown in the dustbin, coins lost: " + GameManager.coinsLost);
+        lastDiscarded = Global.discardDishesIntoDustbinInALevel;
     }
 
     static void PrintChanges()
@@ -142,6 +143,12 @@ public static class Program
             Console.WriteLine("script error: " + e.GetType().Name + ": " + e.Message + " at " + e.StackTrace?.Split('\n').FirstOrDefault()?.Trim());
         }
         PrintStoreAndNotifications();
+        string upgrades = Upgrades();
+        if (upgrades != null && upgrades != lastUpgrades) Console.WriteLine(upgrades);
+        lastUpgrades = upgrades;
+        string popup = MainMenuState.instance != null && MainMenuState.instance.textPopUp.activeSelf ? "popup: " + MainMenuState.instance.popupText.text : null;
+        if (popup != null && popup != lastPopup) Console.WriteLine(popup);
+        lastPopup = popup;
         string questPanel = QuestPanel();
         if (questPanel != null && questPanel != lastQuestPanel) Console.WriteLine(questPanel);
         lastQuestPanel = questPanel;
@@ -169,6 +176,24 @@ public static class Program
         notificationsShown = new HashSet<AndroidNative.ScheduledNotification>(AndroidNative.instance.scheduledNotifications);
     }
 
+    static string lastUpgrades, lastPopup;
+
+    /// <summary>
+    /// In a city, the levels of its upgrades (appliances, ingredients, products, exterior items, each item's level in
+    /// turn; an exterior item being installed marked "+"), and its auto-cooker where it has one.
+    /// </summary>
+    static string Upgrades()
+    {
+        if (GameManager.instance == null) return null;
+        int c = Global.cityID;
+        string exterior = string.Concat(UpgradeManager.exteriorUpgradePerCity[c].interiorUpgrade.Select((u, i) => u.upgradeLevel + (UpgradeManager.InstallSecondsLeft(c, i) > 0 ? "+" : "")));
+        return "upgrades: appliances " + string.Concat(UpgradeManager.applianceUpgradePerCity[c].applianceUpgrade.Select(u => u.upgradeLevel))
+            + ", ingredients " + string.Concat(UpgradeManager.ingredientUpgardePerCity[c].ingredientUpgrade.Select(u => u.upgradeLevel))
+            + ", products " + string.Concat(UpgradeManager.productUpgradePerCity[c].productUpgrade.Select(u => u.upgradeLevel))
+            + ", exterior " + exterior + (UpgradeMenuState.AutoCookerCost() == 0 ? "" : ", auto-cooker "
+            + (UpgradeMenuState.AutoCookerPurchased ? (UpgradeMenuState.AutoCookerEnabled ? "on" : "off") : "not bought"));
+    }
+
     /// <summary>The quest panel: closed, or open on a page with its rows and how many of them can be claimed.</summary>
     static string QuestPanel()
     {
@@ -193,12 +218,15 @@ public static class Program
         switch (words[0])
         {
             case "tap":
-                Vector3 at = ScreenPointOf(words[1]);
+                Vector3 at = ScreenPointOf(string.Join(" ", words, 1, words.Length - 1));
                 PlayerLoop.SetMouse(at, true);
                 PlayerLoop.SetMouse(at, false);
                 break;
             case "drag":
-                Vector3 from = ScreenPointOf(words[1]), to = ScreenPointOf(words[2]);
+                // a name may hold a space ("Main Beverage"): the two names split where both name a collider
+                int split = Enumerable.Range(2, words.Length - 2).FirstOrDefault(k => Named(string.Join(" ", words, 1, k - 1)) != null && Named(string.Join(" ", words, k, words.Length - k)) != null);
+                if (split == 0) throw new ArgumentException("no two active colliders named " + string.Join(" ", words, 1, words.Length - 1));
+                Vector3 from = ScreenPointOf(string.Join(" ", words, 1, split - 1)), to = ScreenPointOf(string.Join(" ", words, split, words.Length - split));
                 PlayerLoop.SetMouse(from, true);
                 for (int i = 1; i <= 5; i++) PlayerLoop.SetMouse(Vector3.Lerp(from, to, i / 5f), true);
                 PlayerLoop.SetMouse(to, false);
@@ -225,10 +253,13 @@ public static class Program
     /// <summary>A gameplay tap: the screen point over the named object's collider.</summary>
     static Vector3 ScreenPointOf(string name)
     {
-        Collider collider = UnityEngine.Object.FindObjectsOfType<Collider>().FirstOrDefault(c => c.name == name && c.gameObject.activeInHierarchy);
+        Collider collider = Named(name);
         if (collider == null) throw new ArgumentException("no active collider named " + name);
         return Camera.main.WorldToScreenPoint(collider.bounds.center);
     }
+
+    /// <summary>The active collider of that name; a name with spaces may also be written with '_' in their place.</summary>
+    static Collider Named(string name) => UnityEngine.Object.FindObjectsOfType<Collider>().FirstOrDefault(c => (c.name == name || c.name.Replace(' ', '_') == name) && c.gameObject.activeInHierarchy);
 
     /// <summary>A UI tap: calls the public handler a scene's button would call, on the live instance, as Unity's persistent listener does.</summary>
     static void InvokeHandler(string[] words)

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 
 /// <summary>
@@ -131,11 +133,148 @@ public static class Scenes
         ["RandomRewardPosition.imageOfRewardss"] = 28,
         ["RandomRewardPosition.comboImages"] = 8,
         ["RandomRewardPosition.noComboImages"] = 1,
+        // Pasta street (J07, City1): a counter plate and its sparkle per slot (white pasta from slot 3, "4 or 5" slots), a
+        // pan per sauce (white sauce in pan 4) and the ready sparkle of each plate id, the delivery bubble sizes (0 to 5) and
+        // the six customers the drag enlarges, the raw sauce and delivery art per upgrade level (0 to 3; the pans' art is
+        // with the upgrades' lengths); the order items 0 to 11
+        // (ProductManager.CheckProduct reads them) and the coffee dispenser (BeverageType.COFFEE, index 0) with its pour
+        // and steam
+        ["KitchenManager.slab"] = 5,
+        ["KitchenManager.plateParticleObject"] = 5,
+        ["KitchenManager.fryingPan"] = 5,
+        ["KitchenManager.pastaReadyParticleObject"] = 5,
+        ["KitchenManager.deliveryItemOrignalScale"] = 6,
+        ["KitchenManager.scaleCustomers"] = 6,
+        ["KitchenManager.redSauceRaw"] = 4,
+        ["KitchenManager.whiteSauceRaw"] = 4,
+        ["KitchenManager.coffeeDeliverySprite"] = 4,
+        ["City1:CustomerHandler.item"] = 12,
+        ["City1:BeverageManager.colaDispencer"] = 1,
+        ["City1:BeverageManager.colaDrop"] = 1,
+        ["City1:BeverageManager.steamParticle"] = 1,
+        // Pizza street (J08, City2): four counter plates (PlateDetails.ID up to 3) and their sparkles, two ovens, the delivery
+        // bubble sizes (0 to 5) and eight customers the drag enlarges, the topping prefabs and every pizza and delivery
+        // sprite per upgrade level (0 to 3); the order items 0 to 26 (ProductManager.CheckProduct and Start read them) and
+        // the lemon iced tea dispenser (index 0)
+        ["PizzaKitchenManager.slab"] = 4,
+        ["PizzaKitchenManager.plateParticleObject"] = 4,
+        ["PizzaKitchenManager.pizzaOven"] = 2,
+        ["PizzaKitchenManager.deliveryItemOrignalScale"] = 6,
+        ["PizzaKitchenManager.scaleCustomers"] = 8,
+        ["PizzaKitchenManager.pizzaCheese"] = 4, ["PizzaKitchenManager.pizzaOlive"] = 4,
+        ["PizzaKitchenManager.pizzaPepperoni"] = 4, ["PizzaKitchenManager.pizzaJalapeno"] = 4,
+        ["PizzaKitchenManager.cheeseCakeDeliverySprite"] = 4, ["PizzaKitchenManager.coffeeDeliverySprite"] = 4, ["PizzaKitchenManager.roundPizzaBaseBurntSprites"] = 4,
+        ["PizzaKitchenManager.roundPizzaBaseCookedSprites"] = 4, ["PizzaKitchenManager.roundPizzaBaseSprites"] = 4, ["PizzaKitchenManager.roundPizzaCheeseBurntSprites"] = 4,
+        ["PizzaKitchenManager.roundPizzaCheeseCookedSprites"] = 4, ["PizzaKitchenManager.roundPizzaCheeseSprites"] = 4, ["PizzaKitchenManager.roundPizzaJalapenoBurntSprites"] = 4,
+        ["PizzaKitchenManager.roundPizzaJalapenoCookedSprites"] = 4, ["PizzaKitchenManager.roundPizzaJalapenoSprites"] = 4, ["PizzaKitchenManager.roundPizzaOliveBurntSprites"] = 4,
+        ["PizzaKitchenManager.roundPizzaOliveCookedSprites"] = 4, ["PizzaKitchenManager.roundPizzaOliveSprites"] = 4, ["PizzaKitchenManager.roundPizzaPepperoniBurntSprites"] = 4,
+        ["PizzaKitchenManager.roundPizzaPepperoniCookedSprites"] = 4, ["PizzaKitchenManager.roundPizzaPepperoniSprites"] = 4, ["PizzaKitchenManager.squarePizzaBaseBurntSprites"] = 4,
+        ["PizzaKitchenManager.squarePizzaBaseCookedLeftSprites"] = 4, ["PizzaKitchenManager.squarePizzaBaseCookedSprites"] = 4, ["PizzaKitchenManager.squarePizzaBaseLeftSprites"] = 4,
+        ["PizzaKitchenManager.squarePizzaBaseSprites"] = 4, ["PizzaKitchenManager.squarePizzaCheeseBurntSprites"] = 4, ["PizzaKitchenManager.squarePizzaCheeseCookedLeftSprites"] = 4,
+        ["PizzaKitchenManager.squarePizzaCheeseCookedSprites"] = 4, ["PizzaKitchenManager.squarePizzaCheeseLeftSprites"] = 4, ["PizzaKitchenManager.squarePizzaCheeseSprites"] = 4,
+        ["PizzaKitchenManager.squarePizzaJalapenoBurntSprites"] = 4, ["PizzaKitchenManager.squarePizzaJalapenoCookedSprites"] = 4, ["PizzaKitchenManager.squarePizzaJalapenoSprites"] = 4,
+        ["PizzaKitchenManager.squarePizzaOliveBurntSprites"] = 4, ["PizzaKitchenManager.squarePizzaOliveCookedSprites"] = 4, ["PizzaKitchenManager.squarePizzaOliveSprites"] = 4,
+        ["PizzaKitchenManager.squarePizzaPepperoniBurntSprites"] = 4, ["PizzaKitchenManager.squarePizzaPepperoniCookedSprites"] = 4, ["PizzaKitchenManager.squarePizzaPepperoniSprites"] = 4,
+        ["PizzaKitchenManager.trianglePizzaBaseBurntSprites"] = 4, ["PizzaKitchenManager.trianglePizzaBaseCookedSprites"] = 4, ["PizzaKitchenManager.trianglePizzaBaseSprites"] = 4,
+        ["PizzaKitchenManager.trianglePizzaCheeseBurntSprites"] = 4, ["PizzaKitchenManager.trianglePizzaCheeseCookedSprites"] = 4, ["PizzaKitchenManager.trianglePizzaCheeseSprites"] = 4,
+        ["PizzaKitchenManager.trianglePizzaJalapenoBurntSprites"] = 4, ["PizzaKitchenManager.trianglePizzaJalapenoCookedSprites"] = 4, ["PizzaKitchenManager.trianglePizzaJalapenoSprites"] = 4,
+        ["PizzaKitchenManager.trianglePizzaOliveBurntSprites"] = 4, ["PizzaKitchenManager.trianglePizzaOliveCookedSprites"] = 4, ["PizzaKitchenManager.trianglePizzaOliveSprites"] = 4,
+        ["PizzaKitchenManager.trianglePizzaPepperoniBurntSprites"] = 4, ["PizzaKitchenManager.trianglePizzaPepperoniCookedSprites"] = 4, ["PizzaKitchenManager.trianglePizzaPepperoniSprites"] = 4,
+        ["City2:CustomerHandler.item"] = 27,
+        ["City2:BeverageManager.colaDispencer"] = 1,
+        ["City2:BeverageManager.colaDrop"] = 1,
+        // Alpine street (J17, City13): the street's 43 order items (550 to 592, as ProductManager matches them), four slabs,
+        // rösti pans and chunks (one per upgrade level, capacities reach 4), the pan's first cooking sprite, the cheese chunk's
+        // counter piece and held piece, nine customers to highlight, the five order scales the code reads
+        ["City13:CustomerHandler.item"] = 43,
+        ["AlpineKitchenManager.slab"] = 4,
+        ["AlpineKitchenManager.rostiPan"] = 4,
+        ["AlpineKitchenManager.plateSprites"] = 4,
+        ["AlpineKitchenManager.fryingPanRostiCombination"] = 4,
+        ["City13:PizzaProductSpriteCombination.sprite"] = 1,
+        ["AlpineKitchenManager.schorleChunk"] = 4,
+        ["AlpineKitchenManager.chocolateFondueChunk"] = 4,
+        ["AlpineKitchenManager.chocolateFondueDeliverySprite"] = 4,
+        ["AlpineKitchenManager.cheeseChunk"] = 4,
+        ["City13:PizzaCheeseChunk.obj"] = 2,
+        ["AlpineKitchenManager.scaleCustomers"] = 9,
+        ["AlpineKitchenManager.deliveryItemOrignalScale"] = 5,
+        // Tapas street (J18, City14): its 55 order items (593 to 647), four slabs and plate sprite sets, thirteen pans (calamari
+        // from 0, patatas bravas from 3, chorizo from 6, padron peppers from 9, each up to 4 by capacity), the calamari pan's first
+        // sprite, olive chunks by upgrade level, the street's four fresca dispensers (the scene's one BeverageManager) with their
+        // sprites, the food warmer's storage and sprites, the croquette plates, fryer and sprites, nine customers, four scales
+        ["City14:CustomerHandler.item"] = 55,
+        ["TapasKitchenManager.slab"] = 4,
+        ["TapasKitchenManager.plateSprites"] = 4,
+        ["TapasKitchenManager.plateSpritesLeft"] = 4,
+        ["TapasKitchenManager.fryingPan"] = 13,
+        ["TapasKitchenManager.fryingPanCalamariCombination"] = 4,
+        ["City14:PizzaProductSpriteCombination.sprite"] = 1,
+        ["TapasKitchenManager.marinatedOlive"] = 4,
+        ["City14:BeverageManager.colaDispencer"] = 4,
+        ["City14:BeverageManager.colaDrop"] = 4,
+        ["TapasKitchenManager.cucumberFreskaDispenserSprite"] = 4,
+        ["TapasKitchenManager.pineappleFreskaDispenserSprite"] = 4,
+        ["TapasKitchenManager.tamarindFreskaDispenserSprite"] = 4,
+        ["TapasKitchenManager.WatermelonFreskaDispenserSprite"] = 4,
+        ["TapasKitchenManager.storage"] = 4,
+        ["TapasKitchenManager.foodWarmerSprites"] = 4,
+        ["TapasKitchenManager.appetizerPlates"] = 4,
+        ["TapasKitchenManager.appetizerRaw"] = 1,
+        ["TapasKitchenManager.croquetteSprites"] = 4,
+        ["TapasKitchenManager.bechamelSauceSprites"] = 4,
+        ["TapasKitchenManager.calamariSprites"] = 4,
+        ["TapasKitchenManager.patatasBravasSprites"] = 4,
+        ["TapasKitchenManager.marinatedOliveSprites"] = 4,
+        ["TapasKitchenManager.lemonSliceSprites"] = 4,
+        ["TapasKitchenManager.chorizoSprites"] = 4,
+        ["TapasKitchenManager.padronPepperSprites"] = 4,
+        ["TapasKitchenManager.chilliAioliSprites"] = 4,
+        ["TapasKitchenManager.scaleCustomers"] = 9,
+        ["TapasKitchenManager.deliveryItemOrignalScale"] = 4,
+        // Upgrades and refills (J23-J26): one detail group per upgrade screen, holding a row for each appliance, ingredient and
+        // product of the city as UpgradeManager counts them; each row's sprites and texts by level (0..3) and its three level
+        // pips; the two "!" indicators (appliances, ingredients); the exterior info panel's three level pips; the special
+        // item's 8 slots and its sprites for the 4 levels; the pasta kitchen's pan and sauce sprites by level, and the
+        // auto-cookers' three stops per pan (start, cooker, serve) and raw food by the ingredient's level
+        ["UpgradeMenuState.kitchenUpgradeDetails"] = 1, ["UpgradeMenuState.ingredientUpgradeDetails"] = 1, ["UpgradeMenuState.productUpgradeDetails"] = 1,
+        ["City1:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 7, ["City1:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City1:ProductUpgradeDetails.upgradeDetailsForProduct"] = 6,
+        ["City2:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 4, ["City2:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City2:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City3:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City3:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City3:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City4:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 5, ["City4:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 8, ["City4:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City5:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 4, ["City5:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City5:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City6:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 7, ["City6:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 6, ["City6:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City7:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 7, ["City7:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 10, ["City7:ProductUpgradeDetails.upgradeDetailsForProduct"] = 5,
+        ["City8:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City8:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City8:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City9:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 5, ["City9:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 9, ["City9:ProductUpgradeDetails.upgradeDetailsForProduct"] = 4,
+        ["City10:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 4, ["City10:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 10, ["City10:ProductUpgradeDetails.upgradeDetailsForProduct"] = 4,
+        ["City11:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 5, ["City11:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 8, ["City11:ProductUpgradeDetails.upgradeDetailsForProduct"] = 6,
+        ["City12:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City12:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 5, ["City12:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City13:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 6, ["City13:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 9, ["City13:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City14:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 12, ["City14:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 9, ["City14:ProductUpgradeDetails.upgradeDetailsForProduct"] = 5,
+        ["City15:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City15:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 6, ["City15:ProductUpgradeDetails.upgradeDetailsForProduct"] = 3,
+        ["City16:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 7, ["City16:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 10, ["City16:ProductUpgradeDetails.upgradeDetailsForProduct"] = 5,
+        ["City17:KitchenUpgradeDetails.upgradeDetailsForKitchen"] = 8, ["City17:IngredientUpgradeDetails.upgradeDetailsForIngredients"] = 7, ["City17:ProductUpgradeDetails.upgradeDetailsForProduct"] = 1,
+        ["UpgradeDetailsForKitchen.itemSprite"] = 4, ["UpgradeDetailsForKitchen.itemInfoString"] = 4, ["UpgradeDetailsForKitchen.itemDescription"] = 4, ["UpgradeDetailsForKitchen.upgradeLevelIndicator"] = 3,
+        ["UpgradeDetailsForIngredients.itemSprite"] = 4, ["UpgradeDetailsForIngredients.itemInfoString"] = 4, ["UpgradeDetailsForIngredients.upgradeLevelIndicator"] = 3,
+        ["UpgradeDetailsForProduct.itemSprite"] = 4, ["UpgradeDetailsForProduct.itemInfoString"] = 4, ["UpgradeDetailsForProduct.upgradeLevelIndicator"] = 3,
+        ["AvailabilityIndicators.indicators"] = 2, ["ExteriorUpgradeItemInfo.upgradeLevelIndicator"] = 3,
+        ["SpecialItem2.shadowObj"] = 8, ["SpecialItem2.specialItem2SpriteRenderer"] = 8, ["SpecialItem2UpgradeSprites.specialItem2Upgrade"] = 4, ["SpecialItem2Upgrade.sprites"] = 8,
+        ["KitchenManager.redSaucePan"] = 4, ["KitchenManager.redSauceCooked"] = 4, ["KitchenManager.whiteSaucePan"] = 4, ["KitchenManager.whiteSauceCooked"] = 4,
+        ["AutoCookerPan.redSaucePanTarget"] = 3, ["AutoCookerPan.whiteSaucePanTarget"] = 3,
+        ["AutoCookerPanTexMex.quesadillaPanTarget"] = 3, ["AutoCookerPanTexMex.chickenSteakPanTarget"] = 3, ["AutoCookerPanTexMex.chimichangaPanTarget"] = 3,
+        ["AutoCookerPanTexMex.quesadillaRaw"] = 4, ["AutoCookerPanTexMex.chickenSteakRaw"] = 4, ["AutoCookerPanTexMex.chimichangaRaw"] = 4,
+        ["AutoCookerPanAsian.tofuPanTarget"] = 3, ["AutoCookerPanAsian.fishPanTarget"] = 3, ["AutoCookerPanAsian.steakPanTarget"] = 3,
+        ["AutoCookerPanAsian.tofuRaw"] = 4, ["AutoCookerPanAsian.fishRaw"] = 4, ["AutoCookerPanAsian.steakRaw"] = 4,
+        ["AutoCookerBreakgast.eggPanTarget"] = 3, ["AutoCookerBreakgast.baconPanTarget"] = 3, ["AutoCookerBreakgast.sausagePanTarget"] = 3,
+        ["AutoCookerBreakgast.eggkRaw"] = 4, ["AutoCookerBreakgast.baconRaw"] = 4, ["AutoCookerBreakgast.sausageRaw"] = 4,
+        ["AutoCookerPanSpaceStreet.starSteakPanTarget"] = 3, ["AutoCookerPanSpaceStreet.grilledSpaceCrabPanTarget"] = 3, ["AutoCookerPanSpaceStreet.astroBurritoPanTarget"] = 3,
+        ["AutoCookerPanSpaceStreet.starSteakRaw"] = 4, ["AutoCookerPanSpaceStreet.grilledSpaceCrabRaw"] = 4, ["AutoCookerPanSpaceStreet.astroBurritoRaw"] = 4,
         // Breakfast street (J14, City8): four plates (the plate stack fills as many as its appliance's capacity, 4 at
         // most), eleven pans (egg pans 0-3, bacon 4-7, sausage 8-10, as the raw taps fill them), storage, food warmer
         // and appetizer plates as many as their capacity, the sprite and prefab sets by upgrade level (0 to 3), the pan
-        // food's raw, cooked and burnt sprites, four delivery scales, the auto cooker's three targets, the nine customers'
-        // scales; the street's 27 order items (245 to 271), and the Danish pastry tray's eight shadows (its stock)
+        // food's raw, cooked and burnt sprites, four delivery scales, the nine customers' scales; the
+        // street's 27 order items (245 to 271)
         ["BreakfastKitchenManager.slab"] = 4,
         ["BreakfastKitchenManager.fryingPan"] = 11,
         ["BreakfastKitchenManager.storage"] = 4,
@@ -161,17 +300,10 @@ public static class Scenes
         ["BreakfastKitchenManager.orangeJuiceDeliverySprite"] = 4,
         ["BreakfastKitchenManager.deliveryItemOrignalScale"] = 4,
         ["BreakfastKitchenManager.scaleCustomers"] = 9,
-        ["AutoCookerBreakgast.eggPanTarget"] = 3,
-        ["AutoCookerBreakgast.baconPanTarget"] = 3,
-        ["AutoCookerBreakgast.sausagePanTarget"] = 3,
-        ["AutoCookerBreakgast.eggkRaw"] = 4,
-        ["AutoCookerBreakgast.baconRaw"] = 4,
-        ["AutoCookerBreakgast.sausageRaw"] = 4,
         ["City8:CustomerHandler.item"] = 27,
-        ["City8:SpecialItem2.shadowObj"] = 8,
         // Waffle street (J15, City9): four plates (as many as the plate stack's capacity), four domes, the maker's four
         // waffle slots, the prefabs, pickers, milkshake chunks and sprites by upgrade level (0 to 3), five delivery
-        // scales, nine customers' scales, the street's 100 order items (272 to 371) and the cupcake tray's eight shadows
+        // scales, nine customers' scales, and the street's 100 order items (272 to 371)
         ["WaffleKitchenManager.slab"] = 4,
         ["WaffleKitchenManager.storageContainerTop"] = 4,
         ["WaffleKitchenManager.storageContainerBase"] = 4,
@@ -216,11 +348,10 @@ public static class Scenes
         ["WaffleMaker.wafflesOverSlabSprite"] = 4,
         ["WaffleMaker.wafflesOverM_PlateSprite"] = 4,
         ["City9:CustomerHandler.item"] = 100,
-        ["City9:SpecialItem2.shadowObj"] = 8,
         // Bubble Tea street (J16, City11): four glasses and their shadows (as many as the glass stack's capacity), the
         // sprites and pickable chunks by upgrade level (0 to 3), each chunk's two objects (the stack and what a tap
         // carries), five delivery scales, nine customers' scales, six blenders, three boba and pretzel slots, five steamer
-        // lights, the street's 55 order items (476 to 530) and the fortune cookie tray's eight shadows
+        // lights, and the street's 55 order items (476 to 530)
         ["BubbleTeaKitchenManager.glass"] = 4,
         ["BubbleTeaKitchenManager.glassShadow"] = 4,
         ["BubbleTeaKitchenManager.glassEmptySprite"] = 4,
@@ -249,21 +380,53 @@ public static class Scenes
         ["BobaSteamer.greenlight"] = 5,
         ["PretzelOvenMaker.pretzel"] = 3,
         ["City11:CustomerHandler.item"] = 55,
-        ["City11:SpecialItem2.shadowObj"] = 8,
     };
 
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
     static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1", "active" }, new[] { "open" }, new[] { "close" } };
 
+    /// <summary>An object the kitchen finds by a name ending in an ingredient's upgrade level, once for each level (0 to 3).</summary>
+    static string[][] PerLevel(string name, params string[] components) =>
+        Array.ConvertAll(new[] { 0, 1, 2, 3 }, level => new[] { name + level }.Concat(components).ToArray());
+
+    /// <summary>Pizza street (J08): the pizza on a plate or in an oven, a child per base shape with the toppings under each.</summary>
+    static readonly string[][] pizzaItem = new[] { new[] { "Item", "SpriteRenderer", "ProductManager.item=." } }
+        .Concat(new[] { "Round 7", "Square 8", "Triangle 9" }.SelectMany(shape => new[] { new[] { "Item/" + shape, "SpriteRenderer", "IngredientDetails.ID=" + shape.Split(' ')[1], "inactive" } }
+            .Concat(new[] { "Cheese 10", "Olive 11", "Pepperoni 12", "Jalapeno 13" }.Select(top => new[] { "Item/" + shape + "/" + top, "SpriteRenderer", "IngredientDetails.ID=" + top.Split(' ')[1], "inactive" }))))
+        .ToArray();
+
+    /// <summary>Pasta street (J07): a red sauce pan (ingredient and appliance 1) and the sauce on it.</summary>
+    static readonly string[][] redSaucePan =
+    {
+        new[] { "", "FryingPanDetails.applianceIndex=1", "FryingPanDetails.ingredientIndex=1" }, new[] { "#0/=Item", "IngredientDetails.ID=1" },
+    };
+    /// <summary>
+    /// A slab (Alpine and Tapas streets), free and unlocked, whose Item holds the dish being built on it; the plate stack beside
+    /// the first slab; a plate Item's own placeholders stand among its ingredients, so they carry an ingredient id (none).
+    /// </summary>
+    static readonly string[][] slab =
+    {
+        new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=true", "PlateDetails.isUnlocked=true", "ProductMover", "BoxCollider:1,1,1" },
+        new[] { "Item", "SpriteRenderer", "ProductManager", "BoxCollider:1,1,1" },
+    };
+    static readonly string[] plateStack = { "^/PlateChunk_0", "ProductMover", "BoxCollider:1,1,1" };
+    static readonly string[][] plateItem = { new[] { "^", "IngredientDetails", "inactive" } };
+    /// <summary>The special item's tray (reached from an inspector placeholder before it is set beside it) named "SpecialItem Parent".</summary>
+    static readonly string[][] trayParent = { new[] { "^/^/=SpecialItem Parent" } };
+
+    /// <summary>Upgrades and refills (J23-J26): a price or info box that the upgrade screen places by its parent's RectTransform.</summary>
+    static readonly string[][] uiBox = { new[] { "^", "RectTransform" } };
+
     /// <summary>
     /// Scene data of the second kind: what the code finds by name or child index under the placeholder made for a field
     /// ("Type.field", each slot of an array, or "Type.field[i]", one slot; "City2:Type.field" in one scene only): a path below it ("#n" the child at index n, "" the placeholder itself, "=Name"
     /// the object reached so far by the name the code compares, "^" that object's parent), then its components;
-    /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach (other components take what
-    /// Set reads: a sprite's name, an item's ID); "active" shows an object
+    /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach; "active" shows an object
     /// that the scene shows from the start and the code never shows (a list the code fills with rows a tap must reach),
     /// "inactive" keeps an object hidden until the code shows it, and "cell" gives a spot the code sends objects to a place
-    /// of its own in the camera's view.
+    /// of its own in the camera's view; "Type.member=value" sets a value the code reads and compares and nothing sets
+    /// (SetMember). A kitchen's type name alone ("KitchenManager") lists the objects its dispatch finds by collider name
+    /// only, made under the kitchen.
     /// </summary>
     static readonly Dictionary<string, string[][]> children = new Dictionary<string, string[][]>
     {
@@ -334,22 +497,236 @@ public static class Scenes
             new[] { "Girl Object_Right" }, new[] { "Girl Object_Right_Arabic" }, new[] { "PopupBg" }, new[] { "PopupBg/#0" },
             new[] { "Tapping_Hand_Left" }, new[] { "Tapping_Hand_Left_Arabic" }, new[] { "#5" }, new[] { "#6" },
         },
+        // Pasta street (J07, City1). The pasta and the red sauce a tap starts, by name at each upgrade level; a counter
+        // plate ("Plate" in its name) holds the dish as its first child "Item" (its ProductManager's item); a pan's first child is the sauce it cooks
+        // (child "RedSauce" or "WhiteSauce" shown), carried to a plate by its own collider; the coffee glass
+        // ("Main Beverage") stands under its dispenser beside the froth (the dispenser's child 2). The order items carry
+        // their product ids, the pasta dishes the ingredient ids they are made of (PastaID: pasta 0 with red sauce 1, cheese
+        // 2, olive 3; white pasta 4 with white sauce 5, basil 6).
+        // the in-level tutorial greys out the pause button while a step shows (OnBoarding.HideInGameOnBoarding)
+        ["InGameState.pauseBtn"] = new[] { new[] { "", "Button" } },
+        ["KitchenManager"] = PerLevel("Ingredient0_", "IngredientDetails", "BoxCollider:1,1,1", "ProductMover")
+            .Concat(PerLevel("Ingredient1_Raw", "BoxCollider:1,1,1", "ProductMover")).ToArray(),
+        ["KitchenManager.slab"] = new[] { new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Item", "SpriteRenderer", "ProductManager.item=." } },
+        ["KitchenManager.slab[0]"] = new[] { new[] { "=Plate1" } },
+        ["KitchenManager.slab[1]"] = new[] { new[] { "=Plate2", "PlateDetails.ID=1" } },
+        ["KitchenManager.slab[2]"] = new[] { new[] { "=Plate3", "PlateDetails.ID=2" } },
+        ["KitchenManager.slab[3]"] = new[] { new[] { "=Plate4", "PlateDetails.ID=3" } },
+        ["KitchenManager.slab[4]"] = new[] { new[] { "=Plate5", "PlateDetails.ID=4" } },
+        ["KitchenManager.fryingPan"] = new[]
+        {
+            new[] { "", "FryingPanDetails" }, new[] { "#0/=Item", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "#0/RedSauce", "SpriteRenderer" }, new[] { "#0/WhiteSauce", "SpriteRenderer" },
+        },
+        ["KitchenManager.fryingPan[0]"] = redSaucePan, ["KitchenManager.fryingPan[1]"] = redSaucePan,
+        ["KitchenManager.fryingPan[2]"] = redSaucePan, ["KitchenManager.fryingPan[3]"] = redSaucePan,
+        ["KitchenManager.fryingPan[4]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=5", "FryingPanDetails.ingredientIndex=5" }, new[] { "#0/=Item", "IngredientDetails.ID=5" } },
+        ["City1:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "BeverageDispenser", "ProductDetails.ID=4", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "^/#2" },
+        },
+        ["City1:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        ["City1:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=0", "ProductDetails.ingredientsContains=0,1" } },
+        ["City1:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails.ID=1", "ProductDetails.ingredientsContains=0,1,2" } },
+        ["City1:CustomerHandler.item[2]"] = new[] { new[] { "", "ProductDetails.ID=2", "ProductDetails.ingredientsContains=0,1,3" } },
+        ["City1:CustomerHandler.item[3]"] = new[] { new[] { "", "ProductDetails.ID=3", "ProductDetails.ingredientsContains=0,1,2,3" } },
+        ["City1:CustomerHandler.item[4]"] = new[] { new[] { "", "ProductDetails.ID=4" } },
+        ["City1:CustomerHandler.item[5]"] = new[] { new[] { "", "ProductDetails.ID=5", "ProductDetails.ingredientsContains=4,5" } },
+        ["City1:CustomerHandler.item[6]"] = new[] { new[] { "", "ProductDetails.ID=6", "ProductDetails.ingredientsContains=4,5,6" } },
+        ["City1:CustomerHandler.item[7]"] = new[] { new[] { "", "ProductDetails.ID=7" } },
+        ["City1:CustomerHandler.item[8]"] = new[] { new[] { "", "ProductDetails.ID=8" } },
+        ["City1:CustomerHandler.item[9]"] = new[] { new[] { "", "ProductDetails.ID=9" } },
+        ["City1:CustomerHandler.item[10]"] = new[] { new[] { "", "ProductDetails.ID=10" } },
+        ["City1:CustomerHandler.item[11]"] = new[] { new[] { "", "ProductDetails.ID=11" } },
+        // Pizza street (J08, City2). The three bases (ingredients 7 round, 8 square, 9 triangle) a tap puts on a plate and
+        // the toppings (10 cheese, 11 olive, 12 pepperoni, 13 jalapeno) a drag takes from their prefabs, by name at each
+        // upgrade level; a counter plate holds its pizza as its first child "Item" (its ProductManager's item), with a child
+        // per base shape (0 round, 1 square, 2 triangle) and the toppings under each; an oven ("Slot" in its name) bakes the
+        // pizza on its own "Item", shown while it bakes, whose collider takes the baked pizza to a customer; the lemon iced
+        // tea glass ("Main Beverage") stands under its dispenser beside its child 2. The order items carry their product ids
+        // in slot order from 12: the pizzas 12 to 22 and 26 to 38 are a base with cheese and a set of toppings, in the order
+        // of PizzaKitchenManager.Start's delivery numbers (12 round with cheese, 13 with olive too: the tutorials' first two);
+        // 23 is the iced tea, 24 the chicken wings, 25 the chocolate truffle. The wings fryer ("Appetizer_Raw", the station
+        // on its appliance 1) is the tutorial's third step.
+        ["PizzaKitchenManager"] = PerLevel("Ingredient_PizzaBaseRound_", "IngredientDetails.ID=7", "BoxCollider:1,1,1", "ProductMover")
+            .Concat(PerLevel("Ingredient_PizzaBaseSqaure_", "IngredientDetails.ID=8", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("Ingredient_PizzaBaseTriangle_", "IngredientDetails.ID=9", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("PizzaCheese_", "BoxCollider:1,1,1", "ProductMover")).Concat(PerLevel("Olive_", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("Pepperoni_", "BoxCollider:1,1,1", "ProductMover")).Concat(PerLevel("Jalapeno_", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(new[] { new[] { "Appetizer_Raw", "BoxCollider:1,1,1", "ProductMover" }, new[] { "ChickenWings", "PotatoWedgesManager", "PotatoWedgesManager.applianceIndex=1" } }).ToArray(),
+        ["PizzaKitchenManager.slab"] = new[] { new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" } }.Concat(pizzaItem).ToArray(),
+        ["PizzaKitchenManager.slab[0]"] = new[] { new[] { "=Plate1" } },
+        ["PizzaKitchenManager.slab[1]"] = new[] { new[] { "=Plate2", "PlateDetails.ID=1" } },
+        ["PizzaKitchenManager.slab[2]"] = new[] { new[] { "=Plate3", "PlateDetails.ID=2" } },
+        ["PizzaKitchenManager.slab[3]"] = new[] { new[] { "=Plate4", "PlateDetails.ID=3" } },
+        ["PizzaKitchenManager.pizzaOven"] = new[] { new[] { "", "PizzaOven", "BoxCollider:1,1,1" } }.Concat(pizzaItem)
+            .Concat(new[] { new[] { "#0", "BoxCollider:1,1,1", "ProductMover", "inactive" }, new[] { "", "PizzaOven.item=Item", "PizzaOven.itemRenderer=Item", "PizzaOven.slotCollider=." } }).ToArray(),
+        ["PizzaKitchenManager.pizzaOven[0]"] = new[] { new[] { "=Slot1" } },
+        ["PizzaKitchenManager.pizzaOven[1]"] = new[] { new[] { "=Slot2" } },
+        ["PizzaOven.light"] = new[] { new[] { "", "SpriteRenderer" } },
+        ["PizzaKitchenManager.pizzaCheese"] = new[] { new[] { "", "IngredientDetails.ID=10", "SpriteRenderer" } },
+        ["PizzaKitchenManager.pizzaOlive"] = new[] { new[] { "", "IngredientDetails.ID=11", "SpriteRenderer" } },
+        ["PizzaKitchenManager.pizzaPepperoni"] = new[] { new[] { "", "IngredientDetails.ID=12", "SpriteRenderer" } },
+        ["PizzaKitchenManager.pizzaJalapeno"] = new[] { new[] { "", "IngredientDetails.ID=13", "SpriteRenderer" } },
+        ["PizzaKitchenManager.pizzaCheese[0]"] = new[] { new[] { "=PizzaCheese_0" } }, ["PizzaKitchenManager.pizzaCheese[1]"] = new[] { new[] { "=PizzaCheese_1" } }, ["PizzaKitchenManager.pizzaCheese[2]"] = new[] { new[] { "=PizzaCheese_2" } }, ["PizzaKitchenManager.pizzaCheese[3]"] = new[] { new[] { "=PizzaCheese_3" } },
+        ["PizzaKitchenManager.pizzaOlive[0]"] = new[] { new[] { "=Olive_0" } }, ["PizzaKitchenManager.pizzaOlive[1]"] = new[] { new[] { "=Olive_1" } }, ["PizzaKitchenManager.pizzaOlive[2]"] = new[] { new[] { "=Olive_2" } }, ["PizzaKitchenManager.pizzaOlive[3]"] = new[] { new[] { "=Olive_3" } },
+        ["PizzaKitchenManager.pizzaPepperoni[0]"] = new[] { new[] { "=Pepperoni_0" } }, ["PizzaKitchenManager.pizzaPepperoni[1]"] = new[] { new[] { "=Pepperoni_1" } }, ["PizzaKitchenManager.pizzaPepperoni[2]"] = new[] { new[] { "=Pepperoni_2" } }, ["PizzaKitchenManager.pizzaPepperoni[3]"] = new[] { new[] { "=Pepperoni_3" } },
+        ["PizzaKitchenManager.pizzaJalapeno[0]"] = new[] { new[] { "=Jalapeno_0" } }, ["PizzaKitchenManager.pizzaJalapeno[1]"] = new[] { new[] { "=Jalapeno_1" } }, ["PizzaKitchenManager.pizzaJalapeno[2]"] = new[] { new[] { "=Jalapeno_2" } }, ["PizzaKitchenManager.pizzaJalapeno[3]"] = new[] { new[] { "=Jalapeno_3" } },
+        ["City2:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "BeverageDispenser", "ProductDetails.ID=23", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "^/#2" },
+        },
+        ["City2:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        ["City2:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=12", "ProductDetails.ingredientsContains=7,10" } },
+        ["City2:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails.ID=13", "ProductDetails.ingredientsContains=7,10,11" } },
+        ["City2:CustomerHandler.item[2]"] = new[] { new[] { "", "ProductDetails.ID=14", "ProductDetails.ingredientsContains=7,10,12" } },
+        ["City2:CustomerHandler.item[3]"] = new[] { new[] { "", "ProductDetails.ID=15", "ProductDetails.ingredientsContains=7,10,11,12" } },
+        ["City2:CustomerHandler.item[4]"] = new[] { new[] { "", "ProductDetails.ID=16", "ProductDetails.ingredientsContains=7,10,13" } },
+        ["City2:CustomerHandler.item[5]"] = new[] { new[] { "", "ProductDetails.ID=17", "ProductDetails.ingredientsContains=7,10,11,13" } },
+        ["City2:CustomerHandler.item[6]"] = new[] { new[] { "", "ProductDetails.ID=18", "ProductDetails.ingredientsContains=7,10,12,13" } },
+        ["City2:CustomerHandler.item[7]"] = new[] { new[] { "", "ProductDetails.ID=19", "ProductDetails.ingredientsContains=7,10,11,12,13" } },
+        ["City2:CustomerHandler.item[8]"] = new[] { new[] { "", "ProductDetails.ID=20", "ProductDetails.ingredientsContains=8,10" } },
+        ["City2:CustomerHandler.item[9]"] = new[] { new[] { "", "ProductDetails.ID=21", "ProductDetails.ingredientsContains=8,10,11" } },
+        ["City2:CustomerHandler.item[10]"] = new[] { new[] { "", "ProductDetails.ID=22", "ProductDetails.ingredientsContains=8,10,12" } },
+        ["City2:CustomerHandler.item[11]"] = new[] { new[] { "", "ProductDetails.ID=23" } },
+        ["City2:CustomerHandler.item[12]"] = new[] { new[] { "", "ProductDetails.ID=24" } },
+        ["City2:CustomerHandler.item[13]"] = new[] { new[] { "", "ProductDetails.ID=25" } },
+        ["City2:CustomerHandler.item[14]"] = new[] { new[] { "", "ProductDetails.ID=26", "ProductDetails.ingredientsContains=8,10,11,12" } },
+        ["City2:CustomerHandler.item[15]"] = new[] { new[] { "", "ProductDetails.ID=27", "ProductDetails.ingredientsContains=8,10,13" } },
+        ["City2:CustomerHandler.item[16]"] = new[] { new[] { "", "ProductDetails.ID=28", "ProductDetails.ingredientsContains=8,10,11,13" } },
+        ["City2:CustomerHandler.item[17]"] = new[] { new[] { "", "ProductDetails.ID=29", "ProductDetails.ingredientsContains=8,10,12,13" } },
+        ["City2:CustomerHandler.item[18]"] = new[] { new[] { "", "ProductDetails.ID=30", "ProductDetails.ingredientsContains=8,10,11,12,13" } },
+        ["City2:CustomerHandler.item[19]"] = new[] { new[] { "", "ProductDetails.ID=31", "ProductDetails.ingredientsContains=9,10" } },
+        ["City2:CustomerHandler.item[20]"] = new[] { new[] { "", "ProductDetails.ID=32", "ProductDetails.ingredientsContains=9,10,11" } },
+        ["City2:CustomerHandler.item[21]"] = new[] { new[] { "", "ProductDetails.ID=33", "ProductDetails.ingredientsContains=9,10,12" } },
+        ["City2:CustomerHandler.item[22]"] = new[] { new[] { "", "ProductDetails.ID=34", "ProductDetails.ingredientsContains=9,10,11,12" } },
+        ["City2:CustomerHandler.item[23]"] = new[] { new[] { "", "ProductDetails.ID=35", "ProductDetails.ingredientsContains=9,10,13" } },
+        ["City2:CustomerHandler.item[24]"] = new[] { new[] { "", "ProductDetails.ID=36", "ProductDetails.ingredientsContains=9,10,11,13" } },
+        ["City2:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails.ID=37", "ProductDetails.ingredientsContains=9,10,12,13" } },
+        ["City2:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails.ID=38", "ProductDetails.ingredientsContains=9,10,11,12,13" } },
+        // Alpine street (J17, City13). Order items carry their product id, the rösti dish (550) its ingredient (rösti, 96);
+        // a slab ("Plate_0" to "Plate_3") takes a plate from the stack ("PlateChunk_0") and holds the dish being built on its
+        // Item; a rösti pan cooks the grated potato ("Rosti Raw_0") to "RostiCooked", which melted cheese makes "RostiReady";
+        // the schorle (591) is picked from its chunk.
+        ["City13:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        ["City13:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=550", "ProductDetails.ingredientsContains=96" } },
+        ["City13:CustomerHandler.item[41]"] = new[] { new[] { "", "ProductDetails.ID=591" } },
+        ["AlpineKitchenManager.slab"] = slab,
+        ["City13:ProductManager.item"] = plateItem,
+        ["AlpineKitchenManager.slab[0]"] = new[] { new[] { "=Plate_0" }, plateStack, new[] { "^/^", "AlpineKitchenManager.platesOrignalScale=1" } },
+        ["AlpineKitchenManager.slab[1]"] = new[] { new[] { "=Plate_1" } },
+        ["AlpineKitchenManager.slab[2]"] = new[] { new[] { "=Plate_2" } },
+        ["AlpineKitchenManager.slab[3]"] = new[] { new[] { "=Plate_3" } },
+        ["AlpineKitchenManager.rostiPan"] = new[]
+        {
+            new[] { "", "FryingPanDetails.cookedSuffix=Cooked", "FryingPanDetails.applianceIndex=5", "FryingPanDetails.ingredientIndex=6" },
+            new[] { "#0", "SpriteRenderer", "IngredientDetails.ID=96", "ProductMover", "BoxCollider:1,1,1", "inactive" },
+        },
+        ["AlpineKitchenManager.rostiPan[0]"] = new[] { new[] { "^/Rosti Raw_0", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1" } },
+        ["City13:PizzaCheeseChunk.obj[0]"] = new[] { new[] { "=Emmental cheese_", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["City13:PizzaCheeseChunk.obj[1]"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=97" } },
+        ["AlpineKitchenManager.schorleChunk"] = new[] { new[] { "", "SpriteRenderer", "ProductDetails.ID=591", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["AlpineKitchenManager.schorleChunk[0]"] = new[] { new[] { "=Schorle_0_Picker" } },
+        ["AlpineKitchenManager.schorleChunk[1]"] = new[] { new[] { "=Schorle_1_Picker" } },
+        ["AlpineKitchenManager.schorleChunk[2]"] = new[] { new[] { "=Schorle_2_Picker" } },
+        ["AlpineKitchenManager.schorleChunk[3]"] = new[] { new[] { "=Schorle_3_Picker" } },
+        ["AlpineKitchenManager.chocolateFondueChunk"] = new[] { new[] { "", "ProductDetails.ID=590" }, new[] { "#0", "SpriteRenderer" } },
+        // the black-forest cake (592), its tray by the name the kitchen compares
+        ["City13:CustomerHandler.item[42]"] = new[] { new[] { "", "ProductDetails.ID=592" } },
+        ["City13:SpecialItem2.selectedPeace"] = trayParent,
+        // Tapas street (J18, City14). Order items carry their product id, the calamari (593) and the calamari with olives (594)
+        // their ingredients (calamari 99, olive 101); slabs and the plate stack as on Alpine street, a plate's Item with the
+        // ingredients it shows (ids 99 to 105, by the names the kitchen finds); a pan cooks what it is given
+        // to the name of the raw piece's sprite ("Calamari_") less "_", the calamari pans' pieces carry the calamari's id; the
+        // olive is taken from its chunk; a fresca dispenser carries its sprite above its glass; the croquette plates hold the
+        // croquette (with its béchamel) and the plate's overlay.
+        ["City14:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
+        ["City14:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=593", "ProductDetails.ingredientsContains=99" } },
+        ["City14:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails.ID=594", "ProductDetails.ingredientsContains=99,101" } },
+        ["TapasKitchenManager.slab"] = new[]
+        {
+            slab[0], slab[1],
+            new[] { "Item/Calamari", "SpriteRenderer", "IngredientDetails.ID=99", "inactive" },
+            new[] { "Item/PatatasBravas", "SpriteRenderer", "IngredientDetails.ID=100", "inactive" },
+            new[] { "Item/MarinatedOlive", "SpriteRenderer", "IngredientDetails.ID=101", "inactive" },
+            new[] { "Item/LemonSlice", "SpriteRenderer", "IngredientDetails.ID=102", "inactive" },
+            new[] { "Item/Chorizo", "SpriteRenderer", "IngredientDetails.ID=103", "inactive" },
+            new[] { "Item/PadronPepper", "SpriteRenderer", "IngredientDetails.ID=104", "inactive" },
+            new[] { "Item/ChilliAlioli", "SpriteRenderer", "IngredientDetails.ID=105", "inactive" },
+        },
+        ["City14:ProductManager.item"] = plateItem,
+        ["TapasKitchenManager.slab[0]"] = new[] { new[] { "=Plate_0" }, plateStack, new[] { "^/^", "TapasKitchenManager.platesOrignalScale=1" } },
+        ["TapasKitchenManager.slab[1]"] = new[] { new[] { "=Plate_1" } },
+        ["TapasKitchenManager.slab[2]"] = new[] { new[] { "=Plate_2" } },
+        ["TapasKitchenManager.slab[3]"] = new[] { new[] { "=Plate_3" } },
+        ["TapasKitchenManager.fryingPan"] = new[]
+        {
+            new[] { "", "FryingPanDetails.cookedSuffix=" },
+            new[] { "#0", "SpriteRenderer", "IngredientDetails", "ProductMover", "BoxCollider:1,1,1", "inactive" },
+        },
+        ["TapasKitchenManager.fryingPan[0]"] = new[]
+        {
+            new[] { "#0", "IngredientDetails.ID=99" },
+            new[] { "^/Ingredient_Calamari_Raw_0", "SpriteRenderer.sprite=Calamari_", "ProductMover", "BoxCollider:1,1,1" },
+        },
+        ["TapasKitchenManager.fryingPan[1]"] = new[] { new[] { "#0", "IngredientDetails.ID=99" } },
+        ["TapasKitchenManager.fryingPan[2]"] = new[] { new[] { "#0", "IngredientDetails.ID=99" } },
+        ["TapasKitchenManager.marinatedOlive"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=101", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["TapasKitchenManager.marinatedOlive[0]"] = new[] { new[] { "=MarinatedOlive_0" } },
+        ["TapasKitchenManager.marinatedOlive[1]"] = new[] { new[] { "=MarinatedOlive_1" } },
+        ["TapasKitchenManager.marinatedOlive[2]"] = new[] { new[] { "=MarinatedOlive_2" } },
+        ["TapasKitchenManager.marinatedOlive[3]"] = new[] { new[] { "=MarinatedOlive_3" } },
+        // the tres leches cake (647), its tray by the name the kitchen compares
+        ["City14:CustomerHandler.item[54]"] = new[] { new[] { "", "ProductDetails.ID=647" } },
+        ["City14:SpecialItem2.selectedPeace"] = trayParent,
+        ["City14:BeverageManager.colaDispencer[0]"] = new[] { new[] { "^", "SpriteRenderer" } },
+        ["TapasKitchenManager.appetizerPlates"] = new[]
+        {
+            new[] { "", "SpriteRenderer" }, new[] { "#0", "SpriteRenderer" }, new[] { "#0/#0", "SpriteRenderer" }, new[] { "#1", "SpriteRenderer" },
+        },
+        // Upgrades and refills (J23-J26): a row's info panel ends with its affordable marker and its "new" marker (found as
+        // the second last and last child), the "Faster Text" of the oven rows of BBQ and Ramen street, the marker at the end
+        // of a locked product's label; an indicator's count text is its last child. An auto-cooker pan shows its pan and
+        // holds the dish it cooks (child 0, with the sauce on it), its stops are spots of their own.
+        ["UpgradeDetailsForKitchen.itemInfo"] = new[] { new[] { "#1" } },
+        ["UpgradeDetailsForKitchen.coinForUpgrade"] = uiBox, ["UpgradeDetailsForKitchen.goldForUpgrade"] = uiBox,
+        ["UpgradeDetailsForIngredients.coinForUpgrade"] = uiBox, ["UpgradeDetailsForIngredients.goldForUpgrade"] = uiBox,
+        ["UpgradeDetailsForProduct.coinForUpgrade"] = uiBox, ["UpgradeDetailsForProduct.goldForUpgrade"] = uiBox, ["UpgradeDetailsForProduct.itemInfoText"] = uiBox,
+        ["City7:UpgradeDetailsForKitchen.itemInfo"] = new[] { new[] { "#1" }, new[] { "Faster Text" }, new[] { "#3" } },
+        ["City16:UpgradeDetailsForKitchen.itemInfo"] = new[] { new[] { "#1" }, new[] { "Faster Text" }, new[] { "#3" } },
+        ["UpgradeDetailsForIngredients.itemInfo"] = new[] { new[] { "#1" } },
+        ["UpgradeDetailsForProduct.itemInfo"] = new[] { new[] { "#1" } },
+        // on Tex-Mex street the special item's row places its info by the fifth child of the row (every row has them)
+        ["City3:UpgradeDetailsForProduct.itemTransform"] = new[] { new[] { "#4" } },
+        ["City3:UpgradeDetailsForProduct.itemInfo"] = new[] { new[] { "#1", "RectTransform" } },
+        ["UpgradeDetailsForProduct.unlockLevelText"] = new[] { new[] { "#0" } },
+        ["AvailabilityIndicators.indicators"] = new[] { new[] { "#0", "Text" } },
+        ["AutoCookerPan.redSaucePan"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "BoxCollider" }, new[] { "#0", "SpriteRenderer", "BoxCollider", "IngredientDetails" }, new[] { "#0/RedSauce", "SpriteRenderer" },
+        },
+        ["AutoCookerPan.whiteSaucePan"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "BoxCollider" }, new[] { "#0", "SpriteRenderer", "BoxCollider", "IngredientDetails" }, new[] { "#0/WhiteSauce", "SpriteRenderer" },
+        },
+        ["AutoCookerPan.redSaucePanTarget"] = new[] { new[] { "", "cell" } },
+        ["AutoCookerPan.whiteSaucePanTarget"] = new[] { new[] { "", "cell" } },
         // Breakfast street (J14, City8). What the kitchen's taps compare by name, on the counter: the raw egg (its sprite
         // names the pan's food), the fried tomatoes and the toast of upgrade level 0, and the plate stack.
-        ["BreakfastKitchenManager.fryingPan[0]"] = new[]
+        ["BreakfastKitchenManager"] = new[]
         {
-            new[] { "^/^/Ingredient_Egg_Raw_0", "SpriteRenderer:Egg", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "^/^/Tomatoes_0", "SpriteRenderer:Tomatoes", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "^/^/Toast_0", "SpriteRenderer:Toast", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "^/^/PlateChunk_0", "SpriteRenderer:PlateChunk", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Ingredient_Egg_Raw_0", "SpriteRenderer.sprite=Egg", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Tomatoes_0", "SpriteRenderer.sprite=Tomatoes", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Toast_0", "SpriteRenderer.sprite=Toast", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "PlateChunk_0", "SpriteRenderer.sprite=PlateChunk", "BoxCollider:1,1,1", "ProductMover" },
         },
         // a pan holds its food as child 0, taken from it to a plate
         ["BreakfastKitchenManager.fryingPan"] = new[] { new[] { "", "FryingPanDetails" }, new[] { "Item", "SpriteRenderer", "IngredientDetails", "BoxCollider:1,1,1", "ProductMover", "inactive" } },
         // the fried tomatoes, toast and beans of each upgrade level that a tap takes (as a copy), by the name the dustbin
         // compares, with the ingredient ID a plate adds
-        ["BreakfastKitchenManager.tomatoesFry"] = new[] { new[] { "", "IngredientDetails:52", "SpriteRenderer" } },
-        ["BreakfastKitchenManager.toast"] = new[] { new[] { "", "IngredientDetails:53", "SpriteRenderer" } },
-        ["BreakfastKitchenManager.bakedBeans"] = new[] { new[] { "", "IngredientDetails:56", "SpriteRenderer" } },
+        ["BreakfastKitchenManager.tomatoesFry"] = new[] { new[] { "", "IngredientDetails.ID=52", "SpriteRenderer" } },
+        ["BreakfastKitchenManager.toast"] = new[] { new[] { "", "IngredientDetails.ID=53", "SpriteRenderer" } },
+        ["BreakfastKitchenManager.bakedBeans"] = new[] { new[] { "", "IngredientDetails.ID=56", "SpriteRenderer" } },
         ["BreakfastKitchenManager.tomatoesFry[0]"] = new[] { new[] { "=Tomatoes_0" } }, ["BreakfastKitchenManager.tomatoesFry[1]"] = new[] { new[] { "=Tomatoes_1" } },
         ["BreakfastKitchenManager.tomatoesFry[2]"] = new[] { new[] { "=Tomatoes_2" } }, ["BreakfastKitchenManager.tomatoesFry[3]"] = new[] { new[] { "=Tomatoes_3" } },
         ["BreakfastKitchenManager.toast[0]"] = new[] { new[] { "=Toast_0" } }, ["BreakfastKitchenManager.toast[1]"] = new[] { new[] { "=Toast_1" } },
@@ -360,108 +737,101 @@ public static class Scenes
         // Ft fried tomatoes, Tt toast, B bacon, Ss sausage, Bn beans) with their IDs
         ["BreakfastKitchenManager.slab"] = new[]
         {
-            new[] { "", "PlateDetails", "SpriteRenderer:Plate", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "Item", "ProductManager", "SpriteRenderer" },
-            new[] { "Item/E", "IngredientDetails:51", "SpriteRenderer", "inactive" }, new[] { "Item/Ft", "IngredientDetails:52", "SpriteRenderer", "inactive" },
-            new[] { "Item/Tt", "IngredientDetails:53", "SpriteRenderer", "inactive" }, new[] { "Item/B", "IngredientDetails:54", "SpriteRenderer", "inactive" },
-            new[] { "Item/Ss", "IngredientDetails:55", "SpriteRenderer", "inactive" }, new[] { "Item/Bn", "IngredientDetails:56", "SpriteRenderer", "inactive" },
+            new[] { "", "PlateDetails", "SpriteRenderer.sprite=Plate", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Item", "ProductManager.item=.", "SpriteRenderer" },
+            new[] { "Item/E", "IngredientDetails.ID=51", "SpriteRenderer", "inactive" }, new[] { "Item/Ft", "IngredientDetails.ID=52", "SpriteRenderer", "inactive" },
+            new[] { "Item/Tt", "IngredientDetails.ID=53", "SpriteRenderer", "inactive" }, new[] { "Item/B", "IngredientDetails.ID=54", "SpriteRenderer", "inactive" },
+            new[] { "Item/Ss", "IngredientDetails.ID=55", "SpriteRenderer", "inactive" }, new[] { "Item/Bn", "IngredientDetails.ID=56", "SpriteRenderer", "inactive" },
         },
-        ["BreakfastKitchenManager.slab[0]"] = new[] { new[] { "=Plate1" } },
+        ["BreakfastKitchenManager.slab[0]"] = new[] { new[] { "=Plate1" }, new[] { "^/^", "BreakfastKitchenManager.platesOrignalScale=1" } },
         ["BreakfastKitchenManager.slab[1]"] = new[] { new[] { "=Plate2" } },
         ["BreakfastKitchenManager.slab[2]"] = new[] { new[] { "=Plate3" } },
         ["BreakfastKitchenManager.slab[3]"] = new[] { new[] { "=Plate4" } },
         // an appetizer plate's overlay and dish
         ["BreakfastKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
-        // the Danish pastry tray: SpecialItem2 on the tray the kitchen shows, a piece for each of its eight slots
-        ["BreakfastKitchenManager.danishPastryTray"] = new[]
-        {
-            new[] { "=SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "#0", "ProductDetails", "SpriteRenderer", "inactive" }, new[] { "#1", "ProductDetails", "SpriteRenderer", "inactive" },
-            new[] { "#2", "ProductDetails", "SpriteRenderer", "inactive" }, new[] { "#3", "ProductDetails", "SpriteRenderer", "inactive" },
-            new[] { "#4", "ProductDetails", "SpriteRenderer", "inactive" }, new[] { "#5", "ProductDetails", "SpriteRenderer", "inactive" },
-            new[] { "#6", "ProductDetails", "SpriteRenderer", "inactive" }, new[] { "#7", "ProductDetails", "SpriteRenderer", "inactive" },
-        },
+        // the Danish pastry tray, by the name the kitchen compares
+        ["City8:SpecialItem2.selectedPeace"] = trayParent,
         // the order items by product ID: a dish by its ingredients in ascending order (placeholders: egg 245, bacon 246,
         // sausage 247 alone, then each with fried tomatoes, toast, beans and their pairs and all three), the orange juice
         // 248, the pancake 249, the Danish pastry 271
         ["City8:CustomerHandler.item"] = new[] { new[] { "", "SpriteRenderer" } },
-        ["City8:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails:245:51" } },
-        ["City8:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails:246:54" } },
-        ["City8:CustomerHandler.item[2]"] = new[] { new[] { "", "ProductDetails:247:55" } },
-        ["City8:CustomerHandler.item[3]"] = new[] { new[] { "", "ProductDetails:248" } },
-        ["City8:CustomerHandler.item[4]"] = new[] { new[] { "", "ProductDetails:249" } },
-        ["City8:CustomerHandler.item[5]"] = new[] { new[] { "", "ProductDetails:250:51,52" } },
-        ["City8:CustomerHandler.item[6]"] = new[] { new[] { "", "ProductDetails:251:51,53" } },
-        ["City8:CustomerHandler.item[7]"] = new[] { new[] { "", "ProductDetails:252:51,56" } },
-        ["City8:CustomerHandler.item[8]"] = new[] { new[] { "", "ProductDetails:253:51,52,53" } },
-        ["City8:CustomerHandler.item[9]"] = new[] { new[] { "", "ProductDetails:254:51,52,56" } },
-        ["City8:CustomerHandler.item[10]"] = new[] { new[] { "", "ProductDetails:255:51,53,56" } },
-        ["City8:CustomerHandler.item[11]"] = new[] { new[] { "", "ProductDetails:256:51,52,53,56" } },
-        ["City8:CustomerHandler.item[12]"] = new[] { new[] { "", "ProductDetails:257:52,54" } },
-        ["City8:CustomerHandler.item[13]"] = new[] { new[] { "", "ProductDetails:258:53,54" } },
-        ["City8:CustomerHandler.item[14]"] = new[] { new[] { "", "ProductDetails:259:54,56" } },
-        ["City8:CustomerHandler.item[15]"] = new[] { new[] { "", "ProductDetails:260:52,53,54" } },
-        ["City8:CustomerHandler.item[16]"] = new[] { new[] { "", "ProductDetails:261:52,54,56" } },
-        ["City8:CustomerHandler.item[17]"] = new[] { new[] { "", "ProductDetails:262:53,54,56" } },
-        ["City8:CustomerHandler.item[18]"] = new[] { new[] { "", "ProductDetails:263:52,53,54,56" } },
-        ["City8:CustomerHandler.item[19]"] = new[] { new[] { "", "ProductDetails:264:52,55" } },
-        ["City8:CustomerHandler.item[20]"] = new[] { new[] { "", "ProductDetails:265:53,55" } },
-        ["City8:CustomerHandler.item[21]"] = new[] { new[] { "", "ProductDetails:266:55,56" } },
-        ["City8:CustomerHandler.item[22]"] = new[] { new[] { "", "ProductDetails:267:52,53,55" } },
-        ["City8:CustomerHandler.item[23]"] = new[] { new[] { "", "ProductDetails:268:52,55,56" } },
-        ["City8:CustomerHandler.item[24]"] = new[] { new[] { "", "ProductDetails:269:53,55,56" } },
-        ["City8:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails:270:52,53,55,56" } },
-        ["City8:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails:271" } },
+        ["City8:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=245", "ProductDetails.ingredientsContains=51" } },
+        ["City8:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails.ID=246", "ProductDetails.ingredientsContains=54" } },
+        ["City8:CustomerHandler.item[2]"] = new[] { new[] { "", "ProductDetails.ID=247", "ProductDetails.ingredientsContains=55" } },
+        ["City8:CustomerHandler.item[3]"] = new[] { new[] { "", "ProductDetails.ID=248" } },
+        ["City8:CustomerHandler.item[4]"] = new[] { new[] { "", "ProductDetails.ID=249" } },
+        ["City8:CustomerHandler.item[5]"] = new[] { new[] { "", "ProductDetails.ID=250", "ProductDetails.ingredientsContains=51,52" } },
+        ["City8:CustomerHandler.item[6]"] = new[] { new[] { "", "ProductDetails.ID=251", "ProductDetails.ingredientsContains=51,53" } },
+        ["City8:CustomerHandler.item[7]"] = new[] { new[] { "", "ProductDetails.ID=252", "ProductDetails.ingredientsContains=51,56" } },
+        ["City8:CustomerHandler.item[8]"] = new[] { new[] { "", "ProductDetails.ID=253", "ProductDetails.ingredientsContains=51,52,53" } },
+        ["City8:CustomerHandler.item[9]"] = new[] { new[] { "", "ProductDetails.ID=254", "ProductDetails.ingredientsContains=51,52,56" } },
+        ["City8:CustomerHandler.item[10]"] = new[] { new[] { "", "ProductDetails.ID=255", "ProductDetails.ingredientsContains=51,53,56" } },
+        ["City8:CustomerHandler.item[11]"] = new[] { new[] { "", "ProductDetails.ID=256", "ProductDetails.ingredientsContains=51,52,53,56" } },
+        ["City8:CustomerHandler.item[12]"] = new[] { new[] { "", "ProductDetails.ID=257", "ProductDetails.ingredientsContains=52,54" } },
+        ["City8:CustomerHandler.item[13]"] = new[] { new[] { "", "ProductDetails.ID=258", "ProductDetails.ingredientsContains=53,54" } },
+        ["City8:CustomerHandler.item[14]"] = new[] { new[] { "", "ProductDetails.ID=259", "ProductDetails.ingredientsContains=54,56" } },
+        ["City8:CustomerHandler.item[15]"] = new[] { new[] { "", "ProductDetails.ID=260", "ProductDetails.ingredientsContains=52,53,54" } },
+        ["City8:CustomerHandler.item[16]"] = new[] { new[] { "", "ProductDetails.ID=261", "ProductDetails.ingredientsContains=52,54,56" } },
+        ["City8:CustomerHandler.item[17]"] = new[] { new[] { "", "ProductDetails.ID=262", "ProductDetails.ingredientsContains=53,54,56" } },
+        ["City8:CustomerHandler.item[18]"] = new[] { new[] { "", "ProductDetails.ID=263", "ProductDetails.ingredientsContains=52,53,54,56" } },
+        ["City8:CustomerHandler.item[19]"] = new[] { new[] { "", "ProductDetails.ID=264", "ProductDetails.ingredientsContains=52,55" } },
+        ["City8:CustomerHandler.item[20]"] = new[] { new[] { "", "ProductDetails.ID=265", "ProductDetails.ingredientsContains=53,55" } },
+        ["City8:CustomerHandler.item[21]"] = new[] { new[] { "", "ProductDetails.ID=266", "ProductDetails.ingredientsContains=55,56" } },
+        ["City8:CustomerHandler.item[22]"] = new[] { new[] { "", "ProductDetails.ID=267", "ProductDetails.ingredientsContains=52,53,55" } },
+        ["City8:CustomerHandler.item[23]"] = new[] { new[] { "", "ProductDetails.ID=268", "ProductDetails.ingredientsContains=52,55,56" } },
+        ["City8:CustomerHandler.item[24]"] = new[] { new[] { "", "ProductDetails.ID=269", "ProductDetails.ingredientsContains=53,55,56" } },
+        ["City8:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails.ID=270", "ProductDetails.ingredientsContains=52,53,55,56" } },
+        ["City8:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails.ID=271" } },
         // Waffle street (J15, City9). On the counter: the waffle maker (its waffles Waffle_0.. are what a tap carries),
-        // the chocolate syrup dispenser, the vanilla milkshake and the plate stack of upgrade level 0, and the cupcake tray
-        // (SpecialItem2) with a piece for each of its eight slots.
+        // the chocolate syrup dispenser, the vanilla milkshake and the plate stack of upgrade level 0, and the cupcake tray by the
+        // name the kitchen compares.
+        ["WaffleKitchenManager"] = new[]
+        {
+            new[] { "WaffleMaker", "WaffleMaker", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "ChocolateSyrup_0", "SpriteRenderer.sprite=ChocolateSyrup", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "VanilaMilkShake_0", "SpriteRenderer.sprite=VanilaMilkShake", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "PlateChunk_0", "SpriteRenderer.sprite=PlateChunk", "BoxCollider:1,1,1", "ProductMover" },
+        },
+        ["City9:SpecialItem2.selectedPeace"] = trayParent,
         ["WaffleKitchenManager.WaffleSlab"] = new[]
         {
-            new[] { "^/^/WaffleMaker", "WaffleMaker", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "^/^/ChocolateSyrup_0", "SpriteRenderer:ChocolateSyrup", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "^/^/VanilaMilkShake_0", "SpriteRenderer:VanilaMilkShake", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "^/^/PlateChunk_0", "SpriteRenderer:PlateChunk", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "^/^/SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "^/^/SpecialItem Parent/#0", "ProductDetails", "SpriteRenderer", "inactive" }, new[] { "^/^/SpecialItem Parent/#1", "ProductDetails", "SpriteRenderer", "inactive" },
-            new[] { "^/^/SpecialItem Parent/#2", "ProductDetails", "SpriteRenderer", "inactive" }, new[] { "^/^/SpecialItem Parent/#3", "ProductDetails", "SpriteRenderer", "inactive" },
-            new[] { "^/^/SpecialItem Parent/#4", "ProductDetails", "SpriteRenderer", "inactive" }, new[] { "^/^/SpecialItem Parent/#5", "ProductDetails", "SpriteRenderer", "inactive" },
-            new[] { "^/^/SpecialItem Parent/#6", "ProductDetails", "SpriteRenderer", "inactive" }, new[] { "^/^/SpecialItem Parent/#7", "ProductDetails", "SpriteRenderer", "inactive" },
             // the slab a waffle stack is built on (a name with "Slab"), its layers by name with their IDs: W waffle,
             // I ice cream and the syrups Chs chocolate, Ss strawberry, Ms maple, Bs blueberry (each with its ice cream overlay)
-            new[] { "", "ProductManager", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "W", "IngredientDetails:57", "SpriteRenderer", "inactive" }, new[] { "Chs", "IngredientDetails:58", "SpriteRenderer", "inactive" },
+            new[] { "", "ProductManager.item=.", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "W", "IngredientDetails.ID=57", "SpriteRenderer", "inactive" }, new[] { "Chs", "IngredientDetails.ID=58", "SpriteRenderer", "inactive" },
             new[] { "Chs/#0", "SpriteRenderer" },
-            new[] { "Ss", "IngredientDetails:62", "SpriteRenderer", "inactive" }, new[] { "Ss/#0", "SpriteRenderer" },
-            new[] { "Ms", "IngredientDetails:63", "SpriteRenderer", "inactive" }, new[] { "Ms/#0", "SpriteRenderer" },
-            new[] { "I", "IngredientDetails:64", "SpriteRenderer", "inactive" },
-            new[] { "Bs", "IngredientDetails:65", "SpriteRenderer", "inactive" }, new[] { "Bs/#0", "SpriteRenderer" },
+            new[] { "Ss", "IngredientDetails.ID=62", "SpriteRenderer", "inactive" }, new[] { "Ss/#0", "SpriteRenderer" },
+            new[] { "Ms", "IngredientDetails.ID=63", "SpriteRenderer", "inactive" }, new[] { "Ms/#0", "SpriteRenderer" },
+            new[] { "I", "IngredientDetails.ID=64", "SpriteRenderer", "inactive" },
+            new[] { "Bs", "IngredientDetails.ID=65", "SpriteRenderer", "inactive" }, new[] { "Bs/#0", "SpriteRenderer" },
         },
-        // the level's tutorial (its first order, 272) gives the pause button back at each step's end
-        ["InGameState.pauseBtn"] = new[] { new[] { "", "Button" } },
-        ["WaffleMaker.waffles"] = new[] { new[] { "", "IngredientDetails:57", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" } },
+        // the slab counts its children as layers: the placeholder its ProductMover's unset reference leaves among them
+        // carries an ingredient id (none) and stays hidden
+        ["City9:ProductMover.KitchenManager"] = plateItem,
+        ["WaffleMaker.waffles"] = new[] { new[] { "", "IngredientDetails.ID=57", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" } },
         ["WaffleMaker.waffles[0]"] = new[] { new[] { "=Waffle_0" } }, ["WaffleMaker.waffles[1]"] = new[] { new[] { "=Waffle_1" } },
         ["WaffleMaker.waffles[2]"] = new[] { new[] { "=Waffle_2" } }, ["WaffleMaker.waffles[3]"] = new[] { new[] { "=Waffle_3" } },
         // what a tap carries away (as a copy), by the name the kitchen compares, with the ID the slab adds or the
         // customer is served
-        ["WaffleKitchenManager.chocolateSyrup"] = new[] { new[] { "", "IngredientDetails:58", "SpriteRenderer" } },
+        ["WaffleKitchenManager.chocolateSyrup"] = new[] { new[] { "", "IngredientDetails.ID=58", "SpriteRenderer" } },
         ["WaffleKitchenManager.chocolateSyrup[0]"] = new[] { new[] { "=ChocolateSyrup_0" } }, ["WaffleKitchenManager.chocolateSyrup[1]"] = new[] { new[] { "=ChocolateSyrup_1" } },
         ["WaffleKitchenManager.chocolateSyrup[2]"] = new[] { new[] { "=ChocolateSyrup_2" } }, ["WaffleKitchenManager.chocolateSyrup[3]"] = new[] { new[] { "=ChocolateSyrup_3" } },
-        ["WaffleKitchenManager.vanilaMilkShake"] = new[] { new[] { "", "ProductDetails:369", "SpriteRenderer" } },
+        ["WaffleKitchenManager.vanilaMilkShake"] = new[] { new[] { "", "ProductDetails.ID=369", "SpriteRenderer" } },
         // a plate holds its dish as child "Item", with the slab's layers by the same names and the fruit B banana,
         // Str strawberry and Bb blackberry
         ["WaffleKitchenManager.slab"] = new[]
         {
-            new[] { "", "PlateDetails", "SpriteRenderer:Plate", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "Item", "ProductManager", "SpriteRenderer" },
-            new[] { "Item/W", "IngredientDetails:57", "SpriteRenderer", "inactive" }, new[] { "Item/Chs", "IngredientDetails:58", "SpriteRenderer", "inactive" },
-            new[] { "Item/Chs/#0", "SpriteRenderer" }, new[] { "Item/B", "IngredientDetails:59", "SpriteRenderer", "inactive" },
-            new[] { "Item/Str", "IngredientDetails:60", "SpriteRenderer", "inactive" }, new[] { "Item/Bb", "IngredientDetails:61", "SpriteRenderer", "inactive" },
-            new[] { "Item/Ss", "IngredientDetails:62", "SpriteRenderer", "inactive" }, new[] { "Item/Ss/#0", "SpriteRenderer" },
-            new[] { "Item/Ms", "IngredientDetails:63", "SpriteRenderer", "inactive" }, new[] { "Item/Ms/#0", "SpriteRenderer" },
-            new[] { "Item/I", "IngredientDetails:64", "SpriteRenderer", "inactive" },
-            new[] { "Item/Bs", "IngredientDetails:65", "SpriteRenderer", "inactive" }, new[] { "Item/Bs/#0", "SpriteRenderer" },
+            new[] { "", "PlateDetails", "SpriteRenderer.sprite=Plate", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Item", "ProductManager.item=.", "SpriteRenderer" },
+            new[] { "Item/W", "IngredientDetails.ID=57", "SpriteRenderer", "inactive" }, new[] { "Item/Chs", "IngredientDetails.ID=58", "SpriteRenderer", "inactive" },
+            new[] { "Item/Chs/#0", "SpriteRenderer" }, new[] { "Item/B", "IngredientDetails.ID=59", "SpriteRenderer", "inactive" },
+            new[] { "Item/Str", "IngredientDetails.ID=60", "SpriteRenderer", "inactive" }, new[] { "Item/Bb", "IngredientDetails.ID=61", "SpriteRenderer", "inactive" },
+            new[] { "Item/Ss", "IngredientDetails.ID=62", "SpriteRenderer", "inactive" }, new[] { "Item/Ss/#0", "SpriteRenderer" },
+            new[] { "Item/Ms", "IngredientDetails.ID=63", "SpriteRenderer", "inactive" }, new[] { "Item/Ms/#0", "SpriteRenderer" },
+            new[] { "Item/I", "IngredientDetails.ID=64", "SpriteRenderer", "inactive" },
+            new[] { "Item/Bs", "IngredientDetails.ID=65", "SpriteRenderer", "inactive" }, new[] { "Item/Bs/#0", "SpriteRenderer" },
         },
-        ["WaffleKitchenManager.slab[0]"] = new[] { new[] { "=Plate1" } },
+        ["WaffleKitchenManager.slab[0]"] = new[] { new[] { "=Plate1" }, new[] { "^/^", "WaffleKitchenManager.platesOrignalScale=1" } },
         ["WaffleKitchenManager.slab[1]"] = new[] { new[] { "=Plate2" } },
         ["WaffleKitchenManager.slab[2]"] = new[] { new[] { "=Plate3" } },
         ["WaffleKitchenManager.slab[3]"] = new[] { new[] { "=Plate4" } },
@@ -471,10 +841,10 @@ public static class Scenes
             new[] { "", "StorageDetails", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "ProductManager", "SpriteRenderer", "inactive" },
             new[] { "#2", "SpriteRenderer" },
         },
-        ["WaffleKitchenManager.StorageItems[0]"] = new[] { new[] { "=Storage1", "StorageDetails:0" } },
-        ["WaffleKitchenManager.StorageItems[1]"] = new[] { new[] { "=Storage2", "StorageDetails:1" } },
-        ["WaffleKitchenManager.StorageItems[2]"] = new[] { new[] { "=Storage3", "StorageDetails:2" } },
-        ["WaffleKitchenManager.StorageItems[3]"] = new[] { new[] { "=Storage4", "StorageDetails:3" } },
+        ["WaffleKitchenManager.StorageItems[0]"] = new[] { new[] { "=Storage1", "StorageDetails.ID=0" } },
+        ["WaffleKitchenManager.StorageItems[1]"] = new[] { new[] { "=Storage2", "StorageDetails.ID=1" } },
+        ["WaffleKitchenManager.StorageItems[2]"] = new[] { new[] { "=Storage3", "StorageDetails.ID=2" } },
+        ["WaffleKitchenManager.StorageItems[3]"] = new[] { new[] { "=Storage4", "StorageDetails.ID=3" } },
         ["WaffleKitchenManager.storageContainerTop"] = new[] { new[] { "", "SpriteRenderer" } },
         ["WaffleKitchenManager.storageContainerBase"] = new[] { new[] { "", "SpriteRenderer" } },
         // the order items by product ID: a waffle dish by its ingredients in ascending order (placeholders: the waffle,
@@ -482,153 +852,148 @@ public static class Scenes
         // two or all three, 272 to 367), the red velvet hot chocolate 368, the vanilla 369 and chocolate 370 milkshakes,
         // the cupcake 371
         ["City9:CustomerHandler.item"] = new[] { new[] { "", "SpriteRenderer" } },
-        ["City9:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails:272:57,58" } }, ["City9:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails:273:57,58,59" } },
-        ["City9:CustomerHandler.item[2]"] = new[] { new[] { "", "ProductDetails:274:57,58,60" } }, ["City9:CustomerHandler.item[3]"] = new[] { new[] { "", "ProductDetails:275:57,58,61" } },
-        ["City9:CustomerHandler.item[4]"] = new[] { new[] { "", "ProductDetails:276:57,58,59,60" } }, ["City9:CustomerHandler.item[5]"] = new[] { new[] { "", "ProductDetails:277:57,58,59,61" } },
-        ["City9:CustomerHandler.item[6]"] = new[] { new[] { "", "ProductDetails:278:57,58,60,61" } }, ["City9:CustomerHandler.item[7]"] = new[] { new[] { "", "ProductDetails:279:57,58,59,60,61" } },
-        ["City9:CustomerHandler.item[8]"] = new[] { new[] { "", "ProductDetails:280:57,62" } }, ["City9:CustomerHandler.item[9]"] = new[] { new[] { "", "ProductDetails:281:57,59,62" } },
-        ["City9:CustomerHandler.item[10]"] = new[] { new[] { "", "ProductDetails:282:57,60,62" } }, ["City9:CustomerHandler.item[11]"] = new[] { new[] { "", "ProductDetails:283:57,61,62" } },
-        ["City9:CustomerHandler.item[12]"] = new[] { new[] { "", "ProductDetails:284:57,59,60,62" } }, ["City9:CustomerHandler.item[13]"] = new[] { new[] { "", "ProductDetails:285:57,59,61,62" } },
-        ["City9:CustomerHandler.item[14]"] = new[] { new[] { "", "ProductDetails:286:57,60,61,62" } }, ["City9:CustomerHandler.item[15]"] = new[] { new[] { "", "ProductDetails:287:57,59,60,61,62" } },
-        ["City9:CustomerHandler.item[16]"] = new[] { new[] { "", "ProductDetails:288:57,63" } }, ["City9:CustomerHandler.item[17]"] = new[] { new[] { "", "ProductDetails:289:57,59,63" } },
-        ["City9:CustomerHandler.item[18]"] = new[] { new[] { "", "ProductDetails:290:57,60,63" } }, ["City9:CustomerHandler.item[19]"] = new[] { new[] { "", "ProductDetails:291:57,61,63" } },
-        ["City9:CustomerHandler.item[20]"] = new[] { new[] { "", "ProductDetails:292:57,59,60,63" } }, ["City9:CustomerHandler.item[21]"] = new[] { new[] { "", "ProductDetails:293:57,59,61,63" } },
-        ["City9:CustomerHandler.item[22]"] = new[] { new[] { "", "ProductDetails:294:57,60,61,63" } }, ["City9:CustomerHandler.item[23]"] = new[] { new[] { "", "ProductDetails:295:57,59,60,61,63" } },
-        ["City9:CustomerHandler.item[24]"] = new[] { new[] { "", "ProductDetails:296:57,65" } }, ["City9:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails:297:57,59,65" } },
-        ["City9:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails:298:57,60,65" } }, ["City9:CustomerHandler.item[27]"] = new[] { new[] { "", "ProductDetails:299:57,61,65" } },
-        ["City9:CustomerHandler.item[28]"] = new[] { new[] { "", "ProductDetails:300:57,59,60,65" } }, ["City9:CustomerHandler.item[29]"] = new[] { new[] { "", "ProductDetails:301:57,59,61,65" } },
-        ["City9:CustomerHandler.item[30]"] = new[] { new[] { "", "ProductDetails:302:57,60,61,65" } }, ["City9:CustomerHandler.item[31]"] = new[] { new[] { "", "ProductDetails:303:57,59,60,61,65" } },
-        ["City9:CustomerHandler.item[32]"] = new[] { new[] { "", "ProductDetails:304:58,64" } }, ["City9:CustomerHandler.item[33]"] = new[] { new[] { "", "ProductDetails:305:58,59,64" } },
-        ["City9:CustomerHandler.item[34]"] = new[] { new[] { "", "ProductDetails:306:58,60,64" } }, ["City9:CustomerHandler.item[35]"] = new[] { new[] { "", "ProductDetails:307:58,61,64" } },
-        ["City9:CustomerHandler.item[36]"] = new[] { new[] { "", "ProductDetails:308:58,59,60,64" } }, ["City9:CustomerHandler.item[37]"] = new[] { new[] { "", "ProductDetails:309:58,59,61,64" } },
-        ["City9:CustomerHandler.item[38]"] = new[] { new[] { "", "ProductDetails:310:58,60,61,64" } }, ["City9:CustomerHandler.item[39]"] = new[] { new[] { "", "ProductDetails:311:58,59,60,61,64" } },
-        ["City9:CustomerHandler.item[40]"] = new[] { new[] { "", "ProductDetails:312:62,64" } }, ["City9:CustomerHandler.item[41]"] = new[] { new[] { "", "ProductDetails:313:59,62,64" } },
-        ["City9:CustomerHandler.item[42]"] = new[] { new[] { "", "ProductDetails:314:60,62,64" } }, ["City9:CustomerHandler.item[43]"] = new[] { new[] { "", "ProductDetails:315:61,62,64" } },
-        ["City9:CustomerHandler.item[44]"] = new[] { new[] { "", "ProductDetails:316:59,60,62,64" } }, ["City9:CustomerHandler.item[45]"] = new[] { new[] { "", "ProductDetails:317:59,61,62,64" } },
-        ["City9:CustomerHandler.item[46]"] = new[] { new[] { "", "ProductDetails:318:60,61,62,64" } }, ["City9:CustomerHandler.item[47]"] = new[] { new[] { "", "ProductDetails:319:59,60,61,62,64" } },
-        ["City9:CustomerHandler.item[48]"] = new[] { new[] { "", "ProductDetails:320:63,64" } }, ["City9:CustomerHandler.item[49]"] = new[] { new[] { "", "ProductDetails:321:59,63,64" } },
-        ["City9:CustomerHandler.item[50]"] = new[] { new[] { "", "ProductDetails:322:60,63,64" } }, ["City9:CustomerHandler.item[51]"] = new[] { new[] { "", "ProductDetails:323:61,63,64" } },
-        ["City9:CustomerHandler.item[52]"] = new[] { new[] { "", "ProductDetails:324:59,60,63,64" } }, ["City9:CustomerHandler.item[53]"] = new[] { new[] { "", "ProductDetails:325:59,61,63,64" } },
-        ["City9:CustomerHandler.item[54]"] = new[] { new[] { "", "ProductDetails:326:60,61,63,64" } }, ["City9:CustomerHandler.item[55]"] = new[] { new[] { "", "ProductDetails:327:59,60,61,63,64" } },
-        ["City9:CustomerHandler.item[56]"] = new[] { new[] { "", "ProductDetails:328:64,65" } }, ["City9:CustomerHandler.item[57]"] = new[] { new[] { "", "ProductDetails:329:59,64,65" } },
-        ["City9:CustomerHandler.item[58]"] = new[] { new[] { "", "ProductDetails:330:60,64,65" } }, ["City9:CustomerHandler.item[59]"] = new[] { new[] { "", "ProductDetails:331:61,64,65" } },
-        ["City9:CustomerHandler.item[60]"] = new[] { new[] { "", "ProductDetails:332:59,60,64,65" } }, ["City9:CustomerHandler.item[61]"] = new[] { new[] { "", "ProductDetails:333:59,61,64,65" } },
-        ["City9:CustomerHandler.item[62]"] = new[] { new[] { "", "ProductDetails:334:60,61,64,65" } }, ["City9:CustomerHandler.item[63]"] = new[] { new[] { "", "ProductDetails:335:59,60,61,64,65" } },
-        ["City9:CustomerHandler.item[64]"] = new[] { new[] { "", "ProductDetails:336:57,58,64" } }, ["City9:CustomerHandler.item[65]"] = new[] { new[] { "", "ProductDetails:337:57,58,59,64" } },
-        ["City9:CustomerHandler.item[66]"] = new[] { new[] { "", "ProductDetails:338:57,58,60,64" } }, ["City9:CustomerHandler.item[67]"] = new[] { new[] { "", "ProductDetails:339:57,58,61,64" } },
-        ["City9:CustomerHandler.item[68]"] = new[] { new[] { "", "ProductDetails:340:57,58,59,60,64" } }, ["City9:CustomerHandler.item[69]"] = new[] { new[] { "", "ProductDetails:341:57,58,59,61,64" } },
-        ["City9:CustomerHandler.item[70]"] = new[] { new[] { "", "ProductDetails:342:57,58,60,61,64" } }, ["City9:CustomerHandler.item[71]"] = new[] { new[] { "", "ProductDetails:343:57,58,59,60,61,64" } },
-        ["City9:CustomerHandler.item[72]"] = new[] { new[] { "", "ProductDetails:344:57,62,64" } }, ["City9:CustomerHandler.item[73]"] = new[] { new[] { "", "ProductDetails:345:57,59,62,64" } },
-        ["City9:CustomerHandler.item[74]"] = new[] { new[] { "", "ProductDetails:346:57,60,62,64" } }, ["City9:CustomerHandler.item[75]"] = new[] { new[] { "", "ProductDetails:347:57,61,62,64" } },
-        ["City9:CustomerHandler.item[76]"] = new[] { new[] { "", "ProductDetails:348:57,59,60,62,64" } }, ["City9:CustomerHandler.item[77]"] = new[] { new[] { "", "ProductDetails:349:57,59,61,62,64" } },
-        ["City9:CustomerHandler.item[78]"] = new[] { new[] { "", "ProductDetails:350:57,60,61,62,64" } }, ["City9:CustomerHandler.item[79]"] = new[] { new[] { "", "ProductDetails:351:57,59,60,61,62,64" } },
-        ["City9:CustomerHandler.item[80]"] = new[] { new[] { "", "ProductDetails:352:57,63,64" } }, ["City9:CustomerHandler.item[81]"] = new[] { new[] { "", "ProductDetails:353:57,59,63,64" } },
-        ["City9:CustomerHandler.item[82]"] = new[] { new[] { "", "ProductDetails:354:57,60,63,64" } }, ["City9:CustomerHandler.item[83]"] = new[] { new[] { "", "ProductDetails:355:57,61,63,64" } },
-        ["City9:CustomerHandler.item[84]"] = new[] { new[] { "", "ProductDetails:356:57,59,60,63,64" } }, ["City9:CustomerHandler.item[85]"] = new[] { new[] { "", "ProductDetails:357:57,59,61,63,64" } },
-        ["City9:CustomerHandler.item[86]"] = new[] { new[] { "", "ProductDetails:358:57,60,61,63,64" } }, ["City9:CustomerHandler.item[87]"] = new[] { new[] { "", "ProductDetails:359:57,59,60,61,63,64" } },
-        ["City9:CustomerHandler.item[88]"] = new[] { new[] { "", "ProductDetails:360:57,64,65" } }, ["City9:CustomerHandler.item[89]"] = new[] { new[] { "", "ProductDetails:361:57,59,64,65" } },
-        ["City9:CustomerHandler.item[90]"] = new[] { new[] { "", "ProductDetails:362:57,60,64,65" } }, ["City9:CustomerHandler.item[91]"] = new[] { new[] { "", "ProductDetails:363:57,61,64,65" } },
-        ["City9:CustomerHandler.item[92]"] = new[] { new[] { "", "ProductDetails:364:57,59,60,64,65" } }, ["City9:CustomerHandler.item[93]"] = new[] { new[] { "", "ProductDetails:365:57,59,61,64,65" } },
-        ["City9:CustomerHandler.item[94]"] = new[] { new[] { "", "ProductDetails:366:57,60,61,64,65" } }, ["City9:CustomerHandler.item[95]"] = new[] { new[] { "", "ProductDetails:367:57,59,60,61,64,65" } },
-        ["City9:CustomerHandler.item[96]"] = new[] { new[] { "", "ProductDetails:368" } }, ["City9:CustomerHandler.item[97]"] = new[] { new[] { "", "ProductDetails:369" } },
-        ["City9:CustomerHandler.item[98]"] = new[] { new[] { "", "ProductDetails:370" } }, ["City9:CustomerHandler.item[99]"] = new[] { new[] { "", "ProductDetails:371" } },
+        ["City9:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=272", "ProductDetails.ingredientsContains=57,58" } }, ["City9:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails.ID=273", "ProductDetails.ingredientsContains=57,58,59" } },
+        ["City9:CustomerHandler.item[2]"] = new[] { new[] { "", "ProductDetails.ID=274", "ProductDetails.ingredientsContains=57,58,60" } }, ["City9:CustomerHandler.item[3]"] = new[] { new[] { "", "ProductDetails.ID=275", "ProductDetails.ingredientsContains=57,58,61" } },
+        ["City9:CustomerHandler.item[4]"] = new[] { new[] { "", "ProductDetails.ID=276", "ProductDetails.ingredientsContains=57,58,59,60" } }, ["City9:CustomerHandler.item[5]"] = new[] { new[] { "", "ProductDetails.ID=277", "ProductDetails.ingredientsContains=57,58,59,61" } },
+        ["City9:CustomerHandler.item[6]"] = new[] { new[] { "", "ProductDetails.ID=278", "ProductDetails.ingredientsContains=57,58,60,61" } }, ["City9:CustomerHandler.item[7]"] = new[] { new[] { "", "ProductDetails.ID=279", "ProductDetails.ingredientsContains=57,58,59,60,61" } },
+        ["City9:CustomerHandler.item[8]"] = new[] { new[] { "", "ProductDetails.ID=280", "ProductDetails.ingredientsContains=57,62" } }, ["City9:CustomerHandler.item[9]"] = new[] { new[] { "", "ProductDetails.ID=281", "ProductDetails.ingredientsContains=57,59,62" } },
+        ["City9:CustomerHandler.item[10]"] = new[] { new[] { "", "ProductDetails.ID=282", "ProductDetails.ingredientsContains=57,60,62" } }, ["City9:CustomerHandler.item[11]"] = new[] { new[] { "", "ProductDetails.ID=283", "ProductDetails.ingredientsContains=57,61,62" } },
+        ["City9:CustomerHandler.item[12]"] = new[] { new[] { "", "ProductDetails.ID=284", "ProductDetails.ingredientsContains=57,59,60,62" } }, ["City9:CustomerHandler.item[13]"] = new[] { new[] { "", "ProductDetails.ID=285", "ProductDetails.ingredientsContains=57,59,61,62" } },
+        ["City9:CustomerHandler.item[14]"] = new[] { new[] { "", "ProductDetails.ID=286", "ProductDetails.ingredientsContains=57,60,61,62" } }, ["City9:CustomerHandler.item[15]"] = new[] { new[] { "", "ProductDetails.ID=287", "ProductDetails.ingredientsContains=57,59,60,61,62" } },
+        ["City9:CustomerHandler.item[16]"] = new[] { new[] { "", "ProductDetails.ID=288", "ProductDetails.ingredientsContains=57,63" } }, ["City9:CustomerHandler.item[17]"] = new[] { new[] { "", "ProductDetails.ID=289", "ProductDetails.ingredientsContains=57,59,63" } },
+        ["City9:CustomerHandler.item[18]"] = new[] { new[] { "", "ProductDetails.ID=290", "ProductDetails.ingredientsContains=57,60,63" } }, ["City9:CustomerHandler.item[19]"] = new[] { new[] { "", "ProductDetails.ID=291", "ProductDetails.ingredientsContains=57,61,63" } },
+        ["City9:CustomerHandler.item[20]"] = new[] { new[] { "", "ProductDetails.ID=292", "ProductDetails.ingredientsContains=57,59,60,63" } }, ["City9:CustomerHandler.item[21]"] = new[] { new[] { "", "ProductDetails.ID=293", "ProductDetails.ingredientsContains=57,59,61,63" } },
+        ["City9:CustomerHandler.item[22]"] = new[] { new[] { "", "ProductDetails.ID=294", "ProductDetails.ingredientsContains=57,60,61,63" } }, ["City9:CustomerHandler.item[23]"] = new[] { new[] { "", "ProductDetails.ID=295", "ProductDetails.ingredientsContains=57,59,60,61,63" } },
+        ["City9:CustomerHandler.item[24]"] = new[] { new[] { "", "ProductDetails.ID=296", "ProductDetails.ingredientsContains=57,65" } }, ["City9:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails.ID=297", "ProductDetails.ingredientsContains=57,59,65" } },
+        ["City9:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails.ID=298", "ProductDetails.ingredientsContains=57,60,65" } }, ["City9:CustomerHandler.item[27]"] = new[] { new[] { "", "ProductDetails.ID=299", "ProductDetails.ingredientsContains=57,61,65" } },
+        ["City9:CustomerHandler.item[28]"] = new[] { new[] { "", "ProductDetails.ID=300", "ProductDetails.ingredientsContains=57,59,60,65" } }, ["City9:CustomerHandler.item[29]"] = new[] { new[] { "", "ProductDetails.ID=301", "ProductDetails.ingredientsContains=57,59,61,65" } },
+        ["City9:CustomerHandler.item[30]"] = new[] { new[] { "", "ProductDetails.ID=302", "ProductDetails.ingredientsContains=57,60,61,65" } }, ["City9:CustomerHandler.item[31]"] = new[] { new[] { "", "ProductDetails.ID=303", "ProductDetails.ingredientsContains=57,59,60,61,65" } },
+        ["City9:CustomerHandler.item[32]"] = new[] { new[] { "", "ProductDetails.ID=304", "ProductDetails.ingredientsContains=58,64" } }, ["City9:CustomerHandler.item[33]"] = new[] { new[] { "", "ProductDetails.ID=305", "ProductDetails.ingredientsContains=58,59,64" } },
+        ["City9:CustomerHandler.item[34]"] = new[] { new[] { "", "ProductDetails.ID=306", "ProductDetails.ingredientsContains=58,60,64" } }, ["City9:CustomerHandler.item[35]"] = new[] { new[] { "", "ProductDetails.ID=307", "ProductDetails.ingredientsContains=58,61,64" } },
+        ["City9:CustomerHandler.item[36]"] = new[] { new[] { "", "ProductDetails.ID=308", "ProductDetails.ingredientsContains=58,59,60,64" } }, ["City9:CustomerHandler.item[37]"] = new[] { new[] { "", "ProductDetails.ID=309", "ProductDetails.ingredientsContains=58,59,61,64" } },
+        ["City9:CustomerHandler.item[38]"] = new[] { new[] { "", "ProductDetails.ID=310", "ProductDetails.ingredientsContains=58,60,61,64" } }, ["City9:CustomerHandler.item[39]"] = new[] { new[] { "", "ProductDetails.ID=311", "ProductDetails.ingredientsContains=58,59,60,61,64" } },
+        ["City9:CustomerHandler.item[40]"] = new[] { new[] { "", "ProductDetails.ID=312", "ProductDetails.ingredientsContains=62,64" } }, ["City9:CustomerHandler.item[41]"] = new[] { new[] { "", "ProductDetails.ID=313", "ProductDetails.ingredientsContains=59,62,64" } },
+        ["City9:CustomerHandler.item[42]"] = new[] { new[] { "", "ProductDetails.ID=314", "ProductDetails.ingredientsContains=60,62,64" } }, ["City9:CustomerHandler.item[43]"] = new[] { new[] { "", "ProductDetails.ID=315", "ProductDetails.ingredientsContains=61,62,64" } },
+        ["City9:CustomerHandler.item[44]"] = new[] { new[] { "", "ProductDetails.ID=316", "ProductDetails.ingredientsContains=59,60,62,64" } }, ["City9:CustomerHandler.item[45]"] = new[] { new[] { "", "ProductDetails.ID=317", "ProductDetails.ingredientsContains=59,61,62,64" } },
+        ["City9:CustomerHandler.item[46]"] = new[] { new[] { "", "ProductDetails.ID=318", "ProductDetails.ingredientsContains=60,61,62,64" } }, ["City9:CustomerHandler.item[47]"] = new[] { new[] { "", "ProductDetails.ID=319", "ProductDetails.ingredientsContains=59,60,61,62,64" } },
+        ["City9:CustomerHandler.item[48]"] = new[] { new[] { "", "ProductDetails.ID=320", "ProductDetails.ingredientsContains=63,64" } }, ["City9:CustomerHandler.item[49]"] = new[] { new[] { "", "ProductDetails.ID=321", "ProductDetails.ingredientsContains=59,63,64" } },
+        ["City9:CustomerHandler.item[50]"] = new[] { new[] { "", "ProductDetails.ID=322", "ProductDetails.ingredientsContains=60,63,64" } }, ["City9:CustomerHandler.item[51]"] = new[] { new[] { "", "ProductDetails.ID=323", "ProductDetails.ingredientsContains=61,63,64" } },
+        ["City9:CustomerHandler.item[52]"] = new[] { new[] { "", "ProductDetails.ID=324", "ProductDetails.ingredientsContains=59,60,63,64" } }, ["City9:CustomerHandler.item[53]"] = new[] { new[] { "", "ProductDetails.ID=325", "ProductDetails.ingredientsContains=59,61,63,64" } },
+        ["City9:CustomerHandler.item[54]"] = new[] { new[] { "", "ProductDetails.ID=326", "ProductDetails.ingredientsContains=60,61,63,64" } }, ["City9:CustomerHandler.item[55]"] = new[] { new[] { "", "ProductDetails.ID=327", "ProductDetails.ingredientsContains=59,60,61,63,64" } },
+        ["City9:CustomerHandler.item[56]"] = new[] { new[] { "", "ProductDetails.ID=328", "ProductDetails.ingredientsContains=64,65" } }, ["City9:CustomerHandler.item[57]"] = new[] { new[] { "", "ProductDetails.ID=329", "ProductDetails.ingredientsContains=59,64,65" } },
+        ["City9:CustomerHandler.item[58]"] = new[] { new[] { "", "ProductDetails.ID=330", "ProductDetails.ingredientsContains=60,64,65" } }, ["City9:CustomerHandler.item[59]"] = new[] { new[] { "", "ProductDetails.ID=331", "ProductDetails.ingredientsContains=61,64,65" } },
+        ["City9:CustomerHandler.item[60]"] = new[] { new[] { "", "ProductDetails.ID=332", "ProductDetails.ingredientsContains=59,60,64,65" } }, ["City9:CustomerHandler.item[61]"] = new[] { new[] { "", "ProductDetails.ID=333", "ProductDetails.ingredientsContains=59,61,64,65" } },
+        ["City9:CustomerHandler.item[62]"] = new[] { new[] { "", "ProductDetails.ID=334", "ProductDetails.ingredientsContains=60,61,64,65" } }, ["City9:CustomerHandler.item[63]"] = new[] { new[] { "", "ProductDetails.ID=335", "ProductDetails.ingredientsContains=59,60,61,64,65" } },
+        ["City9:CustomerHandler.item[64]"] = new[] { new[] { "", "ProductDetails.ID=336", "ProductDetails.ingredientsContains=57,58,64" } }, ["City9:CustomerHandler.item[65]"] = new[] { new[] { "", "ProductDetails.ID=337", "ProductDetails.ingredientsContains=57,58,59,64" } },
+        ["City9:CustomerHandler.item[66]"] = new[] { new[] { "", "ProductDetails.ID=338", "ProductDetails.ingredientsContains=57,58,60,64" } }, ["City9:CustomerHandler.item[67]"] = new[] { new[] { "", "ProductDetails.ID=339", "ProductDetails.ingredientsContains=57,58,61,64" } },
+        ["City9:CustomerHandler.item[68]"] = new[] { new[] { "", "ProductDetails.ID=340", "ProductDetails.ingredientsContains=57,58,59,60,64" } }, ["City9:CustomerHandler.item[69]"] = new[] { new[] { "", "ProductDetails.ID=341", "ProductDetails.ingredientsContains=57,58,59,61,64" } },
+        ["City9:CustomerHandler.item[70]"] = new[] { new[] { "", "ProductDetails.ID=342", "ProductDetails.ingredientsContains=57,58,60,61,64" } }, ["City9:CustomerHandler.item[71]"] = new[] { new[] { "", "ProductDetails.ID=343", "ProductDetails.ingredientsContains=57,58,59,60,61,64" } },
+        ["City9:CustomerHandler.item[72]"] = new[] { new[] { "", "ProductDetails.ID=344", "ProductDetails.ingredientsContains=57,62,64" } }, ["City9:CustomerHandler.item[73]"] = new[] { new[] { "", "ProductDetails.ID=345", "ProductDetails.ingredientsContains=57,59,62,64" } },
+        ["City9:CustomerHandler.item[74]"] = new[] { new[] { "", "ProductDetails.ID=346", "ProductDetails.ingredientsContains=57,60,62,64" } }, ["City9:CustomerHandler.item[75]"] = new[] { new[] { "", "ProductDetails.ID=347", "ProductDetails.ingredientsContains=57,61,62,64" } },
+        ["City9:CustomerHandler.item[76]"] = new[] { new[] { "", "ProductDetails.ID=348", "ProductDetails.ingredientsContains=57,59,60,62,64" } }, ["City9:CustomerHandler.item[77]"] = new[] { new[] { "", "ProductDetails.ID=349", "ProductDetails.ingredientsContains=57,59,61,62,64" } },
+        ["City9:CustomerHandler.item[78]"] = new[] { new[] { "", "ProductDetails.ID=350", "ProductDetails.ingredientsContains=57,60,61,62,64" } }, ["City9:CustomerHandler.item[79]"] = new[] { new[] { "", "ProductDetails.ID=351", "ProductDetails.ingredientsContains=57,59,60,61,62,64" } },
+        ["City9:CustomerHandler.item[80]"] = new[] { new[] { "", "ProductDetails.ID=352", "ProductDetails.ingredientsContains=57,63,64" } }, ["City9:CustomerHandler.item[81]"] = new[] { new[] { "", "ProductDetails.ID=353", "ProductDetails.ingredientsContains=57,59,63,64" } },
+        ["City9:CustomerHandler.item[82]"] = new[] { new[] { "", "ProductDetails.ID=354", "ProductDetails.ingredientsContains=57,60,63,64" } }, ["City9:CustomerHandler.item[83]"] = new[] { new[] { "", "ProductDetails.ID=355", "ProductDetails.ingredientsContains=57,61,63,64" } },
+        ["City9:CustomerHandler.item[84]"] = new[] { new[] { "", "ProductDetails.ID=356", "ProductDetails.ingredientsContains=57,59,60,63,64" } }, ["City9:CustomerHandler.item[85]"] = new[] { new[] { "", "ProductDetails.ID=357", "ProductDetails.ingredientsContains=57,59,61,63,64" } },
+        ["City9:CustomerHandler.item[86]"] = new[] { new[] { "", "ProductDetails.ID=358", "ProductDetails.ingredientsContains=57,60,61,63,64" } }, ["City9:CustomerHandler.item[87]"] = new[] { new[] { "", "ProductDetails.ID=359", "ProductDetails.ingredientsContains=57,59,60,61,63,64" } },
+        ["City9:CustomerHandler.item[88]"] = new[] { new[] { "", "ProductDetails.ID=360", "ProductDetails.ingredientsContains=57,64,65" } }, ["City9:CustomerHandler.item[89]"] = new[] { new[] { "", "ProductDetails.ID=361", "ProductDetails.ingredientsContains=57,59,64,65" } },
+        ["City9:CustomerHandler.item[90]"] = new[] { new[] { "", "ProductDetails.ID=362", "ProductDetails.ingredientsContains=57,60,64,65" } }, ["City9:CustomerHandler.item[91]"] = new[] { new[] { "", "ProductDetails.ID=363", "ProductDetails.ingredientsContains=57,61,64,65" } },
+        ["City9:CustomerHandler.item[92]"] = new[] { new[] { "", "ProductDetails.ID=364", "ProductDetails.ingredientsContains=57,59,60,64,65" } }, ["City9:CustomerHandler.item[93]"] = new[] { new[] { "", "ProductDetails.ID=365", "ProductDetails.ingredientsContains=57,59,61,64,65" } },
+        ["City9:CustomerHandler.item[94]"] = new[] { new[] { "", "ProductDetails.ID=366", "ProductDetails.ingredientsContains=57,60,61,64,65" } }, ["City9:CustomerHandler.item[95]"] = new[] { new[] { "", "ProductDetails.ID=367", "ProductDetails.ingredientsContains=57,59,60,61,64,65" } },
+        ["City9:CustomerHandler.item[96]"] = new[] { new[] { "", "ProductDetails.ID=368" } }, ["City9:CustomerHandler.item[97]"] = new[] { new[] { "", "ProductDetails.ID=369" } },
+        ["City9:CustomerHandler.item[98]"] = new[] { new[] { "", "ProductDetails.ID=370" } }, ["City9:CustomerHandler.item[99]"] = new[] { new[] { "", "ProductDetails.ID=371" } },
         // Bubble Tea street (J16, City11). On the counter: the lime matcha bowl (its ID starts its blender), the blenders
         // (JuiceMaker), the boba steamer, the whipped cream, the balloons, the glass stack of upgrade level 0, the pretzel
-        // oven and the fortune cookie tray (SpecialItem2) with a piece for each of its eight slots.
-        ["BubbleTeaKitchenManager.whipperedcreamSpoonOnIcecream"] = new[]
+        // oven and the fortune cookie tray by the name the kitchen compares.
+        ["BubbleTeaKitchenManager"] = new[]
         {
-            new[] { "^/^/Lime_Matcha_0", "IngredientDetails:77", "SpriteRenderer:LimeMatcha", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "^/^/JuiceMaker", "JuiceMaker" },
-            new[] { "^/^/BobaSteamer", "BobaSteamer", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "^/^/WhippedCream_0", "SpriteRenderer:WhippedCream", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "^/^/Baloon_0", "SpriteRenderer:Baloon", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "^/^/GlassChunk_0", "SpriteRenderer:GlassChunk", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "^/^/Pretzel Oven Maker", "PretzelOvenMaker", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "^/^/SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "^/^/SpecialItem Parent/#0", "ProductDetails", "SpriteRenderer", "inactive" }, new[] { "^/^/SpecialItem Parent/#1", "ProductDetails", "SpriteRenderer", "inactive" },
-            new[] { "^/^/SpecialItem Parent/#2", "ProductDetails", "SpriteRenderer", "inactive" }, new[] { "^/^/SpecialItem Parent/#3", "ProductDetails", "SpriteRenderer", "inactive" },
-            new[] { "^/^/SpecialItem Parent/#4", "ProductDetails", "SpriteRenderer", "inactive" }, new[] { "^/^/SpecialItem Parent/#5", "ProductDetails", "SpriteRenderer", "inactive" },
-            new[] { "^/^/SpecialItem Parent/#6", "ProductDetails", "SpriteRenderer", "inactive" }, new[] { "^/^/SpecialItem Parent/#7", "ProductDetails", "SpriteRenderer", "inactive" },
+            new[] { "Lime_Matcha_0", "IngredientDetails.ID=77", "SpriteRenderer.sprite=LimeMatcha", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "JuiceMaker", "JuiceMaker" },
+            new[] { "BobaSteamer", "BobaSteamer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "WhippedCream_0", "SpriteRenderer.sprite=WhippedCream", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Baloon_0", "SpriteRenderer.sprite=Baloon", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "GlassChunk_0", "SpriteRenderer.sprite=GlassChunk", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Pretzel Oven Maker", "PretzelOvenMaker", "BoxCollider:1,1,1", "ProductMover" },
         },
+        ["City11:SpecialItem2.selectedPeace"] = trayParent,
         // a blender's juice (the name the kitchen compares, the ID a glass adds), on its blender (JuiceDetails, by the
         // blender's index) with its lid (child 0)
         ["JuiceMaker.juiceMakers/Blender.juiceMakerJuice"] = new[] { new[] { "", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "SpriteRenderer" } },
-        ["JuiceMaker.juiceMakers[0]/Blender.juiceMakerJuice"] = new[] { new[] { "=Blueberry_blackberry_Juice", "IngredientDetails:82" }, new[] { "^", "JuiceDetails:0" } },
-        ["JuiceMaker.juiceMakers[1]/Blender.juiceMakerJuice"] = new[] { new[] { "=Coconut_Vanila_Juice", "IngredientDetails:79" }, new[] { "^", "JuiceDetails:1" } },
-        ["JuiceMaker.juiceMakers[2]/Blender.juiceMakerJuice"] = new[] { new[] { "=Strawberry_Raspberry_Juice", "IngredientDetails:83" }, new[] { "^", "JuiceDetails:2" } },
-        ["JuiceMaker.juiceMakers[3]/Blender.juiceMakerJuice"] = new[] { new[] { "=Taro_Lavender_Juice", "IngredientDetails:78" }, new[] { "^", "JuiceDetails:3" } },
-        ["JuiceMaker.juiceMakers[4]/Blender.juiceMakerJuice"] = new[] { new[] { "=Lime_Matcha_Juice", "IngredientDetails:77" }, new[] { "^", "JuiceDetails:4" } },
-        ["JuiceMaker.juiceMakers[5]/Blender.juiceMakerJuice"] = new[] { new[] { "=Mango_PassionFruit_Juice", "IngredientDetails:80" }, new[] { "^", "JuiceDetails:5" } },
+        ["JuiceMaker.juiceMakers[0]/Blender.juiceMakerJuice"] = new[] { new[] { "=Blueberry_blackberry_Juice", "IngredientDetails.ID=82" }, new[] { "^", "JuiceDetails.ID=0" } },
+        ["JuiceMaker.juiceMakers[1]/Blender.juiceMakerJuice"] = new[] { new[] { "=Coconut_Vanila_Juice", "IngredientDetails.ID=79" }, new[] { "^", "JuiceDetails.ID=1" } },
+        ["JuiceMaker.juiceMakers[2]/Blender.juiceMakerJuice"] = new[] { new[] { "=Strawberry_Raspberry_Juice", "IngredientDetails.ID=83" }, new[] { "^", "JuiceDetails.ID=2" } },
+        ["JuiceMaker.juiceMakers[3]/Blender.juiceMakerJuice"] = new[] { new[] { "=Taro_Lavender_Juice", "IngredientDetails.ID=78" }, new[] { "^", "JuiceDetails.ID=3" } },
+        ["JuiceMaker.juiceMakers[4]/Blender.juiceMakerJuice"] = new[] { new[] { "=Lime_Matcha_Juice", "IngredientDetails.ID=77" }, new[] { "^", "JuiceDetails.ID=4" } },
+        ["JuiceMaker.juiceMakers[5]/Blender.juiceMakerJuice"] = new[] { new[] { "=Mango_PassionFruit_Juice", "IngredientDetails.ID=80" }, new[] { "^", "JuiceDetails.ID=5" } },
         // the steamer's bobas, named from 1, with the ID a glass adds
-        ["BobaSteamer.boba"] = new[] { new[] { "", "IngredientDetails:84", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BobaSteamer.boba"] = new[] { new[] { "", "IngredientDetails.ID=84", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" } },
         ["BobaSteamer.boba[0]"] = new[] { new[] { "=Boba_1" } }, ["BobaSteamer.boba[1]"] = new[] { new[] { "=Boba_2" } }, ["BobaSteamer.boba[2]"] = new[] { new[] { "=Boba_3" } },
         // what a tap on the whipped cream, the balloons and the other merchandise carries (the chunk's object 1): the
         // ingredient a glass adds, or the product a customer is served
-        ["BubbleTeaKitchenManager.whippedCreameChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "IngredientDetails:76", "SpriteRenderer" } },
+        ["BubbleTeaKitchenManager.whippedCreameChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "IngredientDetails.ID=76", "SpriteRenderer" } },
         ["BubbleTeaKitchenManager.whippedCreameChunk[0]/IngredientChunk.obj[1]"] = new[] { new[] { "=WhippedCream_0" } },
         ["BubbleTeaKitchenManager.whippedCreameChunk[1]/IngredientChunk.obj[1]"] = new[] { new[] { "=WhippedCream_1" } },
         ["BubbleTeaKitchenManager.whippedCreameChunk[2]/IngredientChunk.obj[1]"] = new[] { new[] { "=WhippedCream_2" } },
         ["BubbleTeaKitchenManager.whippedCreameChunk[3]/IngredientChunk.obj[1]"] = new[] { new[] { "=WhippedCream_3" } },
-        ["BubbleTeaKitchenManager.baloonChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "ProductDetails:524", "SpriteRenderer" } },
-        ["BubbleTeaKitchenManager.cupChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "ProductDetails:525", "SpriteRenderer" } },
-        ["BubbleTeaKitchenManager.lolipopChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "ProductDetails:526", "SpriteRenderer" } },
-        ["BubbleTeaKitchenManager.popcornChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "ProductDetails:527", "SpriteRenderer" } },
+        ["BubbleTeaKitchenManager.baloonChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "ProductDetails.ID=524", "SpriteRenderer" } },
+        ["BubbleTeaKitchenManager.cupChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "ProductDetails.ID=525", "SpriteRenderer" } },
+        ["BubbleTeaKitchenManager.lolipopChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "ProductDetails.ID=526", "SpriteRenderer" } },
+        ["BubbleTeaKitchenManager.popcornChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "ProductDetails.ID=527", "SpriteRenderer" } },
         // a glass (a name with "Glass"; its PlateDetails.ID picks its shadow) holds its tea as child "Item", and the tea
         // its layers by name with their IDs: Wcr whipped cream, the teas Lmch lime matcha, Tlv taro lavender, Cvl coconut
         // vanilla, Mpf mango passion fruit, Bbr blueberry blackberry, Strrs strawberry raspberry, FGs fruit garnish, Boba
         ["BubbleTeaKitchenManager.glass"] = new[]
         {
-            new[] { "", "PlateDetails", "SpriteRenderer:Glass", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "Item", "ProductManager", "SpriteRenderer" },
-            new[] { "Item/Wcr", "IngredientDetails:76", "SpriteRenderer", "inactive" }, new[] { "Item/Lmch", "IngredientDetails:77", "SpriteRenderer", "inactive" },
-            new[] { "Item/Tlv", "IngredientDetails:78", "SpriteRenderer", "inactive" }, new[] { "Item/Cvl", "IngredientDetails:79", "SpriteRenderer", "inactive" },
-            new[] { "Item/Mpf", "IngredientDetails:80", "SpriteRenderer", "inactive" }, new[] { "Item/FGs", "IngredientDetails:81", "SpriteRenderer", "inactive" },
-            new[] { "Item/Bbr", "IngredientDetails:82", "SpriteRenderer", "inactive" }, new[] { "Item/Strrs", "IngredientDetails:83", "SpriteRenderer", "inactive" },
-            new[] { "Item/Boba", "IngredientDetails:84", "SpriteRenderer", "inactive" },
+            new[] { "", "PlateDetails", "SpriteRenderer.sprite=Glass", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Item", "ProductManager.item=.", "SpriteRenderer" },
+            new[] { "Item/Wcr", "IngredientDetails.ID=76", "SpriteRenderer", "inactive" }, new[] { "Item/Lmch", "IngredientDetails.ID=77", "SpriteRenderer", "inactive" },
+            new[] { "Item/Tlv", "IngredientDetails.ID=78", "SpriteRenderer", "inactive" }, new[] { "Item/Cvl", "IngredientDetails.ID=79", "SpriteRenderer", "inactive" },
+            new[] { "Item/Mpf", "IngredientDetails.ID=80", "SpriteRenderer", "inactive" }, new[] { "Item/FGs", "IngredientDetails.ID=81", "SpriteRenderer", "inactive" },
+            new[] { "Item/Bbr", "IngredientDetails.ID=82", "SpriteRenderer", "inactive" }, new[] { "Item/Strrs", "IngredientDetails.ID=83", "SpriteRenderer", "inactive" },
+            new[] { "Item/Boba", "IngredientDetails.ID=84", "SpriteRenderer", "inactive" },
         },
-        ["BubbleTeaKitchenManager.glass[0]"] = new[] { new[] { "=Glass1", "PlateDetails:0" } },
-        ["BubbleTeaKitchenManager.glass[1]"] = new[] { new[] { "=Glass2", "PlateDetails:1" } },
-        ["BubbleTeaKitchenManager.glass[2]"] = new[] { new[] { "=Glass3", "PlateDetails:2" } },
-        ["BubbleTeaKitchenManager.glass[3]"] = new[] { new[] { "=Glass4", "PlateDetails:3" } },
+        ["BubbleTeaKitchenManager.glass[0]"] = new[] { new[] { "=Glass1", "PlateDetails.ID=0" }, new[] { "^/^", "BubbleTeaKitchenManager.platesOrignalScale=1" } },
+        ["BubbleTeaKitchenManager.glass[1]"] = new[] { new[] { "=Glass2", "PlateDetails.ID=1" } },
+        ["BubbleTeaKitchenManager.glass[2]"] = new[] { new[] { "=Glass3", "PlateDetails.ID=2" } },
+        ["BubbleTeaKitchenManager.glass[3]"] = new[] { new[] { "=Glass4", "PlateDetails.ID=3" } },
         // the order items by product ID: a tea by its ingredients in ascending order (placeholders: lime matcha, taro
         // lavender, coconut vanilla, mango passion fruit, blueberry blackberry, strawberry raspberry, each alone, with
         // whipped cream, fruit garnish, boba, boba and cream, cream and garnish, garnish and boba, all three, 476 to 523),
         // the balloon 524, cups 525, lollipop 526, popcorn 527, pretzel 528, 529, the fortune cookies 530
         ["City11:CustomerHandler.item"] = new[] { new[] { "", "SpriteRenderer" } },
-        ["City11:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails:476:77" } }, ["City11:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails:477:76,77" } },
-        ["City11:CustomerHandler.item[2]"] = new[] { new[] { "", "ProductDetails:478:77,81" } }, ["City11:CustomerHandler.item[3]"] = new[] { new[] { "", "ProductDetails:479:77,84" } },
-        ["City11:CustomerHandler.item[4]"] = new[] { new[] { "", "ProductDetails:480:76,77,84" } }, ["City11:CustomerHandler.item[5]"] = new[] { new[] { "", "ProductDetails:481:76,77,81" } },
-        ["City11:CustomerHandler.item[6]"] = new[] { new[] { "", "ProductDetails:482:77,81,84" } }, ["City11:CustomerHandler.item[7]"] = new[] { new[] { "", "ProductDetails:483:76,77,81,84" } },
-        ["City11:CustomerHandler.item[8]"] = new[] { new[] { "", "ProductDetails:484:78" } }, ["City11:CustomerHandler.item[9]"] = new[] { new[] { "", "ProductDetails:485:76,78" } },
-        ["City11:CustomerHandler.item[10]"] = new[] { new[] { "", "ProductDetails:486:78,81" } }, ["City11:CustomerHandler.item[11]"] = new[] { new[] { "", "ProductDetails:487:78,84" } },
-        ["City11:CustomerHandler.item[12]"] = new[] { new[] { "", "ProductDetails:488:76,78,84" } }, ["City11:CustomerHandler.item[13]"] = new[] { new[] { "", "ProductDetails:489:76,78,81" } },
-        ["City11:CustomerHandler.item[14]"] = new[] { new[] { "", "ProductDetails:490:78,81,84" } }, ["City11:CustomerHandler.item[15]"] = new[] { new[] { "", "ProductDetails:491:76,78,81,84" } },
-        ["City11:CustomerHandler.item[16]"] = new[] { new[] { "", "ProductDetails:492:79" } }, ["City11:CustomerHandler.item[17]"] = new[] { new[] { "", "ProductDetails:493:76,79" } },
-        ["City11:CustomerHandler.item[18]"] = new[] { new[] { "", "ProductDetails:494:79,81" } }, ["City11:CustomerHandler.item[19]"] = new[] { new[] { "", "ProductDetails:495:79,84" } },
-        ["City11:CustomerHandler.item[20]"] = new[] { new[] { "", "ProductDetails:496:76,79,84" } }, ["City11:CustomerHandler.item[21]"] = new[] { new[] { "", "ProductDetails:497:76,79,81" } },
-        ["City11:CustomerHandler.item[22]"] = new[] { new[] { "", "ProductDetails:498:79,81,84" } }, ["City11:CustomerHandler.item[23]"] = new[] { new[] { "", "ProductDetails:499:76,79,81,84" } },
-        ["City11:CustomerHandler.item[24]"] = new[] { new[] { "", "ProductDetails:500:80" } }, ["City11:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails:501:76,80" } },
-        ["City11:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails:502:80,81" } }, ["City11:CustomerHandler.item[27]"] = new[] { new[] { "", "ProductDetails:503:80,84" } },
-        ["City11:CustomerHandler.item[28]"] = new[] { new[] { "", "ProductDetails:504:76,80,84" } }, ["City11:CustomerHandler.item[29]"] = new[] { new[] { "", "ProductDetails:505:76,80,81" } },
-        ["City11:CustomerHandler.item[30]"] = new[] { new[] { "", "ProductDetails:506:80,81,84" } }, ["City11:CustomerHandler.item[31]"] = new[] { new[] { "", "ProductDetails:507:76,80,81,84" } },
-        ["City11:CustomerHandler.item[32]"] = new[] { new[] { "", "ProductDetails:508:82" } }, ["City11:CustomerHandler.item[33]"] = new[] { new[] { "", "ProductDetails:509:76,82" } },
-        ["City11:CustomerHandler.item[34]"] = new[] { new[] { "", "ProductDetails:510:81,82" } }, ["City11:CustomerHandler.item[35]"] = new[] { new[] { "", "ProductDetails:511:82,84" } },
-        ["City11:CustomerHandler.item[36]"] = new[] { new[] { "", "ProductDetails:512:76,82,84" } }, ["City11:CustomerHandler.item[37]"] = new[] { new[] { "", "ProductDetails:513:76,81,82" } },
-        ["City11:CustomerHandler.item[38]"] = new[] { new[] { "", "ProductDetails:514:81,82,84" } }, ["City11:CustomerHandler.item[39]"] = new[] { new[] { "", "ProductDetails:515:76,81,82,84" } },
-        ["City11:CustomerHandler.item[40]"] = new[] { new[] { "", "ProductDetails:516:83" } }, ["City11:CustomerHandler.item[41]"] = new[] { new[] { "", "ProductDetails:517:76,83" } },
-        ["City11:CustomerHandler.item[42]"] = new[] { new[] { "", "ProductDetails:518:81,83" } }, ["City11:CustomerHandler.item[43]"] = new[] { new[] { "", "ProductDetails:519:83,84" } },
-        ["City11:CustomerHandler.item[44]"] = new[] { new[] { "", "ProductDetails:520:76,83,84" } }, ["City11:CustomerHandler.item[45]"] = new[] { new[] { "", "ProductDetails:521:76,81,83" } },
-        ["City11:CustomerHandler.item[46]"] = new[] { new[] { "", "ProductDetails:522:81,83,84" } }, ["City11:CustomerHandler.item[47]"] = new[] { new[] { "", "ProductDetails:523:76,81,83,84" } },
-        ["City11:CustomerHandler.item[48]"] = new[] { new[] { "", "ProductDetails:524" } }, ["City11:CustomerHandler.item[49]"] = new[] { new[] { "", "ProductDetails:525" } },
-        ["City11:CustomerHandler.item[50]"] = new[] { new[] { "", "ProductDetails:526" } }, ["City11:CustomerHandler.item[51]"] = new[] { new[] { "", "ProductDetails:527" } },
-        ["City11:CustomerHandler.item[52]"] = new[] { new[] { "", "ProductDetails:528" } }, ["City11:CustomerHandler.item[53]"] = new[] { new[] { "", "ProductDetails:529" } },
-        ["City11:CustomerHandler.item[54]"] = new[] { new[] { "", "ProductDetails:530" } },
+        ["City11:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=476", "ProductDetails.ingredientsContains=77" } }, ["City11:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails.ID=477", "ProductDetails.ingredientsContains=76,77" } },
+        ["City11:CustomerHandler.item[2]"] = new[] { new[] { "", "ProductDetails.ID=478", "ProductDetails.ingredientsContains=77,81" } }, ["City11:CustomerHandler.item[3]"] = new[] { new[] { "", "ProductDetails.ID=479", "ProductDetails.ingredientsContains=77,84" } },
+        ["City11:CustomerHandler.item[4]"] = new[] { new[] { "", "ProductDetails.ID=480", "ProductDetails.ingredientsContains=76,77,84" } }, ["City11:CustomerHandler.item[5]"] = new[] { new[] { "", "ProductDetails.ID=481", "ProductDetails.ingredientsContains=76,77,81" } },
+        ["City11:CustomerHandler.item[6]"] = new[] { new[] { "", "ProductDetails.ID=482", "ProductDetails.ingredientsContains=77,81,84" } }, ["City11:CustomerHandler.item[7]"] = new[] { new[] { "", "ProductDetails.ID=483", "ProductDetails.ingredientsContains=76,77,81,84" } },
+        ["City11:CustomerHandler.item[8]"] = new[] { new[] { "", "ProductDetails.ID=484", "ProductDetails.ingredientsContains=78" } }, ["City11:CustomerHandler.item[9]"] = new[] { new[] { "", "ProductDetails.ID=485", "ProductDetails.ingredientsContains=76,78" } },
+        ["City11:CustomerHandler.item[10]"] = new[] { new[] { "", "ProductDetails.ID=486", "ProductDetails.ingredientsContains=78,81" } }, ["City11:CustomerHandler.item[11]"] = new[] { new[] { "", "ProductDetails.ID=487", "ProductDetails.ingredientsContains=78,84" } },
+        ["City11:CustomerHandler.item[12]"] = new[] { new[] { "", "ProductDetails.ID=488", "ProductDetails.ingredientsContains=76,78,84" } }, ["City11:CustomerHandler.item[13]"] = new[] { new[] { "", "ProductDetails.ID=489", "ProductDetails.ingredientsContains=76,78,81" } },
+        ["City11:CustomerHandler.item[14]"] = new[] { new[] { "", "ProductDetails.ID=490", "ProductDetails.ingredientsContains=78,81,84" } }, ["City11:CustomerHandler.item[15]"] = new[] { new[] { "", "ProductDetails.ID=491", "ProductDetails.ingredientsContains=76,78,81,84" } },
+        ["City11:CustomerHandler.item[16]"] = new[] { new[] { "", "ProductDetails.ID=492", "ProductDetails.ingredientsContains=79" } }, ["City11:CustomerHandler.item[17]"] = new[] { new[] { "", "ProductDetails.ID=493", "ProductDetails.ingredientsContains=76,79" } },
+        ["City11:CustomerHandler.item[18]"] = new[] { new[] { "", "ProductDetails.ID=494", "ProductDetails.ingredientsContains=79,81" } }, ["City11:CustomerHandler.item[19]"] = new[] { new[] { "", "ProductDetails.ID=495", "ProductDetails.ingredientsContains=79,84" } },
+        ["City11:CustomerHandler.item[20]"] = new[] { new[] { "", "ProductDetails.ID=496", "ProductDetails.ingredientsContains=76,79,84" } }, ["City11:CustomerHandler.item[21]"] = new[] { new[] { "", "ProductDetails.ID=497", "ProductDetails.ingredientsContains=76,79,81" } },
+        ["City11:CustomerHandler.item[22]"] = new[] { new[] { "", "ProductDetails.ID=498", "ProductDetails.ingredientsContains=79,81,84" } }, ["City11:CustomerHandler.item[23]"] = new[] { new[] { "", "ProductDetails.ID=499", "ProductDetails.ingredientsContains=76,79,81,84" } },
+        ["City11:CustomerHandler.item[24]"] = new[] { new[] { "", "ProductDetails.ID=500", "ProductDetails.ingredientsContains=80" } }, ["City11:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails.ID=501", "ProductDetails.ingredientsContains=76,80" } },
+        ["City11:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails.ID=502", "ProductDetails.ingredientsContains=80,81" } }, ["City11:CustomerHandler.item[27]"] = new[] { new[] { "", "ProductDetails.ID=503", "ProductDetails.ingredientsContains=80,84" } },
+        ["City11:CustomerHandler.item[28]"] = new[] { new[] { "", "ProductDetails.ID=504", "ProductDetails.ingredientsContains=76,80,84" } }, ["City11:CustomerHandler.item[29]"] = new[] { new[] { "", "ProductDetails.ID=505", "ProductDetails.ingredientsContains=76,80,81" } },
+        ["City11:CustomerHandler.item[30]"] = new[] { new[] { "", "ProductDetails.ID=506", "ProductDetails.ingredientsContains=80,81,84" } }, ["City11:CustomerHandler.item[31]"] = new[] { new[] { "", "ProductDetails.ID=507", "ProductDetails.ingredientsContains=76,80,81,84" } },
+        ["City11:CustomerHandler.item[32]"] = new[] { new[] { "", "ProductDetails.ID=508", "ProductDetails.ingredientsContains=82" } }, ["City11:CustomerHandler.item[33]"] = new[] { new[] { "", "ProductDetails.ID=509", "ProductDetails.ingredientsContains=76,82" } },
+        ["City11:CustomerHandler.item[34]"] = new[] { new[] { "", "ProductDetails.ID=510", "ProductDetails.ingredientsContains=81,82" } }, ["City11:CustomerHandler.item[35]"] = new[] { new[] { "", "ProductDetails.ID=511", "ProductDetails.ingredientsContains=82,84" } },
+        ["City11:CustomerHandler.item[36]"] = new[] { new[] { "", "ProductDetails.ID=512", "ProductDetails.ingredientsContains=76,82,84" } }, ["City11:CustomerHandler.item[37]"] = new[] { new[] { "", "ProductDetails.ID=513", "ProductDetails.ingredientsContains=76,81,82" } },
+        ["City11:CustomerHandler.item[38]"] = new[] { new[] { "", "ProductDetails.ID=514", "ProductDetails.ingredientsContains=81,82,84" } }, ["City11:CustomerHandler.item[39]"] = new[] { new[] { "", "ProductDetails.ID=515", "ProductDetails.ingredientsContains=76,81,82,84" } },
+        ["City11:CustomerHandler.item[40]"] = new[] { new[] { "", "ProductDetails.ID=516", "ProductDetails.ingredientsContains=83" } }, ["City11:CustomerHandler.item[41]"] = new[] { new[] { "", "ProductDetails.ID=517", "ProductDetails.ingredientsContains=76,83" } },
+        ["City11:CustomerHandler.item[42]"] = new[] { new[] { "", "ProductDetails.ID=518", "ProductDetails.ingredientsContains=81,83" } }, ["City11:CustomerHandler.item[43]"] = new[] { new[] { "", "ProductDetails.ID=519", "ProductDetails.ingredientsContains=83,84" } },
+        ["City11:CustomerHandler.item[44]"] = new[] { new[] { "", "ProductDetails.ID=520", "ProductDetails.ingredientsContains=76,83,84" } }, ["City11:CustomerHandler.item[45]"] = new[] { new[] { "", "ProductDetails.ID=521", "ProductDetails.ingredientsContains=76,81,83" } },
+        ["City11:CustomerHandler.item[46]"] = new[] { new[] { "", "ProductDetails.ID=522", "ProductDetails.ingredientsContains=81,83,84" } }, ["City11:CustomerHandler.item[47]"] = new[] { new[] { "", "ProductDetails.ID=523", "ProductDetails.ingredientsContains=76,81,83,84" } },
+        ["City11:CustomerHandler.item[48]"] = new[] { new[] { "", "ProductDetails.ID=524" } }, ["City11:CustomerHandler.item[49]"] = new[] { new[] { "", "ProductDetails.ID=525" } },
+        ["City11:CustomerHandler.item[50]"] = new[] { new[] { "", "ProductDetails.ID=526" } }, ["City11:CustomerHandler.item[51]"] = new[] { new[] { "", "ProductDetails.ID=527" } },
+        ["City11:CustomerHandler.item[52]"] = new[] { new[] { "", "ProductDetails.ID=528" } }, ["City11:CustomerHandler.item[53]"] = new[] { new[] { "", "ProductDetails.ID=529" } },
+        ["City11:CustomerHandler.item[54]"] = new[] { new[] { "", "ProductDetails.ID=530" } },
     };
 
-    /// <summary>The city scenes whose kitchen holds SpecialItem2 on its special-item tray.</summary>
-    static readonly string[] specialItemTrays = { "City8", "City9", "City11" };
 
     static int nextCell;
+    static Transform specialItemFields;
 
     public static void Build(string scene)
     {
@@ -640,8 +1005,12 @@ public static class Scenes
             foreach (string k in Keys(key))
                 foreach (string sk in new[] { scene + ":" + k, k })
                     if (children.TryGetValue(sk, out var list)) foreach (var child in list) Add(go.transform, child);
+            // Upgrades and refills (J23-J26): the special item's tray counts its children as its slots, so the other objects
+            // its inspector names sit beside it
+            if (key.StartsWith("SpecialItem2.") && specialItemFields != null) go.transform.parent.SetParent(specialItemFields, false);
         };
         nextCell = 0;
+        specialItemFields = null;
         GameObject camera = Add(new[] { "Main Camera", "Camera" });
         camera.tag = "MainCamera";
         camera.transform.position = new Vector3(0f, 0f, -10f);
@@ -654,15 +1023,20 @@ public static class Scenes
         {
             // the whole menu system of the main menu (a city opens its screens in place), then the level's managers and the kitchen
             foreach (var root in roots["MainMenu"]) Add(root);
-            // SpecialItem2 sits on the kitchen's special-item tray where the scene data puts one there
-            Add(Array.FindAll(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "SpecialItem2", "LevelHandler" },
-                c => c != "SpecialItem2" || Array.IndexOf(specialItemTrays, scene) < 0));
+            Add(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "LevelHandler" });
+            // Upgrades and refills (J23-J26): the special item's tray on an object of its own, whose children are its 8 slots, each
+            // a dish with its details (the kitchens reach the tray as a slot's parent)
+            Add(new[] { "SpecialItem2", "SpecialItem2", "BoxCollider:1,1,1" });
+            for (int i = 0; i < 8; i++) Add(new[] { "SpecialItem2/#" + i, "ProductDetails", "SpriteRenderer" });
+            specialItemFields = new GameObject("SpecialItem2 (inspector)").transform;
             Add(new[] { "BoostUIHandler", "BoostUIHandler" });
             Add(new[] { "BeverageManager", "BeverageManager" });
             // Quests, missions, achievements, career (J05, J28-J30): the achievements state and the quest panel come with the
             // main menu's system; the managers the mission and achievement checks reach through their instance
             Add(new[] { "MissionSystemManager", "MissionSystemManager", "GPAchievementManager" });
             GameObject kitchen = Add(new[] { "Kitchen", cityKitchens[n - 1], "ProductManager" });
+            // what the kitchen's dispatch finds by collider name alone (its ingredients), listed under the kitchen's type
+            if (children.TryGetValue(cityKitchens[n - 1], out var named)) foreach (var child in named) Add(kitchen.transform, child);
             // one result screen, shown by LevelResultState and read by the kitchen (input stops while it is up)
             GameObject result = new GameObject("ResultScreen");
             result.SetActive(false);
@@ -728,34 +1102,37 @@ public static class Scenes
             }
             if (spec[i] == "cell") { Place(go.transform); continue; }
             if (spec[i] == "inactive") { go.SetActive(false); continue; }
+            int eq = spec[i].IndexOf('=');
+            if (eq > 0) { SetMember(go, spec[i].Substring(0, eq), spec[i].Substring(eq + 1)); continue; }
             string[] part = spec[i].Split(':');
             Type type = Find(part[0]);
             if (type == null) continue;
             Component c = go.GetComponent(type) ?? go.AddComponent(type);
-            if (part.Length > 1) Set(c, part);
+            if (part.Length > 1) Size(c, Array.ConvertAll(part[1].Split(','), v => float.Parse(v, System.Globalization.CultureInfo.InvariantCulture)));
         }
         return go;
     }
 
     /// <summary>
-    /// What the scene sets on a component and the code reads: a collider's size ("BoxCollider:x,y,z"), the blank sprite a
-    /// renderer shows, by its name ("SpriteRenderer:Eggs"), or the ID the code tells an item by, with the ingredient IDs an
-    /// order item is matched on ("IngredientDetails:53", "ProductDetails:251:51,53").
+    /// A value the scene gives a component's member ("Type.member=value"), one the code reads and compares and nothing sets:
+    /// an id, a flag, a name part; "a,b" for an int array (the ids a dish is made of); the name for a sprite (a blank one,
+    /// named as the code reads it); for a reference the object itself (".") or its child of that name. The component is
+    /// added where the object has none.
     /// </summary>
-    static void Set(Component c, string[] part)
+    static void SetMember(GameObject go, string member, string value)
     {
-        if (c is Collider || c is Collider2D)
-            Size(c, Array.ConvertAll(part[1].Split(','), v => float.Parse(v, System.Globalization.CultureInfo.InvariantCulture)));
-        else if (c is SpriteRenderer renderer)
-        {
-            renderer.sprite = Sprite.Create(null, new Rect(0f, 0f, 1f, 1f), Vector2.zero);
-            renderer.sprite.name = part[1];
-        }
-        else
-        {
-            c.GetType().GetField("ID").SetValue(c, int.Parse(part[1]));
-            if (part.Length > 2) c.GetType().GetField("ingredientsContains").SetValue(c, Array.ConvertAll(part[2].Split(','), int.Parse));
-        }
+        int dot = member.LastIndexOf('.');
+        Type type = Find(member.Substring(0, dot));
+        Component c = go.GetComponent(type) ?? go.AddComponent(type);
+        FieldInfo field = type.GetField(member.Substring(dot + 1));
+        PropertyInfo property = field == null ? type.GetProperty(member.Substring(dot + 1)) : null;
+        Type t = field?.FieldType ?? property.PropertyType;
+        object v = t == typeof(int[]) ? Array.ConvertAll(value.Split(','), int.Parse)
+            : t == typeof(Sprite) ? Sprite.Create(new Texture2D(1, 1), new Rect(0f, 0f, 1f, 1f), Vector2.zero)
+            : typeof(Component).IsAssignableFrom(t) ? (value == "." ? go.transform : go.transform.Find(value)).GetComponent(t)
+            : Convert.ChangeType(value, t, System.Globalization.CultureInfo.InvariantCulture);
+        if (v is Sprite sprite) sprite.name = value;
+        if (field != null) field.SetValue(c, v); else property.SetValue(c, v);
     }
 
     /// <summary>A collider that a tap must reach: its size, and a cell of its own in the camera's view so that no other collider covers it.</summary>

@@ -97,7 +97,8 @@ public class GameManager : MonoBehaviour
     /// Starts the level chosen in level selection (Global.levelNumber, 1 for the city's first),
     /// unless one is running: the kitchen is cleared and opens what the level has reached, the
     /// level's counters start from zero, the shop opens and the customer flow starts now, with the
-    /// level's customers (CustomerSpawnHandler sends each in at its time).
+    /// level's customers (CustomerSpawnHandler sends each in at its time), and the city's
+    /// auto-cooker, where it is on.
     /// </summary>
     public void StartLevel()
     {
@@ -125,6 +126,8 @@ public class GameManager : MonoBehaviour
         canGoInside = true;
         CustomerHandler.instance.startTime = Time.time;
         CustomerSpawnHandler.instance.SetCustomers(level.customerDetails);
+        // a bought auto-cooker that is switched on starts cooking with the level
+        AutoCookerManager.instance.StartBoth();
     }
 
     /// <summary>
@@ -135,19 +138,27 @@ public class GameManager : MonoBehaviour
     {
         switch (Global.cityID)
         {
-            case 0: KitchenManager.instance.ResetProgress(); break;
-            case 1: PizzaKitchenManager.instance.ResetProgress(); break;
+            // the coffee pours from the start once its tutorial, which pours it for its customer, is done
+            case 0: KitchenManager.instance.ResetProgress(); PrepareMainBeverage(Global.isCoffeeOnBoardingDone); break;
+            case 1: PizzaKitchenManager.instance.ResetProgress(); PrepareMainBeverage(true); break;
             case 2: LorraraKitchenManager.instance.ResetProgress(); break;
             case 3: BakeryKitchenManager.instance.ResetProgress(); BakeryKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 4: SandwichKitchenManager.instance.ResetProgress(); SandwichKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 5: AsianKitchenManager.instance.ResetProgress(); AsianKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 6: BBQKitchenManager.instance.ResetProgress(); break;
             case 7: BreakfastKitchenManager.instance.ResetProgress(); BreakfastKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
-            // the prices of the milkshakes the level has unlocked are set with their sprites
-            case 8: WaffleKitchenManager.instance.ResetProgress(); WaffleKitchenManager.instance.CheckForItemUnlocking(levelNo); WaffleKitchenManager.instance.ChangeItemSpriteAccordingToUpgradeLevel(); break;
-            // the prices of the merchandise the level has unlocked
-            case 10: BubbleTeaKitchenManager.instance.ResetProgress(); BubbleTeaKitchenManager.instance.CheckForItemUnlocking(levelNo); BubbleTeaKitchenManager.instance.ChangeItemSpriteAccordingToUpgradeLevel(); break;
-            case 12: AlpineKitchenManager.instance.ResetProgress(); AlpineKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
+            case 8:
+                // the prices and sprites of what the level unlocks (the milkshakes), as for Alpine street
+                WaffleKitchenManager.instance.ResetProgress(); WaffleKitchenManager.instance.CheckForItemUnlocking(levelNo);
+                WaffleKitchenManager.instance.ChangeItemSpriteAccordingToUpgradeLevel(); break;
+            case 10:
+                // the prices of the merchandise the level unlocks
+                BubbleTeaKitchenManager.instance.ResetProgress(); BubbleTeaKitchenManager.instance.CheckForItemUnlocking(levelNo);
+                BubbleTeaKitchenManager.instance.ChangeItemSpriteAccordingToUpgradeLevel(); break;
+            case 12:
+                // the prices and sprites of what the level unlocks, which Start sets for the items unlocked when the street opens
+                AlpineKitchenManager.instance.ResetProgress(); AlpineKitchenManager.instance.CheckForItemUnlocking(levelNo);
+                AlpineKitchenManager.instance.ChangeItemSpriteAccordingToUpgradeLevel(); break;
             case 13: TapasKitchenManager.instance.ResetProgress(); TapasKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 14: SpaceStreetKitchenManager.instance.ResetProgress(); SpaceStreetKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 15: RamenStreetKitchenManager.instance.ResetProgress(); RamenStreetKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
@@ -156,15 +167,25 @@ public class GameManager : MonoBehaviour
     }
 
     /// <summary>
+    /// The kitchen's main drink (dispenser 0, its product upgrade 0: Pasta street's coffee, Pizza street's lemon iced tea)
+    /// sells at its upgrade's price; it pours from the start of the level when asked.
+    /// </summary>
+    void PrepareMainBeverage(bool pour)
+    {
+        ProductUpgrade drink = UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[0];
+        BeverageManager.instance.colaDispencer[0].GetComponent<ProductDetails>().price = drink.price[drink.upgradeLevel];
+        if (pour) BeverageManager.instance.StartNow(0);
+    }
+
+    /// <summary>
     /// While a level is played: its time counts and the earnings label shows the coins picked
-    /// up; the shop closes at the level's time, and once every customer has left and paid the
-    /// level ends on the result screen.
+    /// up; the shop closes at the level's time (which stands still while a tutorial step holds the
+    /// timers), and once every customer has left and paid the level ends on the result screen.
     /// </summary>
     void Update()
     {
         if (level == null || MenuSystem.instance.CurrentStateID != StateID.InGameState)
             return;
-        // a tutorial step holds the level's clock, as it holds the customers' patience
         if (!OnBoarding.instance.disableTimer)
             levelTimeCounter += Time.deltaTime;
         currentEarnLabel.text = coinsCollected.ToString();

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class PlateDetails : MonoBehaviour {
 	public int ID;
-	// a plate starts empty and open to use: the kitchens read both before anything sets them
+	// A counter plate starts empty and open for use: nothing in the code sets these before the first dish.
 	public bool isEmpty = true;
 	public bool isUnlocked = true;
 	void Start () {

@@ -18,10 +18,11 @@ public class BreakfastKitchenTests : GameTest
     public void FriedEggIsCookedPlatedServedAndPaid()
     {
         StartFirstLevel(7);                                      // the first customer wants a fried egg (245)
+        RunSeconds(4);
         PlateAnEgg();
-        Drag(GameObject.Find("Plate1"), Customer(0).gameObject);
+        Drag(GameObject.Find("Plate1"), Seated(0));
         RunSeconds(1);
-        AssertCoinCollected(0);
+        AssertServedAndPaid(0);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 
@@ -29,11 +30,12 @@ public class BreakfastKitchenTests : GameTest
     public void WrongDishGoesBackToItsPlateAndTheDustbinTakesAnEggForItsPrice()
     {
         StartFirstLevel(7);
+        RunSeconds(4);
         PlateAnEgg();
         RunSeconds(8);                                           // the second customer wants egg and toast (251)
-        Drag(GameObject.Find("Plate1"), Customer(1).gameObject);
+        Drag(GameObject.Find("Plate1"), Seated(1));
         RunSeconds(2);                                           // the plate slides back
-        Assert.False(CustomerHandler.instance.customerDetails[1].IsServed);
+        AssertRefused(1);
         Assert.Equal(245, GameObject.Find("Plate1").transform.GetChild(0).GetComponent<ProductManager>().productID);
 
         Tap(GameObject.Find("Ingredient_Egg_Raw_0"));

@@ -9,6 +9,7 @@ public class BubbleTeaKitchenTests : GameTest
     {
         Global.Islevel_1_BubbleteaOnboardingDone = true;        // the street's tutorial seen
         StartFirstLevel(10);                                     // the first customer wants lime matcha with boba and cream (480)
+        RunSeconds(4);
         Tap(GameObject.Find("Lime_Matcha_0"));
         Tap(GameObject.Find("GlassChunk_0"));
         RunSeconds(6);
@@ -22,9 +23,9 @@ public class BubbleTeaKitchenTests : GameTest
         RunSeconds(1);
         Assert.Equal(480, GameObject.Find("Glass1").transform.GetChild(0).GetComponent<ProductManager>().productID);
 
-        Drag(GameObject.Find("Glass1"), Customer(0).gameObject);
+        Drag(GameObject.Find("Glass1"), Seated(0));
         RunSeconds(1);
-        AssertCoinCollected(0);
+        AssertServedAndPaid(0);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 
@@ -33,12 +34,13 @@ public class BubbleTeaKitchenTests : GameTest
     {
         Global.Islevel_1_BubbleteaOnboardingDone = true;
         StartFirstLevel(10);
+        RunSeconds(4);
         Tap(GameObject.Find("Lime_Matcha_0"));
-        Drag(GameObject.Find("Baloon_0"), Customer(0).gameObject);
+        Drag(GameObject.Find("Baloon_0"), Seated(0));
         RunSeconds(1);
-        Assert.False(CustomerHandler.instance.customerDetails[0].IsServed);
+        AssertRefused(0);
         RunSeconds(10);                                            // the second customer wants a balloon (524)
-        Drag(GameObject.Find("Baloon_0"), Customer(1).gameObject);
+        Drag(GameObject.Find("Baloon_0"), Seated(1));
         RunSeconds(1);
         Assert.True(CustomerHandler.instance.customerDetails[1].IsServed);
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>Gives each test a fresh engine and its own empty data folder (Application.persistentDataPath).</summary>
@@ -46,6 +47,33 @@ public abstract class GameTest : IDisposable
         PlayerLoop.RunUntil(() => MenuSystem.instance.CurrentStateID == StateID.LevelSelectionState, 30);
     }
 
+    /// <summary>A city unlocked in the saved data, entered from the main menu, and its first level started from level selection.</summary>
+    protected static void StartFirstLevel(int cityID)
+    {
+        PlayerPrefsX.SetBool("CUL" + cityID, true);
+        Restart();
+        EnterCity(cityID);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+    }
+
+    /// <summary>The customer served; its coin, the one shown, tapped: the level's coins are its bill and tip.</summary>
+    protected static void AssertServedAndPaid(int customerID)
+    {
+        CustomerDetail order = CustomerHandler.instance.customerDetails[customerID];
+        Xunit.Assert.True(order.IsServed);
+        Tap(System.Array.Find(CustomerSpawnHandler.instance.coinObj, c => c.activeSelf));
+        RunSeconds(0.5f);
+        Xunit.Assert.True(order.IsCoinCollected);
+        Xunit.Assert.Equal(order.BillAmount + order.TipAmount, GameManager.coinsCollected);
+    }
+
+    /// <summary>A dish the customer refused: nothing served, nothing billed.</summary>
+    protected static void AssertRefused(int customerID)
+    {
+        Xunit.Assert.False(CustomerHandler.instance.customerDetails[customerID].IsServed);
+        Xunit.Assert.Equal(0, CustomerHandler.instance.customerDetails[customerID].BillAmount);
+    }
+
     protected static void RunSeconds(float seconds) => PlayerLoop.RunFrames((int)(seconds * Time.captureFramerate));
 
     /// <summary>A tap on the object's collider, through Input and the raycast, as the player's finger.</summary>
@@ -56,37 +84,23 @@ public abstract class GameTest : IDisposable
         PlayerLoop.SetMouse(at, false);
     }
 
-    /// <summary>Level 1 of a city that the saved values show unlocked and downloaded, from the main menu, up to its first customer's order.</summary>
-    protected static void StartFirstLevel(int cityID)
+    /// <summary>The customer figure serving the level's customer id, once it has walked in to its seat.</summary>
+    protected static GameObject Seated(int customerID)
     {
-        PlayerPrefsX.SetBool("CUL" + cityID, true);
-        PlayerPrefsX.SetBool("citiesDownloaded" + cityID, true);
-        EnterCity(cityID);
-        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
-        RunSeconds(4);
+        Func<Transform> seated = () => CustomerHandler.instance.Customers.FirstOrDefault(c => c.gameObject.activeSelf
+            && c.GetComponent<MoveCustomer>().customerID == customerID && !c.GetComponent<MoveCustomer>().isComing);
+        Xunit.Assert.True(PlayerLoop.RunUntil(() => seated() != null, 30 * Time.captureFramerate));
+        return seated().gameObject;
     }
 
-    /// <summary>The customer of the running level with that id (its order's index), standing in the kitchen.</summary>
-    protected static Transform Customer(int id) => System.Linq.Enumerable.First(CustomerHandler.instance.Customers, c => c.gameObject.activeSelf && c.GetComponent<MoveCustomer>().customerID == id);
-
-    /// <summary>The served customer's coin tapped up: the level's coins are what it paid, its bill and tip.</summary>
-    protected static void AssertCoinCollected(int id)
-    {
-        Tap(System.Linq.Enumerable.First(CustomerSpawnHandler.instance.coinObj, c => c.activeSelf));
-        RunSeconds(1);
-        CustomerDetail paid = CustomerHandler.instance.customerDetails[id];
-        Xunit.Assert.True(paid.IsServed && paid.BillAmount > 0);
-        Xunit.Assert.Equal(paid.BillAmount + paid.TipAmount, GameManager.coinsCollected);
-    }
-
-    /// <summary>A drag from one object's collider to another's, through Input and the raycast, as the player's finger.</summary>
+    /// <summary>A finger pressed on one object's collider, moved over a few frames and lifted over another's, and those frames run.</summary>
     protected static void Drag(GameObject from, GameObject to)
     {
-        Vector3 start = Camera.main.WorldToScreenPoint(from.GetComponent<Collider>().bounds.center);
-        Vector3 end = Camera.main.WorldToScreenPoint(to.GetComponent<Collider>().bounds.center);
-        PlayerLoop.SetMouse(start, true);
-        for (int i = 1; i <= 5; i++) PlayerLoop.SetMouse(Vector3.Lerp(start, end, i / 5f), true);
-        PlayerLoop.SetMouse(end, false);
+        Vector3 a = Camera.main.WorldToScreenPoint(from.GetComponent<Collider>().bounds.center), b = Camera.main.WorldToScreenPoint(to.GetComponent<Collider>().bounds.center);
+        PlayerLoop.SetMouse(a, true);
+        for (int i = 1; i <= 5; i++) PlayerLoop.SetMouse(Vector3.Lerp(a, b, i / 5f), true);
+        PlayerLoop.SetMouse(b, false);
+        PlayerLoop.RunFrames(7);
     }
 
     public void Dispose()

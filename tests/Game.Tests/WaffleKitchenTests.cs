@@ -9,6 +9,7 @@ public class WaffleKitchenTests : GameTest
     {
         Global.isLevel_1_OnboardingInWaffleStreetDone = true;   // the street's tutorial seen
         StartFirstLevel(8);                                      // the first customer wants a waffle with chocolate syrup (272)
+        RunSeconds(4);
         Tap(GameObject.Find("WaffleMaker"));
         RunSeconds(6);
         Drag(GameObject.Find("Waffle_0"), GameObject.Find("WaffleSlab"));
@@ -21,9 +22,9 @@ public class WaffleKitchenTests : GameTest
         RunSeconds(1);
         Assert.Equal(272, GameObject.Find("Plate1").transform.GetChild(0).GetComponent<ProductManager>().productID);
 
-        Drag(GameObject.Find("Plate1"), Customer(0).gameObject);
+        Drag(GameObject.Find("Plate1"), Seated(0));
         RunSeconds(1);
-        AssertCoinCollected(0);
+        AssertServedAndPaid(0);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 
@@ -32,11 +33,12 @@ public class WaffleKitchenTests : GameTest
     {
         Global.isLevel_1_OnboardingInWaffleStreetDone = true;
         StartFirstLevel(8);
-        Drag(GameObject.Find("VanilaMilkShake_0"), Customer(0).gameObject);
+        RunSeconds(4);
+        Drag(GameObject.Find("VanilaMilkShake_0"), Seated(0));
         RunSeconds(1);
-        Assert.False(CustomerHandler.instance.customerDetails[0].IsServed);
+        AssertRefused(0);
         RunSeconds(10);                                            // the second customer wants the milkshake (369)
-        Drag(GameObject.Find("VanilaMilkShake_0"), Customer(1).gameObject);
+        Drag(GameObject.Find("VanilaMilkShake_0"), Seated(1));
         RunSeconds(1);
         Assert.True(CustomerHandler.instance.customerDetails[1].IsServed);
 

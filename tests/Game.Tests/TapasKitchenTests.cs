@@ -1,0 +1,60 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>Tapas street (J18, City14): calamari fried, plated and served by taps; a wrong dish and the dustbin.</summary>
+public class TapasKitchenTests : GameTest
+{
+    [Fact]
+    public void FriedCalamariIsPlatedServedByTapsAndItsCoinCollected()
+    {
+        Transform plate = CalamariOnPlate();
+        Assert.Equal(593, plate.GetChild(0).GetComponent<ProductManager>().productID);
+
+        Drag(plate.gameObject, CustomerHandler.instance.Customers[0].gameObject);   // the first customer ordered the calamari
+        RunSeconds(3);
+        AssertServedAndPaid(0);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void WrongDishIsRefusedAndADishInTheDustbinIsThrownAwayAtItsPrice()
+    {
+        Transform plate = CalamariOnPlate();
+        TapasKitchenManager kitchen = TapasKitchenManager.instance;
+        Drag(kitchen.marinatedOlive[0], plate.gameObject);
+        RunSeconds(0.5f);
+        Assert.Equal(594, plate.GetChild(0).GetComponent<ProductManager>().productID);
+        Drag(plate.gameObject, CustomerHandler.instance.Customers[0].gameObject);   // calamari with olives for the calamari order
+        RunSeconds(2);                                                               // it travels back
+        AssertRefused(0);
+
+        Drag(FryCalamari(kitchen), kitchen.dustbin);
+        RunSeconds(0.5f);
+        IngredientUpgrade calamari = UpgradeManager.ingredientUpgardePerCity[13].ingredientUpgrade[0];
+        Assert.Equal(calamari.price[calamari.upgradeLevel], GameManager.coinsLost);
+        Assert.True(kitchen.fryingPan[0].GetComponent<FryingPanDetails>().IsEmpty);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    /// <summary>The first level started, its first customer (calamari) seated, a plate taken and fried calamari put on it.</summary>
+    static Transform CalamariOnPlate()
+    {
+        StartFirstLevel(13);
+        RunSeconds(5);
+        TapasKitchenManager kitchen = TapasKitchenManager.instance;
+        Tap(GameObject.Find("PlateChunk_0"));
+        Drag(FryCalamari(kitchen), kitchen.slab[0].gameObject);
+        RunSeconds(0.5f);
+        return kitchen.slab[0];
+    }
+
+    /// <summary>Raw calamari into the first free pan, fried: the calamari ready to plate.</summary>
+    static GameObject FryCalamari(TapasKitchenManager kitchen)
+    {
+        Tap(GameObject.Find("Ingredient_Calamari_Raw_0"));
+        RunSeconds(6);
+        GameObject calamari = kitchen.fryingPan[0].GetChild(0).gameObject;
+        Assert.Equal("Calamari", calamari.name);
+        return calamari;
+    }
+}
