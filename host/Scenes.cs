@@ -232,6 +232,95 @@ public static class Scenes
         ["TapasKitchenManager.chilliAioliSprites"] = 4,
         ["TapasKitchenManager.scaleCustomers"] = 9,
         ["TapasKitchenManager.deliveryItemOrignalScale"] = 4,
+        // Tex-Mex street (J09, City3): the order items (ids 39 to 65, as CustomerHandler.item[id - 39]), four plates, three pans
+        // of four for each cooked dish (quesadilla from 0, chicken steak from 4, chimichanga from 8), the nine customers'
+        // scales, four order scales; by upgrade level (0 to 3) the toppings and the pans' sprites
+        ["City3:CustomerHandler.item"] = 27,
+        ["LorraraKitchenManager.slab"] = 4,
+        ["LorraraKitchenManager.fryingPan"] = 12,
+        ["LorraraKitchenManager.scaleCustomers"] = 9,
+        ["LorraraKitchenManager.deliveryItemOrignalScale"] = 4,
+        ["LorraraKitchenManager.sourCream"] = 4,
+        ["LorraraKitchenManager.salad"] = 4,
+        ["LorraraKitchenManager.rice"] = 4,
+        ["LorraraKitchenManager.fryingPanQuesadillaCombination"] = 4,
+        ["LorraraKitchenManager.fryingPanChickenSteakCombination"] = 4,
+        ["LorraraKitchenManager.fryingPanChickenChimichangaCombination"] = 4,
+        ["City3:PizzaProductSpriteCombination.sprite"] = 1,
+        ["LorraraKitchenManager.churrosDeliverySprite"] = 4,
+        ["LorraraKitchenManager.smoothieDeliverySprite"] = 4,
+        // Bakers street (J10, City4): the order items (ids 66 to 132, CustomerHandler.item[id - 66]), six plates (square cakes on
+        // 0 to 2, round ones on 3 to 5), four ovens with their lights, the hot chocolate's dispenser; by upgrade level the
+        // counter's cake bases and creams, the waffle stand and plates, and the cakes' sprites
+        ["City4:CustomerHandler.item"] = 67,
+        ["City4:BeverageManager.colaDispencer"] = 1,
+        ["City4:BeverageManager.colaDrop"] = 1,
+        ["BakeryKitchenManager.slab"] = 6,
+        ["BakeryKitchenManager.pizzaOven"] = 4,
+        ["BakeryKitchenManager.ovenRedLight"] = 4,
+        ["BakeryKitchenManager.ovenGreenLight"] = 4,
+        ["BakeryKitchenManager.isCakeBaking"] = 4,
+        ["BakeryKitchenManager.scaleCustomers"] = 9,
+        ["BakeryKitchenManager.deliveryItemOrignalScale"] = 4,
+        ["BakeryKitchenManager.squareCakeBase"] = 4,
+        ["BakeryKitchenManager.roundCakeBase"] = 4,
+        ["BakeryKitchenManager.butterCream"] = 4,
+        ["BakeryKitchenManager.glaze"] = 4,
+        ["BakeryKitchenManager.appetizerRaw"] = 4,
+        ["BakeryKitchenManager.appetizerPlates"] = 4,
+        ["BakeryKitchenManager.squareCakeBaseSprite"] = 4,
+        ["BakeryKitchenManager.mSquareCakeBaseSprite"] = 4,
+        ["BakeryKitchenManager.roundCakeBaseSprite"] = 4,
+        ["BakeryKitchenManager.mRoundCakeBaseSprite"] = 4,
+        ["BakeryKitchenManager.butterCreamSquareSprite"] = 4,
+        ["BakeryKitchenManager.mButterCreamSquareSprite"] = 4,
+        ["BakeryKitchenManager.butterCreamRoundSprite"] = 4,
+        ["BakeryKitchenManager.mButterCreamRoundSprite"] = 4,
+        ["BakeryKitchenManager.glazeSquareSprite"] = 4,
+        ["BakeryKitchenManager.mGlazeSquareSprite"] = 4,
+        ["BakeryKitchenManager.glazeRoundSprite"] = 4,
+        ["BakeryKitchenManager.mGlazeRoundSprite"] = 4,
+        ["BakeryKitchenManager.squareCakeBaseCookedSprite"] = 4,
+        ["BakeryKitchenManager.mSquareCakeBaseCookedSprite"] = 4,
+        ["BakeryKitchenManager.roundCakeBaseCookedSprite"] = 4,
+        ["BakeryKitchenManager.mRoundCakeBaseCookedSprite"] = 4,
+        ["BakeryKitchenManager.glazeSquareCookedSprite"] = 4,
+        ["BakeryKitchenManager.mGlazeSquareCookedSprite"] = 4,
+        ["BakeryKitchenManager.glazeRoundCookedSprite"] = 4,
+        ["BakeryKitchenManager.mGlazeRoundCookedSprite"] = 4,
+        ["BakeryKitchenManager.hotChocolateDeliverySprite"] = 4,
+        ["BakeryKitchenManager.donutDeliverySprite"] = 4,
+        // Sandwich street (J11, City5): the order items (ids 133 to 188, CustomerHandler.item[id - 133]), four plates, two grills,
+        // the cola's dispenser, a sandwich's eight parts (offsets by part), the first layer of its parts' places; by upgrade level
+        // the counter's fillings, the soup stand and plates, and the parts' sprites
+        ["City5:CustomerHandler.item"] = 56,
+        ["City5:BeverageManager.colaDispencer"] = 1,
+        ["City5:BeverageManager.colaDrop"] = 1,
+        ["SandwichKitchenManager.slab"] = 4,
+        ["SandwichKitchenManager.fryingPan"] = 2,
+        ["SandwichKitchenManager.scaleCustomers"] = 9,
+        ["SandwichKitchenManager.deliveryItemOrignalScale"] = 4,
+        ["SandwichKitchenManager.sandwich_Item_OffsetForX"] = 8,
+        ["SandwichKitchenManager.sandwich_Item_OffsetForY"] = 8,
+        ["City5:ItemPosition.layer1"] = 1,
+        ["SandwichKitchenManager.appetizerRaw"] = 4,
+        ["SandwichKitchenManager.appetizerPlates"] = 4,
+        ["SandwichKitchenManager.colaDeliverySprite"] = 4,
+        ["SandwichKitchenManager.cookiesDeliverySprite"] = 4,
+        ["SandwichKitchenManager.cheese"] = 4,
+        ["SandwichKitchenManager.avocado"] = 4,
+        ["SandwichKitchenManager.tomato"] = 4,
+        ["SandwichKitchenManager.lettuce"] = 4,
+        ["SandwichKitchenManager.ham"] = 4,
+        ["SandwichKitchenManager.onion"] = 4,
+        ["SandwichKitchenManager.breadSprites"] = 4,
+        ["SandwichKitchenManager.downBreadSprites"] = 4,
+        ["SandwichKitchenManager.cheeseSprites"] = 4,
+        ["SandwichKitchenManager.avocadoSprites"] = 4,
+        ["SandwichKitchenManager.tomatoSprites"] = 4,
+        ["SandwichKitchenManager.lettuceSprites"] = 4,
+        ["SandwichKitchenManager.hamSprites"] = 4,
+        ["SandwichKitchenManager.onionSprites"] = 4,
         // Upgrades and refills (J23-J26): one detail group per upgrade screen, holding a row for each appliance, ingredient and
         // product of the city as UpgradeManager counts them; each row's sprites and texts by level (0..3) and its three level
         // pips; the two "!" indicators (appliances, ingredients); the exterior info panel's three level pips; the special
@@ -684,6 +773,186 @@ public static class Scenes
         {
             new[] { "", "SpriteRenderer" }, new[] { "#0", "SpriteRenderer" }, new[] { "#0/#0", "SpriteRenderer" }, new[] { "#1", "SpriteRenderer" },
         },
+        // Tex-Mex street (J09, City3). The order items: a quesadilla (14), chicken steak (15) or chimichanga (16) with any of sour
+        // cream (17), salad (18) and rice (19), ids 39 to 62 (placeholder recipes, README), the smoothie (63), corn (64) and the
+        // churros (65, its shadow child 0).
+        ["City3:CustomerHandler.item[0]"] = Dish(39, "14"), ["City3:CustomerHandler.item[1]"] = Dish(40, "14 17"), ["City3:CustomerHandler.item[2]"] = Dish(41, "14 18"), ["City3:CustomerHandler.item[3]"] = Dish(42, "14 17 18"),
+        ["City3:CustomerHandler.item[4]"] = Dish(43, "14 19"), ["City3:CustomerHandler.item[5]"] = Dish(44, "14 17 19"), ["City3:CustomerHandler.item[6]"] = Dish(45, "14 18 19"), ["City3:CustomerHandler.item[7]"] = Dish(46, "14 17 18 19"),
+        ["City3:CustomerHandler.item[8]"] = Dish(47, "15"), ["City3:CustomerHandler.item[9]"] = Dish(48, "15 17"), ["City3:CustomerHandler.item[10]"] = Dish(49, "15 18"), ["City3:CustomerHandler.item[11]"] = Dish(50, "15 17 18"),
+        ["City3:CustomerHandler.item[12]"] = Dish(51, "15 19"), ["City3:CustomerHandler.item[13]"] = Dish(52, "15 17 19"), ["City3:CustomerHandler.item[14]"] = Dish(53, "15 18 19"), ["City3:CustomerHandler.item[15]"] = Dish(54, "15 17 18 19"),
+        ["City3:CustomerHandler.item[16]"] = Dish(55, "16"), ["City3:CustomerHandler.item[17]"] = Dish(56, "16 17"), ["City3:CustomerHandler.item[18]"] = Dish(57, "16 18"), ["City3:CustomerHandler.item[19]"] = Dish(58, "16 17 18"),
+        ["City3:CustomerHandler.item[20]"] = Dish(59, "16 19"), ["City3:CustomerHandler.item[21]"] = Dish(60, "16 17 19"), ["City3:CustomerHandler.item[22]"] = Dish(61, "16 18 19"), ["City3:CustomerHandler.item[23]"] = Dish(62, "16 17 18 19"),
+        ["City3:CustomerHandler.item[24]"] = Dish(63), ["City3:CustomerHandler.item[25]"] = Dish(64),
+        ["City3:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails.ID=65" }, new[] { "#0", "SpriteRenderer" } },
+        // A plate ("Plate1".."Plate4") holds its dish as child 0 "Item", whose children are the dish's parts by ingredient id.
+        ["LorraraKitchenManager.slab"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=True", "PlateDetails.isUnlocked=True", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Item", "SpriteRenderer", "ProductManager.item=." },
+            new[] { "Item/Q", "SpriteRenderer", "IngredientDetails.ID=14", "inactive" }, new[] { "Item/Cs", "SpriteRenderer", "IngredientDetails.ID=15", "inactive" },
+            new[] { "Item/Cc", "SpriteRenderer", "IngredientDetails.ID=16", "inactive" }, new[] { "Item/Sc", "SpriteRenderer", "IngredientDetails.ID=17", "inactive" },
+            new[] { "Item/S", "SpriteRenderer", "IngredientDetails.ID=18", "inactive" }, new[] { "Item/R", "SpriteRenderer", "IngredientDetails.ID=19", "inactive" },
+        },
+        ["LorraraKitchenManager.slab[0]"] = new[] { new[] { "=Plate1" } }, ["LorraraKitchenManager.slab[1]"] = new[] { new[] { "=Plate2" } },
+        ["LorraraKitchenManager.slab[2]"] = new[] { new[] { "=Plate3" } }, ["LorraraKitchenManager.slab[3]"] = new[] { new[] { "=Plate4" } },
+        // A pan cooks its dish on child 0, with the appliance that times it and the ingredient it cooks (its id on the item);
+        // the cooked item is named as the raw dish's sprite ("Quesadilla"), burnt with "_Burnt".
+        ["LorraraKitchenManager.fryingPan[0]"] = Pan(1, 0, 14), ["LorraraKitchenManager.fryingPan[1]"] = Pan(1, 0, 14),
+        ["LorraraKitchenManager.fryingPan[2]"] = Pan(1, 0, 14), ["LorraraKitchenManager.fryingPan[3]"] = Pan(1, 0, 14),
+        ["LorraraKitchenManager.fryingPan[4]"] = Pan(5, 1, 15), ["LorraraKitchenManager.fryingPan[5]"] = Pan(5, 1, 15),
+        ["LorraraKitchenManager.fryingPan[6]"] = Pan(5, 1, 15), ["LorraraKitchenManager.fryingPan[7]"] = Pan(5, 1, 15),
+        ["LorraraKitchenManager.fryingPan[8]"] = Pan(6, 2, 16), ["LorraraKitchenManager.fryingPan[9]"] = Pan(6, 2, 16),
+        ["LorraraKitchenManager.fryingPan[10]"] = Pan(6, 2, 16), ["LorraraKitchenManager.fryingPan[11]"] = Pan(6, 2, 16),
+        // the toppings a tap on the counter copies, by upgrade level
+        ["LorraraKitchenManager.sourCream"] = new[] { new[] { "=SourCream", "SpriteRenderer", "IngredientDetails.ID=17" } },
+        ["LorraraKitchenManager.salad"] = new[] { new[] { "=Salad", "SpriteRenderer", "IngredientDetails.ID=18" } },
+        ["LorraraKitchenManager.rice"] = new[] { new[] { "=Rice", "SpriteRenderer", "IngredientDetails.ID=19" } },
+        // the dustbin is in view from the start
+        ["City3:LorraraKitchenManager.dustbin"] = new[] { new[] { "", "active" } },
+        // on the counter: the raw dishes (their sprite names the cooked dish), the plate stack, the toppings and the churros tray
+        ["LorraraKitchenManager"] = new[]
+        {
+            new[] { "", "LorraraKitchenManager.platesOrignalScale=1", "LorraraKitchenManager.deliveryItemOrignalScale=1,1,1,1" },
+            new[] { "Ingredient_Quesadilla_Raw_0", "SpriteRenderer.sprite=Quesadilla", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Ingredient_ChickenSteak_Raw_0", "SpriteRenderer.sprite=ChickenSteak", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Ingredient_Chimichanga_Raw_0", "SpriteRenderer.sprite=Chimichanga", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "PlateChunk_0", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "SourCream_0", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Salad_0", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Rice_0", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
+        },
+        // Bakers street (J10, City4). The order items: a square (20) or round (21) cake base coated with butter cream (22) and any of
+        // glaze (23), strawberry (24), pineapple (25), cherry (26) and kiwi (27), ids 66 to 129 (placeholder recipes, README), the
+        // hot chocolate (130), waffles (131) and the donut (132, its shadow child 0).
+        ["City4:CustomerHandler.item[0]"] = Dish(66, "20 22"), ["City4:CustomerHandler.item[1]"] = Dish(67, "20 22 23"), ["City4:CustomerHandler.item[2]"] = Dish(68, "20 22 24"), ["City4:CustomerHandler.item[3]"] = Dish(69, "20 22 23 24"),
+        ["City4:CustomerHandler.item[4]"] = Dish(70, "20 22 25"), ["City4:CustomerHandler.item[5]"] = Dish(71, "20 22 23 25"), ["City4:CustomerHandler.item[6]"] = Dish(72, "20 22 24 25"), ["City4:CustomerHandler.item[7]"] = Dish(73, "20 22 23 24 25"),
+        ["City4:CustomerHandler.item[8]"] = Dish(74, "20 22 26"), ["City4:CustomerHandler.item[9]"] = Dish(75, "20 22 23 26"), ["City4:CustomerHandler.item[10]"] = Dish(76, "20 22 24 26"), ["City4:CustomerHandler.item[11]"] = Dish(77, "20 22 23 24 26"),
+        ["City4:CustomerHandler.item[12]"] = Dish(78, "20 22 25 26"), ["City4:CustomerHandler.item[13]"] = Dish(79, "20 22 23 25 26"), ["City4:CustomerHandler.item[14]"] = Dish(80, "20 22 24 25 26"), ["City4:CustomerHandler.item[15]"] = Dish(81, "20 22 23 24 25 26"),
+        ["City4:CustomerHandler.item[16]"] = Dish(82, "20 22 27"), ["City4:CustomerHandler.item[17]"] = Dish(83, "20 22 23 27"), ["City4:CustomerHandler.item[18]"] = Dish(84, "20 22 24 27"), ["City4:CustomerHandler.item[19]"] = Dish(85, "20 22 23 24 27"),
+        ["City4:CustomerHandler.item[20]"] = Dish(86, "20 22 25 27"), ["City4:CustomerHandler.item[21]"] = Dish(87, "20 22 23 25 27"), ["City4:CustomerHandler.item[22]"] = Dish(88, "20 22 24 25 27"), ["City4:CustomerHandler.item[23]"] = Dish(89, "20 22 23 24 25 27"),
+        ["City4:CustomerHandler.item[24]"] = Dish(90, "20 22 26 27"), ["City4:CustomerHandler.item[25]"] = Dish(91, "20 22 23 26 27"), ["City4:CustomerHandler.item[26]"] = Dish(92, "20 22 24 26 27"), ["City4:CustomerHandler.item[27]"] = Dish(93, "20 22 23 24 26 27"),
+        ["City4:CustomerHandler.item[28]"] = Dish(94, "20 22 25 26 27"), ["City4:CustomerHandler.item[29]"] = Dish(95, "20 22 23 25 26 27"), ["City4:CustomerHandler.item[30]"] = Dish(96, "20 22 24 25 26 27"), ["City4:CustomerHandler.item[31]"] = Dish(97, "20 22 23 24 25 26 27"),
+        ["City4:CustomerHandler.item[32]"] = Dish(98, "21 22"), ["City4:CustomerHandler.item[33]"] = Dish(99, "21 22 23"), ["City4:CustomerHandler.item[34]"] = Dish(100, "21 22 24"), ["City4:CustomerHandler.item[35]"] = Dish(101, "21 22 23 24"),
+        ["City4:CustomerHandler.item[36]"] = Dish(102, "21 22 25"), ["City4:CustomerHandler.item[37]"] = Dish(103, "21 22 23 25"), ["City4:CustomerHandler.item[38]"] = Dish(104, "21 22 24 25"), ["City4:CustomerHandler.item[39]"] = Dish(105, "21 22 23 24 25"),
+        ["City4:CustomerHandler.item[40]"] = Dish(106, "21 22 26"), ["City4:CustomerHandler.item[41]"] = Dish(107, "21 22 23 26"), ["City4:CustomerHandler.item[42]"] = Dish(108, "21 22 24 26"), ["City4:CustomerHandler.item[43]"] = Dish(109, "21 22 23 24 26"),
+        ["City4:CustomerHandler.item[44]"] = Dish(110, "21 22 25 26"), ["City4:CustomerHandler.item[45]"] = Dish(111, "21 22 23 25 26"), ["City4:CustomerHandler.item[46]"] = Dish(112, "21 22 24 25 26"), ["City4:CustomerHandler.item[47]"] = Dish(113, "21 22 23 24 25 26"),
+        ["City4:CustomerHandler.item[48]"] = Dish(114, "21 22 27"), ["City4:CustomerHandler.item[49]"] = Dish(115, "21 22 23 27"), ["City4:CustomerHandler.item[50]"] = Dish(116, "21 22 24 27"), ["City4:CustomerHandler.item[51]"] = Dish(117, "21 22 23 24 27"),
+        ["City4:CustomerHandler.item[52]"] = Dish(118, "21 22 25 27"), ["City4:CustomerHandler.item[53]"] = Dish(119, "21 22 23 25 27"), ["City4:CustomerHandler.item[54]"] = Dish(120, "21 22 24 25 27"), ["City4:CustomerHandler.item[55]"] = Dish(121, "21 22 23 24 25 27"),
+        ["City4:CustomerHandler.item[56]"] = Dish(122, "21 22 26 27"), ["City4:CustomerHandler.item[57]"] = Dish(123, "21 22 23 26 27"), ["City4:CustomerHandler.item[58]"] = Dish(124, "21 22 24 26 27"), ["City4:CustomerHandler.item[59]"] = Dish(125, "21 22 23 24 26 27"),
+        ["City4:CustomerHandler.item[60]"] = Dish(126, "21 22 25 26 27"), ["City4:CustomerHandler.item[61]"] = Dish(127, "21 22 23 25 26 27"), ["City4:CustomerHandler.item[62]"] = Dish(128, "21 22 24 25 26 27"), ["City4:CustomerHandler.item[63]"] = Dish(129, "21 22 23 24 25 26 27"),
+        ["City4:CustomerHandler.item[64]"] = Dish(130), ["City4:CustomerHandler.item[65]"] = Dish(131),
+        ["City4:CustomerHandler.item[66]"] = new[] { new[] { "", "ProductDetails.ID=132" }, new[] { "#0", "SpriteRenderer" } },
+        // A plate ("Plate1".."Plate6", its id the kind of cake it takes) holds its cake as child 0 "Item".
+        ["BakeryKitchenManager.slab"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=True", "PlateDetails.isUnlocked=True", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Item", "SpriteRenderer", "ProductManager.item=." },
+        }.Concat(Cakes("Item/")).ToArray(),
+        ["BakeryKitchenManager.slab[0]"] = new[] { new[] { "=Plate1", "PlateDetails.ID=0" } }, ["BakeryKitchenManager.slab[1]"] = new[] { new[] { "=Plate2", "PlateDetails.ID=1" } },
+        ["BakeryKitchenManager.slab[2]"] = new[] { new[] { "=Plate3", "PlateDetails.ID=2" } }, ["BakeryKitchenManager.slab[3]"] = new[] { new[] { "=Plate4", "PlateDetails.ID=3" } },
+        ["BakeryKitchenManager.slab[4]"] = new[] { new[] { "=Plate5", "PlateDetails.ID=4" } }, ["BakeryKitchenManager.slab[5]"] = new[] { new[] { "=Plate6", "PlateDetails.ID=5" } },
+        // An oven ("Slot1".."Slot4") bakes on child 0 "Item", which the player takes out once baked; its doors and lock by name.
+        ["BakeryKitchenManager.pizzaOven"] = new[] { new[] { "Item", "SpriteRenderer", "ProductManager.item=.", "BoxCollider:1,1,1", "ProductMover", "inactive" } }
+            .Concat(Cakes("Item/")).Concat(new[]
+            {
+                new[] { "Locked" }, new[] { "CloseDoor" }, new[] { "OpenDoor" },
+                new[] { "", "BoxCollider:1,1,1", "PizzaOven.isEmpty=True", "PizzaOven.isUnlocked=True", "PizzaOven.item=Item", "PizzaOven.itemRenderer=Item", "PizzaOven.slotCollider=.", "PizzaOven.closedDoor=CloseDoor", "PizzaOven.openedDoor=OpenDoor", "PizzaOven.locked=Locked" },
+            }).ToArray(),
+        ["BakeryKitchenManager.pizzaOven[0]"] = new[] { new[] { "=Slot1" } }, ["BakeryKitchenManager.pizzaOven[1]"] = new[] { new[] { "=Slot2" } },
+        ["BakeryKitchenManager.pizzaOven[2]"] = new[] { new[] { "=Slot3" } }, ["BakeryKitchenManager.pizzaOven[3]"] = new[] { new[] { "=Slot4" } },
+        // the counter by upgrade level (the code shows the level's one): the cake bases a tap puts on a plate, the butter cream and
+        // glaze a tap copies to drag on a cake; the waffle plates show their lock (child 0) and hold the waffles (child 1)
+        ["BakeryKitchenManager.squareCakeBase"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=20", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BakeryKitchenManager.squareCakeBase[0]"] = new[] { new[] { "=Ingredient_CakeBaseSquare_0" } }, ["BakeryKitchenManager.squareCakeBase[1]"] = new[] { new[] { "=Ingredient_CakeBaseSquare_1" } },
+        ["BakeryKitchenManager.squareCakeBase[2]"] = new[] { new[] { "=Ingredient_CakeBaseSquare_2" } }, ["BakeryKitchenManager.squareCakeBase[3]"] = new[] { new[] { "=Ingredient_CakeBaseSquare_3" } },
+        ["BakeryKitchenManager.roundCakeBase"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=21", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BakeryKitchenManager.roundCakeBase[0]"] = new[] { new[] { "=Ingredient_CakeBaseRound_0" } }, ["BakeryKitchenManager.roundCakeBase[1]"] = new[] { new[] { "=Ingredient_CakeBaseRound_1" } },
+        ["BakeryKitchenManager.roundCakeBase[2]"] = new[] { new[] { "=Ingredient_CakeBaseRound_2" } }, ["BakeryKitchenManager.roundCakeBase[3]"] = new[] { new[] { "=Ingredient_CakeBaseRound_3" } },
+        ["BakeryKitchenManager.butterCream"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=22", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BakeryKitchenManager.butterCream[0]"] = new[] { new[] { "=ButterCream_0" } }, ["BakeryKitchenManager.butterCream[1]"] = new[] { new[] { "=ButterCream_1" } },
+        ["BakeryKitchenManager.butterCream[2]"] = new[] { new[] { "=ButterCream_2" } }, ["BakeryKitchenManager.butterCream[3]"] = new[] { new[] { "=ButterCream_3" } },
+        ["BakeryKitchenManager.glaze"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=23", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BakeryKitchenManager.glaze[0]"] = new[] { new[] { "=Glaze_0", "active" } }, ["BakeryKitchenManager.glaze[1]"] = new[] { new[] { "=Glaze_1" } },
+        ["BakeryKitchenManager.glaze[2]"] = new[] { new[] { "=Glaze_2" } }, ["BakeryKitchenManager.glaze[3]"] = new[] { new[] { "=Glaze_3" } },
+        ["BakeryKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
+        // the hot chocolate under its dispenser (child 2 of which a tap hides), the manager two levels up
+        ["City4:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "SpriteRenderer", "BeverageDispenser", "ProductDetails.ID=130", "ProductDetails.price=10", "ProductDetails.XP=1", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^/#2" }, new[] { "^", "active" },
+        },
+        ["City4:BakeryKitchenManager.dustbin"] = new[] { new[] { "", "active" } },
+        ["BakeryKitchenManager"] = new[]
+        {
+            new[] { "", "BakeryKitchenManager.platesOrignalScale=1", "BakeryKitchenManager.deliveryItemOrignalScale=1,1,1,1" },
+            new[] { "Donut Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
+        },
+        // Sandwich street (J11, City5). The order items: bread (28) with the sets of cheese (29), avocado (30), tomato (31), lettuce (32),
+        // ham (33) and onion (34) that hold cheese, tomato or ham (what the grill takes), ids 133 to 185 (placeholder recipes,
+        // README), the cola (186), soup (187) and the cookies (188).
+        ["City5:CustomerHandler.item[0]"] = Dish(133, "28 29"), ["City5:CustomerHandler.item[1]"] = Dish(134, "28 29 30"), ["City5:CustomerHandler.item[2]"] = Dish(135, "28 31"), ["City5:CustomerHandler.item[3]"] = Dish(136, "28 29 31"),
+        ["City5:CustomerHandler.item[4]"] = Dish(137, "28 30 31"), ["City5:CustomerHandler.item[5]"] = Dish(138, "28 29 30 31"), ["City5:CustomerHandler.item[6]"] = Dish(139, "28 29 32"), ["City5:CustomerHandler.item[7]"] = Dish(140, "28 29 30 32"),
+        ["City5:CustomerHandler.item[8]"] = Dish(141, "28 31 32"), ["City5:CustomerHandler.item[9]"] = Dish(142, "28 29 31 32"), ["City5:CustomerHandler.item[10]"] = Dish(143, "28 30 31 32"), ["City5:CustomerHandler.item[11]"] = Dish(144, "28 29 30 31 32"),
+        ["City5:CustomerHandler.item[12]"] = Dish(145, "28 33"), ["City5:CustomerHandler.item[13]"] = Dish(146, "28 29 33"), ["City5:CustomerHandler.item[14]"] = Dish(147, "28 30 33"), ["City5:CustomerHandler.item[15]"] = Dish(148, "28 29 30 33"),
+        ["City5:CustomerHandler.item[16]"] = Dish(149, "28 31 33"), ["City5:CustomerHandler.item[17]"] = Dish(150, "28 29 31 33"), ["City5:CustomerHandler.item[18]"] = Dish(151, "28 30 31 33"), ["City5:CustomerHandler.item[19]"] = Dish(152, "28 29 30 31 33"),
+        ["City5:CustomerHandler.item[20]"] = Dish(153, "28 32 33"), ["City5:CustomerHandler.item[21]"] = Dish(154, "28 29 32 33"), ["City5:CustomerHandler.item[22]"] = Dish(155, "28 30 32 33"), ["City5:CustomerHandler.item[23]"] = Dish(156, "28 29 30 32 33"),
+        ["City5:CustomerHandler.item[24]"] = Dish(157, "28 31 32 33"), ["City5:CustomerHandler.item[25]"] = Dish(158, "28 29 31 32 33"), ["City5:CustomerHandler.item[26]"] = Dish(159, "28 30 31 32 33"), ["City5:CustomerHandler.item[27]"] = Dish(160, "28 29 30 31 32 33"),
+        ["City5:CustomerHandler.item[28]"] = Dish(161, "28 29 34"), ["City5:CustomerHandler.item[29]"] = Dish(162, "28 29 30 34"), ["City5:CustomerHandler.item[30]"] = Dish(163, "28 31 34"), ["City5:CustomerHandler.item[31]"] = Dish(164, "28 29 31 34"),
+        ["City5:CustomerHandler.item[32]"] = Dish(165, "28 30 31 34"), ["City5:CustomerHandler.item[33]"] = Dish(166, "28 29 30 31 34"), ["City5:CustomerHandler.item[34]"] = Dish(167, "28 29 32 34"), ["City5:CustomerHandler.item[35]"] = Dish(168, "28 29 30 32 34"),
+        ["City5:CustomerHandler.item[36]"] = Dish(169, "28 31 32 34"), ["City5:CustomerHandler.item[37]"] = Dish(170, "28 29 31 32 34"), ["City5:CustomerHandler.item[38]"] = Dish(171, "28 30 31 32 34"), ["City5:CustomerHandler.item[39]"] = Dish(172, "28 29 30 31 32 34"),
+        ["City5:CustomerHandler.item[40]"] = Dish(173, "28 33 34"), ["City5:CustomerHandler.item[41]"] = Dish(174, "28 29 33 34"), ["City5:CustomerHandler.item[42]"] = Dish(175, "28 30 33 34"), ["City5:CustomerHandler.item[43]"] = Dish(176, "28 29 30 33 34"),
+        ["City5:CustomerHandler.item[44]"] = Dish(177, "28 31 33 34"), ["City5:CustomerHandler.item[45]"] = Dish(178, "28 29 31 33 34"), ["City5:CustomerHandler.item[46]"] = Dish(179, "28 30 31 33 34"), ["City5:CustomerHandler.item[47]"] = Dish(180, "28 29 30 31 33 34"),
+        ["City5:CustomerHandler.item[48]"] = Dish(181, "28 32 33 34"), ["City5:CustomerHandler.item[49]"] = Dish(182, "28 29 32 33 34"), ["City5:CustomerHandler.item[50]"] = Dish(183, "28 30 32 33 34"), ["City5:CustomerHandler.item[51]"] = Dish(184, "28 29 30 32 33 34"),
+        ["City5:CustomerHandler.item[52]"] = Dish(185, "28 31 32 33 34"),
+        ["City5:CustomerHandler.item[53]"] = Dish(186), ["City5:CustomerHandler.item[54]"] = Dish(187), ["City5:CustomerHandler.item[55]"] = Dish(188),
+        // A plate ("Plate1".."Plate4") holds its sandwich as child 0 "Item", whose first eight children are its parts by ingredient
+        // id (the bottom bread -1); a grill ("Pan_01", "Pan_02") grills it on its "Item".
+        ["SandwichKitchenManager.slab"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=True", "PlateDetails.isUnlocked=True", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Item", "SpriteRenderer", "ProductManager.item=." },
+        }.Concat(Sandwich("Item/")).ToArray(),
+        ["SandwichKitchenManager.slab[0]"] = new[] { new[] { "=Plate1", "PlateDetails.ID=0" } }, ["SandwichKitchenManager.slab[1]"] = new[] { new[] { "=Plate2", "PlateDetails.ID=1" } },
+        ["SandwichKitchenManager.slab[2]"] = new[] { new[] { "=Plate3", "PlateDetails.ID=2" } }, ["SandwichKitchenManager.slab[3]"] = new[] { new[] { "=Plate4", "PlateDetails.ID=3" } },
+        ["SandwichKitchenManager.fryingPan"] = new[] { new[] { "Item", "SpriteRenderer", "ProductManager.item=.", "BoxCollider:1,1,1", "ProductMover", "inactive" } }
+            .Concat(Sandwich("Item/")).Concat(new[] { new[] { "", "SpriteRenderer", "BoxCollider:1,1,1", "FryingPanDetails" } }).ToArray(),
+        ["SandwichKitchenManager.fryingPan[0]"] = new[] { new[] { "=Pan_01" } }, ["SandwichKitchenManager.fryingPan[1]"] = new[] { new[] { "=Pan_02" } },
+        // the fillings on the counter by upgrade level, which a tap copies to drag on a sandwich
+        ["SandwichKitchenManager.cheese"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=29", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SandwichKitchenManager.cheese[0]"] = new[] { new[] { "=Ingredient_Cheese_0", "active" } }, ["SandwichKitchenManager.cheese[1]"] = new[] { new[] { "=Ingredient_Cheese_1" } },
+        ["SandwichKitchenManager.cheese[2]"] = new[] { new[] { "=Ingredient_Cheese_2" } }, ["SandwichKitchenManager.cheese[3]"] = new[] { new[] { "=Ingredient_Cheese_3" } },
+        ["SandwichKitchenManager.avocado"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=30", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SandwichKitchenManager.avocado[0]"] = new[] { new[] { "=Ingredient_Avocado_0", "active" } }, ["SandwichKitchenManager.avocado[1]"] = new[] { new[] { "=Ingredient_Avocado_1" } },
+        ["SandwichKitchenManager.avocado[2]"] = new[] { new[] { "=Ingredient_Avocado_2" } }, ["SandwichKitchenManager.avocado[3]"] = new[] { new[] { "=Ingredient_Avocado_3" } },
+        ["SandwichKitchenManager.tomato"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=31", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SandwichKitchenManager.tomato[0]"] = new[] { new[] { "=Ingredient_Tomato_0", "active" } }, ["SandwichKitchenManager.tomato[1]"] = new[] { new[] { "=Ingredient_Tomato_1" } },
+        ["SandwichKitchenManager.tomato[2]"] = new[] { new[] { "=Ingredient_Tomato_2" } }, ["SandwichKitchenManager.tomato[3]"] = new[] { new[] { "=Ingredient_Tomato_3" } },
+        ["SandwichKitchenManager.lettuce"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=32", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SandwichKitchenManager.lettuce[0]"] = new[] { new[] { "=Ingredient_Lettuce_0", "active" } }, ["SandwichKitchenManager.lettuce[1]"] = new[] { new[] { "=Ingredient_Lettuce_1" } },
+        ["SandwichKitchenManager.lettuce[2]"] = new[] { new[] { "=Ingredient_Lettuce_2" } }, ["SandwichKitchenManager.lettuce[3]"] = new[] { new[] { "=Ingredient_Lettuce_3" } },
+        ["SandwichKitchenManager.ham"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=33", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SandwichKitchenManager.ham[0]"] = new[] { new[] { "=Ingredient_Ham_0", "active" } }, ["SandwichKitchenManager.ham[1]"] = new[] { new[] { "=Ingredient_Ham_1" } },
+        ["SandwichKitchenManager.ham[2]"] = new[] { new[] { "=Ingredient_Ham_2" } }, ["SandwichKitchenManager.ham[3]"] = new[] { new[] { "=Ingredient_Ham_3" } },
+        ["SandwichKitchenManager.onion"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=34", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SandwichKitchenManager.onion[0]"] = new[] { new[] { "=Ingredient_Onion_0", "active" } }, ["SandwichKitchenManager.onion[1]"] = new[] { new[] { "=Ingredient_Onion_1" } },
+        ["SandwichKitchenManager.onion[2]"] = new[] { new[] { "=Ingredient_Onion_2" } }, ["SandwichKitchenManager.onion[3]"] = new[] { new[] { "=Ingredient_Onion_3" } },
+        // the grilled sandwich is carried on a plate; the soup plates show their lock (child 0) and hold the soup (child 1)
+        ["SandwichKitchenManager.basePlateObj"] = new[] { new[] { "", "SpriteRenderer" } },
+        ["SandwichKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
+        // the cola under its dispenser (child 2 of which a tap hides), the manager two levels up
+        ["City5:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "SpriteRenderer", "BeverageDispenser", "ProductDetails.ID=186", "ProductDetails.price=10", "ProductDetails.XP=1", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^/#2" }, new[] { "^", "active" },
+        },
+        ["City5:SandwichKitchenManager.dustbin"] = new[] { new[] { "", "active" } },
+        ["SandwichKitchenManager"] = new[]
+        {
+            new[] { "", "SandwichKitchenManager.platesOrignalScale=1", "SandwichKitchenManager.platesOrignalScale1=1", "SandwichKitchenManager.deliveryItemOrignalScale=1,1,1,1" },
+            new[] { "Ingredient_Bread_0", "SpriteRenderer", "IngredientDetails.ID=28", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
+        },
         // Upgrades and refills (J23-J26): a row's info panel ends with its affordable marker and its "new" marker (found as
         // the second last and last child), the "Faster Text" of the oven rows of BBQ and Ramen street, the marker at the end
         // of a locked product's label; an indicator's count text is its last child. An auto-cooker pan shows its pan and
@@ -712,13 +981,14 @@ public static class Scenes
         ["AutoCookerPan.redSaucePanTarget"] = new[] { new[] { "", "cell" } },
         ["AutoCookerPan.whiteSaucePanTarget"] = new[] { new[] { "", "cell" } },
         // Breakfast street (J14, City8). What the kitchen's taps compare by name, on the counter: the raw egg (its sprite
-        // names the pan's food), the fried tomatoes and the toast of upgrade level 0, and the plate stack.
+        // names the pan's food), the fried tomatoes and the toast of upgrade level 0, the plate stack and the Danish pastry tray.
         ["BreakfastKitchenManager"] = new[]
         {
             new[] { "Ingredient_Egg_Raw_0", "SpriteRenderer.sprite=Egg", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "Tomatoes_0", "SpriteRenderer.sprite=Tomatoes", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "Toast_0", "SpriteRenderer.sprite=Toast", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "PlateChunk_0", "SpriteRenderer.sprite=PlateChunk", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
         },
         // a pan holds its food as child 0, taken from it to a plate
         ["BreakfastKitchenManager.fryingPan"] = new[] { new[] { "", "FryingPanDetails" }, new[] { "Item", "SpriteRenderer", "IngredientDetails", "BoxCollider:1,1,1", "ProductMover", "inactive" } },
@@ -749,8 +1019,6 @@ public static class Scenes
         ["BreakfastKitchenManager.slab[3]"] = new[] { new[] { "=Plate4" } },
         // an appetizer plate's overlay and dish
         ["BreakfastKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
-        // the Danish pastry tray, by the name the kitchen compares
-        ["City8:SpecialItem2.selectedPeace"] = trayParent,
         // the order items by product ID: a dish by its ingredients in ascending order (placeholders: egg 245, bacon 246,
         // sausage 247 alone, then each with fried tomatoes, toast, beans and their pairs and all three), the orange juice
         // 248, the pancake 249, the Danish pastry 271
@@ -791,8 +1059,8 @@ public static class Scenes
             new[] { "ChocolateSyrup_0", "SpriteRenderer.sprite=ChocolateSyrup", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "VanilaMilkShake_0", "SpriteRenderer.sprite=VanilaMilkShake", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "PlateChunk_0", "SpriteRenderer.sprite=PlateChunk", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
         },
-        ["City9:SpecialItem2.selectedPeace"] = trayParent,
         ["WaffleKitchenManager.WaffleSlab"] = new[]
         {
             // the slab a waffle stack is built on (a name with "Slab"), its layers by name with their IDs: W waffle,
@@ -914,8 +1182,8 @@ public static class Scenes
             new[] { "Baloon_0", "SpriteRenderer.sprite=Baloon", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "GlassChunk_0", "SpriteRenderer.sprite=GlassChunk", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "Pretzel Oven Maker", "PretzelOvenMaker", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
         },
-        ["City11:SpecialItem2.selectedPeace"] = trayParent,
         // a blender's juice (the name the kitchen compares, the ID a glass adds), on its blender (JuiceDetails, by the
         // blender's index) with its lid (child 0)
         ["JuiceMaker.juiceMakers/Blender.juiceMakerJuice"] = new[] { new[] { "", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "SpriteRenderer" } },
@@ -991,6 +1259,30 @@ public static class Scenes
         ["City11:CustomerHandler.item[54]"] = new[] { new[] { "", "ProductDetails.ID=530" } },
     };
 
+    /// <summary>An order item: its product id and, for a dish put together on a plate, its ingredient ids in ascending order.</summary>
+    static string[][] Dish(int id, string ingredients = null)
+        => new[] { new[] { "", "ProductDetails.ID=" + id }.Concat(ingredients == null ? new string[0] : new[] { "ProductDetails.ingredientsContains=" + ingredients.Replace(' ', ',') }).ToArray() };
+
+    /// <summary>
+    /// The cakes a bakery plate or oven item shows under path: a square (20) and a round (21) base, each with its butter cream,
+    /// glaze and fruits by ingredient id and, as child 6, the mark of a baked cake.
+    /// </summary>
+    static IEnumerable<string[]> Cakes(string path) =>
+        new[] { "SquareCakeBase:20", "RoundCakeBase:21" }.SelectMany(b => new[] { new[] { path + b.Split(':')[0], "SpriteRenderer", "IngredientDetails.ID=" + b.Split(':')[1], "inactive" } }
+            .Concat(new[] { "ButterCream:22", "Glaze:23", "Strawberry:24", "Pineapple:25", "Cherry:26", "Kiwi:27", "Baked:-1" }
+                .Select(d => new[] { path + b.Split(':')[0] + "/" + d.Split(':')[0], "SpriteRenderer", "IngredientDetails.ID=" + d.Split(':')[1], "inactive" })));
+
+    /// <summary>The eight parts of a sandwich under path, by ingredient id, hidden until put on it: bread first, the bottom bread (-1) last.</summary>
+    static IEnumerable<string[]> Sandwich(string path) =>
+        new[] { "Bread:28", "Cheese:29", "Avocado:30", "Tomato:31", "Lettuce:32", "Ham:33", "Onion:34", "DownBread:-1" }
+            .Select(p => new[] { path + p.Split(':')[0], "SpriteRenderer", "IngredientDetails.ID=" + p.Split(':')[1], "inactive" });
+
+    /// <summary>A pan: the appliance that times it, the ingredient whose level picks its sprites, and what it cooks on child 0 ("Item").</summary>
+    static string[][] Pan(int appliance, int ingredient, int id) => new[]
+    {
+        new[] { "", "FryingPanDetails.applianceIndex=" + appliance, "FryingPanDetails.ingredientIndex=" + ingredient, "FryingPanDetails.cookedSuffix=" },
+        new[] { "Item", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "IngredientDetails.ID=" + id },
+    };
 
     static int nextCell;
     static Transform specialItemFields;
@@ -1025,9 +1317,11 @@ public static class Scenes
             foreach (var root in roots["MainMenu"]) Add(root);
             Add(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "LevelHandler" });
             // Upgrades and refills (J23-J26): the special item's tray on an object of its own, whose children are its 8 slots, each
-            // a dish with its details (the kitchens reach the tray as a slot's parent)
-            Add(new[] { "SpecialItem2", "SpecialItem2", "BoxCollider:1,1,1" });
-            for (int i = 0; i < 8; i++) Add(new[] { "SpecialItem2/#" + i, "ProductDetails", "SpriteRenderer" });
+            // a dish with its details (the kitchens reach the tray as a slot's parent); named as the kitchen's dispatch compares
+            // it where the kitchen lists it (below)
+            string[] tray = children.TryGetValue(cityKitchens[n - 1], out var kitchenObjects) ? Array.Find(kitchenObjects, o => Array.IndexOf(o, "SpecialItem2") > 0) : null;
+            Add(tray ?? new[] { "SpecialItem2", "SpecialItem2", "BoxCollider:1,1,1" });
+            for (int i = 0; i < 8; i++) Add(new[] { (tray?[0] ?? "SpecialItem2") + "/#" + i, "ProductDetails" });
             specialItemFields = new GameObject("SpecialItem2 (inspector)").transform;
             Add(new[] { "BoostUIHandler", "BoostUIHandler" });
             Add(new[] { "BeverageManager", "BeverageManager" });
@@ -1035,8 +1329,8 @@ public static class Scenes
             // main menu's system; the managers the mission and achievement checks reach through their instance
             Add(new[] { "MissionSystemManager", "MissionSystemManager", "GPAchievementManager" });
             GameObject kitchen = Add(new[] { "Kitchen", cityKitchens[n - 1], "ProductManager" });
-            // what the kitchen's dispatch finds by collider name alone (its ingredients), listed under the kitchen's type
-            if (children.TryGetValue(cityKitchens[n - 1], out var named)) foreach (var child in named) Add(kitchen.transform, child);
+            // what the kitchen's dispatch finds by name and no field holds: "KitchenType" lists it under the kitchen
+            if (kitchenObjects != null) foreach (var o in kitchenObjects) if (o != tray) Add(kitchen.transform, o);
             // one result screen, shown by LevelResultState and read by the kitchen (input stops while it is up)
             GameObject result = new GameObject("ResultScreen");
             result.SetActive(false);
@@ -1115,23 +1409,39 @@ public static class Scenes
 
     /// <summary>
     /// A value the scene gives a component's member ("Type.member=value"), one the code reads and compares and nothing sets:
-    /// an id, a flag, a name part; "a,b" for an int array (the ids a dish is made of); the name for a sprite (a blank one,
-    /// named as the code reads it); for a reference the object itself (".") or its child of that name. The component is
-    /// added where the object has none.
+    /// an id, a flag, a price, a name part; "a,b" for an array (the ids a dish is made of); the name for a sprite (a blank
+    /// one, named as the code reads it); for a reference the object itself (".") or the object at that path below it. The
+    /// component is added where the object has none.
     /// </summary>
     static void SetMember(GameObject go, string member, string value)
     {
+        var invariant = System.Globalization.CultureInfo.InvariantCulture;
         int dot = member.LastIndexOf('.');
         Type type = Find(member.Substring(0, dot));
         Component c = go.GetComponent(type) ?? go.AddComponent(type);
         FieldInfo field = type.GetField(member.Substring(dot + 1));
         PropertyInfo property = field == null ? type.GetProperty(member.Substring(dot + 1)) : null;
         Type t = field?.FieldType ?? property.PropertyType;
-        object v = t == typeof(int[]) ? Array.ConvertAll(value.Split(','), int.Parse)
-            : t == typeof(Sprite) ? Sprite.Create(new Texture2D(1, 1), new Rect(0f, 0f, 1f, 1f), Vector2.zero)
-            : typeof(Component).IsAssignableFrom(t) ? (value == "." ? go.transform : go.transform.Find(value)).GetComponent(t)
-            : Convert.ChangeType(value, t, System.Globalization.CultureInfo.InvariantCulture);
-        if (v is Sprite sprite) sprite.name = value;
+        object v;
+        if (t == typeof(Sprite))
+        {
+            Sprite sprite = Sprite.Create(new Texture2D(1, 1) { name = value }, new Rect(0f, 0f, 1f, 1f), Vector2.zero);
+            sprite.name = value;
+            v = sprite;
+        }
+        else if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
+        {
+            Transform at = value == "." ? go.transform : go.transform.Find(value);
+            v = t == typeof(GameObject) ? (object)at.gameObject : at.GetComponent(t);
+        }
+        else if (t.IsArray)
+        {
+            string[] items = value.Split(',');
+            Array array = Array.CreateInstance(t.GetElementType(), items.Length);
+            for (int i = 0; i < items.Length; i++) array.SetValue(Convert.ChangeType(items[i], t.GetElementType(), invariant), i);
+            v = array;
+        }
+        else v = Convert.ChangeType(value, t, invariant);
         if (field != null) field.SetValue(c, v); else property.SetValue(c, v);
     }
 
