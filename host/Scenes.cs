@@ -427,6 +427,116 @@ public static class Scenes
         ["City7:BeverageManager.colaDispencer"] = 1,
         ["City7:BeverageManager.colaDrop"] = 1,
         ["City7:BeverageManager.steamParticle"] = 1,
+        // Breakfast street (J14, City8): four plates (the plate stack fills as many as its appliance's capacity, 4 at
+        // most), eleven pans (egg pans 0-3, bacon 4-7, sausage 8-10, as the raw taps fill them), storage, food warmer
+        // and appetizer plates as many as their capacity, the sprite and prefab sets by upgrade level (0 to 3), the pan
+        // food's raw, cooked and burnt sprites, four delivery scales, the nine customers' scales; the
+        // street's 27 order items (245 to 271)
+        ["BreakfastKitchenManager.slab"] = 4,
+        ["BreakfastKitchenManager.fryingPan"] = 11,
+        ["BreakfastKitchenManager.storage"] = 4,
+        ["BreakfastKitchenManager.storageItemScale"] = 4,
+        ["BreakfastKitchenManager.storageItemTargetScale"] = 4,
+        ["BreakfastKitchenManager.foodWarmerSprites"] = 4,
+        ["BreakfastKitchenManager.appetizerPlates"] = 4,
+        ["BreakfastKitchenManager.appetizerRaw"] = 4,
+        ["BreakfastKitchenManager.tomatoesFry"] = 4,
+        ["BreakfastKitchenManager.toast"] = 4,
+        ["BreakfastKitchenManager.bakedBeans"] = 4,
+        ["BreakfastKitchenManager.breakfastEggSprites"] = 4,
+        ["BreakfastKitchenManager.friedTomatoeskSprites"] = 4,
+        ["BreakfastKitchenManager.toastSprites"] = 4,
+        ["BreakfastKitchenManager.baconSprites"] = 4,
+        ["BreakfastKitchenManager.sausageSprites"] = 4,
+        ["BreakfastKitchenManager.bakedBeansSprites"] = 4,
+        ["BreakfastKitchenManager.fryingPanEggCombination"] = 4,
+        ["BreakfastKitchenManager.fryingPanBaconCombination"] = 4,
+        ["BreakfastKitchenManager.fryingPanSausageCombination"] = 4,
+        ["City8:PizzaProductSpriteCombination.sprite"] = 3,
+        ["BreakfastKitchenManager.danishPastryDeliverySprite"] = 4,
+        ["BreakfastKitchenManager.orangeJuiceDeliverySprite"] = 4,
+        ["BreakfastKitchenManager.deliveryItemOrignalScale"] = 4,
+        ["BreakfastKitchenManager.scaleCustomers"] = 9,
+        ["City8:CustomerHandler.item"] = 27,
+        // Waffle street (J15, City9): four plates (as many as the plate stack's capacity), four domes, the maker's four
+        // waffle slots, the prefabs, pickers, milkshake chunks and sprites by upgrade level (0 to 3), five delivery
+        // scales, nine customers' scales, and the street's 100 order items (272 to 371)
+        ["WaffleKitchenManager.slab"] = 4,
+        ["WaffleKitchenManager.storageContainerTop"] = 4,
+        ["WaffleKitchenManager.storageContainerBase"] = 4,
+        ["WaffleKitchenManager.StorageItems"] = 4,
+        ["WaffleKitchenManager.StorageLock"] = 4,
+        ["WaffleKitchenManager.StorageCookedingridients"] = 4,
+        ["WaffleKitchenManager.storageTopSprite"] = 4,
+        ["WaffleKitchenManager.storageBaseSprite"] = 4,
+        ["WaffleKitchenManager.icecreamSprite"] = 4,
+        ["WaffleKitchenManager.chocolateSyrupSpriteOnWaffle"] = 4,
+        ["WaffleKitchenManager.chocolateSyrupSpriteOniceceam"] = 4,
+        ["WaffleKitchenManager.strawberrySyrupSpriteOnWaffle"] = 4,
+        ["WaffleKitchenManager.strawberrySyrupSpriteOnIcecream"] = 4,
+        ["WaffleKitchenManager.mappleSyrupSpriteOnWaffle"] = 4,
+        ["WaffleKitchenManager.mappleSyrupSpriteOnIcecream"] = 4,
+        ["WaffleKitchenManager.blueberrySyrupSpriteOnWaffle"] = 4,
+        ["WaffleKitchenManager.blueberrySyrupSpriteOnIcecream"] = 4,
+        ["WaffleKitchenManager.bananaOverPlateSprite"] = 4,
+        ["WaffleKitchenManager.strawberryOverPlateSprite"] = 4,
+        ["WaffleKitchenManager.blackberryOverPlateSprite"] = 4,
+        ["WaffleKitchenManager.cupCakeDeliverySprite"] = 4,
+        ["WaffleKitchenManager.redVelvetChocolateDeliverySprite"] = 4,
+        ["WaffleKitchenManager.chocolateSyrup"] = 4,
+        ["WaffleKitchenManager.strawberrySyrup"] = 4,
+        ["WaffleKitchenManager.mappleSyrup"] = 4,
+        ["WaffleKitchenManager.blueberrySyrup"] = 4,
+        ["WaffleKitchenManager.banana"] = 4,
+        ["WaffleKitchenManager.strawberry"] = 4,
+        ["WaffleKitchenManager.blackberry"] = 4,
+        ["WaffleKitchenManager.vanilaMilkShake"] = 4,
+        ["WaffleKitchenManager.chocolateMilkShake"] = 4,
+        ["WaffleKitchenManager.chocolateSyrupPickerOn_Syrup"] = 4,
+        ["WaffleKitchenManager.strawberrySyrupPickerOn_Syrup"] = 4,
+        ["WaffleKitchenManager.mappleSyrupPickerOn_Syrup"] = 4,
+        ["WaffleKitchenManager.blueberrySyrupPickerOn_Syrup"] = 4,
+        ["WaffleKitchenManager.icecreamPickerOn_icecream"] = 4,
+        ["WaffleKitchenManager.vanilaMilkShakeChunk"] = 4,
+        ["WaffleKitchenManager.cholateMilkShakeChunk"] = 4,
+        ["WaffleKitchenManager.deliveryItemOrignalScale"] = 5,
+        ["WaffleKitchenManager.scaleCustomers"] = 9,
+        ["WaffleMaker.waffles"] = 4,
+        ["WaffleMaker.wafflesOverSlabSprite"] = 4,
+        ["WaffleMaker.wafflesOverM_PlateSprite"] = 4,
+        ["City9:CustomerHandler.item"] = 100,
+        // Bubble Tea street (J16, City11): four glasses and their shadows (as many as the glass stack's capacity), the
+        // sprites and pickable chunks by upgrade level (0 to 3), each chunk's two objects (the stack and what a tap
+        // carries), five delivery scales, nine customers' scales, six blenders, three boba and pretzel slots, five steamer
+        // lights, and the street's 55 order items (476 to 530)
+        ["BubbleTeaKitchenManager.glass"] = 4,
+        ["BubbleTeaKitchenManager.glassShadow"] = 4,
+        ["BubbleTeaKitchenManager.glassEmptySprite"] = 4,
+        ["BubbleTeaKitchenManager.glassfilledSprite"] = 4,
+        ["BubbleTeaKitchenManager.whippedCreamWithTeaSprite"] = 4,
+        ["BubbleTeaKitchenManager.lime_MatchaSpriteTeaSprite"] = 4,
+        ["BubbleTeaKitchenManager.taro_LavenderSpriteTeaSprite"] = 4,
+        ["BubbleTeaKitchenManager.coconut_VanilaSpriteTeaSprite"] = 4,
+        ["BubbleTeaKitchenManager.mango_PassionFruitSpriteTeaSprite"] = 4,
+        ["BubbleTeaKitchenManager.fruitgarnishWithTeaSprite"] = 4,
+        ["BubbleTeaKitchenManager.blueberry_BlackberryTeaSprite"] = 4,
+        ["BubbleTeaKitchenManager.strawberry_RaspberrySpriteTeaSprite"] = 4,
+        ["BubbleTeaKitchenManager.bobaWithTeaSprite"] = 4,
+        ["BubbleTeaKitchenManager.fortuneCakeDeliverySprite"] = 4,
+        ["BubbleTeaKitchenManager.baloonChunk"] = 4,
+        ["BubbleTeaKitchenManager.cupChunk"] = 4,
+        ["BubbleTeaKitchenManager.lolipopChunk"] = 4,
+        ["BubbleTeaKitchenManager.popcornChunk"] = 4,
+        ["BubbleTeaKitchenManager.fruit_GarnishChunk"] = 4,
+        ["BubbleTeaKitchenManager.whippedCreameChunk"] = 4,
+        ["City11:IngredientChunk.obj"] = 2,
+        ["BubbleTeaKitchenManager.deliveryItemOrignalScale"] = 5,
+        ["BubbleTeaKitchenManager.scaleCustomers"] = 9,
+        ["JuiceMaker.juiceMakers"] = 6,
+        ["BobaSteamer.boba"] = 3,
+        ["BobaSteamer.greenlight"] = 5,
+        ["PretzelOvenMaker.pretzel"] = 3,
+        ["City11:CustomerHandler.item"] = 55,
     };
 
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
@@ -1023,6 +1133,283 @@ public static class Scenes
             new[] { "=Main Beverage", "SpriteRenderer", "ProductDetails.ID=220", "ProductDetails.price=4", "IngredientDetails.ID=45", "BeverageDispenser", "ProductMover", "BoxCollider:1,1,1" },
             new[] { "^/#2" },
         },
+        // Breakfast street (J14, City8). What the kitchen's taps compare by name, on the counter: the raw egg (its sprite
+        // names the pan's food), the fried tomatoes and the toast of upgrade level 0, the plate stack and the Danish pastry tray.
+        ["BreakfastKitchenManager"] = new[]
+        {
+            new[] { "Ingredient_Egg_Raw_0", "SpriteRenderer.sprite=Egg", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Tomatoes_0", "SpriteRenderer.sprite=Tomatoes", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Toast_0", "SpriteRenderer.sprite=Toast", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "PlateChunk_0", "SpriteRenderer.sprite=PlateChunk", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
+        },
+        // a pan holds its food as child 0, taken from it to a plate
+        ["BreakfastKitchenManager.fryingPan"] = new[] { new[] { "", "FryingPanDetails" }, new[] { "Item", "SpriteRenderer", "IngredientDetails", "BoxCollider:1,1,1", "ProductMover", "inactive" } },
+        // the fried tomatoes, toast and beans of each upgrade level that a tap takes (as a copy), by the name the dustbin
+        // compares, with the ingredient ID a plate adds
+        ["BreakfastKitchenManager.tomatoesFry"] = new[] { new[] { "", "IngredientDetails.ID=52", "SpriteRenderer" } },
+        ["BreakfastKitchenManager.toast"] = new[] { new[] { "", "IngredientDetails.ID=53", "SpriteRenderer" } },
+        ["BreakfastKitchenManager.bakedBeans"] = new[] { new[] { "", "IngredientDetails.ID=56", "SpriteRenderer" } },
+        ["BreakfastKitchenManager.tomatoesFry[0]"] = new[] { new[] { "=Tomatoes_0" } }, ["BreakfastKitchenManager.tomatoesFry[1]"] = new[] { new[] { "=Tomatoes_1" } },
+        ["BreakfastKitchenManager.tomatoesFry[2]"] = new[] { new[] { "=Tomatoes_2" } }, ["BreakfastKitchenManager.tomatoesFry[3]"] = new[] { new[] { "=Tomatoes_3" } },
+        ["BreakfastKitchenManager.toast[0]"] = new[] { new[] { "=Toast_0" } }, ["BreakfastKitchenManager.toast[1]"] = new[] { new[] { "=Toast_1" } },
+        ["BreakfastKitchenManager.toast[2]"] = new[] { new[] { "=Toast_2" } }, ["BreakfastKitchenManager.toast[3]"] = new[] { new[] { "=Toast_3" } },
+        ["BreakfastKitchenManager.bakedBeans[0]"] = new[] { new[] { "=Beans_0" } }, ["BreakfastKitchenManager.bakedBeans[1]"] = new[] { new[] { "=Beans_1" } },
+        ["BreakfastKitchenManager.bakedBeans[2]"] = new[] { new[] { "=Beans_2" } }, ["BreakfastKitchenManager.bakedBeans[3]"] = new[] { new[] { "=Beans_3" } },
+        // a plate (a name with "Plate") holds its dish as child "Item", and the dish its ingredients by name (E egg,
+        // Ft fried tomatoes, Tt toast, B bacon, Ss sausage, Bn beans) with their IDs
+        ["BreakfastKitchenManager.slab"] = new[]
+        {
+            new[] { "", "PlateDetails", "SpriteRenderer.sprite=Plate", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Item", "ProductManager.item=.", "SpriteRenderer" },
+            new[] { "Item/E", "IngredientDetails.ID=51", "SpriteRenderer", "inactive" }, new[] { "Item/Ft", "IngredientDetails.ID=52", "SpriteRenderer", "inactive" },
+            new[] { "Item/Tt", "IngredientDetails.ID=53", "SpriteRenderer", "inactive" }, new[] { "Item/B", "IngredientDetails.ID=54", "SpriteRenderer", "inactive" },
+            new[] { "Item/Ss", "IngredientDetails.ID=55", "SpriteRenderer", "inactive" }, new[] { "Item/Bn", "IngredientDetails.ID=56", "SpriteRenderer", "inactive" },
+        },
+        ["BreakfastKitchenManager.slab[0]"] = new[] { new[] { "=Plate1" }, new[] { "^/^", "BreakfastKitchenManager.platesOrignalScale=1" } },
+        ["BreakfastKitchenManager.slab[1]"] = new[] { new[] { "=Plate2" } },
+        ["BreakfastKitchenManager.slab[2]"] = new[] { new[] { "=Plate3" } },
+        ["BreakfastKitchenManager.slab[3]"] = new[] { new[] { "=Plate4" } },
+        // an appetizer plate's overlay and dish
+        ["BreakfastKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
+        // the order items by product ID: a dish by its ingredients in ascending order (placeholders: egg 245, bacon 246,
+        // sausage 247 alone, then each with fried tomatoes, toast, beans and their pairs and all three), the orange juice
+        // 248, the pancake 249, the Danish pastry 271
+        ["City8:CustomerHandler.item"] = new[] { new[] { "", "SpriteRenderer" } },
+        ["City8:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=245", "ProductDetails.ingredientsContains=51" } },
+        ["City8:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails.ID=246", "ProductDetails.ingredientsContains=54" } },
+        ["City8:CustomerHandler.item[2]"] = new[] { new[] { "", "ProductDetails.ID=247", "ProductDetails.ingredientsContains=55" } },
+        ["City8:CustomerHandler.item[3]"] = new[] { new[] { "", "ProductDetails.ID=248" } },
+        ["City8:CustomerHandler.item[4]"] = new[] { new[] { "", "ProductDetails.ID=249" } },
+        ["City8:CustomerHandler.item[5]"] = new[] { new[] { "", "ProductDetails.ID=250", "ProductDetails.ingredientsContains=51,52" } },
+        ["City8:CustomerHandler.item[6]"] = new[] { new[] { "", "ProductDetails.ID=251", "ProductDetails.ingredientsContains=51,53" } },
+        ["City8:CustomerHandler.item[7]"] = new[] { new[] { "", "ProductDetails.ID=252", "ProductDetails.ingredientsContains=51,56" } },
+        ["City8:CustomerHandler.item[8]"] = new[] { new[] { "", "ProductDetails.ID=253", "ProductDetails.ingredientsContains=51,52,53" } },
+        ["City8:CustomerHandler.item[9]"] = new[] { new[] { "", "ProductDetails.ID=254", "ProductDetails.ingredientsContains=51,52,56" } },
+        ["City8:CustomerHandler.item[10]"] = new[] { new[] { "", "ProductDetails.ID=255", "ProductDetails.ingredientsContains=51,53,56" } },
+        ["City8:CustomerHandler.item[11]"] = new[] { new[] { "", "ProductDetails.ID=256", "ProductDetails.ingredientsContains=51,52,53,56" } },
+        ["City8:CustomerHandler.item[12]"] = new[] { new[] { "", "ProductDetails.ID=257", "ProductDetails.ingredientsContains=52,54" } },
+        ["City8:CustomerHandler.item[13]"] = new[] { new[] { "", "ProductDetails.ID=258", "ProductDetails.ingredientsContains=53,54" } },
+        ["City8:CustomerHandler.item[14]"] = new[] { new[] { "", "ProductDetails.ID=259", "ProductDetails.ingredientsContains=54,56" } },
+        ["City8:CustomerHandler.item[15]"] = new[] { new[] { "", "ProductDetails.ID=260", "ProductDetails.ingredientsContains=52,53,54" } },
+        ["City8:CustomerHandler.item[16]"] = new[] { new[] { "", "ProductDetails.ID=261", "ProductDetails.ingredientsContains=52,54,56" } },
+        ["City8:CustomerHandler.item[17]"] = new[] { new[] { "", "ProductDetails.ID=262", "ProductDetails.ingredientsContains=53,54,56" } },
+        ["City8:CustomerHandler.item[18]"] = new[] { new[] { "", "ProductDetails.ID=263", "ProductDetails.ingredientsContains=52,53,54,56" } },
+        ["City8:CustomerHandler.item[19]"] = new[] { new[] { "", "ProductDetails.ID=264", "ProductDetails.ingredientsContains=52,55" } },
+        ["City8:CustomerHandler.item[20]"] = new[] { new[] { "", "ProductDetails.ID=265", "ProductDetails.ingredientsContains=53,55" } },
+        ["City8:CustomerHandler.item[21]"] = new[] { new[] { "", "ProductDetails.ID=266", "ProductDetails.ingredientsContains=55,56" } },
+        ["City8:CustomerHandler.item[22]"] = new[] { new[] { "", "ProductDetails.ID=267", "ProductDetails.ingredientsContains=52,53,55" } },
+        ["City8:CustomerHandler.item[23]"] = new[] { new[] { "", "ProductDetails.ID=268", "ProductDetails.ingredientsContains=52,55,56" } },
+        ["City8:CustomerHandler.item[24]"] = new[] { new[] { "", "ProductDetails.ID=269", "ProductDetails.ingredientsContains=53,55,56" } },
+        ["City8:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails.ID=270", "ProductDetails.ingredientsContains=52,53,55,56" } },
+        ["City8:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails.ID=271" } },
+        // Waffle street (J15, City9). On the counter: the waffle maker (its waffles Waffle_0.. are what a tap carries),
+        // the chocolate syrup dispenser, the vanilla milkshake and the plate stack of upgrade level 0, and the cupcake tray by the
+        // name the kitchen compares.
+        ["WaffleKitchenManager"] = new[]
+        {
+            new[] { "WaffleMaker", "WaffleMaker", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "ChocolateSyrup_0", "SpriteRenderer.sprite=ChocolateSyrup", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "VanilaMilkShake_0", "SpriteRenderer.sprite=VanilaMilkShake", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "PlateChunk_0", "SpriteRenderer.sprite=PlateChunk", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
+        },
+        ["WaffleKitchenManager.WaffleSlab"] = new[]
+        {
+            // the slab a waffle stack is built on (a name with "Slab"), its layers by name with their IDs: W waffle,
+            // I ice cream and the syrups Chs chocolate, Ss strawberry, Ms maple, Bs blueberry (each with its ice cream overlay)
+            new[] { "", "ProductManager.item=.", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "W", "IngredientDetails.ID=57", "SpriteRenderer", "inactive" }, new[] { "Chs", "IngredientDetails.ID=58", "SpriteRenderer", "inactive" },
+            new[] { "Chs/#0", "SpriteRenderer" },
+            new[] { "Ss", "IngredientDetails.ID=62", "SpriteRenderer", "inactive" }, new[] { "Ss/#0", "SpriteRenderer" },
+            new[] { "Ms", "IngredientDetails.ID=63", "SpriteRenderer", "inactive" }, new[] { "Ms/#0", "SpriteRenderer" },
+            new[] { "I", "IngredientDetails.ID=64", "SpriteRenderer", "inactive" },
+            new[] { "Bs", "IngredientDetails.ID=65", "SpriteRenderer", "inactive" }, new[] { "Bs/#0", "SpriteRenderer" },
+        },
+        // the slab counts its children as layers: the placeholder its ProductMover's unset reference leaves among them
+        // carries an ingredient id (none) and stays hidden
+        ["City9:ProductMover.KitchenManager"] = plateItem,
+        ["WaffleMaker.waffles"] = new[] { new[] { "", "IngredientDetails.ID=57", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" } },
+        ["WaffleMaker.waffles[0]"] = new[] { new[] { "=Waffle_0" } }, ["WaffleMaker.waffles[1]"] = new[] { new[] { "=Waffle_1" } },
+        ["WaffleMaker.waffles[2]"] = new[] { new[] { "=Waffle_2" } }, ["WaffleMaker.waffles[3]"] = new[] { new[] { "=Waffle_3" } },
+        // what a tap carries away (as a copy), by the name the kitchen compares, with the ID the slab adds or the
+        // customer is served
+        ["WaffleKitchenManager.chocolateSyrup"] = new[] { new[] { "", "IngredientDetails.ID=58", "SpriteRenderer" } },
+        ["WaffleKitchenManager.chocolateSyrup[0]"] = new[] { new[] { "=ChocolateSyrup_0" } }, ["WaffleKitchenManager.chocolateSyrup[1]"] = new[] { new[] { "=ChocolateSyrup_1" } },
+        ["WaffleKitchenManager.chocolateSyrup[2]"] = new[] { new[] { "=ChocolateSyrup_2" } }, ["WaffleKitchenManager.chocolateSyrup[3]"] = new[] { new[] { "=ChocolateSyrup_3" } },
+        ["WaffleKitchenManager.vanilaMilkShake"] = new[] { new[] { "", "ProductDetails.ID=369", "SpriteRenderer" } },
+        // a plate holds its dish as child "Item", with the slab's layers by the same names and the fruit B banana,
+        // Str strawberry and Bb blackberry
+        ["WaffleKitchenManager.slab"] = new[]
+        {
+            new[] { "", "PlateDetails", "SpriteRenderer.sprite=Plate", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Item", "ProductManager.item=.", "SpriteRenderer" },
+            new[] { "Item/W", "IngredientDetails.ID=57", "SpriteRenderer", "inactive" }, new[] { "Item/Chs", "IngredientDetails.ID=58", "SpriteRenderer", "inactive" },
+            new[] { "Item/Chs/#0", "SpriteRenderer" }, new[] { "Item/B", "IngredientDetails.ID=59", "SpriteRenderer", "inactive" },
+            new[] { "Item/Str", "IngredientDetails.ID=60", "SpriteRenderer", "inactive" }, new[] { "Item/Bb", "IngredientDetails.ID=61", "SpriteRenderer", "inactive" },
+            new[] { "Item/Ss", "IngredientDetails.ID=62", "SpriteRenderer", "inactive" }, new[] { "Item/Ss/#0", "SpriteRenderer" },
+            new[] { "Item/Ms", "IngredientDetails.ID=63", "SpriteRenderer", "inactive" }, new[] { "Item/Ms/#0", "SpriteRenderer" },
+            new[] { "Item/I", "IngredientDetails.ID=64", "SpriteRenderer", "inactive" },
+            new[] { "Item/Bs", "IngredientDetails.ID=65", "SpriteRenderer", "inactive" }, new[] { "Item/Bs/#0", "SpriteRenderer" },
+        },
+        ["WaffleKitchenManager.slab[0]"] = new[] { new[] { "=Plate1" }, new[] { "^/^", "WaffleKitchenManager.platesOrignalScale=1" } },
+        ["WaffleKitchenManager.slab[1]"] = new[] { new[] { "=Plate2" } },
+        ["WaffleKitchenManager.slab[2]"] = new[] { new[] { "=Plate3" } },
+        ["WaffleKitchenManager.slab[3]"] = new[] { new[] { "=Plate4" } },
+        // a dome (a name with "Storage", opened from level 4) keeps a dish as child 0 and shows a waffle as child 2
+        ["WaffleKitchenManager.StorageItems"] = new[]
+        {
+            new[] { "", "StorageDetails", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "ProductManager", "SpriteRenderer", "inactive" },
+            new[] { "#2", "SpriteRenderer" },
+        },
+        ["WaffleKitchenManager.StorageItems[0]"] = new[] { new[] { "=Storage1", "StorageDetails.ID=0" } },
+        ["WaffleKitchenManager.StorageItems[1]"] = new[] { new[] { "=Storage2", "StorageDetails.ID=1" } },
+        ["WaffleKitchenManager.StorageItems[2]"] = new[] { new[] { "=Storage3", "StorageDetails.ID=2" } },
+        ["WaffleKitchenManager.StorageItems[3]"] = new[] { new[] { "=Storage4", "StorageDetails.ID=3" } },
+        ["WaffleKitchenManager.storageContainerTop"] = new[] { new[] { "", "SpriteRenderer" } },
+        ["WaffleKitchenManager.storageContainerBase"] = new[] { new[] { "", "SpriteRenderer" } },
+        // the order items by product ID: a waffle dish by its ingredients in ascending order (placeholders: the waffle,
+        // the ice cream or both, each with one syrup (chocolate, strawberry, maple, blueberry), each with no fruit, one,
+        // two or all three, 272 to 367), the red velvet hot chocolate 368, the vanilla 369 and chocolate 370 milkshakes,
+        // the cupcake 371
+        ["City9:CustomerHandler.item"] = new[] { new[] { "", "SpriteRenderer" } },
+        ["City9:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=272", "ProductDetails.ingredientsContains=57,58" } }, ["City9:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails.ID=273", "ProductDetails.ingredientsContains=57,58,59" } },
+        ["City9:CustomerHandler.item[2]"] = new[] { new[] { "", "ProductDetails.ID=274", "ProductDetails.ingredientsContains=57,58,60" } }, ["City9:CustomerHandler.item[3]"] = new[] { new[] { "", "ProductDetails.ID=275", "ProductDetails.ingredientsContains=57,58,61" } },
+        ["City9:CustomerHandler.item[4]"] = new[] { new[] { "", "ProductDetails.ID=276", "ProductDetails.ingredientsContains=57,58,59,60" } }, ["City9:CustomerHandler.item[5]"] = new[] { new[] { "", "ProductDetails.ID=277", "ProductDetails.ingredientsContains=57,58,59,61" } },
+        ["City9:CustomerHandler.item[6]"] = new[] { new[] { "", "ProductDetails.ID=278", "ProductDetails.ingredientsContains=57,58,60,61" } }, ["City9:CustomerHandler.item[7]"] = new[] { new[] { "", "ProductDetails.ID=279", "ProductDetails.ingredientsContains=57,58,59,60,61" } },
+        ["City9:CustomerHandler.item[8]"] = new[] { new[] { "", "ProductDetails.ID=280", "ProductDetails.ingredientsContains=57,62" } }, ["City9:CustomerHandler.item[9]"] = new[] { new[] { "", "ProductDetails.ID=281", "ProductDetails.ingredientsContains=57,59,62" } },
+        ["City9:CustomerHandler.item[10]"] = new[] { new[] { "", "ProductDetails.ID=282", "ProductDetails.ingredientsContains=57,60,62" } }, ["City9:CustomerHandler.item[11]"] = new[] { new[] { "", "ProductDetails.ID=283", "ProductDetails.ingredientsContains=57,61,62" } },
+        ["City9:CustomerHandler.item[12]"] = new[] { new[] { "", "ProductDetails.ID=284", "ProductDetails.ingredientsContains=57,59,60,62" } }, ["City9:CustomerHandler.item[13]"] = new[] { new[] { "", "ProductDetails.ID=285", "ProductDetails.ingredientsContains=57,59,61,62" } },
+        ["City9:CustomerHandler.item[14]"] = new[] { new[] { "", "ProductDetails.ID=286", "ProductDetails.ingredientsContains=57,60,61,62" } }, ["City9:CustomerHandler.item[15]"] = new[] { new[] { "", "ProductDetails.ID=287", "ProductDetails.ingredientsContains=57,59,60,61,62" } },
+        ["City9:CustomerHandler.item[16]"] = new[] { new[] { "", "ProductDetails.ID=288", "ProductDetails.ingredientsContains=57,63" } }, ["City9:CustomerHandler.item[17]"] = new[] { new[] { "", "ProductDetails.ID=289", "ProductDetails.ingredientsContains=57,59,63" } },
+        ["City9:CustomerHandler.item[18]"] = new[] { new[] { "", "ProductDetails.ID=290", "ProductDetails.ingredientsContains=57,60,63" } }, ["City9:CustomerHandler.item[19]"] = new[] { new[] { "", "ProductDetails.ID=291", "ProductDetails.ingredientsContains=57,61,63" } },
+        ["City9:CustomerHandler.item[20]"] = new[] { new[] { "", "ProductDetails.ID=292", "ProductDetails.ingredientsContains=57,59,60,63" } }, ["City9:CustomerHandler.item[21]"] = new[] { new[] { "", "ProductDetails.ID=293", "ProductDetails.ingredientsContains=57,59,61,63" } },
+        ["City9:CustomerHandler.item[22]"] = new[] { new[] { "", "ProductDetails.ID=294", "ProductDetails.ingredientsContains=57,60,61,63" } }, ["City9:CustomerHandler.item[23]"] = new[] { new[] { "", "ProductDetails.ID=295", "ProductDetails.ingredientsContains=57,59,60,61,63" } },
+        ["City9:CustomerHandler.item[24]"] = new[] { new[] { "", "ProductDetails.ID=296", "ProductDetails.ingredientsContains=57,65" } }, ["City9:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails.ID=297", "ProductDetails.ingredientsContains=57,59,65" } },
+        ["City9:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails.ID=298", "ProductDetails.ingredientsContains=57,60,65" } }, ["City9:CustomerHandler.item[27]"] = new[] { new[] { "", "ProductDetails.ID=299", "ProductDetails.ingredientsContains=57,61,65" } },
+        ["City9:CustomerHandler.item[28]"] = new[] { new[] { "", "ProductDetails.ID=300", "ProductDetails.ingredientsContains=57,59,60,65" } }, ["City9:CustomerHandler.item[29]"] = new[] { new[] { "", "ProductDetails.ID=301", "ProductDetails.ingredientsContains=57,59,61,65" } },
+        ["City9:CustomerHandler.item[30]"] = new[] { new[] { "", "ProductDetails.ID=302", "ProductDetails.ingredientsContains=57,60,61,65" } }, ["City9:CustomerHandler.item[31]"] = new[] { new[] { "", "ProductDetails.ID=303", "ProductDetails.ingredientsContains=57,59,60,61,65" } },
+        ["City9:CustomerHandler.item[32]"] = new[] { new[] { "", "ProductDetails.ID=304", "ProductDetails.ingredientsContains=58,64" } }, ["City9:CustomerHandler.item[33]"] = new[] { new[] { "", "ProductDetails.ID=305", "ProductDetails.ingredientsContains=58,59,64" } },
+        ["City9:CustomerHandler.item[34]"] = new[] { new[] { "", "ProductDetails.ID=306", "ProductDetails.ingredientsContains=58,60,64" } }, ["City9:CustomerHandler.item[35]"] = new[] { new[] { "", "ProductDetails.ID=307", "ProductDetails.ingredientsContains=58,61,64" } },
+        ["City9:CustomerHandler.item[36]"] = new[] { new[] { "", "ProductDetails.ID=308", "ProductDetails.ingredientsContains=58,59,60,64" } }, ["City9:CustomerHandler.item[37]"] = new[] { new[] { "", "ProductDetails.ID=309", "ProductDetails.ingredientsContains=58,59,61,64" } },
+        ["City9:CustomerHandler.item[38]"] = new[] { new[] { "", "ProductDetails.ID=310", "ProductDetails.ingredientsContains=58,60,61,64" } }, ["City9:CustomerHandler.item[39]"] = new[] { new[] { "", "ProductDetails.ID=311", "ProductDetails.ingredientsContains=58,59,60,61,64" } },
+        ["City9:CustomerHandler.item[40]"] = new[] { new[] { "", "ProductDetails.ID=312", "ProductDetails.ingredientsContains=62,64" } }, ["City9:CustomerHandler.item[41]"] = new[] { new[] { "", "ProductDetails.ID=313", "ProductDetails.ingredientsContains=59,62,64" } },
+        ["City9:CustomerHandler.item[42]"] = new[] { new[] { "", "ProductDetails.ID=314", "ProductDetails.ingredientsContains=60,62,64" } }, ["City9:CustomerHandler.item[43]"] = new[] { new[] { "", "ProductDetails.ID=315", "ProductDetails.ingredientsContains=61,62,64" } },
+        ["City9:CustomerHandler.item[44]"] = new[] { new[] { "", "ProductDetails.ID=316", "ProductDetails.ingredientsContains=59,60,62,64" } }, ["City9:CustomerHandler.item[45]"] = new[] { new[] { "", "ProductDetails.ID=317", "ProductDetails.ingredientsContains=59,61,62,64" } },
+        ["City9:CustomerHandler.item[46]"] = new[] { new[] { "", "ProductDetails.ID=318", "ProductDetails.ingredientsContains=60,61,62,64" } }, ["City9:CustomerHandler.item[47]"] = new[] { new[] { "", "ProductDetails.ID=319", "ProductDetails.ingredientsContains=59,60,61,62,64" } },
+        ["City9:CustomerHandler.item[48]"] = new[] { new[] { "", "ProductDetails.ID=320", "ProductDetails.ingredientsContains=63,64" } }, ["City9:CustomerHandler.item[49]"] = new[] { new[] { "", "ProductDetails.ID=321", "ProductDetails.ingredientsContains=59,63,64" } },
+        ["City9:CustomerHandler.item[50]"] = new[] { new[] { "", "ProductDetails.ID=322", "ProductDetails.ingredientsContains=60,63,64" } }, ["City9:CustomerHandler.item[51]"] = new[] { new[] { "", "ProductDetails.ID=323", "ProductDetails.ingredientsContains=61,63,64" } },
+        ["City9:CustomerHandler.item[52]"] = new[] { new[] { "", "ProductDetails.ID=324", "ProductDetails.ingredientsContains=59,60,63,64" } }, ["City9:CustomerHandler.item[53]"] = new[] { new[] { "", "ProductDetails.ID=325", "ProductDetails.ingredientsContains=59,61,63,64" } },
+        ["City9:CustomerHandler.item[54]"] = new[] { new[] { "", "ProductDetails.ID=326", "ProductDetails.ingredientsContains=60,61,63,64" } }, ["City9:CustomerHandler.item[55]"] = new[] { new[] { "", "ProductDetails.ID=327", "ProductDetails.ingredientsContains=59,60,61,63,64" } },
+        ["City9:CustomerHandler.item[56]"] = new[] { new[] { "", "ProductDetails.ID=328", "ProductDetails.ingredientsContains=64,65" } }, ["City9:CustomerHandler.item[57]"] = new[] { new[] { "", "ProductDetails.ID=329", "ProductDetails.ingredientsContains=59,64,65" } },
+        ["City9:CustomerHandler.item[58]"] = new[] { new[] { "", "ProductDetails.ID=330", "ProductDetails.ingredientsContains=60,64,65" } }, ["City9:CustomerHandler.item[59]"] = new[] { new[] { "", "ProductDetails.ID=331", "ProductDetails.ingredientsContains=61,64,65" } },
+        ["City9:CustomerHandler.item[60]"] = new[] { new[] { "", "ProductDetails.ID=332", "ProductDetails.ingredientsContains=59,60,64,65" } }, ["City9:CustomerHandler.item[61]"] = new[] { new[] { "", "ProductDetails.ID=333", "ProductDetails.ingredientsContains=59,61,64,65" } },
+        ["City9:CustomerHandler.item[62]"] = new[] { new[] { "", "ProductDetails.ID=334", "ProductDetails.ingredientsContains=60,61,64,65" } }, ["City9:CustomerHandler.item[63]"] = new[] { new[] { "", "ProductDetails.ID=335", "ProductDetails.ingredientsContains=59,60,61,64,65" } },
+        ["City9:CustomerHandler.item[64]"] = new[] { new[] { "", "ProductDetails.ID=336", "ProductDetails.ingredientsContains=57,58,64" } }, ["City9:CustomerHandler.item[65]"] = new[] { new[] { "", "ProductDetails.ID=337", "ProductDetails.ingredientsContains=57,58,59,64" } },
+        ["City9:CustomerHandler.item[66]"] = new[] { new[] { "", "ProductDetails.ID=338", "ProductDetails.ingredientsContains=57,58,60,64" } }, ["City9:CustomerHandler.item[67]"] = new[] { new[] { "", "ProductDetails.ID=339", "ProductDetails.ingredientsContains=57,58,61,64" } },
+        ["City9:CustomerHandler.item[68]"] = new[] { new[] { "", "ProductDetails.ID=340", "ProductDetails.ingredientsContains=57,58,59,60,64" } }, ["City9:CustomerHandler.item[69]"] = new[] { new[] { "", "ProductDetails.ID=341", "ProductDetails.ingredientsContains=57,58,59,61,64" } },
+        ["City9:CustomerHandler.item[70]"] = new[] { new[] { "", "ProductDetails.ID=342", "ProductDetails.ingredientsContains=57,58,60,61,64" } }, ["City9:CustomerHandler.item[71]"] = new[] { new[] { "", "ProductDetails.ID=343", "ProductDetails.ingredientsContains=57,58,59,60,61,64" } },
+        ["City9:CustomerHandler.item[72]"] = new[] { new[] { "", "ProductDetails.ID=344", "ProductDetails.ingredientsContains=57,62,64" } }, ["City9:CustomerHandler.item[73]"] = new[] { new[] { "", "ProductDetails.ID=345", "ProductDetails.ingredientsContains=57,59,62,64" } },
+        ["City9:CustomerHandler.item[74]"] = new[] { new[] { "", "ProductDetails.ID=346", "ProductDetails.ingredientsContains=57,60,62,64" } }, ["City9:CustomerHandler.item[75]"] = new[] { new[] { "", "ProductDetails.ID=347", "ProductDetails.ingredientsContains=57,61,62,64" } },
+        ["City9:CustomerHandler.item[76]"] = new[] { new[] { "", "ProductDetails.ID=348", "ProductDetails.ingredientsContains=57,59,60,62,64" } }, ["City9:CustomerHandler.item[77]"] = new[] { new[] { "", "ProductDetails.ID=349", "ProductDetails.ingredientsContains=57,59,61,62,64" } },
+        ["City9:CustomerHandler.item[78]"] = new[] { new[] { "", "ProductDetails.ID=350", "ProductDetails.ingredientsContains=57,60,61,62,64" } }, ["City9:CustomerHandler.item[79]"] = new[] { new[] { "", "ProductDetails.ID=351", "ProductDetails.ingredientsContains=57,59,60,61,62,64" } },
+        ["City9:CustomerHandler.item[80]"] = new[] { new[] { "", "ProductDetails.ID=352", "ProductDetails.ingredientsContains=57,63,64" } }, ["City9:CustomerHandler.item[81]"] = new[] { new[] { "", "ProductDetails.ID=353", "ProductDetails.ingredientsContains=57,59,63,64" } },
+        ["City9:CustomerHandler.item[82]"] = new[] { new[] { "", "ProductDetails.ID=354", "ProductDetails.ingredientsContains=57,60,63,64" } }, ["City9:CustomerHandler.item[83]"] = new[] { new[] { "", "ProductDetails.ID=355", "ProductDetails.ingredientsContains=57,61,63,64" } },
+        ["City9:CustomerHandler.item[84]"] = new[] { new[] { "", "ProductDetails.ID=356", "ProductDetails.ingredientsContains=57,59,60,63,64" } }, ["City9:CustomerHandler.item[85]"] = new[] { new[] { "", "ProductDetails.ID=357", "ProductDetails.ingredientsContains=57,59,61,63,64" } },
+        ["City9:CustomerHandler.item[86]"] = new[] { new[] { "", "ProductDetails.ID=358", "ProductDetails.ingredientsContains=57,60,61,63,64" } }, ["City9:CustomerHandler.item[87]"] = new[] { new[] { "", "ProductDetails.ID=359", "ProductDetails.ingredientsContains=57,59,60,61,63,64" } },
+        ["City9:CustomerHandler.item[88]"] = new[] { new[] { "", "ProductDetails.ID=360", "ProductDetails.ingredientsContains=57,64,65" } }, ["City9:CustomerHandler.item[89]"] = new[] { new[] { "", "ProductDetails.ID=361", "ProductDetails.ingredientsContains=57,59,64,65" } },
+        ["City9:CustomerHandler.item[90]"] = new[] { new[] { "", "ProductDetails.ID=362", "ProductDetails.ingredientsContains=57,60,64,65" } }, ["City9:CustomerHandler.item[91]"] = new[] { new[] { "", "ProductDetails.ID=363", "ProductDetails.ingredientsContains=57,61,64,65" } },
+        ["City9:CustomerHandler.item[92]"] = new[] { new[] { "", "ProductDetails.ID=364", "ProductDetails.ingredientsContains=57,59,60,64,65" } }, ["City9:CustomerHandler.item[93]"] = new[] { new[] { "", "ProductDetails.ID=365", "ProductDetails.ingredientsContains=57,59,61,64,65" } },
+        ["City9:CustomerHandler.item[94]"] = new[] { new[] { "", "ProductDetails.ID=366", "ProductDetails.ingredientsContains=57,60,61,64,65" } }, ["City9:CustomerHandler.item[95]"] = new[] { new[] { "", "ProductDetails.ID=367", "ProductDetails.ingredientsContains=57,59,60,61,64,65" } },
+        ["City9:CustomerHandler.item[96]"] = new[] { new[] { "", "ProductDetails.ID=368" } }, ["City9:CustomerHandler.item[97]"] = new[] { new[] { "", "ProductDetails.ID=369" } },
+        ["City9:CustomerHandler.item[98]"] = new[] { new[] { "", "ProductDetails.ID=370" } }, ["City9:CustomerHandler.item[99]"] = new[] { new[] { "", "ProductDetails.ID=371" } },
+        // Bubble Tea street (J16, City11). On the counter: the lime matcha bowl (its ID starts its blender), the blenders
+        // (JuiceMaker), the boba steamer, the whipped cream, the balloons, the glass stack of upgrade level 0, the pretzel
+        // oven and the fortune cookie tray by the name the kitchen compares.
+        ["BubbleTeaKitchenManager"] = new[]
+        {
+            new[] { "Lime_Matcha_0", "IngredientDetails.ID=77", "SpriteRenderer.sprite=LimeMatcha", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "JuiceMaker", "JuiceMaker" },
+            new[] { "BobaSteamer", "BobaSteamer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "WhippedCream_0", "SpriteRenderer.sprite=WhippedCream", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Baloon_0", "SpriteRenderer.sprite=Baloon", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "GlassChunk_0", "SpriteRenderer.sprite=GlassChunk", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Pretzel Oven Maker", "PretzelOvenMaker", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
+        },
+        // a blender's juice (the name the kitchen compares, the ID a glass adds), on its blender (JuiceDetails, by the
+        // blender's index) with its lid (child 0)
+        ["JuiceMaker.juiceMakers/Blender.juiceMakerJuice"] = new[] { new[] { "", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "SpriteRenderer" } },
+        ["JuiceMaker.juiceMakers[0]/Blender.juiceMakerJuice"] = new[] { new[] { "=Blueberry_blackberry_Juice", "IngredientDetails.ID=82" }, new[] { "^", "JuiceDetails.ID=0" } },
+        ["JuiceMaker.juiceMakers[1]/Blender.juiceMakerJuice"] = new[] { new[] { "=Coconut_Vanila_Juice", "IngredientDetails.ID=79" }, new[] { "^", "JuiceDetails.ID=1" } },
+        ["JuiceMaker.juiceMakers[2]/Blender.juiceMakerJuice"] = new[] { new[] { "=Strawberry_Raspberry_Juice", "IngredientDetails.ID=83" }, new[] { "^", "JuiceDetails.ID=2" } },
+        ["JuiceMaker.juiceMakers[3]/Blender.juiceMakerJuice"] = new[] { new[] { "=Taro_Lavender_Juice", "IngredientDetails.ID=78" }, new[] { "^", "JuiceDetails.ID=3" } },
+        ["JuiceMaker.juiceMakers[4]/Blender.juiceMakerJuice"] = new[] { new[] { "=Lime_Matcha_Juice", "IngredientDetails.ID=77" }, new[] { "^", "JuiceDetails.ID=4" } },
+        ["JuiceMaker.juiceMakers[5]/Blender.juiceMakerJuice"] = new[] { new[] { "=Mango_PassionFruit_Juice", "IngredientDetails.ID=80" }, new[] { "^", "JuiceDetails.ID=5" } },
+        // the steamer's bobas, named from 1, with the ID a glass adds
+        ["BobaSteamer.boba"] = new[] { new[] { "", "IngredientDetails.ID=84", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BobaSteamer.boba[0]"] = new[] { new[] { "=Boba_1" } }, ["BobaSteamer.boba[1]"] = new[] { new[] { "=Boba_2" } }, ["BobaSteamer.boba[2]"] = new[] { new[] { "=Boba_3" } },
+        // what a tap on the whipped cream, the balloons and the other merchandise carries (the chunk's object 1): the
+        // ingredient a glass adds, or the product a customer is served
+        ["BubbleTeaKitchenManager.whippedCreameChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "IngredientDetails.ID=76", "SpriteRenderer" } },
+        ["BubbleTeaKitchenManager.whippedCreameChunk[0]/IngredientChunk.obj[1]"] = new[] { new[] { "=WhippedCream_0" } },
+        ["BubbleTeaKitchenManager.whippedCreameChunk[1]/IngredientChunk.obj[1]"] = new[] { new[] { "=WhippedCream_1" } },
+        ["BubbleTeaKitchenManager.whippedCreameChunk[2]/IngredientChunk.obj[1]"] = new[] { new[] { "=WhippedCream_2" } },
+        ["BubbleTeaKitchenManager.whippedCreameChunk[3]/IngredientChunk.obj[1]"] = new[] { new[] { "=WhippedCream_3" } },
+        ["BubbleTeaKitchenManager.baloonChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "ProductDetails.ID=524", "SpriteRenderer" } },
+        ["BubbleTeaKitchenManager.cupChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "ProductDetails.ID=525", "SpriteRenderer" } },
+        ["BubbleTeaKitchenManager.lolipopChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "ProductDetails.ID=526", "SpriteRenderer" } },
+        ["BubbleTeaKitchenManager.popcornChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "ProductDetails.ID=527", "SpriteRenderer" } },
+        // a glass (a name with "Glass"; its PlateDetails.ID picks its shadow) holds its tea as child "Item", and the tea
+        // its layers by name with their IDs: Wcr whipped cream, the teas Lmch lime matcha, Tlv taro lavender, Cvl coconut
+        // vanilla, Mpf mango passion fruit, Bbr blueberry blackberry, Strrs strawberry raspberry, FGs fruit garnish, Boba
+        ["BubbleTeaKitchenManager.glass"] = new[]
+        {
+            new[] { "", "PlateDetails", "SpriteRenderer.sprite=Glass", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Item", "ProductManager.item=.", "SpriteRenderer" },
+            new[] { "Item/Wcr", "IngredientDetails.ID=76", "SpriteRenderer", "inactive" }, new[] { "Item/Lmch", "IngredientDetails.ID=77", "SpriteRenderer", "inactive" },
+            new[] { "Item/Tlv", "IngredientDetails.ID=78", "SpriteRenderer", "inactive" }, new[] { "Item/Cvl", "IngredientDetails.ID=79", "SpriteRenderer", "inactive" },
+            new[] { "Item/Mpf", "IngredientDetails.ID=80", "SpriteRenderer", "inactive" }, new[] { "Item/FGs", "IngredientDetails.ID=81", "SpriteRenderer", "inactive" },
+            new[] { "Item/Bbr", "IngredientDetails.ID=82", "SpriteRenderer", "inactive" }, new[] { "Item/Strrs", "IngredientDetails.ID=83", "SpriteRenderer", "inactive" },
+            new[] { "Item/Boba", "IngredientDetails.ID=84", "SpriteRenderer", "inactive" },
+        },
+        ["BubbleTeaKitchenManager.glass[0]"] = new[] { new[] { "=Glass1", "PlateDetails.ID=0" }, new[] { "^/^", "BubbleTeaKitchenManager.platesOrignalScale=1" } },
+        ["BubbleTeaKitchenManager.glass[1]"] = new[] { new[] { "=Glass2", "PlateDetails.ID=1" } },
+        ["BubbleTeaKitchenManager.glass[2]"] = new[] { new[] { "=Glass3", "PlateDetails.ID=2" } },
+        ["BubbleTeaKitchenManager.glass[3]"] = new[] { new[] { "=Glass4", "PlateDetails.ID=3" } },
+        // the order items by product ID: a tea by its ingredients in ascending order (placeholders: lime matcha, taro
+        // lavender, coconut vanilla, mango passion fruit, blueberry blackberry, strawberry raspberry, each alone, with
+        // whipped cream, fruit garnish, boba, boba and cream, cream and garnish, garnish and boba, all three, 476 to 523),
+        // the balloon 524, cups 525, lollipop 526, popcorn 527, pretzel 528, 529, the fortune cookies 530
+        ["City11:CustomerHandler.item"] = new[] { new[] { "", "SpriteRenderer" } },
+        ["City11:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=476", "ProductDetails.ingredientsContains=77" } }, ["City11:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails.ID=477", "ProductDetails.ingredientsContains=76,77" } },
+        ["City11:CustomerHandler.item[2]"] = new[] { new[] { "", "ProductDetails.ID=478", "ProductDetails.ingredientsContains=77,81" } }, ["City11:CustomerHandler.item[3]"] = new[] { new[] { "", "ProductDetails.ID=479", "ProductDetails.ingredientsContains=77,84" } },
+        ["City11:CustomerHandler.item[4]"] = new[] { new[] { "", "ProductDetails.ID=480", "ProductDetails.ingredientsContains=76,77,84" } }, ["City11:CustomerHandler.item[5]"] = new[] { new[] { "", "ProductDetails.ID=481", "ProductDetails.ingredientsContains=76,77,81" } },
+        ["City11:CustomerHandler.item[6]"] = new[] { new[] { "", "ProductDetails.ID=482", "ProductDetails.ingredientsContains=77,81,84" } }, ["City11:CustomerHandler.item[7]"] = new[] { new[] { "", "ProductDetails.ID=483", "ProductDetails.ingredientsContains=76,77,81,84" } },
+        ["City11:CustomerHandler.item[8]"] = new[] { new[] { "", "ProductDetails.ID=484", "ProductDetails.ingredientsContains=78" } }, ["City11:CustomerHandler.item[9]"] = new[] { new[] { "", "ProductDetails.ID=485", "ProductDetails.ingredientsContains=76,78" } },
+        ["City11:CustomerHandler.item[10]"] = new[] { new[] { "", "ProductDetails.ID=486", "ProductDetails.ingredientsContains=78,81" } }, ["City11:CustomerHandler.item[11]"] = new[] { new[] { "", "ProductDetails.ID=487", "ProductDetails.ingredientsContains=78,84" } },
+        ["City11:CustomerHandler.item[12]"] = new[] { new[] { "", "ProductDetails.ID=488", "ProductDetails.ingredientsContains=76,78,84" } }, ["City11:CustomerHandler.item[13]"] = new[] { new[] { "", "ProductDetails.ID=489", "ProductDetails.ingredientsContains=76,78,81" } },
+        ["City11:CustomerHandler.item[14]"] = new[] { new[] { "", "ProductDetails.ID=490", "ProductDetails.ingredientsContains=78,81,84" } }, ["City11:CustomerHandler.item[15]"] = new[] { new[] { "", "ProductDetails.ID=491", "ProductDetails.ingredientsContains=76,78,81,84" } },
+        ["City11:CustomerHandler.item[16]"] = new[] { new[] { "", "ProductDetails.ID=492", "ProductDetails.ingredientsContains=79" } }, ["City11:CustomerHandler.item[17]"] = new[] { new[] { "", "ProductDetails.ID=493", "ProductDetails.ingredientsContains=76,79" } },
+        ["City11:CustomerHandler.item[18]"] = new[] { new[] { "", "ProductDetails.ID=494", "ProductDetails.ingredientsContains=79,81" } }, ["City11:CustomerHandler.item[19]"] = new[] { new[] { "", "ProductDetails.ID=495", "ProductDetails.ingredientsContains=79,84" } },
+        ["City11:CustomerHandler.item[20]"] = new[] { new[] { "", "ProductDetails.ID=496", "ProductDetails.ingredientsContains=76,79,84" } }, ["City11:CustomerHandler.item[21]"] = new[] { new[] { "", "ProductDetails.ID=497", "ProductDetails.ingredientsContains=76,79,81" } },
+        ["City11:CustomerHandler.item[22]"] = new[] { new[] { "", "ProductDetails.ID=498", "ProductDetails.ingredientsContains=79,81,84" } }, ["City11:CustomerHandler.item[23]"] = new[] { new[] { "", "ProductDetails.ID=499", "ProductDetails.ingredientsContains=76,79,81,84" } },
+        ["City11:CustomerHandler.item[24]"] = new[] { new[] { "", "ProductDetails.ID=500", "ProductDetails.ingredientsContains=80" } }, ["City11:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails.ID=501", "ProductDetails.ingredientsContains=76,80" } },
+        ["City11:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails.ID=502", "ProductDetails.ingredientsContains=80,81" } }, ["City11:CustomerHandler.item[27]"] = new[] { new[] { "", "ProductDetails.ID=503", "ProductDetails.ingredientsContains=80,84" } },
+        ["City11:CustomerHandler.item[28]"] = new[] { new[] { "", "ProductDetails.ID=504", "ProductDetails.ingredientsContains=76,80,84" } }, ["City11:CustomerHandler.item[29]"] = new[] { new[] { "", "ProductDetails.ID=505", "ProductDetails.ingredientsContains=76,80,81" } },
+        ["City11:CustomerHandler.item[30]"] = new[] { new[] { "", "ProductDetails.ID=506", "ProductDetails.ingredientsContains=80,81,84" } }, ["City11:CustomerHandler.item[31]"] = new[] { new[] { "", "ProductDetails.ID=507", "ProductDetails.ingredientsContains=76,80,81,84" } },
+        ["City11:CustomerHandler.item[32]"] = new[] { new[] { "", "ProductDetails.ID=508", "ProductDetails.ingredientsContains=82" } }, ["City11:CustomerHandler.item[33]"] = new[] { new[] { "", "ProductDetails.ID=509", "ProductDetails.ingredientsContains=76,82" } },
+        ["City11:CustomerHandler.item[34]"] = new[] { new[] { "", "ProductDetails.ID=510", "ProductDetails.ingredientsContains=81,82" } }, ["City11:CustomerHandler.item[35]"] = new[] { new[] { "", "ProductDetails.ID=511", "ProductDetails.ingredientsContains=82,84" } },
+        ["City11:CustomerHandler.item[36]"] = new[] { new[] { "", "ProductDetails.ID=512", "ProductDetails.ingredientsContains=76,82,84" } }, ["City11:CustomerHandler.item[37]"] = new[] { new[] { "", "ProductDetails.ID=513", "ProductDetails.ingredientsContains=76,81,82" } },
+        ["City11:CustomerHandler.item[38]"] = new[] { new[] { "", "ProductDetails.ID=514", "ProductDetails.ingredientsContains=81,82,84" } }, ["City11:CustomerHandler.item[39]"] = new[] { new[] { "", "ProductDetails.ID=515", "ProductDetails.ingredientsContains=76,81,82,84" } },
+        ["City11:CustomerHandler.item[40]"] = new[] { new[] { "", "ProductDetails.ID=516", "ProductDetails.ingredientsContains=83" } }, ["City11:CustomerHandler.item[41]"] = new[] { new[] { "", "ProductDetails.ID=517", "ProductDetails.ingredientsContains=76,83" } },
+        ["City11:CustomerHandler.item[42]"] = new[] { new[] { "", "ProductDetails.ID=518", "ProductDetails.ingredientsContains=81,83" } }, ["City11:CustomerHandler.item[43]"] = new[] { new[] { "", "ProductDetails.ID=519", "ProductDetails.ingredientsContains=83,84" } },
+        ["City11:CustomerHandler.item[44]"] = new[] { new[] { "", "ProductDetails.ID=520", "ProductDetails.ingredientsContains=76,83,84" } }, ["City11:CustomerHandler.item[45]"] = new[] { new[] { "", "ProductDetails.ID=521", "ProductDetails.ingredientsContains=76,81,83" } },
+        ["City11:CustomerHandler.item[46]"] = new[] { new[] { "", "ProductDetails.ID=522", "ProductDetails.ingredientsContains=81,83,84" } }, ["City11:CustomerHandler.item[47]"] = new[] { new[] { "", "ProductDetails.ID=523", "ProductDetails.ingredientsContains=76,81,83,84" } },
+        ["City11:CustomerHandler.item[48]"] = new[] { new[] { "", "ProductDetails.ID=524" } }, ["City11:CustomerHandler.item[49]"] = new[] { new[] { "", "ProductDetails.ID=525" } },
+        ["City11:CustomerHandler.item[50]"] = new[] { new[] { "", "ProductDetails.ID=526" } }, ["City11:CustomerHandler.item[51]"] = new[] { new[] { "", "ProductDetails.ID=527" } },
+        ["City11:CustomerHandler.item[52]"] = new[] { new[] { "", "ProductDetails.ID=528" } }, ["City11:CustomerHandler.item[53]"] = new[] { new[] { "", "ProductDetails.ID=529" } },
+        ["City11:CustomerHandler.item[54]"] = new[] { new[] { "", "ProductDetails.ID=530" } },
     };
 
     /// <summary>An order item: its product id and, for a dish put together on a plate, its ingredient ids in ascending order.</summary>
@@ -1098,9 +1485,7 @@ public static class Scenes
             lengths.TryGetValue(scene + ":" + type.Name + "." + field, out int n) || lengths.TryGetValue(type.Name + "." + field, out n) ? n : 0;
         PlayerLoop.PlaceholderMade = (key, go) =>
         {
-            // an array's slot "Type.field[i]" takes its own, then what every slot of the field takes
-            int slot = key.IndexOf('[');
-            foreach (string k in slot < 0 ? new[] { key } : new[] { key, key.Substring(0, slot) })
+            foreach (string k in Keys(key))
                 foreach (string sk in new[] { scene + ":" + k, k })
                     if (children.TryGetValue(sk, out var list)) foreach (var child in list) Add(go.transform, child);
             // Upgrades and refills (J23-J26): the special item's tray counts its children as its slots, so the other objects
@@ -1145,6 +1530,23 @@ public static class Scenes
                 c?.GetType().GetField("resultScreen")?.SetValue(c, result);
         }
     }
+
+    /// <summary>
+    /// The keys a placeholder takes scene data from, most particular first: an array's slot "Type.field[i]" its own, then
+    /// what every slot of the field takes; a field of a class nested in a component ("Owner.field[i]/Type.field") what the
+    /// owner's field (or its slot) lists for it, then what the class's field lists anywhere.
+    /// </summary>
+    static IEnumerable<string> Keys(string key)
+    {
+        int cut = key.LastIndexOf('/');
+        string[] own = Slots(key.Substring(cut + 1));
+        if (cut >= 0)
+            foreach (string owner in Slots(key.Substring(0, cut)))
+                foreach (string field in own) yield return owner + "/" + field;
+        foreach (string field in own) yield return field;
+    }
+
+    static string[] Slots(string key) => key.EndsWith("]") ? new[] { key, key.Substring(0, key.LastIndexOf('[')) } : new[] { key };
 
     static GameObject Add(string[] root) => Add(null, root);
 

@@ -149,8 +149,14 @@ public class GameManager : MonoBehaviour
             case 5: AsianKitchenManager.instance.ResetProgress(); AsianKitchenManager.instance.CheckForItemUnlocking(levelNo); PrepareMainBeverage(true); break;
             case 6: BBQKitchenManager.instance.ResetProgress(); BBQKitchenManager.instance.StartPreparingMainBeverage(); break;
             case 7: BreakfastKitchenManager.instance.ResetProgress(); BreakfastKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
-            case 8: WaffleKitchenManager.instance.ResetProgress(); WaffleKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
-            case 10: BubbleTeaKitchenManager.instance.ResetProgress(); BubbleTeaKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
+            case 8:
+                // the prices and sprites of what the level unlocks (the milkshakes), as for Alpine street
+                WaffleKitchenManager.instance.ResetProgress(); WaffleKitchenManager.instance.CheckForItemUnlocking(levelNo);
+                WaffleKitchenManager.instance.ChangeItemSpriteAccordingToUpgradeLevel(); break;
+            case 10:
+                // the prices of the merchandise the level unlocks
+                BubbleTeaKitchenManager.instance.ResetProgress(); BubbleTeaKitchenManager.instance.CheckForItemUnlocking(levelNo);
+                BubbleTeaKitchenManager.instance.ChangeItemSpriteAccordingToUpgradeLevel(); break;
             case 12:
                 // the prices and sprites of what the level unlocks, which Start sets for the items unlocked when the street opens
                 AlpineKitchenManager.instance.ResetProgress(); AlpineKitchenManager.instance.CheckForItemUnlocking(levelNo);
