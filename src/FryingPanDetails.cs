@@ -150,6 +150,8 @@ public class FryingPanDetails : MonoBehaviour
                     Item.name = StateName("_Cooked", cookedSuffix);
                 SetSprite(cookedSprites);
                 SetItemCollider(true);
+                if (Global.cityID == 7)
+                    BreakfastKitchenManager.instance.PanItemDone(transform, false);
                 ProductManager product = Item.GetComponent<ProductManager>();
                 if (product != null)
                 {
@@ -175,6 +177,8 @@ public class FryingPanDetails : MonoBehaviour
             if (string.IsNullOrEmpty(spriteKey))
                 Item.name = StateName("_Burn", burntSuffix);
             SetSprite(burntSprites);
+            if (Global.cityID == 7)
+                BreakfastKitchenManager.instance.PanItemDone(transform, true);
             PlayParticle(burntParticle, true);
             if (GameManager.canGoInside)
             {

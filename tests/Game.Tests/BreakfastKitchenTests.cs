@@ -1,0 +1,51 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>Breakfast street (J14, City8): its first level's orders cooked, plated and served by taps.</summary>
+public class BreakfastKitchenTests : GameTest
+{
+    /// <summary>A raw egg on the first pan, a plate from the stack, the cooked egg on the plate.</summary>
+    static void PlateAnEgg()
+    {
+        Tap(GameObject.Find("Ingredient_Egg_Raw_0"));
+        Tap(GameObject.Find("PlateChunk_0"));
+        RunSeconds(6);
+        Drag(GameObject.Find("Eggs"), GameObject.Find("Plate1"));
+        RunSeconds(1);
+    }
+
+    [Fact]
+    public void FriedEggIsCookedPlatedServedAndPaid()
+    {
+        StartFirstLevel(7);                                      // the first customer wants a fried egg (245)
+        RunSeconds(4);
+        PlateAnEgg();
+        Drag(GameObject.Find("Plate1"), Seated(0));
+        RunSeconds(1);
+        AssertServedAndPaid(0);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void WrongDishGoesBackToItsPlateAndTheDustbinTakesAnEggForItsPrice()
+    {
+        StartFirstLevel(7);
+        RunSeconds(4);
+        PlateAnEgg();
+        RunSeconds(8);                                           // the second customer wants egg and toast (251)
+        Drag(GameObject.Find("Plate1"), Seated(1));
+        RunSeconds(2);                                           // the plate slides back
+        AssertRefused(1);
+        Assert.Equal(245, GameObject.Find("Plate1").transform.GetChild(0).GetComponent<ProductManager>().productID);
+
+        Tap(GameObject.Find("Ingredient_Egg_Raw_0"));
+        RunSeconds(6);
+        Drag(GameObject.Find("Eggs"), GameObject.Find("DustBin"));
+        RunSeconds(1);
+        IngredientUpgrade egg = UpgradeManager.ingredientUpgardePerCity[7].ingredientUpgrade[0];
+        Assert.Equal(egg.price[egg.upgradeLevel], GameManager.coinsLost);
+        Assert.Equal(1, Global.discardDishesIntoDustbinInALevel);
+        Assert.True(BreakfastKitchenManager.instance.fryingPan[0].GetComponent<FryingPanDetails>().IsEmpty);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+}
