@@ -133,6 +133,132 @@ public static class Scenes
         ["RandomRewardPosition.imageOfRewardss"] = 28,
         ["RandomRewardPosition.comboImages"] = 8,
         ["RandomRewardPosition.noComboImages"] = 1,
+        // Space street (J19, City15): six plates (the plate stack's cases 0 to 5), pans 0-3 for star steak, 4-7 for crab and
+        // 8-11 for burrito (where each search starts), warmer slots and plates up to the largest capacity (4); one entry per
+        // upgrade level (0 to 3) for the level-indexed sprites and objects; the 27 order items (648-674, the churros at 26)
+        ["SpaceStreetKitchenManager.slab"] = 6,
+        ["SpaceStreetKitchenManager.fryingPan"] = 12,
+        ["SpaceStreetKitchenManager.storage"] = 4,
+        ["SpaceStreetKitchenManager.foodWarmerSprites"] = 4,
+        ["SpaceStreetKitchenManager.appetizerPlates"] = 4,
+        ["SpaceStreetKitchenManager.appetizerRaw"] = 4,
+        ["SpaceStreetKitchenManager.ranceSauce"] = 4,
+        ["SpaceStreetKitchenManager.spaceSalad"] = 4,
+        ["SpaceStreetKitchenManager.whiteRiceWithChopstick"] = 4,
+        ["SpaceStreetKitchenManager.starSteakSprites"] = 4,
+        ["SpaceStreetKitchenManager.GrilledSpaceCrabSprites"] = 4,
+        ["SpaceStreetKitchenManager.astroBurritoSprites"] = 4,
+        ["SpaceStreetKitchenManager.ranceSauceSprites"] = 4,
+        ["SpaceStreetKitchenManager.spaceSaladSprites"] = 4,
+        ["SpaceStreetKitchenManager.whiteRiceWithChopStickSprites"] = 4,
+        ["SpaceStreetKitchenManager.plate_L"] = 4,
+        ["SpaceStreetKitchenManager.plate_M"] = 4,
+        ["SpaceStreetKitchenManager.plate_R"] = 4,
+        ["SpaceStreetKitchenManager.neutronZingDeliverySprite"] = 4,
+        ["SpaceStreetKitchenManager.tessaractChurrosDeliverySprite"] = 4,
+        ["SpaceStreetKitchenManager.fryingPanStarSteakCombination"] = 4,
+        ["SpaceStreetKitchenManager.fryingPanGrilledSpaceCrabCombination"] = 4,
+        ["SpaceStreetKitchenManager.fryingPanAstroBurritoCombination"] = 4,
+        ["City15:PizzaProductSpriteCombination.sprite"] = 2,
+        ["SpaceStreetKitchenManager.scaleCustomers"] = 9,
+        ["SpaceStreetKitchenManager.deliveryItemOrignalScale"] = 3,
+        // Ramen street (J20, City16): bowls, trays and pans up to the largest capacity (4) with their locks, three gyoza and
+        // takoyaki plates (the loop over them), one entry per upgrade level (0 to 3) for the level-indexed sprites, chunks,
+        // pickers, pans, makers and light positions; a plate chunk per tray capacity (1 to 4); the 29 order items (675-703,
+        // the mochi at 24)
+        ["RamenStreetKitchenManager.slab"] = 4,
+        ["RamenStreetKitchenManager.slabLock"] = 4,
+        ["RamenStreetKitchenManager.tray"] = 4,
+        ["RamenStreetKitchenManager.trayLock"] = 4,
+        ["RamenStreetKitchenManager.fryingPan"] = 4,
+        ["RamenStreetKitchenManager.fryingPanLock"] = 4,
+        ["RamenStreetKitchenManager.gyozaPlate"] = 3,
+        ["RamenStreetKitchenManager.takoyakiPlate"] = 3,
+        ["RamenStreetKitchenManager.platesChunk"] = 4,
+        ["RamenStreetKitchenManager.scaleCustomers"] = 9,
+        ["RamenStreetKitchenManager.deliveryItemOrignalScale"] = 10,
+        ["TakoyakiManager.appetizerApplianceLightPos"] = 4,
+        ["RamenStreetKitchenManager.TraySprite"] = 4,
+        ["RamenStreetKitchenManager.TraySpriteRight"] = 4,
+        ["RamenStreetKitchenManager.ramenPotSprites"] = 4,
+        ["RamenStreetKitchenManager.TakoyakiPlateSprite"] = 4,
+        ["RamenStreetKitchenManager.noriSpritesFortakoyaki"] = 4,
+        ["RamenStreetKitchenManager.gyozaSprites"] = 4,
+        ["RamenStreetKitchenManager.kombuchaTeaDeliverySprite"] = 4,
+        ["RamenStreetKitchenManager.kombuchaTeaDispenserSprite"] = 4,
+        ["RamenStreetKitchenManager.brothPotStackSprites"] = 4,
+        ["RamenStreetKitchenManager.ramenBowlSoupSprites"] = 4,
+        ["RamenStreetKitchenManager.noodlesSpritesRaw"] = 4,
+        ["RamenStreetKitchenManager.noodlesSpritesCooked"] = 4,
+        ["RamenStreetKitchenManager.noriSpritesForRamen"] = 4,
+        ["RamenStreetKitchenManager.boiledEggSpritesOnRamen"] = 4,
+        ["RamenStreetKitchenManager.katsuSpritesOnRamen"] = 4,
+        ["RamenStreetKitchenManager.katsuSpritesOnTray"] = 4,
+        ["RamenStreetKitchenManager.onigiriSprites"] = 4,
+        ["RamenStreetKitchenManager.soySauceSprites"] = 4,
+        ["RamenStreetKitchenManager.eggRollsSprites"] = 4,
+        ["RamenStreetKitchenManager.takoyakiSprites"] = 4,
+        ["RamenStreetKitchenManager.ramenChunk"] = 4,
+        ["RamenStreetKitchenManager.onigiriChunk"] = 4,
+        ["RamenStreetKitchenManager.eggRollsChunk"] = 4,
+        ["RamenStreetKitchenManager.boiledEggChunk"] = 4,
+        ["RamenStreetKitchenManager.noriChunk"] = 4,
+        ["RamenStreetKitchenManager.katsuChunk"] = 4,
+        ["RamenStreetKitchenManager.soySauceChunk"] = 4,
+        ["RamenStreetKitchenManager.kawaiiPlushiesChunk"] = 4,
+        ["RamenStreetKitchenManager.chocolateSticksChunk"] = 4,
+        ["RamenStreetKitchenManager.kitsuneMaskChunk"] = 4,
+        ["RamenStreetKitchenManager.japaneseFanChunk"] = 4,
+        ["RamenStreetKitchenManager.kawaiiPlushiesPicker"] = 4,
+        ["RamenStreetKitchenManager.chocolateSticksPicker"] = 4,
+        ["RamenStreetKitchenManager.kitsuneMaskPicker"] = 4,
+        ["RamenStreetKitchenManager.japaneseFanPicker"] = 4,
+        ["RamenStreetKitchenManager.eggRollsPicker"] = 4,
+        ["RamenStreetKitchenManager.soySaucePicker"] = 4,
+        ["RamenStreetKitchenManager.onigiriPicker"] = 4,
+        ["RamenStreetKitchenManager.katsuPicker"] = 4,
+        ["RamenStreetKitchenManager.boiledEggPicker"] = 4,
+        ["RamenStreetKitchenManager.noriPicker"] = 4,
+        ["RamenStreetKitchenManager.gyozaPan"] = 4,
+        ["RamenStreetKitchenManager.takoyakiPan"] = 4,
+        ["RamenStreetKitchenManager.takoyakiMakerObject"] = 4,
+        // Taco street (J21, City17): plates, chips plates and taco makers up to the largest capacity (4), one entry per
+        // upgrade level (0 to 3) for the level-indexed sprites and makers, a maker's four fryer fronts (its loop) and its
+        // lights by level; the 25 order items (704-728, the flan at 24)
+        ["TacoKitchenManager.slab"] = 4,
+        ["TacoKitchenManager.slabLock"] = 4,
+        ["TacoKitchenManager.chips_Appatizer_Plates"] = 4,
+        ["TacoKitchenManager.appliance_HardShellTacoMaker"] = 4,
+        ["TacoKitchenManager.appliance_BowlTacoMaker"] = 4,
+        ["TacoKitchenManager.scaleCustomers"] = 9,
+        ["TacoKitchenManager.deliveryItemOrignalScale"] = 5,
+        ["TacoKitchenManager.appliance_ChipsMaker"] = 4,
+        ["TacoKitchenManager.appliance_MexicanaRiceMaker"] = 4,
+        ["TacoKitchenManager.ingredient_Cheese_Chunk"] = 4,
+        ["TacoKitchenManager.tortillaPicker"] = 4,
+        ["TacoKitchenManager.tabletop_PlateChunk_SpriteDetails"] = 4,
+        ["TacoKitchenManager.tabletop_Plate_SpriteDetails"] = 4,
+        ["TacoKitchenManager.appliance_HardShellTacoMaker_SpriteDetails"] = 4,
+        ["TacoKitchenManager.appliance_HardShellTacoMaker_FrontLayer_SpriteDetails"] = 4,
+        ["TacoKitchenManager.appliance_BowlTacoMaker_Open_SpriteDetails"] = 4,
+        ["TacoKitchenManager.appliance_BowlTacoMaker_Close_SpriteDetails"] = 4,
+        ["TacoKitchenManager.ingredient_TacoRawInHardShellTaco_SpriteDetails"] = 4,
+        ["TacoKitchenManager.ingredient_TacoCookedInHardShellTaco_SpriteDetails"] = 4,
+        ["TacoKitchenManager.ingredient_TacoRawInBowlTaco_SpriteDetails"] = 4,
+        ["TacoKitchenManager.ingredient_TacoCookedInBowlTaco_SpriteDetails"] = 4,
+        ["TacoKitchenManager.ingredient_HardShellTaco_SpriteDetails"] = 4,
+        ["TacoKitchenManager.ingredient_BowlTaco_SpriteDetails"] = 4,
+        ["TacoKitchenManager.ingredient_Chips_SpriteDetails"] = 4,
+        ["TacoKitchenManager.customer_Guacamole_SpriteDetails"] = 4,
+        ["TacoKitchenManager.customer_RefriedBeans_SpriteDetails"] = 4,
+        ["TacoKitchenManager.customer_Cheese_SpriteDetails"] = 4,
+        ["TacoKitchenManager.customer_Salsa_SpriteDetails"] = 4,
+        ["TacoKitchenManager.customer_MexicanRice_SpriteDetails"] = 4,
+        ["TacoKitchenManager.customer_FlanCake_SpriteDetails"] = 4,
+        ["TacoKitchenManager.product_FlanCaramel_SpriteDetails"] = 4,
+        ["TacoCooking.redLight"] = 4,
+        ["TacoCooking.greenLight"] = 4,
+        ["TacoCooking.hardShellTakoFryerFront"] = 4,
         // Pasta street (J07, City1): a counter plate and its sparkle per slot (white pasta from slot 3, "4 or 5" slots), a
         // pan per sauce (white sauce in pan 4) and the ready sparkle of each plate id, the delivery bubble sizes (0 to 5) and
         // the six customers the drag enlarges, the raw sauce and delivery art per upgrade level (0 to 3; the pans' art is
@@ -542,6 +668,7 @@ public static class Scenes
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
     static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1", "active" }, new[] { "open" }, new[] { "close" } };
 
+
     /// <summary>An object the kitchen finds by a name ending in an ingredient's upgrade level, once for each level (0 to 3).</summary>
     static string[][] PerLevel(string name, params string[] components) =>
         Array.ConvertAll(new[] { 0, 1, 2, 3 }, level => new[] { name + level }.Concat(components).ToArray());
@@ -654,6 +781,129 @@ public static class Scenes
             new[] { "Girl Object_Right" }, new[] { "Girl Object_Right_Arabic" }, new[] { "PopupBg" }, new[] { "PopupBg/#0" },
             new[] { "Tapping_Hand_Left" }, new[] { "Tapping_Hand_Left_Arabic" }, new[] { "#5" }, new[] { "#6" },
         },
+        // Space street (J19, City15): a plate holds its dish ("Item", child 0, its ProductManager's item) with the toppings the
+        // drag looks up; a pan its dish (child 0), the star steak in pans 0-3; a warmer slot its dish (child 0) and a lid (child
+        // 1); an appetizer plate two children. What the dispatch compares for the kabab and the star steak plate: the raw star
+        // steak of each upgrade level (the auto cooker shows the one of the level), whose sprite names the cooked steak; the
+        // plate stack of each level and the churros tray (under the kitchen); the kabab's raw tap of each level and the stew pot that cooks it into
+        // the appetizer, the kabab (648)
+        ["SpaceStreetKitchenManager.slab"] = new[]
+        {
+            new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Item", "ProductManager", "SpriteRenderer", "ProductManager.item=." },
+            new[] { "Item/Ss", "IngredientDetails", "SpriteRenderer" }, new[] { "Item/Gsc", "IngredientDetails", "SpriteRenderer" },
+            new[] { "Item/Ab", "IngredientDetails", "SpriteRenderer" }, new[] { "Item/Rs", "IngredientDetails", "SpriteRenderer" },
+            new[] { "Item/Sal", "IngredientDetails", "SpriteRenderer" }, new[] { "Item/Wr", "IngredientDetails", "SpriteRenderer" },
+        },
+        ["SpaceStreetKitchenManager.slab[0]"] = new[] { new[] { "=Plate1" } },
+        ["SpaceStreetKitchenManager.slab[1]"] = new[] { new[] { "=Plate2" } },
+        ["SpaceStreetKitchenManager.slab[2]"] = new[] { new[] { "=Plate3" } },
+        ["SpaceStreetKitchenManager.slab[3]"] = new[] { new[] { "=Plate4" } },
+        ["SpaceStreetKitchenManager.slab[4]"] = new[] { new[] { "=Plate5" } },
+        ["SpaceStreetKitchenManager.slab[5]"] = new[] { new[] { "=Plate6" } },
+        ["SpaceStreetKitchenManager.fryingPan"] = new[]
+        {
+            new[] { "", "FryingPanDetails.cookedSuffix=" }, new[] { "#0", "IngredientDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+        },
+        ["SpaceStreetKitchenManager.fryingPan[0]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=1" }, new[] { "#0", "IngredientDetails.ID=108" } },
+        ["SpaceStreetKitchenManager.fryingPan[1]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=1" }, new[] { "#0", "IngredientDetails.ID=108" } },
+        ["SpaceStreetKitchenManager.fryingPan[2]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=1" }, new[] { "#0", "IngredientDetails.ID=108" } },
+        ["SpaceStreetKitchenManager.fryingPan[3]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=1" }, new[] { "#0", "IngredientDetails.ID=108" } },
+        ["SpaceStreetKitchenManager.storage"] = new[]
+        {
+            new[] { "=Storage", "StorageDetails", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "IngredientDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "inactive" }, new[] { "#1" },
+        },
+        ["SpaceStreetKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
+        ["City15:AutoCookerPanSpaceStreet.starSteakRaw"] = new[] { new[] { "", "SpriteRenderer.sprite=StarSteak", "BoxCollider:1,1,1", "ProductMover" } },
+        ["City15:AutoCookerPanSpaceStreet.starSteakRaw[0]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_0" } },
+        ["City15:AutoCookerPanSpaceStreet.starSteakRaw[1]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_1" } },
+        ["City15:AutoCookerPanSpaceStreet.starSteakRaw[2]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_2" } },
+        ["City15:AutoCookerPanSpaceStreet.starSteakRaw[3]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_3" } },
+        ["SpaceStreetKitchenManager"] = PerLevel("PlateChunk_", "BoxCollider:1,1,1", "ProductMover").Concat(new[] { new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" } }).ToArray(),
+        ["SpaceStreetKitchenManager.appetizerRaw"] = new[] { new[] { "=Appetizer_Raw", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SpaceStreetKitchenManager.stewPot"] = new[] { new[] { "", "PotatoWedgesManager" } },
+        ["City15:PotatoWedgesManager.appetizer"] = new[]
+        {
+            new[] { "=Appetizer", "ProductDetails.ID=648", "ProductDetails.price=4", "ProductDetails.XP=1", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^", "SpriteRenderer" },
+        },
+        // Ramen street (J20, City16): a bowl holds its ramen ("Item", child 0) whose pieces the kitchen reads as ingredients, and
+        // a second child; a tray its dish ("Item") and a base with a child; a pan its noodles (114, child 0); a gyoza or
+        // takoyaki plate its garnish (child 0); the serving plate a child; the broth pot a tap fills a bowl from; the raw
+        // noodles of each upgrade level and the mochi tray (under the kitchen); the chocolate sticks (700) picked up at each level beside the box
+        // of them a tap reaches
+        ["RamenStreetKitchenManager.slab"] = new[]
+        {
+            new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1.6,1", "ProductMover" }, new[] { "Item", "ProductManager", "SpriteRenderer", "ProductManager.item=." },
+            new[] { "#1" }, new[] { "Item/Noodles", "IngredientDetails", "SpriteRenderer", "inactive" },
+        },
+        ["RamenStreetKitchenManager.slab[0]"] = new[] { new[] { "=Bowl1" } },
+        ["RamenStreetKitchenManager.slab[1]"] = new[] { new[] { "=Bowl2" } },
+        ["RamenStreetKitchenManager.slab[2]"] = new[] { new[] { "=Bowl3" } },
+        ["RamenStreetKitchenManager.slab[3]"] = new[] { new[] { "=Bowl4" } },
+        ["RamenStreetKitchenManager.tray"] = new[]
+        {
+            new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1" }, new[] { "Item", "ProductManager", "SpriteRenderer", "ProductManager.item=." },
+            new[] { "base", "SpriteRenderer" }, new[] { "base/#0", "SpriteRenderer" },
+        },
+        ["RamenStreetKitchenManager.fryingPan"] = new[]
+        {
+            new[] { "", "FryingPanDetails" }, new[] { "#0", "IngredientDetails.ID=114", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+        },
+        ["RamenStreetKitchenManager"] = PerLevel("NoodlesRaw_", "BoxCollider:1,1,1", "ProductMover").Concat(new[] { new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" } }).ToArray(),
+        ["RamenStreetKitchenManager.gyozaPlate"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0", "SpriteRenderer" } },
+        ["RamenStreetKitchenManager.takoyakiPlate"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0", "SpriteRenderer" } },
+        ["RamenStreetKitchenManager.mainPlate"] = new[] { new[] { "#0", "SpriteRenderer" } },
+        ["RamenStreetKitchenManager.BrothPotSprite"] = new[] { new[] { "=Broth Pot", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "active" } },
+        ["RamenStreetKitchenManager.kawaiiPlushiesPicker"] = new[] { new[] { "", "ProductDetails" } },
+        ["RamenStreetKitchenManager.chocolateSticksPicker"] = new[] { new[] { "", "ProductDetails.ID=700", "ProductDetails.price=4", "ProductDetails.XP=1", "SpriteRenderer" } },
+        ["RamenStreetKitchenManager.chocolateSticksPicker[0]"] = new[] { new[] { "^/ChocolateSticks_0", "BoxCollider:1,1,1", "ProductMover" } },
+        ["RamenStreetKitchenManager.chocolateSticksPicker[1]"] = new[] { new[] { "^/ChocolateSticks_1", "BoxCollider:1,1,1", "ProductMover" } },
+        ["RamenStreetKitchenManager.chocolateSticksPicker[2]"] = new[] { new[] { "^/ChocolateSticks_2", "BoxCollider:1,1,1", "ProductMover" } },
+        ["RamenStreetKitchenManager.chocolateSticksPicker[3]"] = new[] { new[] { "^/ChocolateSticks_3", "BoxCollider:1,1,1", "ProductMover" } },
+        ["RamenStreetKitchenManager.kitsuneMaskPicker"] = new[] { new[] { "", "ProductDetails" } },
+        ["RamenStreetKitchenManager.japaneseFanPicker"] = new[] { new[] { "", "ProductDetails" } },
+        // the kitchen holds a dragged dish 7 % of the screen above the finger (StartGameplay's offsetY, 0.7 units here) and drops
+        // it where the dish is, so a bowl, a customer or the dustbin a dish is dropped on reaches that far above its cell
+        ["City16:CustomerHandler.Customers"] = new[] { new[] { "", "BoxCollider:1,1.6,1" } },
+        ["City16:RamenStreetKitchenManager.dustbin"] = new[] { new[] { "", "BoxCollider:1,1.6,1" } },
+        // Taco street (J21, City17): a plate ("Plates_" in its name) holds its dish ("Item"); a chips plate its nachos
+        // ("NachoItem"); the plate stack two children (the level-1 tutorial taps it, so the scene shows it from the start); the
+        // plain tortillas; the guacamole (125) picked up beside its bowl a tap reaches; a hard shell maker its cooker with its
+        // fryer, and the cooker's stages each a taco (child 0), the cooked taco (132) and the burnt one carried by their own
+        // collider; the game timer the cookers count on sits on the kitchen, the flan tray under it
+        ["TacoKitchenManager.slab"] = new[]
+        {
+            new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Item", "ProductManager", "SpriteRenderer", "ProductManager.item=." },
+        },
+        ["TacoKitchenManager.slab[0]"] = new[] { new[] { "=Plates_1" } },
+        ["TacoKitchenManager.slab[1]"] = new[] { new[] { "=Plates_2" } },
+        ["TacoKitchenManager.slab[2]"] = new[] { new[] { "=Plates_3" } },
+        ["TacoKitchenManager.slab[3]"] = new[] { new[] { "=Plates_4" } },
+        ["TacoKitchenManager.chips_Appatizer_Plates"] = new[] { new[] { "NachoItem", "ProductManager", "SpriteRenderer", "ProductManager.item=." } },
+        ["TacoKitchenManager.ingredient_Plate_Chunk"] = new[]
+        {
+            new[] { "=PlateChunk", "BoxCollider:1,1,1", "ProductMover", "active" }, new[] { "#0", "SpriteRenderer" }, new[] { "#1", "SpriteRenderer" },
+        },
+        ["TacoKitchenManager.ingredient_PlainTortilla_Chunk"] = new[] { new[] { "=PlainTortilla", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "active" } },
+        ["TacoKitchenManager.ingredient_Guacamole_Picker"] = new[]
+        {
+            new[] { "", "IngredientDetails.ID=125", "SpriteRenderer" }, new[] { "^/Guacamole", "BoxCollider:1,1,1", "ProductMover" },
+        },
+        ["TacoKitchenManager.ingredient_Cheese_Chunk"] = new[] { new[] { "#0" } },
+        ["TacoKitchenManager.appliance_HardShellTacoMaker"] = new[] { new[] { "", "TacoCooking", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Taco_Fryer", "SpriteRenderer" } },
+        ["TacoKitchenManager.appliance_HardShellTacoMaker[0]"] = new[] { new[] { "=HardShellTacoMaker1" } },
+        ["TacoKitchenManager.appliance_HardShellTacoMaker[1]"] = new[] { new[] { "=HardShellTacoMaker2" } },
+        ["TacoKitchenManager.appliance_HardShellTacoMaker[2]"] = new[] { new[] { "=HardShellTacoMaker3" } },
+        ["TacoKitchenManager.appliance_HardShellTacoMaker[3]"] = new[] { new[] { "=HardShellTacoMaker4" } },
+        ["TacoCooking.hardShellTakoFryerFront"] = new[] { new[] { "", "SpriteRenderer" } },
+        ["TacoCooking.rawObjectRef"] = new[] { new[] { "#0", "SpriteRenderer" } },
+        ["TacoCooking.cookingObjectRef"] = new[] { new[] { "#0", "SpriteRenderer" } },
+        ["TacoCooking.cookedObjectRef"] = new[]
+        {
+            new[] { "=Taco_Cooked", "IngredientDetails.ID=132", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "SpriteRenderer" },
+        },
+        ["TacoCooking.burnedObjectRef"] = new[] { new[] { "=Taco_Burned", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "SpriteRenderer" } },
+        ["TacoKitchenManager"] = new[] { new[] { "", "GamePlayTimer" }, new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" } },
         // Pasta street (J07, City1). The pasta and the red sauce a tap starts, by name at each upgrade level; a counter
         // plate ("Plate" in its name) holds the dish as its first child "Item" (its ProductManager's item); a pan's first child is the sauce it cooks
         // (child "RedSauce" or "WhiteSauce" shown), carried to a plate by its own collider; the coffee glass
@@ -1473,6 +1723,25 @@ public static class Scenes
             "225:42 43", "226:42 48", "227:42 49", "228:43 48", "229:43 49", "230:48 49", "231:46 50", "232:45 47", "233:41 46 48",
             "234:41 44 48", "235:42 43 48", "236:42 43 49", "237:42 48 49", "238:43 48 49", "239:42 43 48 49",
             "240", "241", "242", "243", "244");
+        // Space street (J19, City15), 648-674: the kabab and the drink ready-made; the plates, a cooked base (108 star steak,
+        // 109 crab, 110 burrito) with the sides 111-113 in the order of the bits of 0 to 7; the churros
+        Orders("City15", "648", "649", "650:108", "651:108 111", "652:108 112", "653:108 111 112", "654:108 113",
+            "655:108 111 113", "656:108 112 113", "657:108 111 112 113", "658:109", "659:109 111", "660:109 112",
+            "661:109 111 112", "662:109 113", "663:109 111 113", "664:109 112 113", "665:109 111 112 113", "666:110",
+            "667:110 111", "668:110 112", "669:110 111 112", "670:110 113", "671:110 111 113", "672:110 112 113",
+            "673:110 111 112 113", "674");
+        // Ramen street (J20, City16), 675-703: ramen (noodles 114 in broth), onigiri, egg rolls, kombucha, gyoza, the other
+        // bowls, trays and plates of the ingredients 114-123; the mochi and the souvenirs (700 chocolate sticks) ready-made
+        Orders("City16", "675:114", "676:115", "677:116", "678:115 116", "679:118", "680:120", "681:114 121",
+            "682:114 117 121", "683:114 119 121", "684:115 122", "685:116 122", "686:121", "687:115 121", "688:116 121",
+            "689:115 116 122", "690:119 123", "691:118 120", "692:114 117", "693:114 119", "694:121 122", "695:115 116 121",
+            "696:115 121 122", "697:116 121 122", "698:115 116 121 122", "699", "700", "701", "702", "703");
+        // Taco street (J21, City17), 704-728: hard shell tacos (132) alone and with the toppings 125 guacamole, 126 cheese,
+        // 127 salsa, 128 rice; bowl tacos (133); chips (131); 704, the empanada and the flan ready-made
+        Orders("City17", "704", "705:132", "706:125 132", "707:126 132", "708:128 132", "709:127 132", "710:125 126 132",
+            "711:125 127 132", "712:126 127 132", "713:125 126 127 132", "714:133", "715:125 133", "716:126 133",
+            "717:128 133", "718:127 133", "719:130 133", "720:125 126 133", "721:125 127 133", "722:126 127 133",
+            "723:125 126 127 133", "724:131", "725:125 131", "726:127 131", "727", "728");
     }
 
     static int nextCell;
@@ -1485,8 +1754,9 @@ public static class Scenes
             lengths.TryGetValue(scene + ":" + type.Name + "." + field, out int n) || lengths.TryGetValue(type.Name + "." + field, out n) ? n : 0;
         PlayerLoop.PlaceholderMade = (key, go) =>
         {
+            // one scene's data comes after every scene's, so that it can size a collider otherwise
             foreach (string k in Keys(key))
-                foreach (string sk in new[] { scene + ":" + k, k })
+                foreach (string sk in new[] { k, scene + ":" + k })
                     if (children.TryGetValue(sk, out var list)) foreach (var child in list) Add(go.transform, child);
             // Upgrades and refills (J23-J26): the special item's tray counts its children as its slots, so the other objects
             // its inspector names sit beside it

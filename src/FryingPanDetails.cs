@@ -42,6 +42,8 @@ public class FryingPanDetails : MonoBehaviour
     {
         [InGameBoardingIDs.sauceWillNeedSomeTimeMsg] = InGameBoardingIDs.tapNPourRedSauceMsg,
         [InGameBoardingIDs.porkChopCooking] = InGameBoardingIDs.tapOnPlate,
+        [InGameBoardingIDs.waitForStarSteakToCook] = InGameBoardingIDs.tapOnSpacePlate,
+        [InGameBoardingIDs.waitForNoodlesToBoil] = InGameBoardingIDs.tapOnBrothPot,
     };
 
     Transform item;
@@ -161,7 +163,7 @@ public class FryingPanDetails : MonoBehaviour
                 if (MenuSystem.instance != null && MenuSystem.instance.CurrentStateID == StateID.InGameState)
                     SoundManager.instance.PlaySFX(SoundState.SFX_ITEM_PREPARED);
                 // a tutorial's wait for the cooking ends when it is cooked: the pasta sauce is poured next, the BBQ pork chop
-                // wants a plate
+                // and Space street's star steak want a plate, Ramen street's noodles a bowl of broth
                 if (OnBoarding.instance != null && OnBoarding.instance.onBoardingPlaying && stepAfterCooking.TryGetValue(OnBoarding.instance.currentBoardingID, out InGameBoardingIDs next))
                 {
                     OnBoarding.instance.HideInGameOnBoarding(OnBoarding.instance.currentBoardingID);

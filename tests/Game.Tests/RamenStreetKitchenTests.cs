@@ -1,0 +1,52 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>Ramen street's kitchen (J20, City16): its level's orders cooked and served by taps.</summary>
+public class RamenStreetKitchenTests : GameTest
+{
+    /// <summary>Level 1 of Ramen street, entered from the menus with the city unlocked and its tutorial done.</summary>
+    static void StartLevel()
+    {
+        Global.isRamenStreetLevel1OnBoardingDone = true;
+        StartFirstLevel(15);
+    }
+
+    /// <summary>A bowl of broth from the pot with noodles boiled on a pan.</summary>
+    static GameObject RamenBowl()
+    {
+        Tap(GameObject.Find("Broth Pot"));
+        Tap(GameObject.Find("NoodlesRaw_0"));
+        RunSeconds(6);
+        Drag(GameObject.Find("Noodles_Cooked"), GameObject.Find("Bowl1"));
+        return GameObject.Find("Bowl1");
+    }
+
+    [Fact]
+    public void RamenOfBrothAndNoodlesIsServedAndPaid()
+    {
+        StartLevel();
+        GameObject bowl = RamenBowl();
+        Assert.Equal(675, bowl.transform.GetChild(0).GetComponent<ProductManager>().productID);
+
+        Drag(bowl, Seated(0));
+        AssertServedAndPaid(0);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void ChocolateSticksAreRefusedByTheRamenCustomerAndRamenIsThrownAway()
+    {
+        StartLevel();
+        Drag(GameObject.Find("ChocolateSticks_0"), Seated(0));
+        RunSeconds(2);
+        AssertRefused(0);
+
+        GameObject bowl = RamenBowl();
+        int price = bowl.transform.GetChild(0).GetComponent<ProductManager>().productPrice;
+        Drag(bowl, GameObject.Find("DustBin"));
+        Assert.Equal(price, GameManager.coinsLost);
+        Assert.Equal(-1, bowl.transform.GetChild(0).GetComponent<ProductManager>().productID);
+        Assert.True(bowl.GetComponent<PlateDetails>().isEmpty);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+}

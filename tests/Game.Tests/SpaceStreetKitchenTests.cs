@@ -1,0 +1,47 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>Space street's kitchen (J19, City15): its level's orders cooked and served by taps.</summary>
+public class SpaceStreetKitchenTests : GameTest
+{
+    /// <summary>Level 1 of Space street, entered from the menus with the city unlocked and its tutorial done.</summary>
+    static void StartLevel()
+    {
+        Global.IsSpaceStreetGamePlayBoardingDone = true;
+        StartFirstLevel(14);
+    }
+
+    [Fact]
+    public void StarSteakCookedOnAPanAndPlatedIsServedAndPaid()
+    {
+        StartLevel();
+        Tap(GameObject.Find("PlateChunk_0"));
+        Tap(GameObject.Find("Ingredient_StarSteak_Raw_0"));
+        RunSeconds(6);
+        Drag(GameObject.Find("StarSteak"), GameObject.Find("Plate1"));
+        Assert.Equal(650, GameObject.Find("Plate1").transform.GetChild(0).GetComponent<ProductManager>().productID);
+
+        Drag(GameObject.Find("Plate1"), Seated(1));
+        AssertServedAndPaid(1);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void KababIsRefusedByTheCustomerWhoOrderedSteakAndThrownAwayInTheDustbin()
+    {
+        StartLevel();
+        Tap(GameObject.Find("Appetizer_Raw"));
+        RunSeconds(6);
+        GameObject kabab = GameObject.Find("Appetizer");
+        Drag(kabab, Seated(1));
+        RunSeconds(3);                                            // it slides back to the stew pot
+        AssertRefused(1);
+        Assert.True(kabab.activeSelf && kabab.GetComponent<SpriteRenderer>().enabled);
+
+        Drag(kabab, GameObject.Find("DustBin"));
+        Assert.Equal(kabab.GetComponent<ProductDetails>().price, GameManager.coinsLost);
+        Assert.False(kabab.activeSelf);
+        Assert.False(PotatoWedgesManager.instance.isReady);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+}
