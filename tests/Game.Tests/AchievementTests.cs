@@ -11,15 +11,19 @@ public class AchievementTests : GameTest
     {
         BootToMainMenu();
         Assert.False(DailyQuestUIHandler.Instance.go_DailyQuestSystem.activeSelf);
-        Global.cityID = 0;
-        SceneManager.LoadScene("City1");
-        PlayerLoop.RunFrames(5);
+        Global.isPastaOnBoardingDone = true;
+        Global.isCoffeeOnBoardingDone = true;
+        EnterCity(0);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
 
-        // the kitchen's count of dishes thrown away in the level, then the check it runs after a discard
+        // one dish short of the level's discards, then a pasta thrown in the dustbin: the kitchen counts it and checks
         int id = System.Array.IndexOf(CustomAchievementsManager.achIDs, "discard10DishesIntoTheRecycleBinInOneLevel");
         CustomAchievementsManager.CustomAchievement discard = CustomAchievementsManager.customAchievements[id];
-        Global.discardDishesIntoDustbinInALevel = discard.targetProgress;
-        CustomAchievementsManager.instance.CheckAchievements(CustomAchievementsIDs.discard10DishesIntoTheRecycleBinInOneLevel);
+        Global.discardDishesIntoDustbinInALevel = discard.targetProgress - 1;
+        Tap(GameObject.Find("Ingredient0_0"));
+        RunSeconds(1);
+        Assert.False(discard.isUnlocked);
+        Drag(GameObject.Find("Plate1"), GameObject.Find("DustBin"));
         Assert.True(discard.isUnlocked);
 
         DailyQuestUIHandler panel = DailyQuestUIHandler.Instance;

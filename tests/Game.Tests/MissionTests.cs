@@ -12,15 +12,25 @@ public class MissionTests : GameTest
     [Fact]
     public void MissionReachedInPlayIsClaimedFromItsRowOnceAndKeptOverARestart()
     {
-        BootToMainMenu();
-        Global.cityID = 0;
-        SceneManager.LoadScene("City1");
-        PlayerLoop.RunFrames(5);
+        Global.isPastaOnBoardingDone = true;
+        Global.isCoffeeOnBoardingDone = true;
+        EnterCity(0);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
         NewMissionManager.MissionUI red = NewMissionManager._newMissionLIst[0][0];
 
-        // the kitchen's count of red pasta served, then the check it runs after a serve
-        Global.totalNoOfRedPastaServed = red.targetProgress;
-        MissionSystemManager.instance.CheckMissions();
+        // one red pasta short of the target, then one served in play: the kitchen counts it, and checks the missions
+        // when the next sauce is poured on a plate
+        Global.totalNoOfRedPastaServed = red.targetProgress - 1;
+        for (int i = 0; i < 2; i++)
+        {
+            Tap(GameObject.Find("Ingredient0_0"));
+            Tap(GameObject.Find("Ingredient1_Raw0"));
+        }
+        RunSeconds(7);
+        Drag(KitchenManager.instance.fryingPan[0].GetChild(0).gameObject, GameObject.Find("Plate1"));
+        Drag(GameObject.Find("Plate1"), Seated(0));
+        Assert.False(red.isUnlocked);
+        Drag(KitchenManager.instance.fryingPan[1].GetChild(0).gameObject, GameObject.Find("Plate2"));
         Assert.True(red.isUnlocked);
         Assert.Contains("event:mission_cleared", AnalyticsManager.instance.sentEvents);
 
