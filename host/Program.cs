@@ -89,6 +89,8 @@ public static class Program
         "ThanksGivingEvent.cyberMondayOfferPopUp",
         // Upgrades and refills (J23-J26): the mini store, where a purchase short of coins or gems sends the player
         "MiniStoreScript.miniStorePanel",
+        // the party bus's apology reward (J31)
+        "DailyQuestUIHandler.go_partyBusRewardpopUp",
     };
     static readonly Dictionary<string, bool> shown = new Dictionary<string, bool>();
     static InGameBoardingIDs lastStep;
@@ -206,11 +208,24 @@ public static class Program
             if (!panel.go_QuestUI.activeSelf)
                 return page + new[] { panel.go_QuestABTesting_Disabled, panel.go_QuestDisabled, panel.go_NoInternet, panel.go_AllQuestCompleted }.First(g => g.activeSelf).name;
             UIForDailyQuest[] quests = panel.questUIObjects.Select(q => q.GetComponent<UIForDailyQuest>()).ToArray();
-            return page + quests.Length + " quests, " + quests.Count(q => q.claimButton.activeSelf) + " to claim";
+            return page + quests.Length + " quests, " + quests.Count(q => q.claimButton.activeSelf) + " to claim" + ToClaim<UIForDailyQuest>(q => q.claimButton.activeSelf)
+                + ", milestone " + DailyQuestManager.iTotalQuestClaimedOverAll + "/" + DailyQuestManager.iTotalDailyQuesForMilestone + " claimed";
         }
         GameObject grid = panel.mCurrentPage == DailyQuestUIHandler.eQuestPage.Achievements ? panel.go_AchievementsGrid : panel.go_MissionsGrid;
         UIForAchievement[] rows = grid.GetComponentsInChildren<UIForAchievement>(true);
-        return page + rows.Length + " rows, " + rows.Count(r => r.achievementUI.claimButtonObject.activeSelf) + " to claim";
+        // the progress of the rows begun and not yet reached ("1/5")
+        string[] begun = Rows(typeof(UIForAchievement)).Select((c, i) => (i + 1, ((UIForAchievement)c).achievementUI.currentProgressText.text.Split('/')))
+            .Where(r => r.Item2.Length == 2 && int.TryParse(r.Item2[0], out int done) && int.TryParse(r.Item2[1], out int target) && done > 0 && done < target)
+            .Select(r => "row " + r.Item1 + " " + string.Join("/", r.Item2)).ToArray();
+        return page + rows.Length + " rows, " + rows.Count(r => r.achievementUI.claimButtonObject.activeSelf) + " to claim"
+            + ToClaim<UIForAchievement>(r => r.achievementUI.claimButtonObject.activeSelf) + (begun.Length == 0 ? "" : "; under way: " + string.Join(", ", begun));
+    }
+
+    /// <summary>The rows (as a command names them) whose claim button shows.</summary>
+    static string ToClaim<T>(Func<T, bool> claimable) where T : Component
+    {
+        List<int> claim = Rows(typeof(T)).Select((c, i) => claimable((T)c) ? i + 1 : 0).Where(i => i > 0).ToList();
+        return claim.Count == 0 ? "" : " (row " + string.Join(", ", claim) + ")";
     }
 
     static void Run(string[] words)
@@ -268,14 +283,23 @@ public static class Program
         if (dot < 0) throw new ArgumentException("unknown command " + words[0]);
         Type type = Scenes.Find(words[0].Substring(0, dot)) ?? throw new ArgumentException("no type " + words[0].Substring(0, dot));
         string[] args = words.Skip(1).ToArray();
-        MethodInfo method = type.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
-            .FirstOrDefault(m => m.Name == words[0].Substring(dot + 1) && m.GetParameters().Length == args.Length)
-            ?? throw new ArgumentException("no public handler " + words[0] + " taking " + args.Length + " arguments");
-        MonoBehaviour target = method.IsStatic ? null : (MonoBehaviour)UnityEngine.Object.FindObjectOfType(type)
-            ?? throw new ArgumentException("no live " + type.Name);
+        Func<int, MethodInfo> handler = count => type.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
+            .FirstOrDefault(m => m.Name == words[0].Substring(dot + 1) && m.GetParameters().Length == count);
+        // one number more than the handler takes names the row: the n-th live instance in the list's order (1 the first)
+        int row = 1;
+        MethodInfo method = handler(args.Length);
+        if (method == null && args.Length > 0 && int.TryParse(args[^1], out row)) method = handler((args = args[..^1]).Length);
+        if (method == null) throw new ArgumentException("no public handler " + words[0] + " taking " + args.Length + " arguments");
+        MonoBehaviour target = method.IsStatic ? null : (MonoBehaviour)Rows(type).ElementAtOrDefault(row - 1)
+            ?? throw new ArgumentException("no live " + type.Name + (row == 1 ? "" : " in row " + row));
         object[] values = method.GetParameters().Select((p, i) => p.ParameterType.IsEnum
             ? Enum.Parse(p.ParameterType, args[i]) : Convert.ChangeType(args[i], p.ParameterType, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
         object result = method.Invoke(target, values);
         if (result is IEnumerator routine) (target ?? UnityEngine.Object.FindObjectOfType<MenuSystem>()).StartCoroutine(routine);
     }
+
+    /// <summary>The live instances of a component, in the order the screen lists them (by their place under their parents).</summary>
+    static IEnumerable<Component> Rows(Type type) => UnityEngine.Object.FindObjectsOfType(type).Cast<Component>().OrderBy(c => Place(c.transform), StringComparer.Ordinal);
+
+    static string Place(Transform t) => t.parent == null ? "" : Place(t.parent) + "/" + t.GetSiblingIndex().ToString("D5");
 }

@@ -133,6 +133,8 @@ public static class Scenes
         ["RandomRewardPosition.imageOfRewardss"] = 28,
         ["RandomRewardPosition.comboImages"] = 8,
         ["RandomRewardPosition.noComboImages"] = 1,
+        // the city map's first city, where the tutorial's first stop points (ourFirstStop, cities[0])
+        ["CitySelectionState.cities"] = 1,
         // Space street (J19, City15): six plates (the plate stack's cases 0 to 5), pans 0-3 for star steak, 4-7 for crab and
         // 8-11 for burrito (where each search starts), warmer slots and plates up to the largest capacity (4); one entry per
         // upgrade level (0 to 3) for the level-indexed sprites and objects; the 27 order items (648-674, the churros at 26)
@@ -757,7 +759,8 @@ public static class Scenes
         ["DailyQuestUIHandler.go_AchievementsGrid"] = new[] { new[] { "", "active" } },
         ["DailyQuestUIHandler.go_MissionsGrid"] = new[] { new[] { "", "active" } },
         ["DailyQuestUIHandler.go_DailyQuestPrefab"] = new[] { new[] { "", "UIForDailyQuest" } },
-        ["DailyQuestUIHandler.go_AchievementsPrefab"] = new[] { new[] { "", "UIForAchievement" } },
+        // its rows show as made (the prefab active), the prefab itself no row of the scene (its holder hidden)
+        ["DailyQuestUIHandler.go_AchievementsPrefab"] = new[] { new[] { "", "UIForAchievement", "active" }, new[] { "^", "inactive" } },
         ["UIForDailyQuest.go_GiftBox"] = new[] { new[] { "#0", "Animator" } },
         ["UIForDailyQuest.questImageType[3]"] = new[] { new[] { "#0", "Text" } },
         ["UIForDailyQuest.questImageType[14]"] = new[] { new[] { "#0", "Text" } },
@@ -1761,6 +1764,13 @@ public static class Scenes
             // Upgrades and refills (J23-J26): the special item's tray counts its children as its slots, so the other objects
             // its inspector names sit beside it
             if (key.StartsWith("SpecialItem2.") && specialItemFields != null) go.transform.parent.SetParent(specialItemFields, false);
+            // Quests, missions, achievements (J28-J30): the achievements and missions lists sit in their pages, so that only the
+            // page shown has live rows
+            if (key == "DailyQuestUIHandler.go_AchievementsGrid" || key == "DailyQuestUIHandler.go_MissionsGrid")
+            {
+                DailyQuestUIHandler panel = go.transform.parent.parent.GetComponent<DailyQuestUIHandler>();
+                go.transform.parent.SetParent((key.EndsWith("MissionsGrid") ? panel.go_Missions : panel.go_Achievements).transform, false);
+            }
         };
         nextCell = 0;
         specialItemFields = null;

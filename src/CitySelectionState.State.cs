@@ -23,6 +23,15 @@ public partial class CitySelectionState : MenuState
 		citySelectionObj.SetActive(true);
 		CityMapScreenCanvas.transform.parent.gameObject.SetActive(true);
 		CityMapScreenCanvas.SetActive(true);
+		// A new player's first map starts the tutorial's first stop: welcome, then the first city
+		// (ourFirstStop), its stats (SetStatScreen) and their Play (OnClickStatPlayButton).
+		if (!Global.isWelcomingOnBoardingDone && !OnBoarding.instance.onBoardingPlaying)
+		{
+			OnBoarding.instance.onBoardingPlaying = true;
+			OnBoarding.instance.DisplayInGameOnBoarding(InGameBoardingIDs.welcomeToFoodTruckStory);
+		}
+		// The quest panel's tutorial, or the party bus's apology reward, waits for the map (DailyQuestUIHandler.Update).
+		DailyQuestUIHandler.Instance.showOnBoardingInCitySelection = true;
 	}
 
 	public override void OnExit()

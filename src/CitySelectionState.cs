@@ -75,6 +75,7 @@ public partial class CitySelectionState : MenuState
 			{
 				MenuSystem.isBackDisabled = false;
 				OnBoarding.instance.HideInGameOnBoarding(InGameBoardingIDs.statsOnBoarding);
+				Global.isWelcomingOnBoardingDone = true;
 			}
 			// Only city 0 sets nextAction and sends the stats-screen analytics event. The other
 			// cities leave Global.nextAction as it was.

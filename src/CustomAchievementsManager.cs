@@ -88,7 +88,8 @@ public class CustomAchievementsManager : MonoBehaviour
 
     /// <summary>
     /// The claim of an unlocked achievement (its row's claim button): it is marked claimed and
-    /// saved, its coins and XP are paid, and the achievement onboarding counts as done.
+    /// saved, its coins and XP are paid (the HUD shows the coins), and the achievement onboarding
+    /// counts as done.
     /// </summary>
     public void ClaimAchievement(int i)
     {
@@ -105,6 +106,7 @@ public class CustomAchievementsManager : MonoBehaviour
         Global.isAchievementOnBoardingDone = true;
         SoundManager.instance.PlaySFX(SoundState.SFX_REWARD_CLAIM);
         PlayerExperience.IncreaseXPForSourceAndSync();
+        MainMenuState.instance.UpdateTreasury();
     }
 
     /// <summary>

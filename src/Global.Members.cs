@@ -231,7 +231,7 @@ public partial class Global
     public static int tapCount;
     public static bool tappedInside;
     public static int tipAmount;
-    public static int totalCoinsEarnedThroughoutTheGame;
+    public static int totalCoinsEarnedThroughoutTheGame { get { return GetSecureInt2("totalCoinsEarnedThroughoutTheGame", 0); } set { PlayerPrefs.SetInt("totalCoinsEarnedThroughoutTheGame", Shuffle(value)); } }
     public static int totalGemsEarnedThroughoutTheGame;
     public static int totalGemsSpent;
     public static int totalItemsOrdered;
@@ -523,10 +523,10 @@ public partial class Global
     public static int noOfLemonIcedTeaServedIn7Seconds;
     public static int noOfLevelClearedWithoutBurningDishInARow;
     public static int noOfLevelsClearedWithoutLosingCustomerConsecutively;
-    public static int noOfLevelsClearedWithoutLosingCustomerConsecutivelyBBQ;
-    public static int noOfLevelsClearedWithoutLosingCustomerConsecutivelyRamenStreet;
+    public static int noOfLevelsClearedWithoutLosingCustomerConsecutivelyBBQ { get { return GetSecureInt2("noOfLevelsClearedWithoutLosingCustomerConsecutivelyBBQ", 0); } set { PlayerPrefs.SetInt("noOfLevelsClearedWithoutLosingCustomerConsecutivelyBBQ", Shuffle(value)); } }
+    public static int noOfLevelsClearedWithoutLosingCustomerConsecutivelyRamenStreet { get { return GetSecureInt2("noOfLevelsClearedWithoutLosingCustomerConsecutivelyRamenStreet", 0); } set { PlayerPrefs.SetInt("noOfLevelsClearedWithoutLosingCustomerConsecutivelyRamenStreet", Shuffle(value)); } }
     public static int noOfLevelsClearedWithoutLosingCustomerConsecutivelyTacoStreet;
-    public static int noOfLevelsClearedWithoutLosingCustomerTapas;
+    public static int noOfLevelsClearedWithoutLosingCustomerTapas { get { return GetSecureInt2("noOfLevelsClearedWithoutLosingCustomerTapas", 0); } set { PlayerPrefs.SetInt("noOfLevelsClearedWithoutLosingCustomerTapas", Shuffle(value)); } }
     public static int NoOfMainDishesServedInSpaceStreet { get { return GetSecureInt("NoOfMainDishesServedInSpaceStreet", 0); } set { PlayerPrefs.SetInt("NoOfMainDishesServedInSpaceStreet", Shuffle(value)); } }
     public static int NoOfMainDishesServedInTexMex { get { return GetSecureInt("NoOfMainDishesServedInTexMex", 0); } set { PlayerPrefs.SetInt("NoOfMainDishesServedInTexMex", Shuffle(value)); } }
     public static int noOfNeutronZingServedIn7Seconds;
@@ -551,7 +551,7 @@ public partial class Global
     public static int sausageKeepOnTableTimeInSec;
     public static int specificQuestLocationIndex;
     public static int tipEarnedInCurrentLevel;
-    public static int totalCoinsCollectedByCompletingTask;
+    public static int totalCoinsCollectedByCompletingTask { get { return GetSecureInt2("totalCoinsCollectedByCompletingTask", 0); } set { PlayerPrefs.SetInt("totalCoinsCollectedByCompletingTask", Shuffle(value)); } }
     public static int totalNoCustomersLost;
     public static int TotalNoOfCakesServedIn8Sec;
     public static int totalNoOfCheeseCakeServed { get { return GetSecureInt2("totalNoOfCheeseCakeServed", 0); } set { PlayerPrefs.SetInt("totalNoOfCheeseCakeServed", Shuffle(value)); } }
@@ -560,23 +560,23 @@ public partial class Global
     public static int totalNoOfChocolateTruffleServed { get { return GetSecureInt2("totalNoOfChocolateTruffleServed", 0); } set { PlayerPrefs.SetInt("totalNoOfChocolateTruffleServed", Shuffle(value)); } }
     public static int totalNoOfClientsServedIn3SecondsInSandwich;
     public static int totalNoOfCoffeeServed { get { return GetSecureInt2("totalNoOfCoffeeServed", 0); } set { PlayerPrefs.SetInt("totalNoOfCoffeeServed", Shuffle(value)); } }
-    public static int TotalNoOfCoinsCollectedFromRTtoLT;
+    public static int TotalNoOfCoinsCollectedFromRTtoLT { get { return GetSecureInt2("TotalNoOfCoinsCollectedFromRTtoLT", 0); } set { PlayerPrefs.SetInt("TotalNoOfCoinsCollectedFromRTtoLT", Shuffle(value)); } }
     public static int totalNoOfCoinsEarnedFromServingCheeseCake;
     public static float totalNoOfCoinsEarnedFromServingPasta;
-    public static float totalNoOfCustomersServed;
-    public static int totalNoOfDishesBurned;
+    public static float totalNoOfCustomersServed { get { return GetSecureInt2("totalNoOfCustomersServed", 0); } set { PlayerPrefs.SetInt("totalNoOfCustomersServed", Shuffle((int)value)); } }
+    public static int totalNoOfDishesBurned { get { return GetSecureInt2("totalNoOfDishesBurned", 0); } set { PlayerPrefs.SetInt("totalNoOfDishesBurned", Shuffle(value)); } }
     public static int totalNoOfDrinksServed { get { return GetSecureInt2("totalNoOfDrinksServed", 0); } set { PlayerPrefs.SetInt("totalNoOfDrinksServed", Shuffle(value)); } }
-    public static int totalNoOfDrinksServedInSandwichStreet;
+    public static int totalNoOfDrinksServedInSandwichStreet { get { return GetSecureInt2("totalNoOfDrinksServedInSandwichStreet", 0); } set { PlayerPrefs.SetInt("totalNoOfDrinksServedInSandwichStreet", Shuffle(value)); } }
     public static int totalNoOfGarlicBreadServed { get { return GetSecureInt2("totalNoOfGarlicBreadServed", 0); } set { PlayerPrefs.SetInt("totalNoOfGarlicBreadServed", Shuffle(value)); } }
     public static int TotalNoOfGlucamoleServedin5Second;
     public static int totalNoOfPastaServed { get { return GetSecureInt2("totalNoOfPastaServed", 0); } set { PlayerPrefs.SetInt("totalNoOfPastaServed", Shuffle(value)); } }
-    public static float TotalNoOfPeachIcedTeaServed;
-    public static float totalNoOfRedPastaServed;
+    public static float TotalNoOfPeachIcedTeaServed { get { return GetSecureInt2("TotalNoOfPeachIcedTeaServed", 0); } set { PlayerPrefs.SetInt("TotalNoOfPeachIcedTeaServed", Shuffle((int)value)); } }
+    public static float totalNoOfRedPastaServed { get { return GetSecureInt2("totalNoOfRedPastaServed", 0); } set { PlayerPrefs.SetInt("totalNoOfRedPastaServed", Shuffle((int)value)); } }
     public static int TotalNoOfSandWichServedIn3Sec;
-    public static float totalNoOfWhitePastaServed;
-    public static int totalNumberOfRedPastaSauceBurnt;
+    public static float totalNoOfWhitePastaServed { get { return GetSecureInt2("totalNoOfWhitePastaServed", 0); } set { PlayerPrefs.SetInt("totalNoOfWhitePastaServed", Shuffle((int)value)); } }
+    public static int totalNumberOfRedPastaSauceBurnt { get { return GetSecureInt2("totalNumberOfRedPastaSauceBurnt", 0); } set { PlayerPrefs.SetInt("totalNumberOfRedPastaSauceBurnt", Shuffle(value)); } }
     public static int totalTipRecievedInALevel;
-    public static int totalTipsEarned;
+    public static int totalTipsEarned { get { return GetSecureInt2("totalTipsEarned", 0); } set { PlayerPrefs.SetInt("totalTipsEarned", Shuffle(value)); } }
     public static int totalXPEarned;
     public static int waffleKeepOnTableTimeInSec;
 

@@ -729,12 +729,18 @@ public partial class MainMenuState : MenuState
     }
 
     /// <summary>
-    /// The cruise button beside cruiseRoyalObject: opens the casino (the fortune wheel screen) while the casino is on.
+    /// The cruise button beside cruiseRoyalObject: opens the casino (the fortune wheel screen) while the casino is on,
+    /// from the player level it unlocks at (Global.unlockCasinoExperienceLevel, as ShowPlayerLevelUp announces it).
     /// </summary>
     public void OnClickCruiseRoyale()
     {
         if (!Global.isCasinoEnabled)
             return;
+        if (PlayerExperience.PL < Global.unlockCasinoExperienceLevel)
+        {
+            SoundManager.instance.PlaySFX(SoundState.SFX_BUTTON_TAP_DISABLE);
+            return;
+        }
         SoundManager.instance.PlaySFX(SoundState.SFX_BUTTON_TAP);
         MenuSystem.instance.changeState(StateID.SlotMachineState, false);
     }

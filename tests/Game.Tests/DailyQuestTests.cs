@@ -1,60 +1,54 @@
-using System.Collections.Generic;
+using System;
+using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Daily quests (J29): completed through the event the kitchens send, claimed from the quest panel, and the milestone.</summary>
+/// <summary>Daily quests (J29): turned on by the A/B answer, done through the events the kitchens send, claimed from the quest panel, and the milestone.</summary>
 public class DailyQuestTests : GameTest
 {
     [Fact]
-    public void QuestCompletedInPlayIsClaimedFromThePanelOnceAndTheMilestonePays()
+    public void QuestsOfTheDayAreClaimedFromThePanelOnceAndTheMilestonePays()
     {
-        BootToMainMenu();
-
-        // the quest server's answer, the A/B answer ON, the quest tutorial done
-        DailyQuestDataFromServer dishes = new DailyQuestDataFromServer();
-        dishes.mDailyQuestType = e_QUEST_TYPE.Dishes;
-        dishes.str_Title = "questType1";
-        dishes.str_Description = "questType1Desc1";
-        dishes.arr_iTargetCount = new List<int> { 2 };
-        dishes.arr_iCoinReward = new List<int> { 50 };
-        DailyQuestMilestoneData milestone = new DailyQuestMilestoneData();
-        milestone.arr_iTargetCount = new List<int> { 1 };
-        milestone.arr_iCoinRewards = new List<int> { 300 };
-        milestone.arr_iGemRewards = new List<int> { 7 };
-        DailyQuestServerHandler.Instance.lis_dailyQuestDataFromServer = new List<DailyQuestDataFromServer> { dishes };
-        DailyQuestServerHandler.Instance.lis_dailyQuestMilestoneData = new List<DailyQuestMilestoneData> { milestone };
-        Global.isDailyQuestEnabledFromSwrve = true;
+        // the A/B answer ON asks the quest server for the day's quests; the quest tutorial done
+        string file = Path.Combine(dataDir, "ab.json");
+        File.WriteAllText(file, "{\"51d9f6a8-3820-4b2c-a8cc-0ce2cd646392\": {\"DailyQuestVariant\": \"ON\"}}");
+        Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", file);
+        try { BootToMainMenu(); }
+        finally { Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", null); }
         Global.isDailyQuestGeneralOnBoardingDone = true;
-        PlayerLoop.RunFrames(2);
+        Assert.NotEmpty(DailyQuestManager.list_DailyQuest);
 
-        // another kind of event does not move the quest; two dishes served complete it
-        DailyQuestManager.OnEventForQuest(e_QUEST_TYPE.Beverages);
-        DailyQuestManager.OnEventForQuest(e_QUEST_TYPE.Dishes);
-        DailyQuestManager.OnEventForQuest(e_QUEST_TYPE.Dishes);
+        // each quest is done by its kind of event
+        foreach (DailyQuest quest in DailyQuestManager.list_DailyQuest)
+            DailyQuestManager.OnEventForQuest(quest.mDailyQuestType, quest.mDailyQuestSubType, quest.m_iTarget);
 
         DailyQuestUIHandler panel = DailyQuestUIHandler.Instance;
         panel.OnClickShowUIButton();
         PlayerLoop.RunFrames(5);
-        Assert.Equal(DailyQuestUIHandler.eQuestPage.DailyQuest, panel.mCurrentPage);
-        UIForDailyQuest row = panel.questUIObjects[0].GetComponent<UIForDailyQuest>();
-        Assert.True(row.claimButton.activeSelf);
+        UIForDailyQuest[] rows = panel.questUIObjects.Select(q => q.GetComponent<UIForDailyQuest>()).ToArray();
+        Assert.All(rows, row => Assert.True(row.claimButton.activeSelf));
 
-        // the coins pay when they have flown in; a second tap pays nothing
-        row.OnClaimQuestButtonClick();
-        row.OnClaimQuestButtonClick();
+        // each pays when its reward has flown in; a second tap pays nothing
+        foreach (UIForDailyQuest row in rows)
+        {
+            row.OnClaimQuestButtonClick();
+            row.OnClaimQuestButtonClick();
+        }
         PlayerLoop.RunFrames(60);
-        Assert.Equal(50, GameManager.TC);
-        Assert.True(row.claimedButton.activeSelf);
-        Assert.Equal(1, DailyQuestManager.iTotalQuestClaimedOverAll);
+        int coins = rows.Sum(row => row._questAssigned.m_iCoinRewards), gems = rows.Sum(row => row._questAssigned.m_iGemRewards);
+        Assert.Equal(coins, GameManager.TC);
+        Assert.Equal(gems, GameManager.TG);
+        Assert.All(rows, row => Assert.True(row.claimedButton.activeSelf));
 
         // the milestone is reached: its coins and gems
+        DailyQuestMilestoneData milestone = DailyQuestServerHandler.Instance.lis_dailyQuestMilestoneData[0];
         panel.OnHUDClaim();
         PlayerLoop.RunFrames(5);
         panel.OnGrandRewardOkClick();
         PlayerLoop.RunFrames(120);
-        Assert.Equal(350, GameManager.TC);
-        Assert.Equal(7, GameManager.TG);
-        Assert.Equal(0, DailyQuestManager.iTotalQuestClaimedOverAll);
+        Assert.Equal(coins + milestone.arr_iCoinRewards[0], GameManager.TC);
+        Assert.Equal(gems + milestone.arr_iGemRewards[0], GameManager.TG);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 }

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Loader;
 using UnityEngine;
 
 /// <summary>Gives each test a fresh engine and its own empty data folder (Application.persistentDataPath).</summary>
@@ -13,10 +16,30 @@ public abstract class GameTest : IDisposable
         Directory.CreateDirectory(dataDir);
         Environment.SetEnvironmentVariable("GAME_DATA_DIR", dataDir);
         PlayerLoop.Reset();
+        // a player past the city map's first-visit tutorial (J36), which would hold the first city's Play
+        Global.isWelcomingOnBoardingDone = true;
     }
 
-    /// <summary>What a restart of the game does to its memory: the engine forgets everything and re-reads the prefs file.</summary>
-    protected static void Restart() => PlayerLoop.Reset();
+    /// <summary>
+    /// What a restart of the game does to its memory: the engine forgets everything and re-reads the prefs file, and
+    /// Global's plain values are those of a new process.
+    /// </summary>
+    protected static void Restart()
+    {
+        PlayerLoop.Reset();
+        foreach (var start in globalAtStart.Value) typeof(Global).GetField(start.Key, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).SetValue(null, start.Value);
+    }
+
+    // Global's plain values as a new process starts with them (its field initializers), read once from a fresh load of the game
+    static readonly Lazy<Dictionary<string, object>> globalAtStart = new Lazy<Dictionary<string, object>>(() =>
+    {
+        var process = new AssemblyLoadContext("restart", true);
+        Type global = process.LoadFromAssemblyPath(typeof(Global).Assembly.Location).GetType("Global");
+        var values = global.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
+            .Where(f => !f.IsLiteral && !f.IsInitOnly && (f.FieldType.IsPrimitive || f.FieldType == typeof(string))).ToDictionary(f => f.Name, f => f.GetValue(null));
+        process.Unload();
+        return values;
+    });
 
     /// <summary>The game's start as the host runs it, up to the main menu.</summary>
     protected internal static void BootToMainMenu()

@@ -62,6 +62,7 @@ public class LevelUpCasinoOfferTests : GameTest
     {
         BootToMainMenu();
         Global.isCasinoEnabled = true;                    // the A/B answer
+        PlayerExperience.PL = Global.unlockCasinoExperienceLevel;
         MainMenuState.instance.OnClickCruiseRoyale();
         Assert.Equal(StateID.SlotMachineState, MenuSystem.instance.CurrentStateID);
         PlayerLoop.RunFrames(2);

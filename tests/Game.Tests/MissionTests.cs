@@ -60,4 +60,29 @@ public class MissionTests : GameTest
         Assert.False(NewMissionManager._newMissionLIst[0][1].isUnlocked);
         Assert.Empty(PlayerLoop.Exceptions);
     }
+
+    [Fact]
+    public void MissionProgressMadeInPlayIsTheSameAfterARestart()
+    {
+        Global.isPastaOnBoardingDone = true;
+        Global.isCoffeeOnBoardingDone = true;
+        EnterCity(0);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        Tap(GameObject.Find("Ingredient0_0"));
+        Tap(GameObject.Find("Ingredient1_Raw0"));
+        RunSeconds(7);
+        Drag(KitchenManager.instance.fryingPan[0].GetChild(0).gameObject, GameObject.Find("Plate1"));
+        Drag(GameObject.Find("Plate1"), Seated(0));
+
+        // the game started again: the missions page checks the red pasta mission against what was served before
+        Restart();
+        EnterCity(0);
+        DailyQuestUIHandler panel = DailyQuestUIHandler.Instance;
+        panel.OnClickShowUIButton();
+        PlayerLoop.RunFrames(5);
+        panel.OnClickMissions();
+        NewMissionManager.MissionUI red = NewMissionManager._newMissionLIst[0][0];
+        Assert.Equal(1, red.currentProgress);
+        Assert.Equal("1/" + red.targetProgress, Row(panel.go_MissionsGrid, 0).achievementUI.currentProgressText.text);
+    }
 }
