@@ -12,7 +12,8 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public static class Program
 {
-    const int framesPerCommand = 90;
+    // the frames a player's hand takes after the last press, move or release of a command is seen (a third of a second)
+    const int handFrames = 10;
     static StateID lastState;
     static string lastHud;
     static string lastQuestPanel;
@@ -35,7 +36,7 @@ public static class Program
             return 1;
         }
         // the menu's first frames run before a player's first tap can come
-        RunFrames(framesPerCommand, null);
+        RunFrames(90, null);
         PrintChanges();
 
         IEnumerable<string> commands = args.Length > 0 ? args : ReadLines();
@@ -43,9 +44,11 @@ public static class Program
         {
             if (string.IsNullOrWhiteSpace(line)) continue;
             Console.WriteLine("> " + line);
-            try { Run(line.Split(' ', StringSplitOptions.RemoveEmptyEntries)); }
+            int inputs = 0;
+            try { inputs = Run(line.Split(' ', StringSplitOptions.RemoveEmptyEntries)); }
             catch (Exception e) { e = e.InnerException ?? e; Console.WriteLine("command failed: " + e.Message + " " + e.StackTrace?.Split('\n').FirstOrDefault()?.Trim()); }
-            RunFrames(framesPerCommand, null);
+            // one frame sees each press, move and release; then the hand's moment
+            RunFrames(inputs + handFrames, null);
             PrintChanges();
         }
         return 0;
@@ -149,6 +152,16 @@ public static class Program
         string popup = MainMenuState.instance != null && MainMenuState.instance.textPopUp.activeSelf ? "popup: " + MainMenuState.instance.popupText.text : null;
         if (popup != null && popup != lastPopup) Console.WriteLine(popup);
         lastPopup = popup;
+        // the notification popup (a mistake the code checks: no internet, a challenge offline) and a locked city's popup
+        string notice = MainMenuState.instance != null && MainMenuState.instance.notificationPopUp.activeSelf
+            ? "notification popup: " + MainMenuState.instance.notificationTitleText.text + ": " + MainMenuState.instance.notificationText.text : null;
+        if (notice != null && notice != lastNotice) Console.WriteLine(notice);
+        lastNotice = notice;
+        CityUnlockInfoObjects locked = CitySelectionState.instance?.cityUnlockInfoObjects;
+        string lockedCity = locked != null && locked.cityLockedPopUp != null && locked.cityLockedPopUp.activeInHierarchy ? "locked city popup: " + string.Join(", ", new[] { locked.cityName.text,
+            locked.cityInfo1.text, "coins " + locked.coinsForUnlock.text, "gems " + locked.gemsForUnlock.text, locked.unlockGray.activeSelf ? locked.unlockInfoText.text.Replace("\n ", " ") : "" }.Where(t => t != "")) : null;
+        if (lockedCity != null && lockedCity != lastLockedCity) Console.WriteLine(lockedCity);
+        lastLockedCity = lockedCity;
         string questPanel = QuestPanel();
         if (questPanel != null && questPanel != lastQuestPanel) Console.WriteLine(questPanel);
         lastQuestPanel = questPanel;
@@ -176,7 +189,7 @@ public static class Program
         notificationsShown = new HashSet<AndroidNative.ScheduledNotification>(AndroidNative.instance.scheduledNotifications);
     }
 
-    static string lastUpgrades, lastPopup;
+    static string lastUpgrades, lastPopup, lastNotice, lastLockedCity;
 
     /// <summary>
     /// In a city, the levels of its upgrades (appliances, ingredients, products, exterior items, each item's level in
@@ -213,7 +226,8 @@ public static class Program
         return page + rows.Length + " rows, " + rows.Count(r => r.achievementUI.claimButtonObject.activeSelf) + " to claim";
     }
 
-    static void Run(string[] words)
+    /// <summary>Runs one command; answers how many mouse inputs it queued (each is seen by a frame of its own).</summary>
+    static int Run(string[] words)
     {
         switch (words[0])
         {
@@ -221,7 +235,7 @@ public static class Program
                 Vector3 at = ScreenPointOf(string.Join(" ", words, 1, words.Length - 1));
                 PlayerLoop.SetMouse(at, true);
                 PlayerLoop.SetMouse(at, false);
-                break;
+                return 2;
             case "drag":
                 // a name may hold a space ("Main Beverage"): the two names split where both name a collider
                 int split = Enumerable.Range(2, words.Length - 2).FirstOrDefault(k => Named(string.Join(" ", words, 1, k - 1)) != null && Named(string.Join(" ", words, k, words.Length - k)) != null);
@@ -230,7 +244,7 @@ public static class Program
                 PlayerLoop.SetMouse(from, true);
                 for (int i = 1; i <= 5; i++) PlayerLoop.SetMouse(Vector3.Lerp(from, to, i / 5f), true);
                 PlayerLoop.SetMouse(to, false);
-                break;
+                return 7;
             case "wait":
                 // the player waits: that many seconds of frames
                 RunFrames((int)(float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture) * Time.captureFramerate), null);
@@ -248,6 +262,7 @@ public static class Program
                 InvokeHandler(words);
                 break;
         }
+        return 0;
     }
 
     /// <summary>A gameplay tap: the screen point over the named object's collider.</summary>
