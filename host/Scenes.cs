@@ -1454,12 +1454,15 @@ public static class Scenes
         ["City8:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails.ID=270", "ProductDetails.ingredientsContains=52,53,55,56" } },
         ["City8:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails.ID=271" } },
         // Waffle street (J15, City9). On the counter: the waffle maker (its waffles Waffle_0.. are what a tap carries),
-        // the chocolate syrup dispenser, the vanilla milkshake and the plate stack of upgrade level 0, and the cupcake tray by the
-        // name the kitchen compares.
+        // the chocolate syrup dispenser, the fruit bowls, the vanilla milkshake and the plate stack of upgrade level 0, and the
+        // cupcake tray by the name the kitchen compares.
         ["WaffleKitchenManager"] = new[]
         {
             new[] { "WaffleMaker", "WaffleMaker", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "ChocolateSyrup_0", "SpriteRenderer.sprite=ChocolateSyrup", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Banana_0", "SpriteRenderer.sprite=Banana", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "StrawBerry_0", "SpriteRenderer.sprite=StrawBerry", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Blackberry_0", "SpriteRenderer.sprite=Blackberry", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "VanilaMilkShake_0", "SpriteRenderer.sprite=VanilaMilkShake", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "PlateChunk_0", "SpriteRenderer.sprite=PlateChunk", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
@@ -1487,7 +1490,11 @@ public static class Scenes
         ["WaffleKitchenManager.chocolateSyrup"] = new[] { new[] { "", "IngredientDetails.ID=58", "SpriteRenderer" } },
         ["WaffleKitchenManager.chocolateSyrup[0]"] = new[] { new[] { "=ChocolateSyrup_0" } }, ["WaffleKitchenManager.chocolateSyrup[1]"] = new[] { new[] { "=ChocolateSyrup_1" } },
         ["WaffleKitchenManager.chocolateSyrup[2]"] = new[] { new[] { "=ChocolateSyrup_2" } }, ["WaffleKitchenManager.chocolateSyrup[3]"] = new[] { new[] { "=ChocolateSyrup_3" } },
+        ["WaffleKitchenManager.banana"] = new[] { new[] { "", "IngredientDetails.ID=59", "SpriteRenderer" } },
+        ["WaffleKitchenManager.strawberry"] = new[] { new[] { "", "IngredientDetails.ID=60", "SpriteRenderer" } },
+        ["WaffleKitchenManager.blackberry"] = new[] { new[] { "", "IngredientDetails.ID=61", "SpriteRenderer" } },
         ["WaffleKitchenManager.vanilaMilkShake"] = new[] { new[] { "", "ProductDetails.ID=369", "SpriteRenderer" } },
+        ["WaffleKitchenManager.chocolateMilkShake"] = new[] { new[] { "", "ProductDetails.ID=370", "SpriteRenderer" } },
         // a plate holds its dish as child "Item", with the slab's layers by the same names and the fruit B banana,
         // Str strawberry and Bb blackberry
         ["WaffleKitchenManager.slab"] = new[]
@@ -1506,18 +1513,19 @@ public static class Scenes
         ["WaffleKitchenManager.slab[1]"] = new[] { new[] { "=Plate2" } },
         ["WaffleKitchenManager.slab[2]"] = new[] { new[] { "=Plate3" } },
         ["WaffleKitchenManager.slab[3]"] = new[] { new[] { "=Plate4" } },
-        // a dome (a name with "Storage", opened from level 4) keeps a dish as child 0 and shows a waffle as child 2
+        // a dome (a name with "Storage", opened from level 4, as many as its capacity) keeps a dish as child 0 and shows a
+        // waffle as child 2; the domes and their tops and bases are hidden until the kitchen opens them
         ["WaffleKitchenManager.StorageItems"] = new[]
         {
-            new[] { "", "StorageDetails", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "ProductManager", "SpriteRenderer", "inactive" },
+            new[] { "", "StorageDetails", "BoxCollider:1,1,1", "ProductMover", "inactive" }, new[] { "#0", "ProductManager", "SpriteRenderer", "inactive" },
             new[] { "#2", "SpriteRenderer" },
         },
         ["WaffleKitchenManager.StorageItems[0]"] = new[] { new[] { "=Storage1", "StorageDetails.ID=0" } },
         ["WaffleKitchenManager.StorageItems[1]"] = new[] { new[] { "=Storage2", "StorageDetails.ID=1" } },
         ["WaffleKitchenManager.StorageItems[2]"] = new[] { new[] { "=Storage3", "StorageDetails.ID=2" } },
         ["WaffleKitchenManager.StorageItems[3]"] = new[] { new[] { "=Storage4", "StorageDetails.ID=3" } },
-        ["WaffleKitchenManager.storageContainerTop"] = new[] { new[] { "", "SpriteRenderer" } },
-        ["WaffleKitchenManager.storageContainerBase"] = new[] { new[] { "", "SpriteRenderer" } },
+        ["WaffleKitchenManager.storageContainerTop"] = new[] { new[] { "", "SpriteRenderer", "inactive" } },
+        ["WaffleKitchenManager.storageContainerBase"] = new[] { new[] { "", "SpriteRenderer", "inactive" } },
         // the order items by product ID: a waffle dish by its ingredients in ascending order (placeholders: the waffle,
         // the ice cream or both, each with one syrup (chocolate, strawberry, maple, blueberry), each with no fruit, one,
         // two or all three, 272 to 367), the red velvet hot chocolate 368, the vanilla 369 and chocolate 370 milkshakes,
@@ -1710,6 +1718,10 @@ public static class Scenes
         LevelNames("AsianKitchenManager.bokChoy", "BokChoy_");
         LevelNames("BBQKitchenManager.mashedPotato", "MashedPotato_");
         LevelNames("BBQKitchenManager.hushPuppies", "HushPuppies_");
+        // the fruit a tap on Waffle street's bowls carries (J15)
+        LevelNames("WaffleKitchenManager.banana", "Banana_");
+        LevelNames("WaffleKitchenManager.strawberry", "StrawBerry_");
+        LevelNames("WaffleKitchenManager.blackberry", "Blackberry_");
         // Oriental street (J12, City6): the 24 plated dishes 189-212 are one cooked item (35 tofu, 36 fish, 37 steak) with any
         // of bok choy (38), soy gravy (39) and noodles (40), in that order; then green tea, dumplings and pudding
         Orders("City6", "189:35", "190:35 38", "191:35 39", "192:35 38 39", "193:35 40", "194:35 38 40", "195:35 39 40", "196:35 38 39 40",

@@ -49,4 +49,30 @@ public class WaffleKitchenTests : GameTest
         Assert.Equal(1, Global.discardDishesIntoDustbinInALevel);
         Assert.Empty(PlayerLoop.Exceptions);
     }
+
+    [Fact]
+    public void LaterLevelServesAWaffleWithBananaBesideItsMilkshake()
+    {
+        Global.isLevel_1_OnboardingInWaffleStreetDone = true;
+        PlayerPrefsX.SetBool("CUL8", true);
+        PlayerPrefs.SetInt("latestLevelUnlocked8", Global.Shuffle(6));
+        Restart();
+        EnterCity(8);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(6);   // the second customer wants a milkshake and 273
+        Tap(GameObject.Find("WaffleMaker"));
+        GameObject customer = Seated(1);
+        Drag(GameObject.Find("VanilaMilkShake_0"), customer);
+        Drag(GameObject.Find("Waffle_0"), GameObject.Find("WaffleSlab"));
+        Drag(GameObject.Find("ChocolateSyrup_0"), GameObject.Find("WaffleSlab"));
+        Tap(GameObject.Find("PlateChunk_0"));
+        RunSeconds(1);
+        Drag(GameObject.Find("WaffleSlab"), GameObject.Find("Plate1"));
+        Drag(GameObject.Find("Banana_0"), GameObject.Find("Plate1"));
+        Assert.Equal(273, GameObject.Find("Plate1").transform.GetChild(0).GetComponent<ProductManager>().productID);
+
+        Drag(GameObject.Find("Plate1"), customer);
+        RunSeconds(1);
+        AssertServedAndPaid(1);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
 }
