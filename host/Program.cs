@@ -126,7 +126,7 @@ public static class Program
             string seen = figure == null ? (orders[id].IsServed ? "gone, served" : "gone, not served")
                 : figure.isComing ? "comes in as " + figure.name
                 : figure.isGoing ? (orders[id].IsServed ? "served, leaves" : "leaves")
-                : "waits for " + string.Join(",", orders[id].ItemID);
+                : "waits for " + string.Join(",", CustomerHandler.instance.customerDetails[id].ItemID);
             if (customers.TryGetValue(id, out string last) && last == seen) continue;
             customers[id] = seen;
             Console.WriteLine("customer " + id + " " + seen);

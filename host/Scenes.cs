@@ -1340,11 +1340,16 @@ public static class Scenes
         // layers), grilled corn (44), grilled zucchini (46) and bread (48); a side tray ("Tray1", "Tray2", types 4 and 5)
         // holds mashed potato (42), hush puppies (43), bread and baked beans (49). A grill cooks its first child, the pork
         // chop a tap picks up. The sides at each level are on the counter. The root beer glass (ingredient 45) stands under
-        // its dispenser; the key lime pie tray.
+        // its dispenser; the key lime pie tray. The mac'n'cheese oven and the corn dog fryer start the appetizer station on the
+        // kitchen (timed as the oven, appliance 5), the grandparent of their plates: a plate of type 6 ("MacNCheesePlate")
+        // holds the mac'n'cheese (47) and its root beer (child 0), one of type 9 ("CornDogPlate") the corn dog (50) and its
+        // zucchini, each hidden until cooked.
         ["BBQKitchenManager"] = new[]
             {
-                new[] { "", "BBQKitchenManager.platesOrignalScale=1" }, new[] { "PorkChopsPlatesChunk", "ProductMover", "BoxCollider:1,1,1" },
+                new[] { "", "BBQKitchenManager.platesOrignalScale=1", "PotatoWedgesManager.applianceIndex=5" },
+                new[] { "PorkChopsPlatesChunk", "ProductMover", "BoxCollider:1,1,1" },
                 new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1" },
+                new[] { "Mac n cheese oven", "ProductMover", "BoxCollider:1,1,1" }, new[] { "Corn Dog Fryer", "ProductMover", "BoxCollider:1,1,1" },
             }
             .Concat(PerLevel("PorkChopsRaw_", "ProductMover", "BoxCollider:1,1,1")).ToArray(),
         ["BBQKitchenManager.slab"] = new[]
@@ -1378,6 +1383,9 @@ public static class Scenes
         },
         ["BBQKitchenManager.mashedPotato"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=42", "ProductMover", "BoxCollider:1,1,1", "active" } },
         ["BBQKitchenManager.hushPuppies"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=43", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["BBQKitchenManager.grilledCorn"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=44", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["BBQKitchenManager.macCheesePlate"] = BBQCookedPlate("MacNCheesePlate", 6),
+        ["BBQKitchenManager.cornDogPlate"] = BBQCookedPlate("CornDogPlate", 9),
         ["City7:BeverageManager.colaDispencer"] = new[]
         {
             new[] { "=Main Beverage", "SpriteRenderer", "ProductDetails.ID=220", "ProductDetails.price=4", "IngredientDetails.ID=45", "BeverageDispenser", "ProductMover", "BoxCollider:1,1,1" },
@@ -1687,6 +1695,13 @@ public static class Scenes
         new[] { "Item", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "IngredientDetails.ID=" + id },
     };
 
+    /// <summary>A BBQ plate the mac'n'cheese oven or the corn dog fryer fills: the plate (its own dish), its side, its type on the holder.</summary>
+    static string[][] BBQCookedPlate(string name, int type) => new[]
+    {
+        new[] { "=" + name, "SpriteRenderer", "ProductManager.item=.", "ProductMover", "BoxCollider:1,1,1", "inactive" },
+        new[] { "#0", "SpriteRenderer", "inactive" }, new[] { "^", "PlateDetails.ID=" + type, "SpriteRenderer" },
+    };
+
     /// <summary>A city's order items, CustomerHandler.item in its scene, in slot order ("id" or "id:ingredient ids"), as many as its kitchen's matcher reads.</summary>
     static void Orders(string scene, params string[] items)
     {
@@ -1710,6 +1725,7 @@ public static class Scenes
         LevelNames("AsianKitchenManager.bokChoy", "BokChoy_");
         LevelNames("BBQKitchenManager.mashedPotato", "MashedPotato_");
         LevelNames("BBQKitchenManager.hushPuppies", "HushPuppies_");
+        LevelNames("BBQKitchenManager.grilledCorn", "GrilledCorn_");
         // Oriental street (J12, City6): the 24 plated dishes 189-212 are one cooked item (35 tofu, 36 fish, 37 steak) with any
         // of bok choy (38), soy gravy (39) and noodles (40), in that order; then green tea, dumplings and pudding
         Orders("City6", "189:35", "190:35 38", "191:35 39", "192:35 38 39", "193:35 40", "194:35 38 40", "195:35 39 40", "196:35 38 39 40",

@@ -20,6 +20,36 @@ public partial class BBQKitchenManager : MonoBehaviour {
     }
 
     /// <summary>
+    /// A tap on the mac'n'cheese oven or the corn dog fryer starts the street's appetizer station (PotatoWedgesManager,
+    /// the plates' grandparent). Once its batch is ready, the plates of each appliance started, as many as its capacity
+    /// at its upgrade level, take their dish (mac'n'cheese 47, a corn dog 50), and the station is free again.
+    /// </summary>
+    void Update ()
+    {
+        if (!PotatoWedgesManager.instance.isReady || !(startMacNCheeseOven || startCornDogFryer)) {
+            return;
+        }
+        if (startMacNCheeseOven) {
+            CookOnPlates (5, 47, i => macCheesePlate[i]);
+        }
+        if (startCornDogFryer) {
+            CookOnPlates (6, 50, i => cornDogPlate[i].transform);
+        }
+        startMacNCheeseOven = false;
+        startCornDogFryer = false;
+        ProductManager.added = false;
+        PotatoWedgesManager.instance.ResetAfterRightDelivery ();
+    }
+
+    void CookOnPlates (int appliance, int ingredientID, System.Func<int, Transform> plate)
+    {
+        ApplianceUpgrade u = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[appliance];
+        for (int i = 0; i < u.capacity[u.upgradeLevel]; i++) {
+            plate (i).GetComponent<ProductManager> ().SetPlateItemsForBBQStreet (ingredientID);
+        }
+    }
+
+    /// <summary>
     /// Only child 0 of each slab and tray is searched. Each ingredient ID maps to a fixed slot in
     /// the current city's ingredientUpgrade list, and upgradeLevel indexes the sprite array, so
     /// every sprite array needs one entry per reachable upgrade level.

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>BBQ street (J13, City7): pork chops grilled and plated through the street's tutorial, side trays built from the counter.</summary>
+/// <summary>BBQ street (J13, City7): pork chops grilled and plated through the street's tutorial, side trays built from the counter, a corn dog from the fryer.</summary>
 public class BBQKitchenTests : GameTest
 {
     // level 1's customers order 216 (pork chops), 225 (mashed potato and hush puppies), 216
@@ -41,6 +41,26 @@ public class BBQKitchenTests : GameTest
         Assert.Equal(225, tray.productID);
 
         ThrowAway(Named("Tray1"), tray);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void ACornDogFromTheFryerAndARootBeerServeLevel10sFourthCustomer()
+    {
+        PlayerPrefs.SetInt("latestLevelUnlocked6", Global.Shuffle(10));
+        Global.isMashPotatoOnBoardingDone = true;
+        PlayerPrefsX.SetBool("CUL6", true);
+        Restart();
+        EnterCity(6);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(10);
+        Tap(Named("Corn Dog Fryer"));
+        RunSeconds(20);                                    // level 10's fourth customer, due at 26 s, orders 219 and 220
+        GameObject customer = Seated(3);
+        Drag(Named("CornDogPlate"), customer);
+        Assert.Equal(new[] { 220 }, CustomerHandler.instance.customerDetails[3].ItemID);
+        Drag(Named("Main Beverage"), customer);
+        RunSeconds(1);
+        AssertServedAndPaid(3);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 }
