@@ -24,6 +24,7 @@ public static class Program
     public static int Main(string[] args)
     {
         PlayerLoop.SceneBuilder = Scenes.Build;
+        GameLog.Start();
         SceneManager.sceneLoaded += (scene, mode) => Console.WriteLine("scene loaded: " + scene.name);
         SceneManager.LoadScene("Splash");
         PlayerLoop.Frame();
@@ -92,6 +93,8 @@ public static class Program
         "ThanksGivingEvent.cyberMondayOfferPopUp",
         // Upgrades and refills (J23-J26): the mini store, where a purchase short of coins or gems sends the player
         "MiniStoreScript.miniStorePanel",
+        // Offers and starter packs (J34): the starter pack and the offer pack
+        "PitchSystem.starterPack", "PitchSystem.offerPopup",
     };
     static readonly Dictionary<string, bool> shown = new Dictionary<string, bool>();
     static InGameBoardingIDs lastStep;

@@ -58,6 +58,8 @@ public static class Scenes
             new[] { "DailyRewardSystem", "DailyRewardSystem" },
             new[] { "SeasonalEventManager", "SeasonalEventManager" },
             new[] { "PartyBus", "CoinToGemConverter" },
+            // Offers and starter packs (J34): the starter pack and the offer pack that the menu and the store show
+            new[] { "PitchSystem", "PitchSystem" },
         },
     };
 

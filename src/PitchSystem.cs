@@ -95,6 +95,11 @@ public class PitchSystem : MonoBehaviour
             if (starterPack != null)
                 starterPack.SetActive(true);
         }
+
+        // While its timer runs, the starter pack is the offer the store sells in place of its
+        // third coin and gem packs (InAppPurchaseScript).
+        if (IsStarterPackTimerStarted && !IsStarterPackTimerEnded)
+            IsOfferAvailable = true;
     }
 
     void Update()
@@ -102,6 +107,7 @@ public class PitchSystem : MonoBehaviour
         if (IsStarterPackTimerStarted && !IsStarterPackTimerEnded && HoursSince("StarterPackStartTime") >= starterPackHours)
         {
             IsStarterPackTimerEnded = true;
+            IsOfferAvailable = false;
             if (starterPack != null)
                 starterPack.SetActive(false);
         }

@@ -5,8 +5,8 @@ using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Runs the start in the Splash scene: logs the player in, loads the saved game and moves on to
-/// the MainMenu scene. There is no game backend here, so every login is a guest login that plays
-/// from the data saved on the device (PlayerPrefs).
+/// the MainMenu scene. Every login is a guest login that plays from the data saved on the device
+/// (PlayerPrefs); the backend's answer to it only gives the live version of the store's catalogue.
 /// </summary>
 public class ServerDataHandler : MonoBehaviour
 {
@@ -47,8 +47,8 @@ public class ServerDataHandler : MonoBehaviour
     }
 
     /// <summary>
-    /// Logs in as a guest: with no account server, that means playing from the saved game on the
-    /// device. Later calls while the first login runs are ignored.
+    /// Logs in as a guest: the backend is asked for the live catalogue version, and the game plays
+    /// from the saved game on the device. Later calls while the first login runs are ignored.
     /// </summary>
     public void GuestLogin()
     {
@@ -57,6 +57,7 @@ public class ServerDataHandler : MonoBehaviour
             return;
         }
         loginStarted = true;
+        new Miveria.LoginRequest().Execute();
         CallLoadOfflineGameData();
     }
 
@@ -93,9 +94,8 @@ public class ServerDataHandler : MonoBehaviour
         // The A/B answers switch features on or off before the catalogue and the menus read them.
         SwrveManager.GetInstance().CheckAnyABTestingEnabled();
 
-        // No server announces a newer catalogue, so the live version is the one already on the
-        // device, and StartCustom works from the local copy.
-        ServerIAPHandler.serverControlFileLiveVersion = ServerIAPHandler.Instance.serverControlFileLocalVersion;
+        // The login's answer gave the live catalogue version ("-1", the local copy, when none came):
+        // StartCustom downloads a newer one, else works from the copy on the device.
         ServerIAPHandler.Instance.StartCustom();
         progressCounter = 1f;
         yield return null;

@@ -11,6 +11,7 @@ namespace Amazon.MobileAnalytics
         public void RecordEvent(MonetizationEvent monetizationEvent)
         {
             Recorded.Add(monetizationEvent);
+            UnityEngine.PlayerLoop.AnalyticsEvent?.Invoke("AWS", "monetization " + monetizationEvent.ProductId);
         }
 
         public class MonetizationEvent

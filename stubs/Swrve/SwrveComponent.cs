@@ -64,6 +64,9 @@ namespace SwrveUnity
         static void Record(string call, string name, Dictionary<string, string> payload)
         {
             Sent.Add(new SwrveRecord { Call = call, Name = name, Payload = payload == null ? null : new Dictionary<string, string>(payload) });
+            // a user update sets properties and is no event
+            if (call != "UserUpdate")
+                UnityEngine.PlayerLoop.AnalyticsEvent?.Invoke("Swrve", call == "NamedEvent" ? name : call + " " + name);
         }
 
         public void NamedEvent(string name, Dictionary<string, string> payload = null)

@@ -59,6 +59,7 @@ namespace TiltingPoint
                 TransactionId = transactionId,
                 Payload = payload
             });
+            UnityEngine.PlayerLoop.AnalyticsEvent?.Invoke("TiltingPoint", "TrackIAP " + type + " " + sku);
             if (onComplete != null)
                 onComplete();
         }

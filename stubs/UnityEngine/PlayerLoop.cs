@@ -29,6 +29,10 @@ namespace UnityEngine
         // Set once Application.Quit has been called.
         public static bool QuitRequested => Application.s_QuitRequested;
 
+        // Told of each event an analytics SDK stand-in receives (SDK, event name) and each clip an AudioSource starts.
+        public static Action<string, string> AnalyticsEvent;
+        public static Action<AudioSource, AudioClip> ClipStarted;
+
         // One frame: Start of new scripts, mouse messages, Update, due Invokes and coroutines, animators/audio/particles,
         // LateUpdate, end-of-frame coroutines, pending destroys, a pending scene load, then time advances.
         public static void Frame()

@@ -492,6 +492,7 @@ namespace UnityEngine
         {
             if (clip is null) { m_Playing = false; return; }
             m_Playing = true; m_Paused = false; m_Time = 0f;
+            PlayerLoop.ClipStarted?.Invoke(this, clip);
         }
         public void Play(ulong delay) => Play();
         public void PlayDelayed(float delay) => Play();
@@ -502,7 +503,9 @@ namespace UnityEngine
         public void PlayOneShot(AudioClip clip, float volumeScale)
         {
             if (OneShots == null) OneShots = new List<AudioClip>();
-            if (!(clip is null)) OneShots.Add(clip);
+            if (clip is null) return;
+            OneShots.Add(clip);
+            PlayerLoop.ClipStarted?.Invoke(this, clip);
         }
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position) => PlayClipAtPoint(clip, position, 1f);
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume)

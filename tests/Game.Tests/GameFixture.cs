@@ -27,6 +27,7 @@ public abstract class GameTest : IDisposable
         CompleteProject.Purchaser.m_StoreExtensionProvider = null;
         CompleteProject.Purchaser.isInitialising = false;
         ServerIAPHandler.callOnce = true;
+        ServerIAPHandler.serverControlFileLiveVersion = "-1";
         InAppPurchaseScript.typeOfPayer = TypeOfPayer.NonPayer;
         IAPMenuUIElements.elementDataList = new IAPMenuUIElements.ElementDataList();
         com.adjust.sdk.purchase.AdjustPurchase.pending.Clear();

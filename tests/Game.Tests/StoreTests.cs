@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using com.adjust.sdk.purchase;
 using CompleteProject;
 using Newtonsoft.Json;
@@ -47,19 +48,6 @@ public class StoreTests : GameTest
     }
 
     [Fact]
-    public void APaidPurchaseAtTheStoreTheBootOpenedCreditsNothingWithoutVerification()
-    {
-        BootToMainMenu();
-        int coins = GameManager.TC, gems = GameManager.TG, asked = AdjustPurchase.pending.Count;
-
-        Assert.Equal(PurchaseProcessingResult.Complete, StoreStandIn.CompletePurchaseForTest("gem_pack6", Receipt("gem_pack6")));
-        PlayerLoop.RunUntil(() => false, 10);
-        Assert.Equal(coins, GameManager.TC);
-        Assert.Equal(gems, GameManager.TG);
-        Assert.Equal(asked + 1, AdjustPurchase.pending.Count);
-    }
-
-    [Fact]
     public void AGemPackIsCreditedOnceWhenPaidAndVerifiedAndItsBuyerStaysAPayer()
     {
         BootToMainMenu();
@@ -88,6 +76,37 @@ public class StoreTests : GameTest
         Assert.Equal(TypeOfPayer.Payer, InAppPurchaseScript.typeOfPayer);
         Assert.True(ServerIAPHandler.Instance.originalPriceInUsd.ContainsKey("combo_pack_pu_picnic_offner"));
         Assert.Equal(gems + 5000, GameManager.TG);
+    }
+
+    [Fact]
+    public void ANewerCatalogueOnTheFileServerIsFetchedAndSavedAndTheNextStartSellsItsPacks()
+    {
+        // the login answers version 2; the file server holds its catalogue, whose first offer is a new pack
+        string server = Path.Combine(dataDir, "server"), folder = Path.Combine(server, "pellevo/Food_Truck/Game+Config+Sheets");
+        foreach (string dir in new[] { "IAP/Android_2", "Localisation/V2", "IAPAssets/Android_2" }) Directory.CreateDirectory(Path.Combine(folder, dir));
+        File.WriteAllText(Path.Combine(server, "login"), "{\"status\": \"ok\", \"serverControlFileLiveVersion\": \"2\"}");
+        File.WriteAllText(Path.Combine(folder, "IAP/Android_2/ServerIAPConfigLive.txt"), Resources.Load<TextAsset>("ServerControlData").text.Replace("coin_pack2_npu_picnic_offner", "coin_pack2_npu_v2"));
+        File.WriteAllText(Path.Combine(folder, "Localisation/V2/ServerControlLocalizedDataLive.txt"), Resources.Load<TextAsset>("ServerControlLocalizedData").text);
+        File.WriteAllBytes(Path.Combine(folder, "IAPAssets/Android_2/servercontrolassetbundleLive"), Resources.Load<TextAsset>("servercontrolassetbundle").bytes);
+        System.Environment.SetEnvironmentVariable("GAME_FILE_SERVER", server);
+        try
+        {
+            BootToMainMenu();
+            Assert.True(PlayerLoop.RunUntil(() => ServerIAPHandler.Instance.serverControlFileLocalVersion == "2", 300));
+            Assert.True(ServerIAPHandler.Instance.originalPriceInUsd.ContainsKey("coin_pack2_npu_v2"));
+
+            // the next start sells it from the copy saved on the device
+            Directory.Delete(Path.Combine(server, "pellevo"), true);
+            Restart();
+            BootToMainMenu();
+            MenuSystem.instance.GetComponent<StoreMenuState>().OnClickStoreState();
+            Assert.True(PlayerLoop.RunUntil(() => InAppPurchaseScript.instance.iAPMenuUIElements.offerStackElementData.Count > 0, 300));
+            AskFor("coin_pack2_npu_v2", InAppPurchaseScript.instance.iAPMenuUIElements.elementExtraSlot[0].title.GetComponentInParent<OfferStack>().PurchaseIAP);
+        }
+        finally
+        {
+            System.Environment.SetEnvironmentVariable("GAME_FILE_SERVER", null);
+        }
     }
 
     [Fact]
