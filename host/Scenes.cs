@@ -866,11 +866,14 @@ public static class Scenes
         // it where the dish is, so a bowl, a customer or the dustbin a dish is dropped on reaches that far above its cell
         ["City16:CustomerHandler.Customers"] = new[] { new[] { "", "BoxCollider:1,1.6,1" } },
         ["City16:RamenStreetKitchenManager.dustbin"] = new[] { new[] { "", "BoxCollider:1,1.6,1" } },
-        // Taco street (J21, City17): a plate ("Plates_" in its name) holds its dish ("Item"); a chips plate its nachos
-        // ("NachoItem"); the plate stack two children (the level-1 tutorial taps it, so the scene shows it from the start); the
-        // plain tortillas; the guacamole (125) picked up beside its bowl a tap reaches; a hard shell maker its cooker with its
-        // fryer, and the cooker's stages each a taco (child 0), the cooked taco (132) and the burnt one carried by their own
-        // collider; the game timer the cookers count on sits on the kitchen, the flan tray under it
+        // Taco street (J21, City17): a plate ("Plates_" in its name) holds its dish ("Item"); a chips plate ("ChipsPlate", ids
+        // 6 on) its nachos ("NachoItem", hidden until the chips maker fills it with chips, 131), the station that the kitchen
+        // resets once they are served on its parent; the chips maker and the rice cooker by their upgrade level, each a
+        // station of its own (their appliances 1 and 6), the rice waiting in its pot; the plate stack two children (the
+        // level-1 tutorial taps it, so the scene shows it from the start); the plain tortillas; the guacamole (125), cheese
+        // (126), salsa (127) and refried beans (130) picked up beside their bowls a tap reaches; a hard shell maker its cooker
+        // with its fryer, and the cooker's stages each a taco (child 0), the cooked taco (132) and the burnt one carried by
+        // their own collider; the game timer the cookers count on sits on the kitchen, the flan tray under it
         ["TacoKitchenManager.slab"] = new[]
         {
             new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Item", "ProductManager", "SpriteRenderer", "ProductManager.item=." },
@@ -879,17 +882,41 @@ public static class Scenes
         ["TacoKitchenManager.slab[1]"] = new[] { new[] { "=Plates_2" } },
         ["TacoKitchenManager.slab[2]"] = new[] { new[] { "=Plates_3" } },
         ["TacoKitchenManager.slab[3]"] = new[] { new[] { "=Plates_4" } },
-        ["TacoKitchenManager.chips_Appatizer_Plates"] = new[] { new[] { "NachoItem", "ProductManager", "SpriteRenderer", "ProductManager.item=." } },
+        ["TacoKitchenManager.chips_Appatizer_Plates"] = new[]
+        {
+            new[] { "", "SpriteRenderer" }, new[] { "^", "PotatoWedgesManager" },
+            new[] { "NachoItem", "ProductManager", "SpriteRenderer", "ProductManager.item=.", "BoxCollider:1,1,1", "ProductMover", "inactive" },
+            new[] { "NachoItem/Nacho", "IngredientDetails.ID=131", "SpriteRenderer", "inactive" },
+        },
+        ["TacoKitchenManager.chips_Appatizer_Plates[0]"] = new[] { new[] { "=ChipsPlate_1", "PlateDetails.ID=6" } },
+        ["TacoKitchenManager.chips_Appatizer_Plates[1]"] = new[] { new[] { "=ChipsPlate_2", "PlateDetails.ID=7" } },
+        ["TacoKitchenManager.chips_Appatizer_Plates[2]"] = new[] { new[] { "=ChipsPlate_3", "PlateDetails.ID=8" } },
+        ["TacoKitchenManager.chips_Appatizer_Plates[3]"] = new[] { new[] { "=ChipsPlate_4", "PlateDetails.ID=9" } },
+        ["TacoKitchenManager.appliance_ChipsMaker"] = new[] { new[] { "=TortillaChipsMaker", "BoxCollider:1,1,1", "ProductMover", "PotatoWedgesManager.applianceIndex=1" } },
+        ["TacoKitchenManager.appliance_MexicanaRiceMaker"] = new[]
+        {
+            new[] { "=MexicanRiceMaker", "BoxCollider:1,1,1", "ProductMover", "PotatoWedgesManager.applianceIndex=6" }, new[] { "MexicanRice", "SpriteRenderer", "inactive" },
+            new[] { "MexicanRice/MexicanRice_Picker", "IngredientDetails.ID=128", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "", "PotatoWedgesManager.appetizer=MexicanRice" },
+        },
         ["TacoKitchenManager.ingredient_Plate_Chunk"] = new[]
         {
-            new[] { "=PlateChunk", "BoxCollider:1,1,1", "ProductMover", "active" }, new[] { "#0", "SpriteRenderer" }, new[] { "#1", "SpriteRenderer" },
+            new[] { "=PlateChunk", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "active" }, new[] { "#0", "SpriteRenderer" }, new[] { "#1", "SpriteRenderer" },
         },
         ["TacoKitchenManager.ingredient_PlainTortilla_Chunk"] = new[] { new[] { "=PlainTortilla", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "active" } },
         ["TacoKitchenManager.ingredient_Guacamole_Picker"] = new[]
         {
             new[] { "", "IngredientDetails.ID=125", "SpriteRenderer" }, new[] { "^/Guacamole", "BoxCollider:1,1,1", "ProductMover" },
         },
-        ["TacoKitchenManager.ingredient_Cheese_Chunk"] = new[] { new[] { "#0" } },
+        ["TacoKitchenManager.ingredient_Cheese_Chunk"] = new[] { new[] { "#0", "IngredientDetails.ID=126", "SpriteRenderer" } },
+        ["TacoKitchenManager.ingredient_Cheese_Chunk[0]"] = new[] { new[] { "^/Cheese", "BoxCollider:1,1,1", "ProductMover" } },
+        ["TacoKitchenManager.ingredient_Salsa_Picker"] = new[]
+        {
+            new[] { "", "IngredientDetails.ID=127", "SpriteRenderer" }, new[] { "^/Salsa", "BoxCollider:1,1,1", "ProductMover" },
+        },
+        ["TacoKitchenManager.ingredient_Refriedbeans_Picker"] = new[]
+        {
+            new[] { "", "IngredientDetails.ID=130", "SpriteRenderer" }, new[] { "^/RefriedBeans", "BoxCollider:1,1,1", "ProductMover" },
+        },
         ["TacoKitchenManager.appliance_HardShellTacoMaker"] = new[] { new[] { "", "TacoCooking", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Taco_Fryer", "SpriteRenderer" } },
         ["TacoKitchenManager.appliance_HardShellTacoMaker[0]"] = new[] { new[] { "=HardShellTacoMaker1" } },
         ["TacoKitchenManager.appliance_HardShellTacoMaker[1]"] = new[] { new[] { "=HardShellTacoMaker2" } },
@@ -1736,12 +1763,13 @@ public static class Scenes
             "682:114 117 121", "683:114 119 121", "684:115 122", "685:116 122", "686:121", "687:115 121", "688:116 121",
             "689:115 116 122", "690:119 123", "691:118 120", "692:114 117", "693:114 119", "694:121 122", "695:115 116 121",
             "696:115 121 122", "697:116 121 122", "698:115 116 121 122", "699", "700", "701", "702", "703");
-        // Taco street (J21, City17), 704-728: hard shell tacos (132) alone and with the toppings 125 guacamole, 126 cheese,
-        // 127 salsa, 128 rice; bowl tacos (133); chips (131); 704, the empanada and the flan ready-made
-        Orders("City17", "704", "705:132", "706:125 132", "707:126 132", "708:128 132", "709:127 132", "710:125 126 132",
+        // Taco street (J21, City17), 704-728: hard shell tacos (132) alone and with the toppings 125 guacamole (705, the
+        // tutorial's), 126 cheese, 127 salsa, 128 rice, 130 refried beans; bowl tacos (133); chips (131) with guacamole (724,
+        // the tutorial's), salsa or refried beans; the empanada and the flan ready-made
+        Orders("City17", "704:132", "705:125 132", "706:126 132", "707:127 132", "708:128 132", "709:130 132", "710:125 126 132",
             "711:125 127 132", "712:126 127 132", "713:125 126 127 132", "714:133", "715:125 133", "716:126 133",
             "717:128 133", "718:127 133", "719:130 133", "720:125 126 133", "721:125 127 133", "722:126 127 133",
-            "723:125 126 127 133", "724:131", "725:125 131", "726:127 131", "727", "728");
+            "723:125 126 127 133", "724:125 131", "725:127 131", "726:130 131", "727", "728");
     }
 
     static int nextCell;

@@ -363,7 +363,7 @@ public partial class Global
     public static bool showOnBoardingForMissions;
     public static bool tacoLevel18OnBoardingDone { get { return PlayerPrefsX.GetBool("tacoLevel18OnBoardingDone", false); } set { PlayerPrefsX.SetBool("tacoLevel18OnBoardingDone", value); } }
     public static bool tacoLevel7OnBoardingDone { get { return PlayerPrefsX.GetBool("tacoLevel7OnBoardingDone", false); } set { PlayerPrefsX.SetBool("tacoLevel7OnBoardingDone", value); } }
-    public static bool tacoSecondCustomerCame;
+    public static bool tacoSecondCustomerCame { get { return PlayerPrefsX.GetBool("tacoSecondCustomerCame", false); } set { PlayerPrefsX.SetBool("tacoSecondCustomerCame", value); } }
 
     #endregion
 

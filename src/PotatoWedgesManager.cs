@@ -37,6 +37,12 @@ public class PotatoWedgesManager : MonoBehaviour
 
     public void StartNow()
     {
+        // Taco street's taps flag the station they start (its chips maker or rice cooker), which starts instead
+        if (Global.cityID == 16 && TacoKitchenManager.instance.TakeFlaggedStation() is PotatoWedgesManager station && station != this)
+        {
+            station.StartNow();
+            return;
+        }
         // One batch at a time: a tap while cooking or while an item waits does nothing.
         if (isPreparing || isReady)
         {

@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 using Facebook.Unity;
 using Firebase.Analytics;
@@ -205,6 +206,60 @@ public partial class TacoKitchenManager : MonoBehaviour
                 appliance_HardShellTacoMaker[i].transform.Find("Taco_Fryer").gameObject.GetComponent<SpriteRenderer>().sprite = appliance_HardShellTacoMaker_SpriteDetails[upgradeLevelFor_HardShellTacoMakerAppliance].sprite;
             }
         }
+    }
+
+    /// <summary>
+    /// The station that a tap has just flagged, for PotatoWedgesManager to start: the chips maker or the rice cooker shown at
+    /// its upgrade level (null for none); the flags are taken. A station that starts a batch is watched until it is ready.
+    /// </summary>
+    public PotatoWedgesManager TakeFlaggedStation()
+    {
+        bool chips = startChipsMaker;
+        GameObject[] stations = chips ? appliance_ChipsMaker : startMexicanRiceCooker ? appliance_MexicanaRiceMaker : null;
+        startChipsMaker = startMexicanRiceCooker = startEmpanadaOven = false;
+        if (stations == null)
+        {
+            return null;
+        }
+        PotatoWedgesManager station = stations[UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[chips ? 1 : 6].upgradeLevel].GetComponent<PotatoWedgesManager>();
+        if (!station.isPreparing && !station.isReady)
+        {
+            StartCoroutine(StationReady(station, chips));
+        }
+        return station;
+    }
+
+    /// <summary>
+    /// A batch ready: the chips go onto the chips plates the maker serves (131 on each), and the maker is free again; the rice
+    /// waits in its pot until it is put on a plate or thrown away. The tutorial's waiting step moves on.
+    /// </summary>
+    IEnumerator StationReady(PotatoWedgesManager station, bool chips)
+    {
+        yield return new WaitUntil(() => station.isReady);
+        if (chips)
+        {
+            ApplianceUpgrade maker = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[1];
+            for (int i = 0; i < maker.capacity[maker.upgradeLevel]; i++)
+            {
+                Transform nachos = chips_Appatizer_Plates[i].transform.Find("NachoItem");
+                nachos.gameObject.SetActive(true);
+                nachos.GetComponent<ProductManager>().SetPlateItemsForTacoStreet(131);
+            }
+            station.ResetAfterRightDelivery();
+            if (OnBoarding.instance.currentBoardingID == InGameBoardingIDs.WaitForChipsToCook && OnBoarding.instance.onBoardingPlaying)
+            {
+                OnBoarding.instance.HideInGameOnBoarding(InGameBoardingIDs.WaitForChipsToCook);
+                OnBoarding.instance.DisplayInGameOnBoarding(InGameBoardingIDs.AddGuacamoleOnChips);
+            }
+            yield break;
+        }
+        if (OnBoarding.instance.currentBoardingID == InGameBoardingIDs.TapOnRiceCookerToStartCooking && OnBoarding.instance.onBoardingPlaying)
+        {
+            OnBoarding.instance.HideInGameOnBoarding(InGameBoardingIDs.TapOnRiceCookerToStartCooking);
+            OnBoarding.instance.DisplayInGameOnBoarding(InGameBoardingIDs.TapOnPlates2);
+        }
+        yield return new WaitWhile(() => station.isReady);
+        station.appetizer.SetActive(false);
     }
 
     public static bool ingredientSetOnPlate = false;

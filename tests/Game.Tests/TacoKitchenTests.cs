@@ -27,10 +27,11 @@ public class TacoKitchenTests : GameTest
     }
 
     [Fact]
-    public void HardShellTacoIsServedAndPaid()
+    public void HardShellTacoWithGuacamoleIsServedAndPaid()
     {
         StartLevel();
         GameObject plate = HardShellTacoOnAPlate();
+        Drag(GameObject.Find("Guacamole"), plate);
         Assert.Equal(705, plate.transform.Find("Item").GetComponent<ProductManager>().productID);
 
         Drag(plate, Seated(0));
@@ -39,21 +40,49 @@ public class TacoKitchenTests : GameTest
     }
 
     [Fact]
-    public void TacoWithGuacamoleIsRefusedByTheCustomerWhoOrderedItPlainAndThrownAway()
+    public void PlainTacoIsRefusedByTheCustomerWhoOrderedItWithGuacamoleAndThrownAway()
     {
         StartLevel();
         GameObject plate = HardShellTacoOnAPlate();
-        Drag(GameObject.Find("Guacamole"), plate);
-        Assert.Equal(706, plate.transform.Find("Item").GetComponent<ProductManager>().productID);
+        ProductManager dish = plate.transform.Find("Item").GetComponent<ProductManager>();
+        Assert.Equal(704, dish.productID);
 
         Drag(plate, Seated(0));
         RunSeconds(2);
         AssertRefused(0);
 
-        int price = plate.transform.Find("Item").GetComponent<ProductManager>().productPrice;
-        Drag(plate, GameObject.Find("DustBin"));
-        Assert.Equal(price, GameManager.coinsLost);
-        Assert.Equal(-1, plate.transform.Find("Item").GetComponent<ProductManager>().productID);
+        ThrowAway(plate, dish);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    /// <summary>
+    /// Level 10, where the rice cooker opens: its rice put on a plate and a taco on the rice make the taco with rice (708)
+    /// that the fourth customer orders beside a salsa taco, and that customer takes it.
+    /// </summary>
+    [Fact]
+    public void TacoOnRiceFromTheRiceCookerIsTakenByTheCustomerWhoOrderedIt()
+    {
+        PlayerPrefs.SetInt("latestLevelUnlocked16", Global.Shuffle(10));
+        PlayerPrefsX.SetBool("CUL16", true);
+        Restart();
+        Global.isTacoStreetLevel1TacoOnBoardingDone = true;
+        EnterCity(16);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(10);
+
+        Tap(Named("MexicanRiceMaker"));
+        RunSeconds(6);
+        Tap(GameObject.Find("PlateChunk"));
+        RunSeconds(1);
+        GameObject plate = GameObject.Find("Plates_1");
+        Drag(Named("MexicanRice_Picker"), plate);
+        Drag(GameObject.Find("PlainTortilla"), GameObject.Find("HardShellTacoMaker1"));
+        Tap(GameObject.Find("HardShellTacoMaker1"));
+        RunSeconds(6);
+        Drag(GameObject.Find("Taco_Cooked"), plate);
+        Assert.Equal(708, plate.transform.Find("Item").GetComponent<ProductManager>().productID);
+
+        Drag(plate, Seated(3));
+        Assert.Equal(new[] { 707 }, CustomerHandler.instance.customerDetails[3].ItemID);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 }
