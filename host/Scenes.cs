@@ -554,12 +554,13 @@ public static class Scenes
         ["City7:BeverageManager.colaDrop"] = 1,
         ["City7:BeverageManager.steamParticle"] = 1,
         // Breakfast street (J14, City8): four plates (the plate stack fills as many as its appliance's capacity, 4 at
-        // most), eleven pans (egg pans 0-3, bacon 4-7, sausage 8-10, as the raw taps fill them), storage, food warmer
+        // most), twelve pans (egg pans 0-3, bacon 4-7, sausage 8-11, as the raw taps fill them, up to their appliances'
+        // capacity of 4), storage, food warmer
         // and appetizer plates as many as their capacity, the sprite and prefab sets by upgrade level (0 to 3), the pan
         // food's raw, cooked and burnt sprites, four delivery scales, the nine customers' scales; the
-        // street's 27 order items (245 to 271)
+        // street's 27 order items (245 to 271); the orange juice's dispenser
         ["BreakfastKitchenManager.slab"] = 4,
-        ["BreakfastKitchenManager.fryingPan"] = 11,
+        ["BreakfastKitchenManager.fryingPan"] = 12,
         ["BreakfastKitchenManager.storage"] = 4,
         ["BreakfastKitchenManager.storageItemScale"] = 4,
         ["BreakfastKitchenManager.storageItemTargetScale"] = 4,
@@ -584,6 +585,8 @@ public static class Scenes
         ["BreakfastKitchenManager.deliveryItemOrignalScale"] = 4,
         ["BreakfastKitchenManager.scaleCustomers"] = 9,
         ["City8:CustomerHandler.item"] = 27,
+        ["City8:BeverageManager.colaDispencer"] = 1,
+        ["City8:BeverageManager.colaDrop"] = 1,
         // Waffle street (J15, City9): four plates (as many as the plate stack's capacity), four domes, the maker's four
         // waffle slots, the prefabs, pickers, milkshake chunks and sprites by upgrade level (0 to 3), five delivery
         // scales, nine customers' scales, and the street's 100 order items (272 to 371)
@@ -1383,18 +1386,40 @@ public static class Scenes
             new[] { "=Main Beverage", "SpriteRenderer", "ProductDetails.ID=220", "ProductDetails.price=4", "IngredientDetails.ID=45", "BeverageDispenser", "ProductMover", "BoxCollider:1,1,1" },
             new[] { "^/#2" },
         },
-        // Breakfast street (J14, City8). What the kitchen's taps compare by name, on the counter: the raw egg (its sprite
-        // names the pan's food), the fried tomatoes and the toast of upgrade level 0, the plate stack and the Danish pastry tray.
-        ["BreakfastKitchenManager"] = new[]
-        {
-            new[] { "Ingredient_Egg_Raw_0", "SpriteRenderer.sprite=Egg", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "Tomatoes_0", "SpriteRenderer.sprite=Tomatoes", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "Toast_0", "SpriteRenderer.sprite=Toast", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "PlateChunk_0", "SpriteRenderer.sprite=PlateChunk", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
-        },
-        // a pan holds its food as child 0, taken from it to a plate
+        // Breakfast street (J14, City8). What the kitchen's taps compare by name, on the counter, each of every upgrade level:
+        // the raw egg, bacon and sausage (their sprites name the pan's food), the fried tomatoes, the toast and the plate
+        // stack; the Danish pastry tray.
+        ["BreakfastKitchenManager"] = PerLevel("Ingredient_Egg_Raw_", "SpriteRenderer.sprite=Egg", "BoxCollider:1,1,1", "ProductMover")
+            .Concat(PerLevel("Ingredient_Bacon_Raw_", "SpriteRenderer.sprite=Bacon", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("Ingredient_Sausage_Raw_", "SpriteRenderer.sprite=Sausage", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("Tomatoes_", "SpriteRenderer.sprite=Tomatoes", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("Toast_", "SpriteRenderer.sprite=Toast", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("PlateChunk_", "SpriteRenderer.sprite=PlateChunk", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(new[] { new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" } }).ToArray(),
+        // a pan holds its food as child 0, taken from it to a plate; it cooks for its appliance's time (egg pans 1, bacon
+        // pans 5, sausage pans 7)
         ["BreakfastKitchenManager.fryingPan"] = new[] { new[] { "", "FryingPanDetails" }, new[] { "Item", "SpriteRenderer", "IngredientDetails", "BoxCollider:1,1,1", "ProductMover", "inactive" } },
+        ["BreakfastKitchenManager.fryingPan[0]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=1" } }, ["BreakfastKitchenManager.fryingPan[1]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=1" } },
+        ["BreakfastKitchenManager.fryingPan[2]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=1" } }, ["BreakfastKitchenManager.fryingPan[3]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=1" } },
+        ["BreakfastKitchenManager.fryingPan[4]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=5" } }, ["BreakfastKitchenManager.fryingPan[5]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=5" } },
+        ["BreakfastKitchenManager.fryingPan[6]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=5" } }, ["BreakfastKitchenManager.fryingPan[7]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=5" } },
+        ["BreakfastKitchenManager.fryingPan[8]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=7" } }, ["BreakfastKitchenManager.fryingPan[9]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=7" } },
+        ["BreakfastKitchenManager.fryingPan[10]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=7" } }, ["BreakfastKitchenManager.fryingPan[11]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=7" } },
+        // the pancake: the raw batter of each upgrade level (the kitchen shows the one of its level) starts the stew pot,
+        // which makes it into the pancake (249) on its plate
+        ["BreakfastKitchenManager.appetizerRaw"] = new[] { new[] { "=Appetizer_Raw", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BreakfastKitchenManager.stewPot"] = new[] { new[] { "", "PotatoWedgesManager" } },
+        ["City8:PotatoWedgesManager.appetizer"] = new[]
+        {
+            new[] { "=Appetizer", "ProductDetails.ID=249", "ProductDetails.price=4", "ProductDetails.XP=1", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^", "SpriteRenderer" },
+        },
+        // the orange juice (248) on its dispenser, which the level start pours
+        ["City8:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "SpriteRenderer", "ProductDetails.ID=248", "ProductDetails.price=4", "BeverageDispenser", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "^/#2" },
+        },
         // the fried tomatoes, toast and beans of each upgrade level that a tap takes (as a copy), by the name the dustbin
         // compares, with the ingredient ID a plate adds
         ["BreakfastKitchenManager.tomatoesFry"] = new[] { new[] { "", "IngredientDetails.ID=52", "SpriteRenderer" } },

@@ -148,7 +148,8 @@ public class GameManager : MonoBehaviour
             // the green tea is the street's product 0, priced by its upgrade
             case 5: AsianKitchenManager.instance.ResetProgress(); AsianKitchenManager.instance.CheckForItemUnlocking(levelNo); PrepareMainBeverage(true); break;
             case 6: BBQKitchenManager.instance.ResetProgress(); BBQKitchenManager.instance.StartPreparingMainBeverage(); break;
-            case 7: BreakfastKitchenManager.instance.ResetProgress(); BreakfastKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
+            // the orange juice, whose glass the reset hid, pours again
+            case 7: BreakfastKitchenManager.instance.ResetProgress(); BreakfastKitchenManager.instance.CheckForItemUnlocking(levelNo); BeverageManager.instance.StartNow(0); break;
             case 8:
                 // the prices and sprites of what the level unlocks (the milkshakes), as for Alpine street
                 WaffleKitchenManager.instance.ResetProgress(); WaffleKitchenManager.instance.CheckForItemUnlocking(levelNo);

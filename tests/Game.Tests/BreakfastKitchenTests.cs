@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Breakfast street (J14, City8): its first level's orders cooked, plated and served by taps.</summary>
+/// <summary>Breakfast street (J14, City8): its levels' orders cooked, plated and served by taps.</summary>
 public class BreakfastKitchenTests : GameTest
 {
     /// <summary>A raw egg on the first pan, a plate from the stack, the cooked egg on the plate.</summary>
@@ -46,6 +46,26 @@ public class BreakfastKitchenTests : GameTest
         Assert.Equal(egg.price[egg.upgradeLevel], GameManager.coinsLost);
         Assert.Equal(1, Global.discardDishesIntoDustbinInALevel);
         Assert.True(BreakfastKitchenManager.instance.fryingPan[0].GetComponent<FryingPanDetails>().IsEmpty);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void SausageFromItsPanAndOrangeJuiceFromItsDispenserServeALaterLevelsCustomer()
+    {
+        PlayerPrefsX.SetBool("CUL7", true);
+        PlayerPrefs.SetInt("latestLevelUnlocked7", Global.Shuffle(10));
+        Restart();
+        EnterCity(7);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(10);   // the fourth customer wants a sausage (247) and an orange juice (248)
+        RunSeconds(20);
+        Tap(GameObject.Find("Ingredient_Sausage_Raw_0"));
+        Tap(GameObject.Find("PlateChunk_0"));
+        RunSeconds(6);
+        Drag(GameObject.Find("Sausage"), GameObject.Find("Plate1"));
+        Drag(GameObject.Find("Plate1"), Seated(3));
+        Drag(GameObject.Find("Main Beverage"), Seated(3));
+        RunSeconds(1);
+        AssertServedAndPaid(3);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 }
