@@ -309,12 +309,21 @@ public static class Scenes
         ["City2:CustomerHandler.item"] = 27,
         ["City2:BeverageManager.colaDispencer"] = 1,
         ["City2:BeverageManager.colaDrop"] = 1,
-        // Alpine street (J17, City13): the street's 43 order items (550 to 592, as ProductManager matches them), four slabs,
-        // rösti pans and chunks (one per upgrade level, capacities reach 4), the pan's first cooking sprite, the cheese chunk's
-        // counter piece and held piece, nine customers to highlight, the five order scales the code reads
-        ["City13:CustomerHandler.item"] = 43,
+        // Alpine street (J17, City13): four slabs, rösti and sausage pans and chunks (one per upgrade level, capacities reach
+        // 4), the pans' first cooking sprite, the sausage maker's three units and the raw sausage's sprites, the cheese chunk's
+        // and the other ingredient chunks' counter piece and held piece, nine customers to highlight, the five order scales
+        // the code reads
         ["AlpineKitchenManager.slab"] = 4,
         ["AlpineKitchenManager.rostiPan"] = 4,
+        ["AlpineKitchenManager.fryingPan"] = 4,
+        ["AlpineKitchenManager.fryingPanSausageCombination"] = 4,
+        ["SausageMaker.sausageUnit"] = 3,
+        ["AlpineKitchenManager.sausageSprite"] = 4,
+        ["AlpineKitchenManager.pretzelBunChunk"] = 4,
+        ["AlpineKitchenManager.ketchupChunk"] = 4,
+        ["AlpineKitchenManager.mustardChunk"] = 4,
+        ["AlpineKitchenManager.sauerkrautChunk"] = 4,
+        ["City13:IngredientChunk.obj"] = 2,
         ["AlpineKitchenManager.plateSprites"] = 4,
         ["AlpineKitchenManager.fryingPanRostiCombination"] = 4,
         ["City13:PizzaProductSpriteCombination.sprite"] = 1,
@@ -1011,23 +1020,34 @@ public static class Scenes
         ["City2:CustomerHandler.item[24]"] = new[] { new[] { "", "ProductDetails.ID=36", "ProductDetails.ingredientsContains=9,10,11,13" } },
         ["City2:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails.ID=37", "ProductDetails.ingredientsContains=9,10,12,13" } },
         ["City2:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails.ID=38", "ProductDetails.ingredientsContains=9,10,11,12,13" } },
-        // Alpine street (J17, City13). Order items carry their product id, the rösti dish (550) its ingredient (rösti, 96);
-        // a slab ("Plate_0" to "Plate_3") takes a plate from the stack ("PlateChunk_0") and holds the dish being built on its
-        // Item; a rösti pan cooks the grated potato ("Rosti Raw_0") to "RostiCooked", which melted cheese makes "RostiReady";
-        // the schorle (591) is picked from its chunk.
-        ["City13:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
-        ["City13:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=550", "ProductDetails.ingredientsContains=96" } },
-        ["City13:CustomerHandler.item[41]"] = new[] { new[] { "", "ProductDetails.ID=591" } },
+        // Alpine street (J17, City13). Order items (Orders, below) carry their product id and recipe; a slab ("Plate_0" to
+        // "Plate_3") takes a plate from the stack ("PlateChunk_" and the plates' upgrade level) and holds the dish being built
+        // on its Item; a rösti pan cooks the grated potato ("Rosti Raw_0") to "RostiCooked", which melted cheese makes
+        // "RostiReady"; a switch ("Switch_1" to "Switch_3") starts a unit of the sausage maker, whose raw sausage ("SausageRaw_1"
+        // to "SausageRaw_3", the kitchen's sausageRaw) a tap puts on a sausage pan to cook to "SausageCooked"; the pretzel bun,
+        // ketchup, mustard and sauerkraut are taken from their chunks (AlpineChunks, below); the schorle (591) is picked from
+        // its chunk.
         ["AlpineKitchenManager.slab"] = slab,
         ["City13:ProductManager.item"] = plateItem,
-        ["AlpineKitchenManager.slab[0]"] = new[] { new[] { "=Plate_0" }, plateStack, new[] { "^/^", "AlpineKitchenManager.platesOrignalScale=1" } },
+        ["AlpineKitchenManager.slab[0]"] = new[] { new[] { "=Plate_0" }, new[] { "^/^", "AlpineKitchenManager.platesOrignalScale=1" } }
+            .Concat(PerLevel("^/PlateChunk_", "ProductMover", "BoxCollider:1,1,1")).ToArray(),
         ["AlpineKitchenManager.slab[1]"] = new[] { new[] { "=Plate_1" } },
         ["AlpineKitchenManager.slab[2]"] = new[] { new[] { "=Plate_2" } },
         ["AlpineKitchenManager.slab[3]"] = new[] { new[] { "=Plate_3" } },
-        ["AlpineKitchenManager.rostiPan"] = new[]
+        ["AlpineKitchenManager.rostiPan"] = AlpinePan(5, 6, 96),
+        ["AlpineKitchenManager.fryingPan"] = AlpinePan(0, 0, 90),
+        ["AlpineKitchenManager"] = new[]
         {
-            new[] { "", "FryingPanDetails.cookedSuffix=Cooked", "FryingPanDetails.applianceIndex=5", "FryingPanDetails.ingredientIndex=6" },
-            new[] { "#0", "SpriteRenderer", "IngredientDetails.ID=96", "ProductMover", "BoxCollider:1,1,1", "inactive" },
+            new[] { "Sausage maker", "SausageMaker" }, new[] { "Sausage maker/Switch_1", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "Sausage maker/Switch_2", "ProductMover", "BoxCollider:1,1,1" }, new[] { "Sausage maker/Switch_3", "ProductMover", "BoxCollider:1,1,1" },
+        },
+        ["SausageMaker.sausageUnit/SausageMakerUnit.sausage"] = new[] { new[] { "", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1", "inactive" } },
+        ["SausageMaker.sausageUnit[0]/SausageMakerUnit.sausage"] = new[] { new[] { "^/=SausageUnit1" }, new[] { "=SausageRaw_1" } },
+        ["SausageMaker.sausageUnit[1]/SausageMakerUnit.sausage"] = new[] { new[] { "^/=SausageUnit2" }, new[] { "=SausageRaw_2" } },
+        ["SausageMaker.sausageUnit[2]/SausageMakerUnit.sausage"] = new[]
+        {
+            new[] { "^/=SausageUnit3" }, new[] { "=SausageRaw_3" },
+            new[] { "^/^/^", "AlpineKitchenManager.sausageRaw=Sausage maker/SausageUnit1/SausageRaw_1,Sausage maker/SausageUnit2/SausageRaw_2,Sausage maker/SausageUnit3/SausageRaw_3" },
         },
         ["AlpineKitchenManager.rostiPan[0]"] = new[] { new[] { "^/Rosti Raw_0", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1" } },
         ["City13:PizzaCheeseChunk.obj[0]"] = new[] { new[] { "=Emmental cheese_", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1", "active" } },
@@ -1038,8 +1058,7 @@ public static class Scenes
         ["AlpineKitchenManager.schorleChunk[2]"] = new[] { new[] { "=Schorle_2_Picker" } },
         ["AlpineKitchenManager.schorleChunk[3]"] = new[] { new[] { "=Schorle_3_Picker" } },
         ["AlpineKitchenManager.chocolateFondueChunk"] = new[] { new[] { "", "ProductDetails.ID=590" }, new[] { "#0", "SpriteRenderer" } },
-        // the black-forest cake (592), its tray by the name the kitchen compares
-        ["City13:CustomerHandler.item[42]"] = new[] { new[] { "", "ProductDetails.ID=592" } },
+        // the black-forest cake's tray by the name the kitchen compares
         ["City13:SpecialItem2.selectedPeace"] = trayParent,
         // Tapas street (J18, City14). Order items carry their product id, the calamari (593) and the calamari with olives (594)
         // their ingredients (calamari 99, olive 101); slabs and the plate stack as on Alpine street, a plate's Item with the
@@ -1704,6 +1723,25 @@ public static class Scenes
         for (int level = 0; level < 4; level++) children[key + "[" + level + "]"] = new[] { new[] { "=" + prefix + level } };
     }
 
+    /// <summary>An Alpine street pan (J17): the appliance that times it, the ingredient whose level picks its sprites, and the piece it cooks (child 0), which the kitchen names as it cooks.</summary>
+    static string[][] AlpinePan(int appliance, int ingredient, int id) => new[]
+    {
+        new[] { "", "FryingPanDetails.cookedSuffix=Cooked", "FryingPanDetails.applianceIndex=" + appliance, "FryingPanDetails.ingredientIndex=" + ingredient },
+        new[] { "#0", "SpriteRenderer", "IngredientDetails.ID=" + id, "ProductMover", "BoxCollider:1,1,1", "inactive" },
+    };
+
+    /// <summary>
+    /// An Alpine street ingredient's chunks (J17), one per upgrade level: the piece on the counter (obj[0], tapped by the name the
+    /// kitchen compares, the name and the level, under a holder with a sprite) and the piece a tap hands the player (obj[1], of that
+    /// name, with the ingredient's id).
+    /// </summary>
+    static void AlpineChunks(string field, string name, int id)
+    {
+        children["AlpineKitchenManager." + field + "/IngredientChunk.obj[0]"] = new[] { new[] { "", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1", "active" }, new[] { "^", "SpriteRenderer" } };
+        children["AlpineKitchenManager." + field + "/IngredientChunk.obj[1]"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=" + id } };
+        for (int level = 0; level < 4; level++) children["AlpineKitchenManager." + field + "[" + level + "]/IngredientChunk.obj"] = new[] { new[] { "=" + name + level } };
+    }
+
     static Scenes()
     {
         // the toppings and sides on the counters of Oriental and BBQ streets (J12, J13)
@@ -1723,6 +1761,21 @@ public static class Scenes
             "225:42 43", "226:42 48", "227:42 49", "228:43 48", "229:43 49", "230:48 49", "231:46 50", "232:45 47", "233:41 46 48",
             "234:41 44 48", "235:42 43 48", "236:42 43 49", "237:42 48 49", "238:43 48 49", "239:42 43 48 49",
             "240", "241", "242", "243", "244");
+        // Alpine street (J17, City13), 550-592: the rösti (96) and the bratwurst (sausage 90 in a pretzel bun 91) each alone and
+        // with every set of ketchup (93), mustard (94), sauerkraut (95) and curry (98), bit 0 ketchup to bit 3 curry (550 the
+        // rösti, 566 the bratwurst, 567 with ketchup); the potato skins (92) with every set of ketchup, mustard and curry; the
+        // fondue, schorle and black-forest cake ready-made
+        Orders("City13", "550:96", "551:93 96", "552:94 96", "553:93 94 96", "554:95 96", "555:93 95 96", "556:94 95 96",
+            "557:93 94 95 96", "558:96 98", "559:93 96 98", "560:94 96 98", "561:93 94 96 98", "562:95 96 98", "563:93 95 96 98",
+            "564:94 95 96 98", "565:93 94 95 96 98", "566:90 91", "567:90 91 93", "568:90 91 94", "569:90 91 93 94", "570:90 91 95",
+            "571:90 91 93 95", "572:90 91 94 95", "573:90 91 93 94 95", "574:90 91 98", "575:90 91 93 98", "576:90 91 94 98",
+            "577:90 91 93 94 98", "578:90 91 95 98", "579:90 91 93 95 98", "580:90 91 94 95 98", "581:90 91 93 94 95 98",
+            "582:92", "583:92 93", "584:92 94", "585:92 93 94", "586:92 98", "587:92 93 98", "588:92 94 98", "589:92 93 94 98",
+            "590", "591", "592");
+        AlpineChunks("pretzelBunChunk", "Pretzel bun Raw_", 91);
+        AlpineChunks("ketchupChunk", "Ketchup_", 93);
+        AlpineChunks("mustardChunk", "Mustard_", 94);
+        AlpineChunks("sauerkrautChunk", "Sauerkraut_", 95);
         // Space street (J19, City15), 648-674: the kabab and the drink ready-made; the plates, a cooked base (108 star steak,
         // 109 crab, 110 burrito) with the sides 111-113 in the order of the bits of 0 to 7; the churros
         Orders("City15", "648", "649", "650:108", "651:108 111", "652:108 112", "653:108 111 112", "654:108 113",
@@ -1871,8 +1924,8 @@ public static class Scenes
     /// <summary>
     /// A value the scene gives a component's member ("Type.member=value"), one the code reads and compares and nothing sets:
     /// an id, a flag, a price, a name part; "a,b" for an array (the ids a dish is made of); the name for a sprite (a blank
-    /// one, named as the code reads it); for a reference the object itself (".") or the object at that path below it. The
-    /// component is added where the object has none.
+    /// one, named as the code reads it); for a reference the object itself (".") or the object at that path below it ("a,b" for
+    /// an array of them). The component is added where the object has none.
     /// </summary>
     static void SetMember(GameObject go, string member, string value)
     {
@@ -1890,20 +1943,26 @@ public static class Scenes
             sprite.name = value;
             v = sprite;
         }
-        else if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
-        {
-            Transform at = value == "." ? go.transform : go.transform.Find(value);
-            v = t == typeof(GameObject) ? (object)at.gameObject : at.GetComponent(t);
-        }
+        else if (IsReference(t)) v = Reference(go, t, value);
         else if (t.IsArray)
         {
             string[] items = value.Split(',');
-            Array array = Array.CreateInstance(t.GetElementType(), items.Length);
-            for (int i = 0; i < items.Length; i++) array.SetValue(Convert.ChangeType(items[i], t.GetElementType(), invariant), i);
+            Type et = t.GetElementType();
+            Array array = Array.CreateInstance(et, items.Length);
+            for (int i = 0; i < items.Length; i++) array.SetValue(IsReference(et) ? Reference(go, et, items[i]) : Convert.ChangeType(items[i], et, invariant), i);
             v = array;
         }
         else v = Convert.ChangeType(value, t, invariant);
         if (field != null) field.SetValue(c, v); else property.SetValue(c, v);
+    }
+
+    static bool IsReference(Type t) => t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t);
+
+    /// <summary>The object itself (".") or the one at that path below it, as the field's type.</summary>
+    static object Reference(GameObject go, Type t, string path)
+    {
+        Transform at = path == "." ? go.transform : go.transform.Find(path);
+        return t == typeof(GameObject) ? (object)at.gameObject : at.GetComponent(t);
     }
 
     /// <summary>A collider that a tap must reach: its size, and a cell of its own in the camera's view so that no other collider covers it.</summary>

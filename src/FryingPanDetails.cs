@@ -44,6 +44,8 @@ public class FryingPanDetails : MonoBehaviour
         [InGameBoardingIDs.porkChopCooking] = InGameBoardingIDs.tapOnPlate,
         [InGameBoardingIDs.waitForStarSteakToCook] = InGameBoardingIDs.tapOnSpacePlate,
         [InGameBoardingIDs.waitForNoodlesToBoil] = InGameBoardingIDs.tapOnBrothPot,
+        [InGameBoardingIDs.WaitUntilItIsRoasted] = InGameBoardingIDs.TapHereOnPlate,
+        [InGameBoardingIDs.ItWillBeCookedInFewSeconds] = InGameBoardingIDs.GratedPotatoIsReadyNowWeCanPutCheese,
     };
 
     Transform item;
@@ -112,7 +114,7 @@ public class FryingPanDetails : MonoBehaviour
 
     /// <summary>
     /// Cheese dropped on a cooked item (the rösti) melts on it: the item becomes ready
-    /// (&lt;Name&gt;Ready) and the burn count starts again from now.
+    /// (&lt;Name&gt;Ready) and the burn count starts again from now; the rösti lesson then asks for a plate.
     /// </summary>
     public void MeltCheese()
     {
@@ -122,6 +124,11 @@ public class FryingPanDetails : MonoBehaviour
         SetSprite(meltedSprites);
         counter = 0;
         startTime = Time.time;
+        if (OnBoarding.instance != null && OnBoarding.instance.onBoardingPlaying && OnBoarding.instance.currentBoardingID == InGameBoardingIDs.PlaceCheeseHere)
+        {
+            OnBoarding.instance.HideInGameOnBoarding(InGameBoardingIDs.PlaceCheeseHere);
+            OnBoarding.instance.DisplayInGameOnBoarding(InGameBoardingIDs.PlacePlateHere);
+        }
     }
 
     void Update()
@@ -163,7 +170,8 @@ public class FryingPanDetails : MonoBehaviour
                 if (MenuSystem.instance != null && MenuSystem.instance.CurrentStateID == StateID.InGameState)
                     SoundManager.instance.PlaySFX(SoundState.SFX_ITEM_PREPARED);
                 // a tutorial's wait for the cooking ends when it is cooked: the pasta sauce is poured next, the BBQ pork chop
-                // and Space street's star steak want a plate, Ramen street's noodles a bowl of broth
+                // and Space street's star steak want a plate, Ramen street's noodles a bowl of broth, Alpine street's sausage a plate
+                // and its rösti the cheese
                 if (OnBoarding.instance != null && OnBoarding.instance.onBoardingPlaying && stepAfterCooking.TryGetValue(OnBoarding.instance.currentBoardingID, out InGameBoardingIDs next))
                 {
                     OnBoarding.instance.HideInGameOnBoarding(OnBoarding.instance.currentBoardingID);

@@ -158,9 +158,13 @@ public class GameManager : MonoBehaviour
                 BubbleTeaKitchenManager.instance.ResetProgress(); BubbleTeaKitchenManager.instance.CheckForItemUnlocking(levelNo);
                 BubbleTeaKitchenManager.instance.ChangeItemSpriteAccordingToUpgradeLevel(); break;
             case 12:
-                // the prices and sprites of what the level unlocks, which Start sets for the items unlocked when the street opens
+                // the prices and sprites of what the level unlocks, which Start sets for the items unlocked when the street opens;
+                // the sausage pans that ResetProgress locks open again, as many as the pan upgrade (appliance 0) gives
                 AlpineKitchenManager.instance.ResetProgress(); AlpineKitchenManager.instance.CheckForItemUnlocking(levelNo);
-                AlpineKitchenManager.instance.ChangeItemSpriteAccordingToUpgradeLevel(); break;
+                AlpineKitchenManager.instance.ChangeItemSpriteAccordingToUpgradeLevel();
+                ApplianceUpgrade sausagePans = UpgradeManager.applianceUpgradePerCity[12].applianceUpgrade[0];
+                for (int i = 0; i < sausagePans.capacity[sausagePans.upgradeLevel]; i++) AlpineKitchenManager.instance.fryingPan[i].GetComponent<FryingPanDetails>().isUnlocked = true;
+                break;
             case 13: TapasKitchenManager.instance.ResetProgress(); TapasKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 14: SpaceStreetKitchenManager.instance.ResetProgress(); SpaceStreetKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 15: RamenStreetKitchenManager.instance.ResetProgress(); RamenStreetKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
