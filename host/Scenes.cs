@@ -58,6 +58,8 @@ public static class Scenes
             new[] { "DailyRewardSystem", "DailyRewardSystem" },
             new[] { "SeasonalEventManager", "SeasonalEventManager" },
             new[] { "PartyBus", "CoinToGemConverter" },
+            // Offers and starter packs (J34): the starter pack and the offer pack that the menu and the store show
+            new[] { "PitchSystem", "PitchSystem" },
         },
     };
 
@@ -311,12 +313,21 @@ public static class Scenes
         ["City2:CustomerHandler.item"] = 27,
         ["City2:BeverageManager.colaDispencer"] = 1,
         ["City2:BeverageManager.colaDrop"] = 1,
-        // Alpine street (J17, City13): the street's 43 order items (550 to 592, as ProductManager matches them), four slabs,
-        // rösti pans and chunks (one per upgrade level, capacities reach 4), the pan's first cooking sprite, the cheese chunk's
-        // counter piece and held piece, nine customers to highlight, the five order scales the code reads
-        ["City13:CustomerHandler.item"] = 43,
+        // Alpine street (J17, City13): four slabs, rösti and sausage pans and chunks (one per upgrade level, capacities reach
+        // 4), the pans' first cooking sprite, the sausage maker's three units and the raw sausage's sprites, the cheese chunk's
+        // and the other ingredient chunks' counter piece and held piece, nine customers to highlight, the five order scales
+        // the code reads
         ["AlpineKitchenManager.slab"] = 4,
         ["AlpineKitchenManager.rostiPan"] = 4,
+        ["AlpineKitchenManager.fryingPan"] = 4,
+        ["AlpineKitchenManager.fryingPanSausageCombination"] = 4,
+        ["SausageMaker.sausageUnit"] = 3,
+        ["AlpineKitchenManager.sausageSprite"] = 4,
+        ["AlpineKitchenManager.pretzelBunChunk"] = 4,
+        ["AlpineKitchenManager.ketchupChunk"] = 4,
+        ["AlpineKitchenManager.mustardChunk"] = 4,
+        ["AlpineKitchenManager.sauerkrautChunk"] = 4,
+        ["City13:IngredientChunk.obj"] = 2,
         ["AlpineKitchenManager.plateSprites"] = 4,
         ["AlpineKitchenManager.fryingPanRostiCombination"] = 4,
         ["City13:PizzaProductSpriteCombination.sprite"] = 1,
@@ -556,12 +567,13 @@ public static class Scenes
         ["City7:BeverageManager.colaDrop"] = 1,
         ["City7:BeverageManager.steamParticle"] = 1,
         // Breakfast street (J14, City8): four plates (the plate stack fills as many as its appliance's capacity, 4 at
-        // most), eleven pans (egg pans 0-3, bacon 4-7, sausage 8-10, as the raw taps fill them), storage, food warmer
+        // most), twelve pans (egg pans 0-3, bacon 4-7, sausage 8-11, as the raw taps fill them, up to their appliances'
+        // capacity of 4), storage, food warmer
         // and appetizer plates as many as their capacity, the sprite and prefab sets by upgrade level (0 to 3), the pan
         // food's raw, cooked and burnt sprites, four delivery scales, the nine customers' scales; the
-        // street's 27 order items (245 to 271)
+        // street's 27 order items (245 to 271); the orange juice's dispenser
         ["BreakfastKitchenManager.slab"] = 4,
-        ["BreakfastKitchenManager.fryingPan"] = 11,
+        ["BreakfastKitchenManager.fryingPan"] = 12,
         ["BreakfastKitchenManager.storage"] = 4,
         ["BreakfastKitchenManager.storageItemScale"] = 4,
         ["BreakfastKitchenManager.storageItemTargetScale"] = 4,
@@ -586,6 +598,8 @@ public static class Scenes
         ["BreakfastKitchenManager.deliveryItemOrignalScale"] = 4,
         ["BreakfastKitchenManager.scaleCustomers"] = 9,
         ["City8:CustomerHandler.item"] = 27,
+        ["City8:BeverageManager.colaDispencer"] = 1,
+        ["City8:BeverageManager.colaDrop"] = 1,
         // Waffle street (J15, City9): four plates (as many as the plate stack's capacity), four domes, the maker's four
         // waffle slots, the prefabs, pickers, milkshake chunks and sprites by upgrade level (0 to 3), five delivery
         // scales, nine customers' scales, and the street's 100 order items (272 to 371)
@@ -869,11 +883,14 @@ public static class Scenes
         // it where the dish is, so a bowl, a customer or the dustbin a dish is dropped on reaches that far above its cell
         ["City16:CustomerHandler.Customers"] = new[] { new[] { "", "BoxCollider:1,1.6,1" } },
         ["City16:RamenStreetKitchenManager.dustbin"] = new[] { new[] { "", "BoxCollider:1,1.6,1" } },
-        // Taco street (J21, City17): a plate ("Plates_" in its name) holds its dish ("Item"); a chips plate its nachos
-        // ("NachoItem"); the plate stack two children (the level-1 tutorial taps it, so the scene shows it from the start); the
-        // plain tortillas; the guacamole (125) picked up beside its bowl a tap reaches; a hard shell maker its cooker with its
-        // fryer, and the cooker's stages each a taco (child 0), the cooked taco (132) and the burnt one carried by their own
-        // collider; the game timer the cookers count on sits on the kitchen, the flan tray under it
+        // Taco street (J21, City17): a plate ("Plates_" in its name) holds its dish ("Item"); a chips plate ("ChipsPlate", ids
+        // 6 on) its nachos ("NachoItem", hidden until the chips maker fills it with chips, 131), the station that the kitchen
+        // resets once they are served on its parent; the chips maker and the rice cooker by their upgrade level, each a
+        // station of its own (their appliances 1 and 6), the rice waiting in its pot; the plate stack two children (the
+        // level-1 tutorial taps it, so the scene shows it from the start); the plain tortillas; the guacamole (125), cheese
+        // (126), salsa (127) and refried beans (130) picked up beside their bowls a tap reaches; a hard shell maker its cooker
+        // with its fryer, and the cooker's stages each a taco (child 0), the cooked taco (132) and the burnt one carried by
+        // their own collider; the game timer the cookers count on sits on the kitchen, the flan tray under it
         ["TacoKitchenManager.slab"] = new[]
         {
             new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Item", "ProductManager", "SpriteRenderer", "ProductManager.item=." },
@@ -882,17 +899,41 @@ public static class Scenes
         ["TacoKitchenManager.slab[1]"] = new[] { new[] { "=Plates_2" } },
         ["TacoKitchenManager.slab[2]"] = new[] { new[] { "=Plates_3" } },
         ["TacoKitchenManager.slab[3]"] = new[] { new[] { "=Plates_4" } },
-        ["TacoKitchenManager.chips_Appatizer_Plates"] = new[] { new[] { "NachoItem", "ProductManager", "SpriteRenderer", "ProductManager.item=." } },
+        ["TacoKitchenManager.chips_Appatizer_Plates"] = new[]
+        {
+            new[] { "", "SpriteRenderer" }, new[] { "^", "PotatoWedgesManager" },
+            new[] { "NachoItem", "ProductManager", "SpriteRenderer", "ProductManager.item=.", "BoxCollider:1,1,1", "ProductMover", "inactive" },
+            new[] { "NachoItem/Nacho", "IngredientDetails.ID=131", "SpriteRenderer", "inactive" },
+        },
+        ["TacoKitchenManager.chips_Appatizer_Plates[0]"] = new[] { new[] { "=ChipsPlate_1", "PlateDetails.ID=6" } },
+        ["TacoKitchenManager.chips_Appatizer_Plates[1]"] = new[] { new[] { "=ChipsPlate_2", "PlateDetails.ID=7" } },
+        ["TacoKitchenManager.chips_Appatizer_Plates[2]"] = new[] { new[] { "=ChipsPlate_3", "PlateDetails.ID=8" } },
+        ["TacoKitchenManager.chips_Appatizer_Plates[3]"] = new[] { new[] { "=ChipsPlate_4", "PlateDetails.ID=9" } },
+        ["TacoKitchenManager.appliance_ChipsMaker"] = new[] { new[] { "=TortillaChipsMaker", "BoxCollider:1,1,1", "ProductMover", "PotatoWedgesManager.applianceIndex=1" } },
+        ["TacoKitchenManager.appliance_MexicanaRiceMaker"] = new[]
+        {
+            new[] { "=MexicanRiceMaker", "BoxCollider:1,1,1", "ProductMover", "PotatoWedgesManager.applianceIndex=6" }, new[] { "MexicanRice", "SpriteRenderer", "inactive" },
+            new[] { "MexicanRice/MexicanRice_Picker", "IngredientDetails.ID=128", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "", "PotatoWedgesManager.appetizer=MexicanRice" },
+        },
         ["TacoKitchenManager.ingredient_Plate_Chunk"] = new[]
         {
-            new[] { "=PlateChunk", "BoxCollider:1,1,1", "ProductMover", "active" }, new[] { "#0", "SpriteRenderer" }, new[] { "#1", "SpriteRenderer" },
+            new[] { "=PlateChunk", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "active" }, new[] { "#0", "SpriteRenderer" }, new[] { "#1", "SpriteRenderer" },
         },
         ["TacoKitchenManager.ingredient_PlainTortilla_Chunk"] = new[] { new[] { "=PlainTortilla", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "active" } },
         ["TacoKitchenManager.ingredient_Guacamole_Picker"] = new[]
         {
             new[] { "", "IngredientDetails.ID=125", "SpriteRenderer" }, new[] { "^/Guacamole", "BoxCollider:1,1,1", "ProductMover" },
         },
-        ["TacoKitchenManager.ingredient_Cheese_Chunk"] = new[] { new[] { "#0" } },
+        ["TacoKitchenManager.ingredient_Cheese_Chunk"] = new[] { new[] { "#0", "IngredientDetails.ID=126", "SpriteRenderer" } },
+        ["TacoKitchenManager.ingredient_Cheese_Chunk[0]"] = new[] { new[] { "^/Cheese", "BoxCollider:1,1,1", "ProductMover" } },
+        ["TacoKitchenManager.ingredient_Salsa_Picker"] = new[]
+        {
+            new[] { "", "IngredientDetails.ID=127", "SpriteRenderer" }, new[] { "^/Salsa", "BoxCollider:1,1,1", "ProductMover" },
+        },
+        ["TacoKitchenManager.ingredient_Refriedbeans_Picker"] = new[]
+        {
+            new[] { "", "IngredientDetails.ID=130", "SpriteRenderer" }, new[] { "^/RefriedBeans", "BoxCollider:1,1,1", "ProductMover" },
+        },
         ["TacoKitchenManager.appliance_HardShellTacoMaker"] = new[] { new[] { "", "TacoCooking", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Taco_Fryer", "SpriteRenderer" } },
         ["TacoKitchenManager.appliance_HardShellTacoMaker[0]"] = new[] { new[] { "=HardShellTacoMaker1" } },
         ["TacoKitchenManager.appliance_HardShellTacoMaker[1]"] = new[] { new[] { "=HardShellTacoMaker2" } },
@@ -1014,23 +1055,34 @@ public static class Scenes
         ["City2:CustomerHandler.item[24]"] = new[] { new[] { "", "ProductDetails.ID=36", "ProductDetails.ingredientsContains=9,10,11,13" } },
         ["City2:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails.ID=37", "ProductDetails.ingredientsContains=9,10,12,13" } },
         ["City2:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails.ID=38", "ProductDetails.ingredientsContains=9,10,11,12,13" } },
-        // Alpine street (J17, City13). Order items carry their product id, the rösti dish (550) its ingredient (rösti, 96);
-        // a slab ("Plate_0" to "Plate_3") takes a plate from the stack ("PlateChunk_0") and holds the dish being built on its
-        // Item; a rösti pan cooks the grated potato ("Rosti Raw_0") to "RostiCooked", which melted cheese makes "RostiReady";
-        // the schorle (591) is picked from its chunk.
-        ["City13:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
-        ["City13:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=550", "ProductDetails.ingredientsContains=96" } },
-        ["City13:CustomerHandler.item[41]"] = new[] { new[] { "", "ProductDetails.ID=591" } },
+        // Alpine street (J17, City13). Order items (Orders, below) carry their product id and recipe; a slab ("Plate_0" to
+        // "Plate_3") takes a plate from the stack ("PlateChunk_" and the plates' upgrade level) and holds the dish being built
+        // on its Item; a rösti pan cooks the grated potato ("Rosti Raw_0") to "RostiCooked", which melted cheese makes
+        // "RostiReady"; a switch ("Switch_1" to "Switch_3") starts a unit of the sausage maker, whose raw sausage ("SausageRaw_1"
+        // to "SausageRaw_3", the kitchen's sausageRaw) a tap puts on a sausage pan to cook to "SausageCooked"; the pretzel bun,
+        // ketchup, mustard and sauerkraut are taken from their chunks (AlpineChunks, below); the schorle (591) is picked from
+        // its chunk.
         ["AlpineKitchenManager.slab"] = slab,
         ["City13:ProductManager.item"] = plateItem,
-        ["AlpineKitchenManager.slab[0]"] = new[] { new[] { "=Plate_0" }, plateStack, new[] { "^/^", "AlpineKitchenManager.platesOrignalScale=1" } },
+        ["AlpineKitchenManager.slab[0]"] = new[] { new[] { "=Plate_0" }, new[] { "^/^", "AlpineKitchenManager.platesOrignalScale=1" } }
+            .Concat(PerLevel("^/PlateChunk_", "ProductMover", "BoxCollider:1,1,1")).ToArray(),
         ["AlpineKitchenManager.slab[1]"] = new[] { new[] { "=Plate_1" } },
         ["AlpineKitchenManager.slab[2]"] = new[] { new[] { "=Plate_2" } },
         ["AlpineKitchenManager.slab[3]"] = new[] { new[] { "=Plate_3" } },
-        ["AlpineKitchenManager.rostiPan"] = new[]
+        ["AlpineKitchenManager.rostiPan"] = AlpinePan(5, 6, 96),
+        ["AlpineKitchenManager.fryingPan"] = AlpinePan(0, 0, 90),
+        ["AlpineKitchenManager"] = new[]
         {
-            new[] { "", "FryingPanDetails.cookedSuffix=Cooked", "FryingPanDetails.applianceIndex=5", "FryingPanDetails.ingredientIndex=6" },
-            new[] { "#0", "SpriteRenderer", "IngredientDetails.ID=96", "ProductMover", "BoxCollider:1,1,1", "inactive" },
+            new[] { "Sausage maker", "SausageMaker" }, new[] { "Sausage maker/Switch_1", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "Sausage maker/Switch_2", "ProductMover", "BoxCollider:1,1,1" }, new[] { "Sausage maker/Switch_3", "ProductMover", "BoxCollider:1,1,1" },
+        },
+        ["SausageMaker.sausageUnit/SausageMakerUnit.sausage"] = new[] { new[] { "", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1", "inactive" } },
+        ["SausageMaker.sausageUnit[0]/SausageMakerUnit.sausage"] = new[] { new[] { "^/=SausageUnit1" }, new[] { "=SausageRaw_1" } },
+        ["SausageMaker.sausageUnit[1]/SausageMakerUnit.sausage"] = new[] { new[] { "^/=SausageUnit2" }, new[] { "=SausageRaw_2" } },
+        ["SausageMaker.sausageUnit[2]/SausageMakerUnit.sausage"] = new[]
+        {
+            new[] { "^/=SausageUnit3" }, new[] { "=SausageRaw_3" },
+            new[] { "^/^/^", "AlpineKitchenManager.sausageRaw=Sausage maker/SausageUnit1/SausageRaw_1,Sausage maker/SausageUnit2/SausageRaw_2,Sausage maker/SausageUnit3/SausageRaw_3" },
         },
         ["AlpineKitchenManager.rostiPan[0]"] = new[] { new[] { "^/Rosti Raw_0", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1" } },
         ["City13:PizzaCheeseChunk.obj[0]"] = new[] { new[] { "=Emmental cheese_", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1", "active" } },
@@ -1041,8 +1093,7 @@ public static class Scenes
         ["AlpineKitchenManager.schorleChunk[2]"] = new[] { new[] { "=Schorle_2_Picker" } },
         ["AlpineKitchenManager.schorleChunk[3]"] = new[] { new[] { "=Schorle_3_Picker" } },
         ["AlpineKitchenManager.chocolateFondueChunk"] = new[] { new[] { "", "ProductDetails.ID=590" }, new[] { "#0", "SpriteRenderer" } },
-        // the black-forest cake (592), its tray by the name the kitchen compares
-        ["City13:CustomerHandler.item[42]"] = new[] { new[] { "", "ProductDetails.ID=592" } },
+        // the black-forest cake's tray by the name the kitchen compares
         ["City13:SpecialItem2.selectedPeace"] = trayParent,
         // Tapas street (J18, City14). Order items carry their product id, the calamari (593) and the calamari with olives (594)
         // their ingredients (calamari 99, olive 101); slabs and the plate stack as on Alpine street, a plate's Item with the
@@ -1343,11 +1394,16 @@ public static class Scenes
         // layers), grilled corn (44), grilled zucchini (46) and bread (48); a side tray ("Tray1", "Tray2", types 4 and 5)
         // holds mashed potato (42), hush puppies (43), bread and baked beans (49). A grill cooks its first child, the pork
         // chop a tap picks up. The sides at each level are on the counter. The root beer glass (ingredient 45) stands under
-        // its dispenser; the key lime pie tray.
+        // its dispenser; the key lime pie tray. The mac'n'cheese oven and the corn dog fryer start the appetizer station on the
+        // kitchen (timed as the oven, appliance 5), the grandparent of their plates: a plate of type 6 ("MacNCheesePlate")
+        // holds the mac'n'cheese (47) and its root beer (child 0), one of type 9 ("CornDogPlate") the corn dog (50) and its
+        // zucchini, each hidden until cooked.
         ["BBQKitchenManager"] = new[]
             {
-                new[] { "", "BBQKitchenManager.platesOrignalScale=1" }, new[] { "PorkChopsPlatesChunk", "ProductMover", "BoxCollider:1,1,1" },
+                new[] { "", "BBQKitchenManager.platesOrignalScale=1", "PotatoWedgesManager.applianceIndex=5" },
+                new[] { "PorkChopsPlatesChunk", "ProductMover", "BoxCollider:1,1,1" },
                 new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1" },
+                new[] { "Mac n cheese oven", "ProductMover", "BoxCollider:1,1,1" }, new[] { "Corn Dog Fryer", "ProductMover", "BoxCollider:1,1,1" },
             }
             .Concat(PerLevel("PorkChopsRaw_", "ProductMover", "BoxCollider:1,1,1")).ToArray(),
         ["BBQKitchenManager.slab"] = new[]
@@ -1381,23 +1437,48 @@ public static class Scenes
         },
         ["BBQKitchenManager.mashedPotato"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=42", "ProductMover", "BoxCollider:1,1,1", "active" } },
         ["BBQKitchenManager.hushPuppies"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=43", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["BBQKitchenManager.grilledCorn"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=44", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["BBQKitchenManager.macCheesePlate"] = BBQCookedPlate("MacNCheesePlate", 6),
+        ["BBQKitchenManager.cornDogPlate"] = BBQCookedPlate("CornDogPlate", 9),
         ["City7:BeverageManager.colaDispencer"] = new[]
         {
             new[] { "=Main Beverage", "SpriteRenderer", "ProductDetails.ID=220", "ProductDetails.price=4", "IngredientDetails.ID=45", "BeverageDispenser", "ProductMover", "BoxCollider:1,1,1" },
             new[] { "^/#2" },
         },
-        // Breakfast street (J14, City8). What the kitchen's taps compare by name, on the counter: the raw egg (its sprite
-        // names the pan's food), the fried tomatoes and the toast of upgrade level 0, the plate stack and the Danish pastry tray.
-        ["BreakfastKitchenManager"] = new[]
-        {
-            new[] { "Ingredient_Egg_Raw_0", "SpriteRenderer.sprite=Egg", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "Tomatoes_0", "SpriteRenderer.sprite=Tomatoes", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "Toast_0", "SpriteRenderer.sprite=Toast", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "PlateChunk_0", "SpriteRenderer.sprite=PlateChunk", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
-        },
-        // a pan holds its food as child 0, taken from it to a plate
+        // Breakfast street (J14, City8). What the kitchen's taps compare by name, on the counter, each of every upgrade level:
+        // the raw egg, bacon and sausage (their sprites name the pan's food), the fried tomatoes, the toast and the plate
+        // stack; the Danish pastry tray.
+        ["BreakfastKitchenManager"] = PerLevel("Ingredient_Egg_Raw_", "SpriteRenderer.sprite=Egg", "BoxCollider:1,1,1", "ProductMover")
+            .Concat(PerLevel("Ingredient_Bacon_Raw_", "SpriteRenderer.sprite=Bacon", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("Ingredient_Sausage_Raw_", "SpriteRenderer.sprite=Sausage", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("Tomatoes_", "SpriteRenderer.sprite=Tomatoes", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("Toast_", "SpriteRenderer.sprite=Toast", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("PlateChunk_", "SpriteRenderer.sprite=PlateChunk", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(new[] { new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" } }).ToArray(),
+        // a pan holds its food as child 0, taken from it to a plate; it cooks for its appliance's time (egg pans 1, bacon
+        // pans 5, sausage pans 7)
         ["BreakfastKitchenManager.fryingPan"] = new[] { new[] { "", "FryingPanDetails" }, new[] { "Item", "SpriteRenderer", "IngredientDetails", "BoxCollider:1,1,1", "ProductMover", "inactive" } },
+        ["BreakfastKitchenManager.fryingPan[0]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=1" } }, ["BreakfastKitchenManager.fryingPan[1]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=1" } },
+        ["BreakfastKitchenManager.fryingPan[2]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=1" } }, ["BreakfastKitchenManager.fryingPan[3]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=1" } },
+        ["BreakfastKitchenManager.fryingPan[4]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=5" } }, ["BreakfastKitchenManager.fryingPan[5]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=5" } },
+        ["BreakfastKitchenManager.fryingPan[6]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=5" } }, ["BreakfastKitchenManager.fryingPan[7]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=5" } },
+        ["BreakfastKitchenManager.fryingPan[8]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=7" } }, ["BreakfastKitchenManager.fryingPan[9]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=7" } },
+        ["BreakfastKitchenManager.fryingPan[10]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=7" } }, ["BreakfastKitchenManager.fryingPan[11]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=7" } },
+        // the pancake: the raw batter of each upgrade level (the kitchen shows the one of its level) starts the stew pot,
+        // which makes it into the pancake (249) on its plate
+        ["BreakfastKitchenManager.appetizerRaw"] = new[] { new[] { "=Appetizer_Raw", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BreakfastKitchenManager.stewPot"] = new[] { new[] { "", "PotatoWedgesManager" } },
+        ["City8:PotatoWedgesManager.appetizer"] = new[]
+        {
+            new[] { "=Appetizer", "ProductDetails.ID=249", "ProductDetails.price=4", "ProductDetails.XP=1", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^", "SpriteRenderer" },
+        },
+        // the orange juice (248) on its dispenser, which the level start pours
+        ["City8:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "SpriteRenderer", "ProductDetails.ID=248", "ProductDetails.price=4", "BeverageDispenser", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "^/#2" },
+        },
         // the fried tomatoes, toast and beans of each upgrade level that a tap takes (as a copy), by the name the dustbin
         // compares, with the ingredient ID a plate adds
         ["BreakfastKitchenManager.tomatoesFry"] = new[] { new[] { "", "IngredientDetails.ID=52", "SpriteRenderer" } },
@@ -1457,12 +1538,15 @@ public static class Scenes
         ["City8:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails.ID=270", "ProductDetails.ingredientsContains=52,53,55,56" } },
         ["City8:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails.ID=271" } },
         // Waffle street (J15, City9). On the counter: the waffle maker (its waffles Waffle_0.. are what a tap carries),
-        // the chocolate syrup dispenser, the vanilla milkshake and the plate stack of upgrade level 0, and the cupcake tray by the
-        // name the kitchen compares.
+        // the chocolate syrup dispenser, the fruit bowls, the vanilla milkshake and the plate stack of upgrade level 0, and the
+        // cupcake tray by the name the kitchen compares.
         ["WaffleKitchenManager"] = new[]
         {
             new[] { "WaffleMaker", "WaffleMaker", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "ChocolateSyrup_0", "SpriteRenderer.sprite=ChocolateSyrup", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Banana_0", "SpriteRenderer.sprite=Banana", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "StrawBerry_0", "SpriteRenderer.sprite=StrawBerry", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Blackberry_0", "SpriteRenderer.sprite=Blackberry", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "VanilaMilkShake_0", "SpriteRenderer.sprite=VanilaMilkShake", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "PlateChunk_0", "SpriteRenderer.sprite=PlateChunk", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
@@ -1490,7 +1574,11 @@ public static class Scenes
         ["WaffleKitchenManager.chocolateSyrup"] = new[] { new[] { "", "IngredientDetails.ID=58", "SpriteRenderer" } },
         ["WaffleKitchenManager.chocolateSyrup[0]"] = new[] { new[] { "=ChocolateSyrup_0" } }, ["WaffleKitchenManager.chocolateSyrup[1]"] = new[] { new[] { "=ChocolateSyrup_1" } },
         ["WaffleKitchenManager.chocolateSyrup[2]"] = new[] { new[] { "=ChocolateSyrup_2" } }, ["WaffleKitchenManager.chocolateSyrup[3]"] = new[] { new[] { "=ChocolateSyrup_3" } },
+        ["WaffleKitchenManager.banana"] = new[] { new[] { "", "IngredientDetails.ID=59", "SpriteRenderer" } },
+        ["WaffleKitchenManager.strawberry"] = new[] { new[] { "", "IngredientDetails.ID=60", "SpriteRenderer" } },
+        ["WaffleKitchenManager.blackberry"] = new[] { new[] { "", "IngredientDetails.ID=61", "SpriteRenderer" } },
         ["WaffleKitchenManager.vanilaMilkShake"] = new[] { new[] { "", "ProductDetails.ID=369", "SpriteRenderer" } },
+        ["WaffleKitchenManager.chocolateMilkShake"] = new[] { new[] { "", "ProductDetails.ID=370", "SpriteRenderer" } },
         // a plate holds its dish as child "Item", with the slab's layers by the same names and the fruit B banana,
         // Str strawberry and Bb blackberry
         ["WaffleKitchenManager.slab"] = new[]
@@ -1509,18 +1597,19 @@ public static class Scenes
         ["WaffleKitchenManager.slab[1]"] = new[] { new[] { "=Plate2" } },
         ["WaffleKitchenManager.slab[2]"] = new[] { new[] { "=Plate3" } },
         ["WaffleKitchenManager.slab[3]"] = new[] { new[] { "=Plate4" } },
-        // a dome (a name with "Storage", opened from level 4) keeps a dish as child 0 and shows a waffle as child 2
+        // a dome (a name with "Storage", opened from level 4, as many as its capacity) keeps a dish as child 0 and shows a
+        // waffle as child 2; the domes and their tops and bases are hidden until the kitchen opens them
         ["WaffleKitchenManager.StorageItems"] = new[]
         {
-            new[] { "", "StorageDetails", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "ProductManager", "SpriteRenderer", "inactive" },
+            new[] { "", "StorageDetails", "BoxCollider:1,1,1", "ProductMover", "inactive" }, new[] { "#0", "ProductManager", "SpriteRenderer", "inactive" },
             new[] { "#2", "SpriteRenderer" },
         },
         ["WaffleKitchenManager.StorageItems[0]"] = new[] { new[] { "=Storage1", "StorageDetails.ID=0" } },
         ["WaffleKitchenManager.StorageItems[1]"] = new[] { new[] { "=Storage2", "StorageDetails.ID=1" } },
         ["WaffleKitchenManager.StorageItems[2]"] = new[] { new[] { "=Storage3", "StorageDetails.ID=2" } },
         ["WaffleKitchenManager.StorageItems[3]"] = new[] { new[] { "=Storage4", "StorageDetails.ID=3" } },
-        ["WaffleKitchenManager.storageContainerTop"] = new[] { new[] { "", "SpriteRenderer" } },
-        ["WaffleKitchenManager.storageContainerBase"] = new[] { new[] { "", "SpriteRenderer" } },
+        ["WaffleKitchenManager.storageContainerTop"] = new[] { new[] { "", "SpriteRenderer", "inactive" } },
+        ["WaffleKitchenManager.storageContainerBase"] = new[] { new[] { "", "SpriteRenderer", "inactive" } },
         // the order items by product ID: a waffle dish by its ingredients in ascending order (placeholders: the waffle,
         // the ice cream or both, each with one syrup (chocolate, strawberry, maple, blueberry), each with no fruit, one,
         // two or all three, 272 to 367), the red velvet hot chocolate 368, the vanilla 369 and chocolate 370 milkshakes,
@@ -1690,6 +1779,13 @@ public static class Scenes
         new[] { "Item", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "IngredientDetails.ID=" + id },
     };
 
+    /// <summary>A BBQ plate the mac'n'cheese oven or the corn dog fryer fills: the plate (its own dish), its side, its type on the holder.</summary>
+    static string[][] BBQCookedPlate(string name, int type) => new[]
+    {
+        new[] { "=" + name, "SpriteRenderer", "ProductManager.item=.", "ProductMover", "BoxCollider:1,1,1", "inactive" },
+        new[] { "#0", "SpriteRenderer", "inactive" }, new[] { "^", "PlateDetails.ID=" + type, "SpriteRenderer" },
+    };
+
     /// <summary>A city's order items, CustomerHandler.item in its scene, in slot order ("id" or "id:ingredient ids"), as many as its kitchen's matcher reads.</summary>
     static void Orders(string scene, params string[] items)
     {
@@ -1707,12 +1803,36 @@ public static class Scenes
         for (int level = 0; level < 4; level++) children[key + "[" + level + "]"] = new[] { new[] { "=" + prefix + level } };
     }
 
+    /// <summary>An Alpine street pan (J17): the appliance that times it, the ingredient whose level picks its sprites, and the piece it cooks (child 0), which the kitchen names as it cooks.</summary>
+    static string[][] AlpinePan(int appliance, int ingredient, int id) => new[]
+    {
+        new[] { "", "FryingPanDetails.cookedSuffix=Cooked", "FryingPanDetails.applianceIndex=" + appliance, "FryingPanDetails.ingredientIndex=" + ingredient },
+        new[] { "#0", "SpriteRenderer", "IngredientDetails.ID=" + id, "ProductMover", "BoxCollider:1,1,1", "inactive" },
+    };
+
+    /// <summary>
+    /// An Alpine street ingredient's chunks (J17), one per upgrade level: the piece on the counter (obj[0], tapped by the name the
+    /// kitchen compares, the name and the level, under a holder with a sprite) and the piece a tap hands the player (obj[1], of that
+    /// name, with the ingredient's id).
+    /// </summary>
+    static void AlpineChunks(string field, string name, int id)
+    {
+        children["AlpineKitchenManager." + field + "/IngredientChunk.obj[0]"] = new[] { new[] { "", "SpriteRenderer", "ProductMover", "BoxCollider:1,1,1", "active" }, new[] { "^", "SpriteRenderer" } };
+        children["AlpineKitchenManager." + field + "/IngredientChunk.obj[1]"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=" + id } };
+        for (int level = 0; level < 4; level++) children["AlpineKitchenManager." + field + "[" + level + "]/IngredientChunk.obj"] = new[] { new[] { "=" + name + level } };
+    }
+
     static Scenes()
     {
         // the toppings and sides on the counters of Oriental and BBQ streets (J12, J13)
         LevelNames("AsianKitchenManager.bokChoy", "BokChoy_");
         LevelNames("BBQKitchenManager.mashedPotato", "MashedPotato_");
         LevelNames("BBQKitchenManager.hushPuppies", "HushPuppies_");
+        LevelNames("BBQKitchenManager.grilledCorn", "GrilledCorn_");
+        // the fruit a tap on Waffle street's bowls carries (J15)
+        LevelNames("WaffleKitchenManager.banana", "Banana_");
+        LevelNames("WaffleKitchenManager.strawberry", "StrawBerry_");
+        LevelNames("WaffleKitchenManager.blackberry", "Blackberry_");
         // Oriental street (J12, City6): the 24 plated dishes 189-212 are one cooked item (35 tofu, 36 fish, 37 steak) with any
         // of bok choy (38), soy gravy (39) and noodles (40), in that order; then green tea, dumplings and pudding
         Orders("City6", "189:35", "190:35 38", "191:35 39", "192:35 38 39", "193:35 40", "194:35 38 40", "195:35 39 40", "196:35 38 39 40",
@@ -1726,6 +1846,21 @@ public static class Scenes
             "225:42 43", "226:42 48", "227:42 49", "228:43 48", "229:43 49", "230:48 49", "231:46 50", "232:45 47", "233:41 46 48",
             "234:41 44 48", "235:42 43 48", "236:42 43 49", "237:42 48 49", "238:43 48 49", "239:42 43 48 49",
             "240", "241", "242", "243", "244");
+        // Alpine street (J17, City13), 550-592: the rösti (96) and the bratwurst (sausage 90 in a pretzel bun 91) each alone and
+        // with every set of ketchup (93), mustard (94), sauerkraut (95) and curry (98), bit 0 ketchup to bit 3 curry (550 the
+        // rösti, 566 the bratwurst, 567 with ketchup); the potato skins (92) with every set of ketchup, mustard and curry; the
+        // fondue, schorle and black-forest cake ready-made
+        Orders("City13", "550:96", "551:93 96", "552:94 96", "553:93 94 96", "554:95 96", "555:93 95 96", "556:94 95 96",
+            "557:93 94 95 96", "558:96 98", "559:93 96 98", "560:94 96 98", "561:93 94 96 98", "562:95 96 98", "563:93 95 96 98",
+            "564:94 95 96 98", "565:93 94 95 96 98", "566:90 91", "567:90 91 93", "568:90 91 94", "569:90 91 93 94", "570:90 91 95",
+            "571:90 91 93 95", "572:90 91 94 95", "573:90 91 93 94 95", "574:90 91 98", "575:90 91 93 98", "576:90 91 94 98",
+            "577:90 91 93 94 98", "578:90 91 95 98", "579:90 91 93 95 98", "580:90 91 94 95 98", "581:90 91 93 94 95 98",
+            "582:92", "583:92 93", "584:92 94", "585:92 93 94", "586:92 98", "587:92 93 98", "588:92 94 98", "589:92 93 94 98",
+            "590", "591", "592");
+        AlpineChunks("pretzelBunChunk", "Pretzel bun Raw_", 91);
+        AlpineChunks("ketchupChunk", "Ketchup_", 93);
+        AlpineChunks("mustardChunk", "Mustard_", 94);
+        AlpineChunks("sauerkrautChunk", "Sauerkraut_", 95);
         // Space street (J19, City15), 648-674: the kabab and the drink ready-made; the plates, a cooked base (108 star steak,
         // 109 crab, 110 burrito) with the sides 111-113 in the order of the bits of 0 to 7; the churros
         Orders("City15", "648", "649", "650:108", "651:108 111", "652:108 112", "653:108 111 112", "654:108 113",
@@ -1739,12 +1874,13 @@ public static class Scenes
             "682:114 117 121", "683:114 119 121", "684:115 122", "685:116 122", "686:121", "687:115 121", "688:116 121",
             "689:115 116 122", "690:119 123", "691:118 120", "692:114 117", "693:114 119", "694:121 122", "695:115 116 121",
             "696:115 121 122", "697:116 121 122", "698:115 116 121 122", "699", "700", "701", "702", "703");
-        // Taco street (J21, City17), 704-728: hard shell tacos (132) alone and with the toppings 125 guacamole, 126 cheese,
-        // 127 salsa, 128 rice; bowl tacos (133); chips (131); 704, the empanada and the flan ready-made
-        Orders("City17", "704", "705:132", "706:125 132", "707:126 132", "708:128 132", "709:127 132", "710:125 126 132",
+        // Taco street (J21, City17), 704-728: hard shell tacos (132) alone and with the toppings 125 guacamole (705, the
+        // tutorial's), 126 cheese, 127 salsa, 128 rice, 130 refried beans; bowl tacos (133); chips (131) with guacamole (724,
+        // the tutorial's), salsa or refried beans; the empanada and the flan ready-made
+        Orders("City17", "704:132", "705:125 132", "706:126 132", "707:127 132", "708:128 132", "709:130 132", "710:125 126 132",
             "711:125 127 132", "712:126 127 132", "713:125 126 127 132", "714:133", "715:125 133", "716:126 133",
             "717:128 133", "718:127 133", "719:130 133", "720:125 126 133", "721:125 127 133", "722:126 127 133",
-            "723:125 126 127 133", "724:131", "725:125 131", "726:127 131", "727", "728");
+            "723:125 126 127 133", "724:125 131", "725:127 131", "726:130 131", "727", "728");
     }
 
     static int nextCell;
@@ -1881,8 +2017,8 @@ public static class Scenes
     /// <summary>
     /// A value the scene gives a component's member ("Type.member=value"), one the code reads and compares and nothing sets:
     /// an id, a flag, a price, a name part; "a,b" for an array (the ids a dish is made of); the name for a sprite (a blank
-    /// one, named as the code reads it); for a reference the object itself (".") or the object at that path below it. The
-    /// component is added where the object has none.
+    /// one, named as the code reads it); for a reference the object itself (".") or the object at that path below it ("a,b" for
+    /// an array of them). The component is added where the object has none.
     /// </summary>
     static void SetMember(GameObject go, string member, string value)
     {
@@ -1900,20 +2036,26 @@ public static class Scenes
             sprite.name = value;
             v = sprite;
         }
-        else if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
-        {
-            Transform at = value == "." ? go.transform : go.transform.Find(value);
-            v = t == typeof(GameObject) ? (object)at.gameObject : at.GetComponent(t);
-        }
+        else if (IsReference(t)) v = Reference(go, t, value);
         else if (t.IsArray)
         {
             string[] items = value.Split(',');
-            Array array = Array.CreateInstance(t.GetElementType(), items.Length);
-            for (int i = 0; i < items.Length; i++) array.SetValue(Convert.ChangeType(items[i], t.GetElementType(), invariant), i);
+            Type et = t.GetElementType();
+            Array array = Array.CreateInstance(et, items.Length);
+            for (int i = 0; i < items.Length; i++) array.SetValue(IsReference(et) ? Reference(go, et, items[i]) : Convert.ChangeType(items[i], et, invariant), i);
             v = array;
         }
         else v = Convert.ChangeType(value, t, invariant);
         if (field != null) field.SetValue(c, v); else property.SetValue(c, v);
+    }
+
+    static bool IsReference(Type t) => t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t);
+
+    /// <summary>The object itself (".") or the one at that path below it, as the field's type.</summary>
+    static object Reference(GameObject go, Type t, string path)
+    {
+        Transform at = path == "." ? go.transform : go.transform.Find(path);
+        return t == typeof(GameObject) ? (object)at.gameObject : at.GetComponent(t);
     }
 
     /// <summary>A collider that a tap must reach: its size, and a cell of its own in the camera's view so that no other collider covers it.</summary>
