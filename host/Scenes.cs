@@ -1582,7 +1582,7 @@ public static class Scenes
         ["City9:CustomerHandler.item[96]"] = new[] { new[] { "", "ProductDetails.ID=368" } }, ["City9:CustomerHandler.item[97]"] = new[] { new[] { "", "ProductDetails.ID=369" } },
         ["City9:CustomerHandler.item[98]"] = new[] { new[] { "", "ProductDetails.ID=370" } }, ["City9:CustomerHandler.item[99]"] = new[] { new[] { "", "ProductDetails.ID=371" } },
         // Bubble Tea street (J16, City11). On the counter: the lime matcha bowl (its ID starts its blender), the blenders
-        // (JuiceMaker), the boba steamer, the whipped cream, the balloons, the glass stack of upgrade level 0, the pretzel
+        // (JuiceMaker), the boba steamer, the whipped cream, the fruit garnish, the balloons, the glass stack of upgrade level 0, the pretzel
         // oven and the fortune cookie tray by the name the kitchen compares.
         ["BubbleTeaKitchenManager"] = new[]
         {
@@ -1590,6 +1590,7 @@ public static class Scenes
             new[] { "JuiceMaker", "JuiceMaker" },
             new[] { "BobaSteamer", "BobaSteamer", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "WhippedCream_0", "SpriteRenderer.sprite=WhippedCream", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Fruit_Garnish_0", "SpriteRenderer.sprite=FruitGarnish", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "Baloon_0", "SpriteRenderer.sprite=Baloon", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "GlassChunk_0", "SpriteRenderer.sprite=GlassChunk", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "Pretzel Oven Maker", "PretzelOvenMaker", "BoxCollider:1,1,1", "ProductMover" },
@@ -1607,14 +1608,24 @@ public static class Scenes
         // the steamer's bobas, named from 1, with the ID a glass adds
         ["BobaSteamer.boba"] = new[] { new[] { "", "IngredientDetails.ID=84", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" } },
         ["BobaSteamer.boba[0]"] = new[] { new[] { "=Boba_1" } }, ["BobaSteamer.boba[1]"] = new[] { new[] { "=Boba_2" } }, ["BobaSteamer.boba[2]"] = new[] { new[] { "=Boba_3" } },
-        // what a tap on the whipped cream, the balloons and the other merchandise carries (the chunk's object 1): the
-        // ingredient a glass adds, or the product a customer is served
+        // what a tap on the whipped cream, the fruit garnish, the balloons and the other merchandise carries (the chunk's
+        // object 1, by the name the kitchen compares, which the dustbin reads too): the ingredient a glass adds, or the
+        // product a customer is served
         ["BubbleTeaKitchenManager.whippedCreameChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "IngredientDetails.ID=76", "SpriteRenderer" } },
         ["BubbleTeaKitchenManager.whippedCreameChunk[0]/IngredientChunk.obj[1]"] = new[] { new[] { "=WhippedCream_0" } },
         ["BubbleTeaKitchenManager.whippedCreameChunk[1]/IngredientChunk.obj[1]"] = new[] { new[] { "=WhippedCream_1" } },
         ["BubbleTeaKitchenManager.whippedCreameChunk[2]/IngredientChunk.obj[1]"] = new[] { new[] { "=WhippedCream_2" } },
         ["BubbleTeaKitchenManager.whippedCreameChunk[3]/IngredientChunk.obj[1]"] = new[] { new[] { "=WhippedCream_3" } },
+        ["BubbleTeaKitchenManager.fruit_GarnishChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "IngredientDetails.ID=81", "SpriteRenderer" } },
+        ["BubbleTeaKitchenManager.fruit_GarnishChunk[0]/IngredientChunk.obj[1]"] = new[] { new[] { "=Fruit_Garnish_0" } },
+        ["BubbleTeaKitchenManager.fruit_GarnishChunk[1]/IngredientChunk.obj[1]"] = new[] { new[] { "=Fruit_Garnish_1" } },
+        ["BubbleTeaKitchenManager.fruit_GarnishChunk[2]/IngredientChunk.obj[1]"] = new[] { new[] { "=Fruit_Garnish_2" } },
+        ["BubbleTeaKitchenManager.fruit_GarnishChunk[3]/IngredientChunk.obj[1]"] = new[] { new[] { "=Fruit_Garnish_3" } },
         ["BubbleTeaKitchenManager.baloonChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "ProductDetails.ID=524", "SpriteRenderer" } },
+        ["BubbleTeaKitchenManager.baloonChunk[0]/IngredientChunk.obj[1]"] = new[] { new[] { "=Baloon_0" } },
+        ["BubbleTeaKitchenManager.baloonChunk[1]/IngredientChunk.obj[1]"] = new[] { new[] { "=Baloon_1" } },
+        ["BubbleTeaKitchenManager.baloonChunk[2]/IngredientChunk.obj[1]"] = new[] { new[] { "=Baloon_2" } },
+        ["BubbleTeaKitchenManager.baloonChunk[3]/IngredientChunk.obj[1]"] = new[] { new[] { "=Baloon_3" } },
         ["BubbleTeaKitchenManager.cupChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "ProductDetails.ID=525", "SpriteRenderer" } },
         ["BubbleTeaKitchenManager.lolipopChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "ProductDetails.ID=526", "SpriteRenderer" } },
         ["BubbleTeaKitchenManager.popcornChunk/IngredientChunk.obj[1]"] = new[] { new[] { "", "ProductDetails.ID=527", "SpriteRenderer" } },

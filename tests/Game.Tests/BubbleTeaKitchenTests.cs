@@ -30,7 +30,7 @@ public class BubbleTeaKitchenTests : GameTest
     }
 
     [Fact]
-    public void BalloonIsRefusedByATeaOrderAndTheDustbinTakesAJuiceForItsPrice()
+    public void BalloonIsRefusedByATeaOrderAndTheDustbinTakesItAndAJuiceForTheirPrices()
     {
         Global.Islevel_1_BubbleteaOnboardingDone = true;
         StartFirstLevel(10);
@@ -39,6 +39,8 @@ public class BubbleTeaKitchenTests : GameTest
         Drag(GameObject.Find("Baloon_0"), Seated(0));
         RunSeconds(1);
         AssertRefused(0);
+        Drag(Named("Baloon_0"), GameObject.Find("DustBin"));        // thrown away for its price, the kitchen free again
+        Assert.Equal(BubbleTeaKitchenManager.instance.baloonChunk[0].obj[1].GetComponent<ProductDetails>().price, GameManager.coinsLost);
         RunSeconds(10);                                            // the second customer wants a balloon (524)
         Drag(GameObject.Find("Baloon_0"), Seated(1));
         RunSeconds(1);
@@ -48,7 +50,37 @@ public class BubbleTeaKitchenTests : GameTest
         RunSeconds(1);
         IngredientUpgrade juice = UpgradeManager.ingredientUpgardePerCity[10].ingredientUpgrade[1];
         Assert.Equal(juice.price[juice.upgradeLevel], GameManager.coinsLost);
-        Assert.Equal(1, Global.discardDishesIntoDustbinInALevel);
+        Assert.Equal(2, Global.discardDishesIntoDustbinInALevel);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void LaterLevelServesTeasWithCreamAndWithFruitGarnish()
+    {
+        Global.Islevel_1_BubbleteaOnboardingDone = true;
+        PlayerPrefsX.SetBool("CUL10", true);
+        PlayerPrefs.SetInt("latestLevelUnlocked10", Global.Shuffle(10));
+        Restart();
+        EnterCity(10);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(10);  // the fourth customer wants 477 and 478
+        RunSeconds(20);
+        Tap(Named("Lime_Matcha_0"));
+        Tap(Named("GlassChunk_0"));
+        Tap(Named("GlassChunk_0"));
+        RunSeconds(6);
+        Drag(Named("Lime_Matcha_Juice"), Named("Glass1"));
+        Drag(Named("WhippedCream_0"), Named("Glass1"));
+        Tap(Named("Lime_Matcha_0"));
+        RunSeconds(6);
+        Drag(Named("Lime_Matcha_Juice"), Named("Glass2"));
+        Drag(Named("Fruit_Garnish_0"), Named("Glass2"));
+        Assert.Equal(478, Named("Glass2").transform.GetChild(0).GetComponent<ProductManager>().productID);
+
+        GameObject customer = Seated(3);
+        Drag(Named("Glass1"), customer);
+        Drag(Named("Glass2"), customer);
+        RunSeconds(1);
+        AssertServedAndPaid(3);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 }
