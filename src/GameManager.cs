@@ -148,7 +148,8 @@ public class GameManager : MonoBehaviour
             // the green tea is the street's product 0, priced by its upgrade
             case 5: AsianKitchenManager.instance.ResetProgress(); AsianKitchenManager.instance.CheckForItemUnlocking(levelNo); PrepareMainBeverage(true); break;
             case 6: BBQKitchenManager.instance.ResetProgress(); BBQKitchenManager.instance.StartPreparingMainBeverage(); break;
-            case 7: BreakfastKitchenManager.instance.ResetProgress(); BreakfastKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
+            // the orange juice, whose glass the reset hid, pours again
+            case 7: BreakfastKitchenManager.instance.ResetProgress(); BreakfastKitchenManager.instance.CheckForItemUnlocking(levelNo); BeverageManager.instance.StartNow(0); break;
             case 8:
                 // the prices and sprites of what the level unlocks (the milkshakes), as for Alpine street
                 WaffleKitchenManager.instance.ResetProgress(); WaffleKitchenManager.instance.CheckForItemUnlocking(levelNo);
@@ -158,9 +159,13 @@ public class GameManager : MonoBehaviour
                 BubbleTeaKitchenManager.instance.ResetProgress(); BubbleTeaKitchenManager.instance.CheckForItemUnlocking(levelNo);
                 BubbleTeaKitchenManager.instance.ChangeItemSpriteAccordingToUpgradeLevel(); break;
             case 12:
-                // the prices and sprites of what the level unlocks, which Start sets for the items unlocked when the street opens
+                // the prices and sprites of what the level unlocks, which Start sets for the items unlocked when the street opens;
+                // the sausage pans that ResetProgress locks open again, as many as the pan upgrade (appliance 0) gives
                 AlpineKitchenManager.instance.ResetProgress(); AlpineKitchenManager.instance.CheckForItemUnlocking(levelNo);
-                AlpineKitchenManager.instance.ChangeItemSpriteAccordingToUpgradeLevel(); break;
+                AlpineKitchenManager.instance.ChangeItemSpriteAccordingToUpgradeLevel();
+                ApplianceUpgrade sausagePans = UpgradeManager.applianceUpgradePerCity[12].applianceUpgrade[0];
+                for (int i = 0; i < sausagePans.capacity[sausagePans.upgradeLevel]; i++) AlpineKitchenManager.instance.fryingPan[i].GetComponent<FryingPanDetails>().isUnlocked = true;
+                break;
             case 13: TapasKitchenManager.instance.ResetProgress(); TapasKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 14: SpaceStreetKitchenManager.instance.ResetProgress(); SpaceStreetKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 15: RamenStreetKitchenManager.instance.ResetProgress(); RamenStreetKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
