@@ -274,6 +274,8 @@ public static class Scenes
         ["KitchenManager.redSauceRaw"] = 4,
         ["KitchenManager.whiteSauceRaw"] = 4,
         ["KitchenManager.coffeeDeliverySprite"] = 4,
+        ["KitchenManager.sandwichCheese"] = 4,
+        ["KitchenManager.sandwichLettuce"] = 4,
         ["City1:CustomerHandler.item"] = 12,
         ["City1:BeverageManager.colaDispencer"] = 1,
         ["City1:BeverageManager.colaDrop"] = 1,
@@ -708,7 +710,8 @@ public static class Scenes
     /// "BoxCollider:x,y,z" (or "BoxCollider2D:x,y") gives a collider the size a tap must reach; "active" shows an object
     /// that the scene shows from the start and the code never shows (a list the code fills with rows a tap must reach),
     /// "inactive" keeps an object hidden until the code shows it, and "cell" gives a spot the code sends objects to a place
-    /// of its own in the camera's view; "Type.member=value" sets a value the code reads and compares and nothing sets
+    /// of its own in the camera's view; "lifted" sets a placeholder straight under the object whose field it is, out of the
+    /// holder the stand-in gives it (where the code reaches that object as the placeholder's parent); "Type.member=value" sets a value the code reads and compares and nothing sets
     /// (SetMember). A kitchen's type name alone ("KitchenManager") lists the objects its dispatch finds by collider name
     /// only, made under the kitchen.
     /// </summary>
@@ -913,7 +916,19 @@ public static class Scenes
         // the in-level tutorial greys out the pause button while a step shows (OnBoarding.HideInGameOnBoarding)
         ["InGameState.pauseBtn"] = new[] { new[] { "", "Button" } },
         ["KitchenManager"] = PerLevel("Ingredient0_", "IngredientDetails", "BoxCollider:1,1,1", "ProductMover")
-            .Concat(PerLevel("Ingredient1_Raw", "BoxCollider:1,1,1", "ProductMover")).ToArray(),
+            .Concat(PerLevel("Ingredient1_Raw", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("Ingredient4_", "IngredientDetails.ID=4", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("Ingredient5_Raw", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(new[] { new[] { "Appetizer_Raw", "BoxCollider:1,1,1", "ProductMover" }, new[] { "GarlicBread", "PotatoWedgesManager", "PotatoWedgesManager.applianceIndex=3" } }).ToArray(),
+        // the cheese and the olives a tap copies onto a plate, by name at each upgrade level; the garlic bread ready on its
+        // tray (the oven, appliance 3, is its tray's parent)
+        ["KitchenManager.sandwichCheese"] = new[] { new[] { "", "IngredientDetails.ID=2", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "active" } },
+        ["KitchenManager.sandwichLettuce"] = new[] { new[] { "", "IngredientDetails.ID=3", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "active" } },
+        ["City1:PotatoWedgesManager.appetizer"] = new[]
+        {
+            new[] { "=Appetizer", "ProductDetails.ID=7", "ProductDetails.price=4", "ProductDetails.XP=1", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^", "SpriteRenderer" },
+        },
         ["KitchenManager.slab"] = new[] { new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Item", "SpriteRenderer", "ProductManager.item=." } },
         ["KitchenManager.slab[0]"] = new[] { new[] { "=Plate1" } },
         ["KitchenManager.slab[1]"] = new[] { new[] { "=Plate2", "PlateDetails.ID=1" } },
@@ -1288,13 +1303,15 @@ public static class Scenes
         ["City3:UpgradeDetailsForProduct.itemInfo"] = new[] { new[] { "#1", "RectTransform" } },
         ["UpgradeDetailsForProduct.unlockLevelText"] = new[] { new[] { "#0" } },
         ["AvailabilityIndicators.indicators"] = new[] { new[] { "#0", "Text" } },
+        // a pasta auto-cooker's pan stands straight under the cooker (the kitchen finds the cooker as its sauce's grandparent),
+        // its sauce carried to a plate by its own collider
         ["City1:AutoCookerPan.redSaucePan"] = new[]
         {
-            new[] { "", "SpriteRenderer", "BoxCollider" }, new[] { "#0", "SpriteRenderer", "BoxCollider", "IngredientDetails" }, new[] { "#0/RedSauce", "SpriteRenderer" },
+            new[] { "", "SpriteRenderer", "BoxCollider", "lifted" }, new[] { "#0", "SpriteRenderer", "BoxCollider", "IngredientDetails", "ProductMover" }, new[] { "#0/RedSauce", "SpriteRenderer" },
         },
         ["City1:AutoCookerPan.whiteSaucePan"] = new[]
         {
-            new[] { "", "SpriteRenderer", "BoxCollider" }, new[] { "#0", "SpriteRenderer", "BoxCollider", "IngredientDetails" }, new[] { "#0/WhiteSauce", "SpriteRenderer" },
+            new[] { "", "SpriteRenderer", "BoxCollider", "lifted" }, new[] { "#0", "SpriteRenderer", "BoxCollider", "IngredientDetails", "ProductMover" }, new[] { "#0/WhiteSauce", "SpriteRenderer" },
         },
         ["City1:AutoCookerPan.redSaucePanTarget"] = new[] { new[] { "", "cell" } },
         ["City1:AutoCookerPan.whiteSaucePanTarget"] = new[] { new[] { "", "cell" } },
@@ -1710,6 +1727,9 @@ public static class Scenes
         LevelNames("AsianKitchenManager.bokChoy", "BokChoy_");
         LevelNames("BBQKitchenManager.mashedPotato", "MashedPotato_");
         LevelNames("BBQKitchenManager.hushPuppies", "HushPuppies_");
+        // Pasta street's cheese and olives (J07)
+        LevelNames("KitchenManager.sandwichCheese", "Ingredient2_");
+        LevelNames("KitchenManager.sandwichLettuce", "Ingredient3_");
         // Oriental street (J12, City6): the 24 plated dishes 189-212 are one cooked item (35 tofu, 36 fish, 37 steak) with any
         // of bok choy (38), soy gravy (39) and noodles (40), in that order; then green tea, dumplings and pudding
         Orders("City6", "189:35", "190:35 38", "191:35 39", "192:35 38 39", "193:35 40", "194:35 38 40", "195:35 39 40", "196:35 38 39 40",
@@ -1857,6 +1877,7 @@ public static class Scenes
             }
             if (spec[i] == "cell") { Place(go.transform); continue; }
             if (spec[i] == "inactive") { go.SetActive(false); continue; }
+            if (spec[i] == "lifted") { go.transform.SetParent(go.transform.parent.parent, false); continue; }
             int eq = spec[i].IndexOf('=');
             if (eq > 0) { SetMember(go, spec[i].Substring(0, eq), spec[i].Substring(eq + 1)); continue; }
             string[] part = spec[i].Split(':');

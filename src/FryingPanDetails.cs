@@ -200,7 +200,7 @@ public class FryingPanDetails : MonoBehaviour
         if (!itemBaseName.StartsWith("Ingredient") || !itemBaseName.Contains("_Raw"))
             return itemBaseName + suffix;
         string name = "Ingredient" + ingredientIndex + pastaState + UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[ingredientIndex].upgradeLevel;
-        return itemBaseName.EndsWith("_0Cooking") ? name + "_" + UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[applianceIndex].upgradeLevel : name;
+        return itemBaseName.EndsWith("_0") ? name + "_" + UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[applianceIndex].upgradeLevel : name;
     }
 
     int CookingTime()

@@ -62,6 +62,12 @@ public class PotatoWedgesManager : MonoBehaviour
         {
             SoundManager.instance.PlaySFX(SoundState.SFX_ITEM_PREPARED);
         }
+        // the tutorial's garlic bread is ready: its next step asks for it to be handed over
+        if (OnBoarding.instance.onBoardingPlaying && OnBoarding.instance.currentBoardingID == InGameBoardingIDs.waitTillGarlicBreaReadyMsg)
+        {
+            OnBoarding.instance.HideInGameOnBoarding(InGameBoardingIDs.waitTillGarlicBreaReadyMsg);
+            OnBoarding.instance.DisplayInGameOnBoarding(InGameBoardingIDs.garlicBreadReadyMsg);
+        }
     }
 
     public void ResetAfterRightDelivery()

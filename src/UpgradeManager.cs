@@ -132,6 +132,9 @@ public static class UpgradeManager
     static readonly int[] ingredientPrice = { 5, 7, 9, 11 };
     static readonly int[] productPrice = { 4, 6, 8, 10 };
     static readonly int[] applianceCapacity = { 2, 3, 4, 4 };
+    // Pasta street's white sauce pan is its fifth pan (index 4): the kitchen fills the pans below the white sauce
+    // appliance's capacity from index 4, so the pan opens when that capacity reaches 5, at level 1.
+    static readonly int[] pastaWhiteSaucePanCapacity = { 4, 5, 5, 5 };
     static readonly int[] appliancePreparationTime = { 5, 4, 3, 2 };
     static readonly int[] ingredientCostCoins = { 0, 100, 300, 600 };
     static readonly int[] applianceCostCoins = { 0, 150, 400, 800 };
@@ -465,7 +468,7 @@ public static class UpgradeManager
                 upgrade.maxUpgradeLevel = ApplianceMaxLevel(c, i);
                 upgrade.upgradeLevel = SavedLevel("AUL", c, i);
                 upgrade.unlockLevel = UnlockLevel(i, 4);
-                upgrade.capacity = (int[])applianceCapacity.Clone();
+                upgrade.capacity = (int[])(c == 0 && i == 5 ? pastaWhiteSaucePanCapacity : applianceCapacity).Clone();
                 upgrade.preprationTime = (int[])appliancePreparationTime.Clone();
                 upgrade.upgradeCostCoins = CityCosts(applianceCostCoins, c);
                 upgrade.upgradeCostGolds = (int[])applianceCostGolds.Clone();

@@ -59,4 +59,28 @@ public class PastaKitchenTests : GameTest
         Assert.Equal(-1, plate.transform.GetChild(0).GetComponent<ProductManager>().productID);
         Assert.Empty(PlayerLoop.Exceptions);
     }
+
+    [Fact]
+    public void WhitePastaFromTheUpgradedPlateAndPanIsServedInLevelNine()
+    {
+        Global.isPastaOnBoardingDone = true;
+        Global.isCoffeeOnBoardingDone = true;
+        Global.isGarlicBreadOnBoardingDone = true;
+        PlayerPrefs.SetInt("latestLevelUnlocked0", Global.Shuffle(9));
+        PlayerPrefs.SetInt("CITY0AUL4", Global.Shuffle(2));      // the white pasta plates reach slab 3
+        PlayerPrefs.SetInt("CITY0AUL5", Global.Shuffle(1));      // the white sauce pan opens
+        EnterCity(0);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(9);
+        Tap(Named("Ingredient4_0"));
+        Tap(Named("Ingredient5_Raw0"));
+        RunSeconds(5);
+        GameObject plate = Named("Plate4");
+        Drag(Named("Ingredient5_Cooked0_1"), plate);
+        Assert.Equal(5, plate.transform.GetChild(0).GetComponent<ProductManager>().productID);
+
+        Drag(plate, Seated(3));                                  // the fourth customer orders white pasta and red pasta
+        Assert.Equal(new[] { 0 }, CustomerHandler.instance.customerDetails[3].ItemID);
+        Assert.True(CustomerHandler.instance.customerDetails[3].BillAmount > 0);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
 }
