@@ -711,8 +711,8 @@ public static class Scenes
     /// that the scene shows from the start and the code never shows (a list the code fills with rows a tap must reach),
     /// "inactive" keeps an object hidden until the code shows it, and "cell" gives a spot the code sends objects to a place
     /// of its own in the camera's view; "lifted" sets a placeholder straight under the object whose field it is, out of the
-    /// holder the stand-in gives it (where the code reaches that object as the placeholder's parent); "Type.member=value" sets a value the code reads and compares and nothing sets
-    /// (SetMember). A kitchen's type name alone ("KitchenManager") lists the objects its dispatch finds by collider name
+    /// holder the stand-in gives it (where the code reaches that object as the placeholder's parent); "Type.member=value"
+    /// sets a value the code reads and compares and nothing sets (SetMember). A kitchen's type name alone ("KitchenManager") lists the objects its dispatch finds by collider name
     /// only, made under the kitchen.
     /// </summary>
     static readonly Dictionary<string, string[][]> children = new Dictionary<string, string[][]>
