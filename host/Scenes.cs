@@ -1723,13 +1723,13 @@ public static class Scenes
 
     static Scenes()
     {
+        // Pasta street's cheese and olives (J07)
+        LevelNames("KitchenManager.sandwichCheese", "Ingredient2_");
+        LevelNames("KitchenManager.sandwichLettuce", "Ingredient3_");
         // the toppings and sides on the counters of Oriental and BBQ streets (J12, J13)
         LevelNames("AsianKitchenManager.bokChoy", "BokChoy_");
         LevelNames("BBQKitchenManager.mashedPotato", "MashedPotato_");
         LevelNames("BBQKitchenManager.hushPuppies", "HushPuppies_");
-        // Pasta street's cheese and olives (J07)
-        LevelNames("KitchenManager.sandwichCheese", "Ingredient2_");
-        LevelNames("KitchenManager.sandwichLettuce", "Ingredient3_");
         // Oriental street (J12, City6): the 24 plated dishes 189-212 are one cooked item (35 tofu, 36 fish, 37 steak) with any
         // of bok choy (38), soy gravy (39) and noodles (40), in that order; then green tea, dumplings and pudding
         Orders("City6", "189:35", "190:35 38", "191:35 39", "192:35 38 39", "193:35 40", "194:35 38 40", "195:35 39 40", "196:35 38 39 40",
