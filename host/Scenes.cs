@@ -1329,6 +1329,8 @@ public static class Scenes
         ["AsianKitchenManager.fryingPan[8]"] = Pan(6, 2, 37), ["AsianKitchenManager.fryingPan[9]"] = Pan(6, 2, 37),
         ["AsianKitchenManager.fryingPan[10]"] = Pan(6, 2, 37), ["AsianKitchenManager.fryingPan[11]"] = Pan(6, 2, 37),
         ["AsianKitchenManager.bokChoy"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=38", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["AsianKitchenManager.soyGravy"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=39", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        ["AsianKitchenManager.noodles"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=40", "ProductMover", "BoxCollider:1,1,1", "active" } },
         ["City6:BeverageManager.colaDispencer"] = new[]
         {
             new[] { "=Main Beverage", "SpriteRenderer", "ProductDetails.ID=213", "BeverageDispenser", "ProductMover", "BoxCollider:1,1,1" },
@@ -1731,6 +1733,8 @@ public static class Scenes
     {
         // the toppings and sides on the counters of Oriental and BBQ streets (J12, J13)
         LevelNames("AsianKitchenManager.bokChoy", "BokChoy_");
+        LevelNames("AsianKitchenManager.soyGravy", "SoyGravy_");
+        LevelNames("AsianKitchenManager.noodles", "Noodles_");
         LevelNames("BBQKitchenManager.mashedPotato", "MashedPotato_");
         LevelNames("BBQKitchenManager.hushPuppies", "HushPuppies_");
         LevelNames("BBQKitchenManager.grilledCorn", "GrilledCorn_");

@@ -38,4 +38,32 @@ public class AsianKitchenTests : GameTest
         ThrowAway(Named("Plate1"), dish);
         Assert.Empty(PlayerLoop.Exceptions);
     }
+
+    [Fact]
+    public void TofuWithBokChoyAndSoyGravyAndTofuWithNoodlesServeLevel10sFourthCustomer()
+    {
+        PlayerPrefs.SetInt("latestLevelUnlocked5", Global.Shuffle(10));
+        PlayerPrefsX.SetBool("CUL5", true);
+        Restart();
+        EnterCity(5);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(10);
+        RunSeconds(20);                                    // level 10's fourth customer, due at 26 s, orders 192 and 193
+        Tap(Named("Ingredient_Tofu_Raw_0"));
+        Tap(Named("Ingredient_Tofu_Raw_0"));
+        Tap(Named("PlateChunk_0"));
+        Tap(Named("PlateChunk_0"));
+        RunSeconds(6);
+        Drag(Named("Tofu"), Named("Plate1"));
+        Drag(Named("BokChoy_0"), Named("Plate1"));
+        Drag(Named("SoyGravy_0"), Named("Plate1"));
+        Drag(Named("Tofu"), Named("Plate2"));
+        Drag(Named("Noodles_0"), Named("Plate2"));
+        GameObject customer = Seated(3);
+        Drag(Named("Plate1"), customer);
+        Assert.Equal(new[] { 193 }, CustomerHandler.instance.customerDetails[3].ItemID);
+        Drag(Named("Plate2"), customer);
+        RunSeconds(1);
+        AssertServedAndPaid(3);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
 }
