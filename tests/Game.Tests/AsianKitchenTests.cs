@@ -42,11 +42,7 @@ public class AsianKitchenTests : GameTest
     [Fact]
     public void TofuWithBokChoyAndSoyGravyAndTofuWithNoodlesServeLevel10sFourthCustomer()
     {
-        PlayerPrefs.SetInt("latestLevelUnlocked5", Global.Shuffle(10));
-        PlayerPrefsX.SetBool("CUL5", true);
-        Restart();
-        EnterCity(5);
-        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(10);
+        StartLevel(5, 10);
         RunSeconds(20);                                    // level 10's fourth customer, due at 26 s, orders 192 and 193
         Tap(Named("Ingredient_Tofu_Raw_0"));
         Tap(Named("Ingredient_Tofu_Raw_0"));

@@ -47,12 +47,8 @@ public class BBQKitchenTests : GameTest
     [Fact]
     public void ACornDogFromTheFryerAndARootBeerServeLevel10sFourthCustomer()
     {
-        PlayerPrefs.SetInt("latestLevelUnlocked6", Global.Shuffle(10));
         Global.isMashPotatoOnBoardingDone = true;
-        PlayerPrefsX.SetBool("CUL6", true);
-        Restart();
-        EnterCity(6);
-        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(10);
+        StartLevel(6, 10);
         Tap(Named("Corn Dog Fryer"));
         RunSeconds(20);                                    // level 10's fourth customer, due at 26 s, orders 219 and 220
         GameObject customer = Seated(3);

@@ -52,11 +52,7 @@ public class BreakfastKitchenTests : GameTest
     [Fact]
     public void SausageFromItsPanAndOrangeJuiceFromItsDispenserServeALaterLevelsCustomer()
     {
-        PlayerPrefsX.SetBool("CUL7", true);
-        PlayerPrefs.SetInt("latestLevelUnlocked7", Global.Shuffle(10));
-        Restart();
-        EnterCity(7);
-        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(10);   // the fourth customer wants a sausage (247) and an orange juice (248)
+        StartLevel(7, 10);   // the fourth customer wants a sausage (247) and an orange juice (248)
         RunSeconds(20);
         Tap(GameObject.Find("Ingredient_Sausage_Raw_0"));
         Tap(GameObject.Find("PlateChunk_0"));

@@ -58,11 +58,7 @@ public class BubbleTeaKitchenTests : GameTest
     public void LaterLevelServesTeasWithCreamAndWithFruitGarnish()
     {
         Global.Islevel_1_BubbleteaOnboardingDone = true;
-        PlayerPrefsX.SetBool("CUL10", true);
-        PlayerPrefs.SetInt("latestLevelUnlocked10", Global.Shuffle(10));
-        Restart();
-        EnterCity(10);
-        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(10);  // the fourth customer wants 477 and 478
+        StartLevel(10, 10);  // the fourth customer wants 477 and 478
         RunSeconds(20);
         Tap(Named("Lime_Matcha_0"));
         Tap(Named("GlassChunk_0"));

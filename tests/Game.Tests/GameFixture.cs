@@ -72,12 +72,16 @@ public abstract class GameTest : IDisposable
     }
 
     /// <summary>A city unlocked in the saved data, entered from the main menu, its first level started from level selection, and the seconds that follow.</summary>
-    protected static void StartFirstLevel(int cityID, float seconds = 0f)
+    protected static void StartFirstLevel(int cityID, float seconds = 0f) => StartLevel(cityID, 1, seconds);
+
+    /// <summary>A city unlocked up to a level in the saved data (stored shuffled, as the game stores it), entered, that level started, and the seconds that follow.</summary>
+    protected static void StartLevel(int cityID, int level, float seconds = 0f)
     {
         PlayerPrefsX.SetBool("CUL" + cityID, true);
+        if (level > 1) PlayerPrefs.SetInt("latestLevelUnlocked" + cityID, Global.Shuffle(level));
         Restart();
         EnterCity(cityID);
-        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(level);
         RunSeconds(seconds);
     }
 

@@ -66,11 +66,9 @@ public class PastaKitchenTests : GameTest
         Global.isPastaOnBoardingDone = true;
         Global.isCoffeeOnBoardingDone = true;
         Global.isGarlicBreadOnBoardingDone = true;
-        PlayerPrefs.SetInt("latestLevelUnlocked0", Global.Shuffle(9));
         PlayerPrefs.SetInt("CITY0AUL4", Global.Shuffle(2));      // the white pasta plates reach slab 3
         PlayerPrefs.SetInt("CITY0AUL5", Global.Shuffle(1));      // the white sauce pan opens
-        EnterCity(0);
-        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(9);
+        StartLevel(0, 9);
         Tap(Named("Ingredient4_0"));
         Tap(Named("Ingredient5_Raw0"));
         RunSeconds(5);

@@ -62,12 +62,8 @@ public class TacoKitchenTests : GameTest
     [Fact]
     public void TacoOnRiceFromTheRiceCookerIsTakenByTheCustomerWhoOrderedIt()
     {
-        PlayerPrefs.SetInt("latestLevelUnlocked16", Global.Shuffle(10));
-        PlayerPrefsX.SetBool("CUL16", true);
-        Restart();
         Global.isTacoStreetLevel1TacoOnBoardingDone = true;
-        EnterCity(16);
-        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(10);
+        StartLevel(16, 10);
 
         Tap(Named("MexicanRiceMaker"));
         RunSeconds(6);

@@ -54,11 +54,7 @@ public class WaffleKitchenTests : GameTest
     public void LaterLevelServesAWaffleWithBananaBesideItsMilkshake()
     {
         Global.isLevel_1_OnboardingInWaffleStreetDone = true;
-        PlayerPrefsX.SetBool("CUL8", true);
-        PlayerPrefs.SetInt("latestLevelUnlocked8", Global.Shuffle(6));
-        Restart();
-        EnterCity(8);
-        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(6);   // the second customer wants a milkshake and 273
+        StartLevel(8, 6);   // the second customer wants a milkshake and 273
         Tap(GameObject.Find("WaffleMaker"));
         GameObject customer = Seated(1);
         Drag(GameObject.Find("VanilaMilkShake_0"), customer);
