@@ -276,8 +276,8 @@ public static class Program
         return Camera.main.WorldToScreenPoint(collider.bounds.center);
     }
 
-    /// <summary>The active collider of that name; a name with spaces may also be written with '_' in their place.</summary>
-    static Collider Named(string name) => UnityEngine.Object.FindObjectsOfType<Collider>().FirstOrDefault(c => (c.name == name || c.name.Replace(' ', '_') == name) && c.gameObject.activeInHierarchy);
+    /// <summary>The active collider of that name, an enabled one (which a tap reaches) before a disabled one; a name with spaces may also be written with '_' in their place.</summary>
+    static Collider Named(string name) => UnityEngine.Object.FindObjectsOfType<Collider>().Where(c => (c.name == name || c.name.Replace(' ', '_') == name) && c.gameObject.activeInHierarchy).OrderBy(c => !c.enabled).FirstOrDefault();
 
     /// <summary>A UI tap: calls the public handler a scene's button would call, on the live instance, as Unity's persistent listener does.</summary>
     static void InvokeHandler(string[] words)

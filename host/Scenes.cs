@@ -394,6 +394,10 @@ public static class Scenes
         ["BakeryKitchenManager.roundCakeBase"] = 4,
         ["BakeryKitchenManager.butterCream"] = 4,
         ["BakeryKitchenManager.glaze"] = 4,
+        ["BakeryKitchenManager.strawberry"] = 4,
+        ["BakeryKitchenManager.pineapple"] = 4,
+        ["BakeryKitchenManager.strawberrySquareSprite"] = 4,
+        ["BakeryKitchenManager.pineappleSprite"] = 4,
         ["BakeryKitchenManager.appetizerRaw"] = 4,
         ["BakeryKitchenManager.appetizerPlates"] = 4,
         ["BakeryKitchenManager.squareCakeBaseSprite"] = 4,
@@ -1172,17 +1176,20 @@ public static class Scenes
         ["BakeryKitchenManager.slab[0]"] = new[] { new[] { "=Plate1", "PlateDetails.ID=0" } }, ["BakeryKitchenManager.slab[1]"] = new[] { new[] { "=Plate2", "PlateDetails.ID=1" } },
         ["BakeryKitchenManager.slab[2]"] = new[] { new[] { "=Plate3", "PlateDetails.ID=2" } }, ["BakeryKitchenManager.slab[3]"] = new[] { new[] { "=Plate4", "PlateDetails.ID=3" } },
         ["BakeryKitchenManager.slab[4]"] = new[] { new[] { "=Plate5", "PlateDetails.ID=4" } }, ["BakeryKitchenManager.slab[5]"] = new[] { new[] { "=Plate6", "PlateDetails.ID=5" } },
-        // An oven ("Slot1".."Slot4") bakes on child 0 "Item", which the player takes out once baked; its doors and lock by name.
+        // An oven ("Slot1".."Slot4") bakes on child 0 "Item", which the player takes out once baked; its doors and lock by name;
+        // its collider off until the code opens it by the ovens' upgrade level.
         ["BakeryKitchenManager.pizzaOven"] = new[] { new[] { "Item", "SpriteRenderer", "ProductManager.item=.", "BoxCollider:1,1,1", "ProductMover", "inactive" } }
             .Concat(Cakes("Item/")).Concat(new[]
             {
                 new[] { "Locked" }, new[] { "CloseDoor" }, new[] { "OpenDoor" },
-                new[] { "", "BoxCollider:1,1,1", "PizzaOven.isEmpty=True", "PizzaOven.isUnlocked=True", "PizzaOven.item=Item", "PizzaOven.itemRenderer=Item", "PizzaOven.slotCollider=.", "PizzaOven.closedDoor=CloseDoor", "PizzaOven.openedDoor=OpenDoor", "PizzaOven.locked=Locked" },
+                new[] { "", "BoxCollider:1,1,1", "BoxCollider.enabled=False", "PizzaOven.isEmpty=True", "PizzaOven.item=Item", "PizzaOven.itemRenderer=Item", "PizzaOven.slotCollider=.", "PizzaOven.closedDoor=CloseDoor", "PizzaOven.openedDoor=OpenDoor", "PizzaOven.locked=Locked" },
             }).ToArray(),
         ["BakeryKitchenManager.pizzaOven[0]"] = new[] { new[] { "=Slot1" } }, ["BakeryKitchenManager.pizzaOven[1]"] = new[] { new[] { "=Slot2" } },
         ["BakeryKitchenManager.pizzaOven[2]"] = new[] { new[] { "=Slot3" } }, ["BakeryKitchenManager.pizzaOven[3]"] = new[] { new[] { "=Slot4" } },
-        // the counter by upgrade level (the code shows the level's one): the cake bases a tap puts on a plate, the butter cream and
-        // glaze a tap copies to drag on a cake; the waffle plates show their lock (child 0) and hold the waffles (child 1)
+        // the counter by upgrade level (the code shows the level's one): the cake bases a tap puts on a plate, the butter cream a
+        // tap copies to drag on a cake; the glaze and fruit (shown at every level, as the code shows none; the level's name
+        // answers) likewise; the raw waffles a tap starts on the waffle maker; the waffle plates show their lock (child 0) and
+        // hold the waffles (child 1)
         ["BakeryKitchenManager.squareCakeBase"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=20", "BoxCollider:1,1,1", "ProductMover" } },
         ["BakeryKitchenManager.squareCakeBase[0]"] = new[] { new[] { "=Ingredient_CakeBaseSquare_0" } }, ["BakeryKitchenManager.squareCakeBase[1]"] = new[] { new[] { "=Ingredient_CakeBaseSquare_1" } },
         ["BakeryKitchenManager.squareCakeBase[2]"] = new[] { new[] { "=Ingredient_CakeBaseSquare_2" } }, ["BakeryKitchenManager.squareCakeBase[3]"] = new[] { new[] { "=Ingredient_CakeBaseSquare_3" } },
@@ -1192,9 +1199,10 @@ public static class Scenes
         ["BakeryKitchenManager.butterCream"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=22", "BoxCollider:1,1,1", "ProductMover" } },
         ["BakeryKitchenManager.butterCream[0]"] = new[] { new[] { "=ButterCream_0" } }, ["BakeryKitchenManager.butterCream[1]"] = new[] { new[] { "=ButterCream_1" } },
         ["BakeryKitchenManager.butterCream[2]"] = new[] { new[] { "=ButterCream_2" } }, ["BakeryKitchenManager.butterCream[3]"] = new[] { new[] { "=ButterCream_3" } },
-        ["BakeryKitchenManager.glaze"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=23", "BoxCollider:1,1,1", "ProductMover" } },
-        ["BakeryKitchenManager.glaze[0]"] = new[] { new[] { "=Glaze_0", "active" } }, ["BakeryKitchenManager.glaze[1]"] = new[] { new[] { "=Glaze_1" } },
-        ["BakeryKitchenManager.glaze[2]"] = new[] { new[] { "=Glaze_2" } }, ["BakeryKitchenManager.glaze[3]"] = new[] { new[] { "=Glaze_3" } },
+        ["BakeryKitchenManager.glaze"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=23", "BoxCollider:1,1,1", "ProductMover", "active" } },
+        ["BakeryKitchenManager.strawberry"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=24", "BoxCollider:1,1,1", "ProductMover", "active" } },
+        ["BakeryKitchenManager.pineapple"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=25", "BoxCollider:1,1,1", "ProductMover", "active" } },
+        ["BakeryKitchenManager.appetizerRaw"] = new[] { new[] { "=Appetizer_Raw", "BoxCollider:1,1,1", "ProductMover" } },
         ["BakeryKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
         // the hot chocolate under its dispenser (child 2 of which a tap hides), the manager two levels up
         ["City4:BeverageManager.colaDispencer"] = new[]
@@ -1207,6 +1215,7 @@ public static class Scenes
         {
             new[] { "", "BakeryKitchenManager.platesOrignalScale=1", "BakeryKitchenManager.deliveryItemOrignalScale=1,1,1,1" },
             new[] { "Donut Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "Waffle Maker", "PotatoWedgesManager", "PotatoWedgesManager.applianceIndex=3" },
         },
         // Sandwich street (J11, City5). The order items: bread (28) with the sets of cheese (29), avocado (30), tomato (31), lettuce (32),
         // ham (33) and onion (34) that hold cheese, tomato or ham (what the grill takes), ids 133 to 185 (placeholder recipes,
@@ -1737,6 +1746,10 @@ public static class Scenes
         LevelNames("BBQKitchenManager.hushPuppies", "HushPuppies_");
         LevelNames("BBQKitchenManager.grilledCorn", "GrilledCorn_");
         // the fruit a tap on Waffle street's bowls carries (J15)
+        // the glaze and fruit a tap on Bakers street's counter carries (J10): strawberry and pineapple by the names the kitchen compares
+        LevelNames("BakeryKitchenManager.glaze", "Glaze_");
+        LevelNames("BakeryKitchenManager.strawberry", "Raspberry_");
+        LevelNames("BakeryKitchenManager.pineapple", "Orange_");
         LevelNames("WaffleKitchenManager.banana", "Banana_");
         LevelNames("WaffleKitchenManager.strawberry", "StrawBerry_");
         LevelNames("WaffleKitchenManager.blackberry", "Blackberry_");

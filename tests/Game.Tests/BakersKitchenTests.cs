@@ -43,4 +43,30 @@ public class BakersKitchenTests : GameTest
         Assert.Equal(1, Global.discardDishesIntoDustbinInALevel);
         Assert.Empty(PlayerLoop.Exceptions);
     }
+
+    [Fact]
+    public void AStrawberryCakeBakesInTheSecondOvenOnlyOnceItsUpgradeIsBoughtAndServesLevel10sSecondCustomer()
+    {
+        PlayerPrefs.SetInt("latestLevelUnlocked3", Global.Shuffle(10));
+        PlayerPrefs.SetInt("CITY3AUL2", Global.Shuffle(1));    // the ovens at level 1: two of the four open
+        PlayerPrefsX.SetBool("CUL3", true);
+        Restart();
+        EnterCity(3);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(10);
+        RunSeconds(5);
+        Tap(Named("Ingredient_CakeBaseSquare_0"));
+        RunSeconds(0.2f);
+        Drag(Named("ButterCream_0"), Named("Plate1"));
+        Drag(Named("Raspberry_0"), Named("Plate1"));
+        ProductManager cake = Named("Plate1").transform.GetChild(0).GetComponent<ProductManager>();
+        Assert.Equal(68, cake.productID);
+        Drag(Named("Plate1"), Named("Slot3"));             // still locked: the cake stays on its plate
+        RunSeconds(1);
+        Assert.Equal(68, cake.productID);
+        Drag(Named("Plate1"), Named("Slot2"));
+        GameObject customer = Seated(1);                   // due at 10 s, orders 67 and 68
+        Drag(Named("Slot2").transform.Find("Item").gameObject, customer);
+        Assert.Equal(new[] { 67 }, CustomerHandler.instance.customerDetails[1].ItemID);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
 }
