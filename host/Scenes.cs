@@ -137,7 +137,8 @@ public static class Scenes
         ["RandomRewardPosition.noComboImages"] = 1,
         // Space street (J19, City15): six plates (the plate stack's cases 0 to 5), pans 0-3 for star steak, 4-7 for crab and
         // 8-11 for burrito (where each search starts), warmer slots and plates up to the largest capacity (4); one entry per
-        // upgrade level (0 to 3) for the level-indexed sprites and objects; the 27 order items (648-674, the churros at 26)
+        // upgrade level (0 to 3) for the level-indexed sprites and objects; the 27 order items (648-674, the churros at 26); the
+        // neutron zing's dispenser
         ["SpaceStreetKitchenManager.slab"] = 6,
         ["SpaceStreetKitchenManager.fryingPan"] = 12,
         ["SpaceStreetKitchenManager.storage"] = 4,
@@ -164,6 +165,8 @@ public static class Scenes
         ["City15:PizzaProductSpriteCombination.sprite"] = 2,
         ["SpaceStreetKitchenManager.scaleCustomers"] = 9,
         ["SpaceStreetKitchenManager.deliveryItemOrignalScale"] = 3,
+        ["City15:BeverageManager.colaDispencer"] = 1,
+        ["City15:BeverageManager.colaDrop"] = 1,
         // Ramen street (J20, City16): bowls, trays and pans up to the largest capacity (4) with their locks, three gyoza and
         // takoyaki plates (the loop over them), one entry per upgrade level (0 to 3) for the level-indexed sprites, chunks,
         // pickers, pans, makers and light positions; a plate chunk per tray capacity (1 to 4); the 29 order items (675-703,
@@ -796,17 +799,18 @@ public static class Scenes
             new[] { "Tapping_Hand_Left" }, new[] { "Tapping_Hand_Left_Arabic" }, new[] { "#5" }, new[] { "#6" },
         },
         // Space street (J19, City15): a plate holds its dish ("Item", child 0, its ProductManager's item) with the toppings the
-        // drag looks up; a pan its dish (child 0), the star steak in pans 0-3; a warmer slot its dish (child 0) and a lid (child
-        // 1); an appetizer plate two children. What the dispatch compares for the kabab and the star steak plate: the raw star
+        // drag looks up, each shown once its ingredient is put on; a pan its dish (child 0), the star steak in pans 0-3; a warmer
+        // slot, hidden until the kitchen opens it (appliance 4's capacity), its dish (child 0) and a lid (child 1); an
+        // appetizer plate two children. What the dispatch compares for the kabab and the star steak plate: the raw star
         // steak of each upgrade level (the auto cooker shows the one of the level), whose sprite names the cooked steak; the
         // plate stack of each level and the churros tray (under the kitchen); the kabab's raw tap of each level and the stew pot that cooks it into
         // the appetizer, the kabab (648)
         ["SpaceStreetKitchenManager.slab"] = new[]
         {
             new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "Item", "ProductManager", "SpriteRenderer", "ProductManager.item=." },
-            new[] { "Item/Ss", "IngredientDetails", "SpriteRenderer" }, new[] { "Item/Gsc", "IngredientDetails", "SpriteRenderer" },
-            new[] { "Item/Ab", "IngredientDetails", "SpriteRenderer" }, new[] { "Item/Rs", "IngredientDetails", "SpriteRenderer" },
-            new[] { "Item/Sal", "IngredientDetails", "SpriteRenderer" }, new[] { "Item/Wr", "IngredientDetails", "SpriteRenderer" },
+            new[] { "Item/Ss", "IngredientDetails.ID=108", "SpriteRenderer", "inactive" }, new[] { "Item/Gsc", "IngredientDetails.ID=109", "SpriteRenderer", "inactive" },
+            new[] { "Item/Ab", "IngredientDetails.ID=110", "SpriteRenderer", "inactive" }, new[] { "Item/Rs", "IngredientDetails.ID=111", "SpriteRenderer", "inactive" },
+            new[] { "Item/Sal", "IngredientDetails.ID=112", "SpriteRenderer", "inactive" }, new[] { "Item/Wr", "IngredientDetails.ID=113", "SpriteRenderer", "inactive" },
         },
         ["SpaceStreetKitchenManager.slab[0]"] = new[] { new[] { "=Plate1" } },
         ["SpaceStreetKitchenManager.slab[1]"] = new[] { new[] { "=Plate2" } },
@@ -824,7 +828,7 @@ public static class Scenes
         ["SpaceStreetKitchenManager.fryingPan[3]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=1" }, new[] { "#0", "IngredientDetails.ID=108" } },
         ["SpaceStreetKitchenManager.storage"] = new[]
         {
-            new[] { "=Storage", "StorageDetails", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "IngredientDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "inactive" }, new[] { "#1" },
+            new[] { "=Storage", "StorageDetails", "BoxCollider:1,1,1", "ProductMover", "inactive" }, new[] { "#0", "IngredientDetails", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "inactive" }, new[] { "#1" },
         },
         ["SpaceStreetKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
         ["City15:AutoCookerPanSpaceStreet.starSteakRaw"] = new[] { new[] { "", "SpriteRenderer.sprite=StarSteak", "BoxCollider:1,1,1", "ProductMover" } },
@@ -832,7 +836,21 @@ public static class Scenes
         ["City15:AutoCookerPanSpaceStreet.starSteakRaw[1]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_1" } },
         ["City15:AutoCookerPanSpaceStreet.starSteakRaw[2]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_2" } },
         ["City15:AutoCookerPanSpaceStreet.starSteakRaw[3]"] = new[] { new[] { "=Ingredient_StarSteak_Raw_3" } },
-        ["SpaceStreetKitchenManager"] = PerLevel("PlateChunk_", "BoxCollider:1,1,1", "ProductMover").Concat(new[] { new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" } }).ToArray(),
+        ["SpaceStreetKitchenManager"] = PerLevel("PlateChunk_", "BoxCollider:1,1,1", "ProductMover")
+            .Concat(PerLevel("RanceSauce_", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("SpaceSalad_", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("WhiteRiceWithChopStick_", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(new[] { new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" } }).ToArray(),
+        // the sauce (111), salad (112) and rice (113) of each upgrade level that a tap takes (as a copy) to a plate
+        ["SpaceStreetKitchenManager.ranceSauce"] = new[] { new[] { "", "IngredientDetails.ID=111", "SpriteRenderer" } },
+        ["SpaceStreetKitchenManager.spaceSalad"] = new[] { new[] { "", "IngredientDetails.ID=112", "SpriteRenderer" } },
+        ["SpaceStreetKitchenManager.whiteRiceWithChopstick"] = new[] { new[] { "", "IngredientDetails.ID=113", "SpriteRenderer" } },
+        // the neutron zing (649) on its dispenser, which the level start pours
+        ["City15:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "SpriteRenderer", "ProductDetails.ID=649", "BeverageDispenser", "ProductMover", "BoxCollider:1,1,1" },
+            new[] { "^/#2" },
+        },
         ["SpaceStreetKitchenManager.appetizerRaw"] = new[] { new[] { "=Appetizer_Raw", "BoxCollider:1,1,1", "ProductMover" } },
         ["SpaceStreetKitchenManager.stewPot"] = new[] { new[] { "", "PotatoWedgesManager" } },
         ["City15:PotatoWedgesManager.appetizer"] = new[]
@@ -1858,6 +1876,10 @@ public static class Scenes
         AlpineChunks("ketchupChunk", "Ketchup_", 93);
         AlpineChunks("mustardChunk", "Mustard_", 94);
         AlpineChunks("sauerkrautChunk", "Sauerkraut_", 95);
+        // the sides a tap on Space street's counter takes (J19)
+        LevelNames("SpaceStreetKitchenManager.ranceSauce", "RanceSauce_");
+        LevelNames("SpaceStreetKitchenManager.spaceSalad", "SpaceSalad_");
+        LevelNames("SpaceStreetKitchenManager.whiteRiceWithChopstick", "WhiteRiceWithChopStick_");
         // Space street (J19, City15), 648-674: the kabab and the drink ready-made; the plates, a cooked base (108 star steak,
         // 109 crab, 110 burrito) with the sides 111-113 in the order of the bits of 0 to 7; the churros
         Orders("City15", "648", "649", "650:108", "651:108 111", "652:108 112", "653:108 111 112", "654:108 113",

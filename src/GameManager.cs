@@ -167,7 +167,7 @@ public class GameManager : MonoBehaviour
                 for (int i = 0; i < sausagePans.capacity[sausagePans.upgradeLevel]; i++) AlpineKitchenManager.instance.fryingPan[i].GetComponent<FryingPanDetails>().isUnlocked = true;
                 break;
             case 13: TapasKitchenManager.instance.ResetProgress(); TapasKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
-            case 14: SpaceStreetKitchenManager.instance.ResetProgress(); SpaceStreetKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
+            case 14: SpaceStreetKitchenManager.instance.ResetProgress(); SpaceStreetKitchenManager.instance.CheckForItemUnlocking(levelNo); PrepareMainBeverage(true); break;
             case 15: RamenStreetKitchenManager.instance.ResetProgress(); RamenStreetKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 16: TacoKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
         }
@@ -175,7 +175,7 @@ public class GameManager : MonoBehaviour
 
     /// <summary>
     /// The kitchen's main drink (dispenser 0, its product upgrade 0: Pasta street's coffee, Pizza street's lemon iced tea,
-    /// Oriental street's green tea)
+    /// Oriental street's green tea, Space street's neutron zing)
     /// sells at its upgrade's price; it pours from the start of the level when asked.
     /// </summary>
     void PrepareMainBeverage(bool pour)

@@ -44,4 +44,29 @@ public class SpaceStreetKitchenTests : GameTest
         Assert.False(PotatoWedgesManager.instance.isReady);
         Assert.Empty(PlayerLoop.Exceptions);
     }
+
+    [Fact]
+    public void StarSteaksWithSpaceSauceAndWithSaladServeALaterLevelsCustomer()
+    {
+        PlayerPrefsX.SetBool("CUL14", true);
+        Global.IsSpaceStreetGamePlayBoardingDone = true;
+        PlayerPrefs.SetInt("latestLevelUnlocked14", Global.Shuffle(10));
+        Restart();
+        EnterCity(14);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(10);   // the fourth customer wants a steak with sauce (651) and one with salad (652)
+        RunSeconds(26);
+        Tap(GameObject.Find("PlateChunk_0"));
+        Tap(GameObject.Find("PlateChunk_0"));
+        Tap(GameObject.Find("Ingredient_StarSteak_Raw_0"));
+        Tap(GameObject.Find("Ingredient_StarSteak_Raw_0"));
+        RunSeconds(6);
+        Drag(GameObject.Find("StarSteak"), GameObject.Find("Plate1"));
+        Drag(Named("RanceSauce_0"), GameObject.Find("Plate1"));
+        Drag(GameObject.Find("StarSteak"), GameObject.Find("Plate2"));
+        Drag(Named("SpaceSalad_0"), GameObject.Find("Plate2"));
+        Drag(GameObject.Find("Plate1"), Seated(3));
+        Drag(GameObject.Find("Plate2"), Seated(3));
+        AssertServedAndPaid(3);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
 }
