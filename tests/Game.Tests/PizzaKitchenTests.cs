@@ -53,4 +53,30 @@ public class PizzaKitchenTests : GameTest
         Assert.Equal(1, Global.discardDishesIntoDustbinInALevel);
         Assert.Empty(PlayerLoop.Exceptions);
     }
+
+    [Fact]
+    public void LevelTensLastCustomerIsServedAnOliveAndPepperoniPizzaAndAJalapenoPizza()
+    {
+        PlayerPrefsX.SetBool("CUL1", true);
+        PlayerPrefs.SetInt("latestLevelUnlocked1", Global.Shuffle(10));
+        Global.isPizzaFirstOrderOnBoardingDone = true;
+        Global.isPizzaBakeWithOliveOnBoardingDone = true;
+        Restart();
+        EnterCity(1);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(10);
+        GameObject customer = Seated(3);                   // comes at 26 s for 15 and 16
+        foreach (string[] pizza in new[] { new[] { "Slot1", "Olive_0", "Pepperoni_0" }, new[] { "Slot2", "Jalapeno_0" } })
+        {
+            Tap(GameObject.Find("Ingredient_PizzaBaseRound_0"));
+            foreach (string topping in pizza.Skip(1).Prepend("PizzaCheese_0"))
+                Drag(GameObject.Find(topping), GameObject.Find("Plate1"));
+            Drag(GameObject.Find("Plate1"), GameObject.Find(pizza[0]));
+        }
+        RunSeconds(10);                                    // baked; 40 s, past the 36 s its shop used to close at
+        Drag(GameObject.Find("Slot1").transform.Find("Item").gameObject, customer);
+        Drag(GameObject.Find("Slot2").transform.Find("Item").gameObject, customer);
+        RunSeconds(1);
+        AssertServedAndPaid(3);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
 }
