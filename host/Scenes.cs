@@ -336,18 +336,20 @@ public static class Scenes
         ["City13:PizzaCheeseChunk.obj"] = 2,
         ["AlpineKitchenManager.scaleCustomers"] = 9,
         ["AlpineKitchenManager.deliveryItemOrignalScale"] = 5,
-        // Tapas street (J18, City14): its 55 order items (593 to 647), four slabs and plate sprite sets, thirteen pans (calamari
-        // from 0, patatas bravas from 3, chorizo from 6, padron peppers from 9, each up to 4 by capacity), the calamari pan's first
-        // sprite, olive chunks by upgrade level, the street's four fresca dispensers (the scene's one BeverageManager) with their
-        // sprites, the food warmer's storage and sprites, the croquette plates, fryer and sprites, nine customers, four scales
-        ["City14:CustomerHandler.item"] = 55,
+        // Tapas street (J18, City14): four slabs and plate sprite sets, thirteen pans (calamari from 0, patatas bravas from 3,
+        // chorizo from 6, padron peppers from 9, each up to 4 by capacity), the calamari and patatas bravas pans' first sprites,
+        // olive and lemon chunks by upgrade level, the street's four fresca dispensers (the scene's one BeverageManager) with
+        // their sprites, the food warmer's storage and sprites, the croquette plates, fryer and sprites, nine customers, four
+        // scales (its 55 order items: Orders)
         ["TapasKitchenManager.slab"] = 4,
         ["TapasKitchenManager.plateSprites"] = 4,
         ["TapasKitchenManager.plateSpritesLeft"] = 4,
         ["TapasKitchenManager.fryingPan"] = 13,
         ["TapasKitchenManager.fryingPanCalamariCombination"] = 4,
+        ["TapasKitchenManager.fryingPanPatatasBravasCombination"] = 4,
         ["City14:PizzaProductSpriteCombination.sprite"] = 1,
         ["TapasKitchenManager.marinatedOlive"] = 4,
+        ["TapasKitchenManager.lemonSlice"] = 4,
         ["City14:BeverageManager.colaDispencer"] = 4,
         ["City14:BeverageManager.colaDrop"] = 4,
         ["TapasKitchenManager.cucumberFreskaDispenserSprite"] = 4,
@@ -699,15 +701,14 @@ public static class Scenes
         new[] { "", "FryingPanDetails.applianceIndex=1", "FryingPanDetails.ingredientIndex=1" }, new[] { "#0/=Item", "IngredientDetails.ID=1" },
     };
     /// <summary>
-    /// A slab (Alpine and Tapas streets), free and unlocked, whose Item holds the dish being built on it; the plate stack beside
-    /// the first slab; a plate Item's own placeholders stand among its ingredients, so they carry an ingredient id (none).
+    /// A slab (Alpine and Tapas streets), free and unlocked, whose Item holds the dish being built on it; a plate Item's own
+    /// placeholders stand among its ingredients, so they carry an ingredient id (none).
     /// </summary>
     static readonly string[][] slab =
     {
         new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=true", "PlateDetails.isUnlocked=true", "ProductMover", "BoxCollider:1,1,1" },
         new[] { "Item", "SpriteRenderer", "ProductManager", "BoxCollider:1,1,1" },
     };
-    static readonly string[] plateStack = { "^/PlateChunk_0", "ProductMover", "BoxCollider:1,1,1" };
     static readonly string[][] plateItem = { new[] { "^", "IngredientDetails", "inactive" } };
     /// <summary>The special item's tray (reached from an inspector placeholder before it is set beside it) named "SpecialItem Parent".</summary>
     static readonly string[][] trayParent = { new[] { "^/^/=SpecialItem Parent" } };
@@ -1092,15 +1093,15 @@ public static class Scenes
         ["AlpineKitchenManager.chocolateFondueChunk"] = new[] { new[] { "", "ProductDetails.ID=590" }, new[] { "#0", "SpriteRenderer" } },
         // the black-forest cake's tray by the name the kitchen compares
         ["City13:SpecialItem2.selectedPeace"] = trayParent,
-        // Tapas street (J18, City14). Order items carry their product id, the calamari (593) and the calamari with olives (594)
-        // their ingredients (calamari 99, olive 101); slabs and the plate stack as on Alpine street, a plate's Item with the
-        // ingredients it shows (ids 99 to 105, by the names the kitchen finds); a pan cooks what it is given
-        // to the name of the raw piece's sprite ("Calamari_") less "_", the calamari pans' pieces carry the calamari's id; the
-        // olive is taken from its chunk; a fresca dispenser carries its sprite above its glass; the croquette plates hold the
-        // croquette (with its béchamel) and the plate's overlay.
-        ["City14:CustomerHandler.item"] = new[] { new[] { "", "ProductDetails" } },
-        ["City14:CustomerHandler.item[0]"] = new[] { new[] { "", "ProductDetails.ID=593", "ProductDetails.ingredientsContains=99" } },
-        ["City14:CustomerHandler.item[1]"] = new[] { new[] { "", "ProductDetails.ID=594", "ProductDetails.ingredientsContains=99,101" } },
+        // Tapas street (J18, City14). Slabs as on Alpine street, a plate's Item with the ingredients it shows (ids 99 to 105,
+        // by the names the kitchen finds); on the counter, by upgrade level, the raw calamari and patatas bravas (the kitchen
+        // names what a pan cooks after the raw piece's sprite, "Calamari_", less "_") and the plate stack; the calamari pans'
+        // pieces carry the calamari's id, the patatas bravas pans' (appliance and ingredient 1) theirs; the olive and the lemon
+        // slice are taken from their chunks; a fresca dispenser carries its sprite above its glass; the croquette plates hold
+        // the croquette (with its béchamel) and the plate's overlay.
+        ["TapasKitchenManager"] = PerLevel("Ingredient_Calamari_Raw_", "SpriteRenderer.sprite=Calamari_", "BoxCollider:1,1,1", "ProductMover")
+            .Concat(PerLevel("Ingredient_PatatasBravas_Raw_", "SpriteRenderer.sprite=PatatasBravas_", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(PerLevel("PlateChunk_", "BoxCollider:1,1,1", "ProductMover")).ToArray(),
         ["TapasKitchenManager.slab"] = new[]
         {
             slab[0], slab[1],
@@ -1113,7 +1114,7 @@ public static class Scenes
             new[] { "Item/ChilliAlioli", "SpriteRenderer", "IngredientDetails.ID=105", "inactive" },
         },
         ["City14:ProductManager.item"] = plateItem,
-        ["TapasKitchenManager.slab[0]"] = new[] { new[] { "=Plate_0" }, plateStack, new[] { "^/^", "TapasKitchenManager.platesOrignalScale=1" } },
+        ["TapasKitchenManager.slab[0]"] = new[] { new[] { "=Plate_0" }, new[] { "^/^", "TapasKitchenManager.platesOrignalScale=1" } },
         ["TapasKitchenManager.slab[1]"] = new[] { new[] { "=Plate_1" } },
         ["TapasKitchenManager.slab[2]"] = new[] { new[] { "=Plate_2" } },
         ["TapasKitchenManager.slab[3]"] = new[] { new[] { "=Plate_3" } },
@@ -1122,20 +1123,15 @@ public static class Scenes
             new[] { "", "FryingPanDetails.cookedSuffix=" },
             new[] { "#0", "SpriteRenderer", "IngredientDetails", "ProductMover", "BoxCollider:1,1,1", "inactive" },
         },
-        ["TapasKitchenManager.fryingPan[0]"] = new[]
-        {
-            new[] { "#0", "IngredientDetails.ID=99" },
-            new[] { "^/Ingredient_Calamari_Raw_0", "SpriteRenderer.sprite=Calamari_", "ProductMover", "BoxCollider:1,1,1" },
-        },
+        ["TapasKitchenManager.fryingPan[0]"] = new[] { new[] { "#0", "IngredientDetails.ID=99" } },
         ["TapasKitchenManager.fryingPan[1]"] = new[] { new[] { "#0", "IngredientDetails.ID=99" } },
         ["TapasKitchenManager.fryingPan[2]"] = new[] { new[] { "#0", "IngredientDetails.ID=99" } },
+        ["TapasKitchenManager.fryingPan[3]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=1", "FryingPanDetails.ingredientIndex=1" }, new[] { "#0", "IngredientDetails.ID=100" } },
+        ["TapasKitchenManager.fryingPan[4]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=1", "FryingPanDetails.ingredientIndex=1" }, new[] { "#0", "IngredientDetails.ID=100" } },
+        ["TapasKitchenManager.fryingPan[5]"] = new[] { new[] { "", "FryingPanDetails.applianceIndex=1", "FryingPanDetails.ingredientIndex=1" }, new[] { "#0", "IngredientDetails.ID=100" } },
         ["TapasKitchenManager.marinatedOlive"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=101", "ProductMover", "BoxCollider:1,1,1", "active" } },
-        ["TapasKitchenManager.marinatedOlive[0]"] = new[] { new[] { "=MarinatedOlive_0" } },
-        ["TapasKitchenManager.marinatedOlive[1]"] = new[] { new[] { "=MarinatedOlive_1" } },
-        ["TapasKitchenManager.marinatedOlive[2]"] = new[] { new[] { "=MarinatedOlive_2" } },
-        ["TapasKitchenManager.marinatedOlive[3]"] = new[] { new[] { "=MarinatedOlive_3" } },
-        // the tres leches cake (647), its tray by the name the kitchen compares
-        ["City14:CustomerHandler.item[54]"] = new[] { new[] { "", "ProductDetails.ID=647" } },
+        ["TapasKitchenManager.lemonSlice"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=102", "ProductMover", "BoxCollider:1,1,1", "active" } },
+        // the tres leches cake's tray by the name the kitchen compares
         ["City14:SpecialItem2.selectedPeace"] = trayParent,
         ["City14:BeverageManager.colaDispencer[0]"] = new[] { new[] { "^", "SpriteRenderer" } },
         ["TapasKitchenManager.appetizerPlates"] = new[]
@@ -1858,6 +1854,22 @@ public static class Scenes
         AlpineChunks("ketchupChunk", "Ketchup_", 93);
         AlpineChunks("mustardChunk", "Mustard_", 94);
         AlpineChunks("sauerkrautChunk", "Sauerkraut_", 95);
+        // Tapas street (J18, City14), 593-647: the plates 593-640, a base (calamari 99, from 617 chorizo 103) with every set of
+        // olive (101) and lemon slice (102), bit 0 olive, bit 1 lemon, in turn with no side, patatas bravas (100) or padron
+        // pepper (104), the twelve of them first without and then with chilli aioli (105); the croquette (107) alone and with
+        // béchamel (106); the four frescas and the tres leches cake ready-made
+        Orders("City14", "593:99", "594:99 101", "595:99 102", "596:99 101 102", "597:99 100", "598:99 100 101",
+            "599:99 100 102", "600:99 100 101 102", "601:99 104", "602:99 101 104", "603:99 102 104", "604:99 101 102 104",
+            "605:99 105", "606:99 101 105", "607:99 102 105", "608:99 101 102 105", "609:99 100 105", "610:99 100 101 105",
+            "611:99 100 102 105", "612:99 100 101 102 105", "613:99 104 105", "614:99 101 104 105", "615:99 102 104 105",
+            "616:99 101 102 104 105", "617:103", "618:101 103", "619:102 103", "620:101 102 103", "621:100 103",
+            "622:100 101 103", "623:100 102 103", "624:100 101 102 103", "625:103 104", "626:101 103 104",
+            "627:102 103 104", "628:101 102 103 104", "629:103 105", "630:101 103 105", "631:102 103 105",
+            "632:101 102 103 105", "633:100 103 105", "634:100 101 103 105", "635:100 102 103 105",
+            "636:100 101 102 103 105", "637:103 104 105", "638:101 103 104 105", "639:102 103 104 105",
+            "640:101 102 103 104 105", "641:107", "642:106 107", "643", "644", "645", "646", "647");
+        LevelNames("TapasKitchenManager.marinatedOlive", "MarinatedOlive_");
+        LevelNames("TapasKitchenManager.lemonSlice", "LemonSlice_");
         // Space street (J19, City15), 648-674: the kabab and the drink ready-made; the plates, a cooked base (108 star steak,
         // 109 crab, 110 burrito) with the sides 111-113 in the order of the bits of 0 to 7; the churros
         Orders("City15", "648", "649", "650:108", "651:108 111", "652:108 112", "653:108 111 112", "654:108 113",

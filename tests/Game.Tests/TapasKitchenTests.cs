@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Tapas street (J18, City14): calamari fried, plated and served by taps; a wrong dish and the dustbin.</summary>
+/// <summary>Tapas street (J18, City14): calamari fried, plated and served by taps; a wrong dish and the dustbin; a later level's calamari with patatas bravas.</summary>
 public class TapasKitchenTests : GameTest
 {
     [Fact]
@@ -36,12 +36,42 @@ public class TapasKitchenTests : GameTest
         Assert.Empty(PlayerLoop.Exceptions);
     }
 
+    /// <summary>
+    /// Level 10: calamari and patatas bravas, fried in a pan of its own, make the calamari with patatas bravas (597) that the
+    /// fourth customer orders beside the calamari with olives and lemon, and that customer takes it.
+    /// </summary>
+    [Fact]
+    public void CalamariWithPatatasBravasFromTheirOwnPanIsTakenByTheCustomerWhoOrderedIt()
+    {
+        PlayerPrefsX.SetBool("CUL13", true);
+        PlayerPrefs.SetInt("latestLevelUnlocked13", Global.Shuffle(10));
+        Restart();
+        EnterCity(13);
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(10);
+        RunSeconds(20);
+        TapasKitchenManager kitchen = TapasKitchenManager.instance;
+        Tap(GameObject.Find("Ingredient_PatatasBravas_Raw_0"));
+        Transform plate = CalamariOnPlate(kitchen);
+        Drag(GameObject.Find("PatatasBravas"), plate.gameObject);
+        RunSeconds(0.5f);
+        Assert.Equal(597, plate.GetChild(0).GetComponent<ProductManager>().productID);
+
+        Drag(plate.gameObject, Seated(3));
+        Assert.Equal(new[] { 596 }, CustomerHandler.instance.customerDetails[3].ItemID);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
     /// <summary>The first level started, its first customer (calamari) seated, a plate taken and fried calamari put on it.</summary>
     static Transform CalamariOnPlate()
     {
         StartFirstLevel(13);
         RunSeconds(5);
-        TapasKitchenManager kitchen = TapasKitchenManager.instance;
+        return CalamariOnPlate(TapasKitchenManager.instance);
+    }
+
+    /// <summary>A plate taken and fried calamari put on it.</summary>
+    static Transform CalamariOnPlate(TapasKitchenManager kitchen)
+    {
         Tap(GameObject.Find("PlateChunk_0"));
         Drag(FryCalamari(kitchen), kitchen.slab[0].gameObject);
         RunSeconds(0.5f);
