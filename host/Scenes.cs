@@ -226,6 +226,8 @@ public static class Scenes
         ["RamenStreetKitchenManager.gyozaPan"] = 4,
         ["RamenStreetKitchenManager.takoyakiPan"] = 4,
         ["RamenStreetKitchenManager.takoyakiMakerObject"] = 4,
+        ["City16:IngredientChunk.obj"] = 1,
+        ["City16:BeverageManager.colaDispencer"] = 4,
         // Taco street (J21, City17): plates, chips plates and taco makers up to the largest capacity (4), one entry per
         // upgrade level (0 to 3) for the level-indexed sprites and makers, a maker's four fryer fronts (its loop) and its
         // lights by level; the 25 order items (704-728, the flan at 24)
@@ -846,15 +848,21 @@ public static class Scenes
             new[] { "=Appetizer", "ProductDetails.ID=648", "ProductDetails.price=4", "ProductDetails.XP=1", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "^", "SpriteRenderer" },
         },
-        // Ramen street (J20, City16): a bowl holds its ramen ("Item", child 0) whose pieces the kitchen reads as ingredients, and
-        // a second child; a tray its dish ("Item") and a base with a child; a pan its noodles (114, child 0); a gyoza or
-        // takoyaki plate its garnish (child 0); the serving plate a child; the broth pot a tap fills a bowl from; the raw
-        // noodles of each upgrade level and the mochi tray (under the kitchen); the chocolate sticks (700) picked up at each level beside the box
-        // of them a tap reaches
+        // Ramen street (J20, City16): a bowl holds its ramen ("Item", child 0) whose pieces the kitchen reads as ingredients (the
+        // noodles 114, the katsu 121), and a second child; a tray ("TrayPlate1".."TrayPlate4", types 4 and 5, hidden until the
+        // kitchen opens as many as its upgrade's capacity) its dish ("Item": onigiri 115, egg rolls 116, katsu 121) and a base with
+        // a child; a pan its noodles (114, child 0); a gyoza plate ("Gyoza_Plate", hidden until the oven fills it with gyoza, 120;
+        // its holder of type 6 to 8) its kombucha tea (child 0, 118) and a second child, a takoyaki plate its garnish (child 0);
+        // the serving plate a child; the broth pot a tap fills a bowl from; the gyoza oven, shown once gyoza unlocks; the raw
+        // noodles of each upgrade level and the mochi tray under the kitchen, the appetizer station the oven starts (timed as
+        // appliance 5) and the gyoza plates' grandparent; the onigiri, egg rolls and katsu on the counter of each upgrade level
+        // (the chunks the kitchen shows, katsu once it unlocks) and what a tap on them picks up; the chocolate sticks (700)
+        // picked up at each level beside the box of them a tap reaches
         ["RamenStreetKitchenManager.slab"] = new[]
         {
             new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1.6,1", "ProductMover" }, new[] { "Item", "ProductManager", "SpriteRenderer", "ProductManager.item=." },
-            new[] { "#1" }, new[] { "Item/Noodles", "IngredientDetails", "SpriteRenderer", "inactive" },
+            new[] { "#1" }, new[] { "Item/Noodles", "IngredientDetails.ID=114", "SpriteRenderer", "inactive" },
+            new[] { "Item/Katsu", "IngredientDetails.ID=121", "SpriteRenderer", "inactive" },
         },
         ["RamenStreetKitchenManager.slab[0]"] = new[] { new[] { "=Bowl1" } },
         ["RamenStreetKitchenManager.slab[1]"] = new[] { new[] { "=Bowl2" } },
@@ -862,15 +870,30 @@ public static class Scenes
         ["RamenStreetKitchenManager.slab[3]"] = new[] { new[] { "=Bowl4" } },
         ["RamenStreetKitchenManager.tray"] = new[]
         {
-            new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1,1" }, new[] { "Item", "ProductManager", "SpriteRenderer", "ProductManager.item=." },
+            new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1.6,2", "ProductMover", "inactive" }, new[] { "Item", "ProductManager", "SpriteRenderer", "ProductManager.item=." },
+            new[] { "Item/Onigiri", "IngredientDetails.ID=115", "SpriteRenderer", "inactive" }, new[] { "Item/EggRolls", "IngredientDetails.ID=116", "SpriteRenderer", "inactive" },
+            new[] { "Item/Katsu", "IngredientDetails.ID=121", "SpriteRenderer", "inactive" },
             new[] { "base", "SpriteRenderer" }, new[] { "base/#0", "SpriteRenderer" },
         },
+        ["RamenStreetKitchenManager.tray[0]"] = new[] { new[] { "=TrayPlate1", "PlateDetails.ID=4" } },
+        ["RamenStreetKitchenManager.tray[1]"] = new[] { new[] { "=TrayPlate2", "PlateDetails.ID=5" } },
+        ["RamenStreetKitchenManager.tray[2]"] = new[] { new[] { "=TrayPlate3", "PlateDetails.ID=4" } },
+        ["RamenStreetKitchenManager.tray[3]"] = new[] { new[] { "=TrayPlate4", "PlateDetails.ID=5" } },
         ["RamenStreetKitchenManager.fryingPan"] = new[]
         {
             new[] { "", "FryingPanDetails" }, new[] { "#0", "IngredientDetails.ID=114", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
         },
-        ["RamenStreetKitchenManager"] = PerLevel("NoodlesRaw_", "BoxCollider:1,1,1", "ProductMover").Concat(new[] { new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" } }).ToArray(),
-        ["RamenStreetKitchenManager.gyozaPlate"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0", "SpriteRenderer" } },
+        ["RamenStreetKitchenManager"] = PerLevel("NoodlesRaw_", "BoxCollider:1,1,1", "ProductMover")
+            .Concat(new[] { new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" }, new[] { "", "PotatoWedgesManager.applianceIndex=5" } }).ToArray(),
+        ["RamenStreetKitchenManager.gyozaOven"] = new[] { new[] { "=Gyoza_Oven", "BoxCollider:1,1,1", "ProductMover" } },
+        ["RamenStreetKitchenManager.gyozaPlate"] = new[]
+        {
+            new[] { "=Gyoza_Plate", "SpriteRenderer", "ProductManager.item=.", "BoxCollider:1,1,1", "ProductMover", "inactive" },
+            new[] { "#0", "SpriteRenderer", "IngredientDetails.ID=118", "inactive" }, new[] { "#1", "SpriteRenderer", "IngredientDetails.ID=118", "inactive" },
+        },
+        ["RamenStreetKitchenManager.gyozaPlate[0]"] = new[] { new[] { "^/=Gyoza1", "PlateDetails.ID=6" } },
+        ["RamenStreetKitchenManager.gyozaPlate[1]"] = new[] { new[] { "^/=Gyoza2", "PlateDetails.ID=7" } },
+        ["RamenStreetKitchenManager.gyozaPlate[2]"] = new[] { new[] { "^/=Gyoza3", "PlateDetails.ID=8" } },
         ["RamenStreetKitchenManager.takoyakiPlate"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0", "SpriteRenderer" } },
         ["RamenStreetKitchenManager.mainPlate"] = new[] { new[] { "#0", "SpriteRenderer" } },
         ["RamenStreetKitchenManager.BrothPotSprite"] = new[] { new[] { "=Broth Pot", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "active" } },
@@ -882,8 +905,20 @@ public static class Scenes
         ["RamenStreetKitchenManager.chocolateSticksPicker[3]"] = new[] { new[] { "^/ChocolateSticks_3", "BoxCollider:1,1,1", "ProductMover" } },
         ["RamenStreetKitchenManager.kitsuneMaskPicker"] = new[] { new[] { "", "ProductDetails" } },
         ["RamenStreetKitchenManager.japaneseFanPicker"] = new[] { new[] { "", "ProductDetails" } },
+        // the kombucha tea (679, ingredient 118 on a gyoza plate) under each of its dispensers (child 2 of which a tap hides), shown
+        // once it unlocks, the manager two levels up
+        ["City16:BeverageManager.colaDispencer"] = new[]
+        {
+            new[] { "=Main Beverage", "SpriteRenderer", "BeverageDispenser", "ProductDetails.ID=679", "ProductDetails.price=4", "ProductDetails.XP=1", "IngredientDetails.ID=118", "BoxCollider:1,1,1", "ProductMover" },
+            new[] { "^/#2" }, new[] { "^", "SpriteRenderer", "inactive" },
+        },
+        ["City16:BeverageManager.colaDispencer[1]"] = new[] { new[] { "", "BeverageDispenser.ID=1" } },
+        ["City16:BeverageManager.colaDispencer[2]"] = new[] { new[] { "", "BeverageDispenser.ID=2" } },
+        ["City16:BeverageManager.colaDispencer[3]"] = new[] { new[] { "", "BeverageDispenser.ID=3" } },
         // the kitchen holds a dragged dish 7 % of the screen above the finger (StartGameplay's offsetY, 0.7 units here) and drops
-        // it where the dish is, so a bowl, a customer or the dustbin a dish is dropped on reaches that far above its cell
+        // it where the dish is, so a bowl, a tray, a customer or the dustbin a dish is dropped on reaches that far above its cell; a
+        // tray stands nearer the camera (2 deep), so that it takes what is dropped on it where a customer seated in the cell above
+        // reaches down
         ["City16:CustomerHandler.Customers"] = new[] { new[] { "", "BoxCollider:1,1.6,1" } },
         ["City16:RamenStreetKitchenManager.dustbin"] = new[] { new[] { "", "BoxCollider:1,1.6,1" } },
         // Taco street (J21, City17): a plate ("Plates_" in its name) holds its dish ("Item"); a chips plate ("ChipsPlate", ids
@@ -1852,6 +1887,19 @@ public static class Scenes
         for (int level = 0; level < 4; level++) children["AlpineKitchenManager." + field + "[" + level + "]/IngredientChunk.obj"] = new[] { new[] { "=" + name + level } };
     }
 
+    /// <summary>
+    /// A Ramen street side on the counter (J20), one per upgrade level: the chunk the kitchen shows (obj[0], tapped by the name
+    /// the kitchen compares, the name and the level) and what a tap on it picks up (the picker of that level, by that name, with
+    /// the ingredient's id).
+    /// </summary>
+    static void RamenChunks(string field, string name, int id)
+    {
+        children["RamenStreetKitchenManager." + field + "Chunk/IngredientChunk.obj"] = new[] { new[] { "", "BoxCollider:1,1,1", "ProductMover" } };
+        for (int level = 0; level < 4; level++) children["RamenStreetKitchenManager." + field + "Chunk[" + level + "]/IngredientChunk.obj"] = new[] { new[] { "=" + name + level } };
+        children["RamenStreetKitchenManager." + field + "Picker"] = new[] { new[] { "", "IngredientDetails.ID=" + id, "SpriteRenderer" } };
+        LevelNames("RamenStreetKitchenManager." + field + "Picker", name);
+    }
+
     static Scenes()
     {
         // Pasta street's cheese and olives (J07)
@@ -1909,6 +1957,9 @@ public static class Scenes
             "682:114 117 121", "683:114 119 121", "684:115 122", "685:116 122", "686:121", "687:115 121", "688:116 121",
             "689:115 116 122", "690:119 123", "691:118 120", "692:114 117", "693:114 119", "694:121 122", "695:115 116 121",
             "696:115 121 122", "697:116 121 122", "698:115 116 121 122", "699", "700", "701", "702", "703");
+        RamenChunks("onigiri", "Onigiri_", 115);
+        RamenChunks("eggRolls", "EggRolls_", 116);
+        RamenChunks("katsu", "Katsu_", 121);
         // Taco street (J21, City17), 704-728: hard shell tacos (132) alone and with the toppings 125 guacamole (705, the
         // tutorial's), 126 cheese, 127 salsa, 128 rice, 130 refried beans; bowl tacos (133); chips (131) with guacamole (724,
         // the tutorial's), salsa or refried beans; the empanada and the flan ready-made

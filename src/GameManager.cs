@@ -168,7 +168,11 @@ public class GameManager : MonoBehaviour
                 break;
             case 13: TapasKitchenManager.instance.ResetProgress(); TapasKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
             case 14: SpaceStreetKitchenManager.instance.ResetProgress(); SpaceStreetKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
-            case 15: RamenStreetKitchenManager.instance.ResetProgress(); RamenStreetKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
+            case 15:
+                // the kitchen set up again for what the level unlocks, as its Start does, and the kombucha tea, whose glasses the
+                // reset hid, pours again
+                RamenStreetKitchenManager.instance.ResetProgress(); RamenStreetKitchenManager.instance.CheckForItemUnlocking(levelNo);
+                RamenStreetKitchenManager.instance.StartGameplay(); RamenStreetKitchenManager.instance.StartPreparingMainBeverage(); break;
             case 16: TacoKitchenManager.instance.CheckForItemUnlocking(levelNo); break;
         }
     }

@@ -35,7 +35,7 @@ public partial class RamenStreetKitchenManager : MonoBehaviour
     /// ChangeItemSpriteAccordingToUpgradeLevel, so item sprites set earlier are refreshed from the
     /// same levels.
     /// </summary>
-    void StartGameplay()
+    public void StartGameplay()
     {
         PlayerExperience.CalculatePlayerExperience();
 
@@ -581,6 +581,27 @@ public partial class RamenStreetKitchenManager : MonoBehaviour
             if (BeverageManager.instance.colaDispencer[i].transform.parent.gameObject.activeSelf)
                 BeverageManager.instance.StartNow(i);
         }
+    }
+
+    /// <summary>
+    /// A tap on the gyoza oven starts the street's appetizer station (PotatoWedgesManager, the gyoza plates' grandparent). Once
+    /// its batch is ready, the gyoza plates, as many as the oven's capacity at its upgrade level (appliance 5), are shown with
+    /// their gyoza (120), and the station is free again.
+    /// </summary>
+    void Update()
+    {
+        if (!startGyozaOven || !PotatoWedgesManager.instance.isReady)
+            return;
+        ApplianceUpgrade oven = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[5];
+        for (int i = 0; i < oven.capacity[oven.upgradeLevel]; i++)
+        {
+            gyozaPlate[i].parent.gameObject.SetActive(true);
+            gyozaPlate[i].GetComponent<SpriteRenderer>().enabled = true;
+            gyozaPlate[i].GetComponent<ProductManager>().SetPlateItemsForRamenStreet(120);
+        }
+        startGyozaOven = false;
+        ProductManager.added = false;
+        PotatoWedgesManager.instance.ResetAfterRightDelivery();
     }
 
     /// <summary>

@@ -49,4 +49,23 @@ public class RamenStreetKitchenTests : GameTest
         Assert.True(bowl.GetComponent<PlateDetails>().isEmpty);
         Assert.Empty(PlayerLoop.Exceptions);
     }
+
+    [Fact]
+    public void KombuchaTeaGyozaFromTheOvenAndRamenWithKatsuServeLevel25sLastCustomers()
+    {
+        Global.isRamenStreetLevel1OnBoardingDone = true;
+        StartLevel(15, 25, 36);                            // the fifth customer (34 s) orders 679, the sixth (42 s) 680 and 681
+        Drag(Named("Main Beverage"), Seated(4));
+        AssertServedAndPaid(4);
+        Tap(Named("Gyoza_Oven"));
+        GameObject bowl = RamenBowl();
+        Drag(Named("Katsu_0"), bowl);
+        GameObject customer = Seated(5);
+        Drag(Named("Gyoza_Plate"), customer);
+        Assert.Equal(new[] { 681 }, CustomerHandler.instance.customerDetails[5].ItemID);
+        Drag(bowl, customer);
+        RunSeconds(1);
+        AssertServedAndPaid(5);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
 }
