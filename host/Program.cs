@@ -291,8 +291,8 @@ public static class Program
         return Camera.main.WorldToScreenPoint(collider.bounds.center);
     }
 
-    /// <summary>The active collider of that name; a name with spaces may also be written with '_' in their place.</summary>
-    static Collider Named(string name) => UnityEngine.Object.FindObjectsOfType<Collider>().FirstOrDefault(c => (c.name == name || c.name.Replace(' ', '_') == name) && c.gameObject.activeInHierarchy);
+    /// <summary>The active, enabled collider of that name (one a tap can reach); a name with spaces may also be written with '_' in their place.</summary>
+    static Collider Named(string name) => UnityEngine.Object.FindObjectsOfType<Collider>().FirstOrDefault(c => (c.name == name || c.name.Replace(' ', '_') == name) && c.enabled && c.gameObject.activeInHierarchy);
 
     /// <summary>A UI tap: calls the public handler a scene's button would call, on the live instance, as Unity's persistent listener does.</summary>
     static void InvokeHandler(string[] words)

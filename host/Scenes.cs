@@ -1294,7 +1294,8 @@ public static class Scenes
         ["City5:CustomerHandler.item[52]"] = Dish(185, "28 31 32 33 34"),
         ["City5:CustomerHandler.item[53]"] = Dish(186), ["City5:CustomerHandler.item[54]"] = Dish(187), ["City5:CustomerHandler.item[55]"] = Dish(188),
         // A plate ("Plate1".."Plate4") holds its sandwich as child 0 "Item", whose first eight children are its parts by ingredient
-        // id (the bottom bread -1); a grill ("Pan_01", "Pan_02") grills it on its "Item".
+        // id (the bottom bread -1); a grill ("Pan_01", "Pan_02", timed as appliance 1, the grill) grills it on its "Item", placed after
+        // the grill so that the grilled sandwich has a cell of its own.
         ["SandwichKitchenManager.slab"] = new[]
         {
             new[] { "", "SpriteRenderer", "PlateDetails.isEmpty=True", "PlateDetails.isUnlocked=True", "BoxCollider:1,1,1", "ProductMover" },
@@ -1302,8 +1303,11 @@ public static class Scenes
         }.Concat(Sandwich("Item/")).ToArray(),
         ["SandwichKitchenManager.slab[0]"] = new[] { new[] { "=Plate1", "PlateDetails.ID=0" } }, ["SandwichKitchenManager.slab[1]"] = new[] { new[] { "=Plate2", "PlateDetails.ID=1" } },
         ["SandwichKitchenManager.slab[2]"] = new[] { new[] { "=Plate3", "PlateDetails.ID=2" } }, ["SandwichKitchenManager.slab[3]"] = new[] { new[] { "=Plate4", "PlateDetails.ID=3" } },
-        ["SandwichKitchenManager.fryingPan"] = new[] { new[] { "Item", "SpriteRenderer", "ProductManager.item=.", "BoxCollider:1,1,1", "ProductMover", "inactive" } }
-            .Concat(Sandwich("Item/")).Concat(new[] { new[] { "", "SpriteRenderer", "BoxCollider:1,1,1", "FryingPanDetails" } }).ToArray(),
+        ["SandwichKitchenManager.fryingPan"] = new[]
+        {
+            new[] { "", "SpriteRenderer", "BoxCollider:1,1,1", "FryingPanDetails.applianceIndex=1" },
+            new[] { "Item", "SpriteRenderer", "ProductManager.item=.", "BoxCollider:1,1,1", "ProductMover", "inactive" },
+        }.Concat(Sandwich("Item/")).ToArray(),
         ["SandwichKitchenManager.fryingPan[0]"] = new[] { new[] { "=Pan_01" } }, ["SandwichKitchenManager.fryingPan[1]"] = new[] { new[] { "=Pan_02" } },
         // the fillings on the counter by upgrade level, which a tap copies to drag on a sandwich
         ["SandwichKitchenManager.cheese"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=29", "BoxCollider:1,1,1", "ProductMover" } },

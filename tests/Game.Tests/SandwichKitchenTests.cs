@@ -4,7 +4,7 @@ using Xunit;
 /// <summary>Sandwich street (J11, City5, SandwichKitchenManager): a sandwich put together on a plate, grilled and served by drags.</summary>
 public class SandwichKitchenTests : GameTest
 {
-    // level 1: a cheese sandwich (133), then a cola (186)
+    // level 1: a cheese sandwich (133), then a cola (186); level 10 adds cheese with avocado (134), tomato (135), ...
 
     /// <summary>Bread on the first plate and cheese dragged onto it.</summary>
     static void MakeCheeseSandwich()
@@ -42,6 +42,25 @@ public class SandwichKitchenTests : GameTest
         IngredientUpgrade cheese = UpgradeManager.ingredientUpgardePerCity[4].ingredientUpgrade[1];
         Assert.Equal(cheese.price[cheese.upgradeLevel], GameManager.coinsLost);
         Assert.Equal(1, Global.discardDishesIntoDustbinInALevel);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void BothGrillsAfterTheGrillUpgradeGrillTheAvocadoAndTomatoSandwichesOfLevelTenInFourSeconds()
+    {
+        PlayerPrefs.SetInt("CITY4AUL1", Global.Shuffle(1));      // the grill (appliance 1) at level 1: 4 s
+        StartLevel(4, 10, 8);                                   // the second customer orders 134 and 135
+        MakeCheeseSandwich();
+        Drag(Named("Ingredient_Avocado_0"), Named("Plate1"));
+        Drag(Named("Plate1"), Named("Pan_01"));
+        Tap(Named("Ingredient_Bread_0"));
+        RunSeconds(0.2f);
+        Drag(Named("Ingredient_Tomato_0"), Named("Plate1"));
+        Drag(Named("Plate1"), Named("Pan_02"));
+        RunSeconds(4.5f);
+        foreach (string grill in new[] { "Pan_01", "Pan_02" })
+            Drag(Named(grill).transform.Find("Item").gameObject, Seated(1));
+        AssertServedAndPaid(1);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 }
