@@ -1190,25 +1190,22 @@ public static class Scenes
         ["LorraraKitchenManager.fryingPan[6]"] = Pan(5, 1, 15), ["LorraraKitchenManager.fryingPan[7]"] = Pan(5, 1, 15),
         ["LorraraKitchenManager.fryingPan[8]"] = Pan(6, 2, 16), ["LorraraKitchenManager.fryingPan[9]"] = Pan(6, 2, 16),
         ["LorraraKitchenManager.fryingPan[10]"] = Pan(6, 2, 16), ["LorraraKitchenManager.fryingPan[11]"] = Pan(6, 2, 16),
-        // the toppings a tap on the counter copies, by upgrade level
-        ["LorraraKitchenManager.sourCream"] = new[] { new[] { "=SourCream", "SpriteRenderer", "IngredientDetails.ID=17" } },
-        ["LorraraKitchenManager.salad"] = new[] { new[] { "=Salad", "SpriteRenderer", "IngredientDetails.ID=18" } },
-        ["LorraraKitchenManager.rice"] = new[] { new[] { "=Rice", "SpriteRenderer", "IngredientDetails.ID=19" } },
+        // the toppings a tap on the counter copies, by upgrade level, named as the counter's (the dustbin compares the names)
+        ["LorraraKitchenManager.sourCream"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=17" } },
+        ["LorraraKitchenManager.salad"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=18" } },
+        ["LorraraKitchenManager.rice"] = new[] { new[] { "", "SpriteRenderer", "IngredientDetails.ID=19" } },
         // the dustbin is in view from the start
         ["City3:LorraraKitchenManager.dustbin"] = new[] { new[] { "", "active" } },
-        // on the counter: the raw dishes (their sprite names the cooked dish), the plate stack, the toppings and the churros tray
+        // on the counter: the raw dishes (their sprite names the cooked dish), the plate stack, the toppings and the churros tray;
+        // the raw quesadilla, the plate stack and the toppings at each upgrade level
         ["LorraraKitchenManager"] = new[]
         {
             new[] { "", "LorraraKitchenManager.platesOrignalScale=1", "LorraraKitchenManager.deliveryItemOrignalScale=1,1,1,1" },
-            new[] { "Ingredient_Quesadilla_Raw_0", "SpriteRenderer.sprite=Quesadilla", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "Ingredient_ChickenSteak_Raw_0", "SpriteRenderer.sprite=ChickenSteak", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "Ingredient_Chimichanga_Raw_0", "SpriteRenderer.sprite=Chimichanga", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "PlateChunk_0", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "SourCream_0", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "Salad_0", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
-            new[] { "Rice_0", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
-        },
+        }.Concat(PerLevel("Ingredient_Quesadilla_Raw_", "SpriteRenderer.sprite=Quesadilla", "BoxCollider:1,1,1", "ProductMover"))
+            .Concat(new[] { "PlateChunk_", "SourCream_", "Salad_", "Rice_" }.SelectMany(name => PerLevel(name, "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover"))).ToArray(),
         // Bakers street (J10, City4). The order items: a square (20) or round (21) cake base coated with butter cream (22) and any of
         // glaze (23), strawberry (24), pineapple (25), cherry (26) and kiwi (27), ids 66 to 129 (placeholder recipes, README), the
         // hot chocolate (130), waffles (131) and the donut (132, its shadow child 0).
@@ -1868,6 +1865,10 @@ public static class Scenes
         LevelNames("WaffleKitchenManager.banana", "Banana_");
         LevelNames("WaffleKitchenManager.strawberry", "StrawBerry_");
         LevelNames("WaffleKitchenManager.blackberry", "Blackberry_");
+        // what a tap on Tex-Mex street's toppings carries (J09)
+        LevelNames("LorraraKitchenManager.sourCream", "SourCream_");
+        LevelNames("LorraraKitchenManager.salad", "Salad_");
+        LevelNames("LorraraKitchenManager.rice", "Rice_");
         // Oriental street (J12, City6): the 24 plated dishes 189-212 are one cooked item (35 tofu, 36 fish, 37 steak) with any
         // of bok choy (38), soy gravy (39) and noodles (40), in that order; then green tea, dumplings and pudding
         Orders("City6", "189:35", "190:35 38", "191:35 39", "192:35 38 39", "193:35 40", "194:35 38 40", "195:35 39 40", "196:35 38 39 40",

@@ -47,6 +47,37 @@ public class TexMexKitchenTests : GameTest
         Assert.Equal(quesadilla.price[quesadilla.upgradeLevel], GameManager.coinsLost);
         Assert.Equal(1, Global.discardDishesIntoDustbinInALevel);
         Assert.True(pan.GetComponent<FryingPanDetails>().IsEmpty);
+
+        Drag(Named("SourCream_0"), Named("DustBin"));      // a topping thrown away, and the hand is free again
+        Assert.Equal(2, Global.discardDishesIntoDustbinInALevel);
+        TapAndRun("Ingredient_Quesadilla_Raw_0");
+        Assert.False(LorraraKitchenManager.instance.fryingPan[0].GetComponent<FryingPanDetails>().IsEmpty);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void QuesadillasWithSourCreamAndRiceAndWithSaladAndUpgradedRiceServeLevel25sLastCustomer()
+    {
+        PlayerPrefs.SetInt("CITY2IUL5", Global.Shuffle(1));     // the rice's first upgrade, on the counter as Rice_1
+        StartLevel(2, 25);
+        RunSeconds(38);                                    // level 25's sixth customer, due at 42 s, orders 44 and 45
+        TapAndRun("PlateChunk_0");
+        TapAndRun("PlateChunk_0");
+        TapAndRun("Ingredient_Quesadilla_Raw_0");
+        TapAndRun("Ingredient_Quesadilla_Raw_0");
+        RunSeconds(6);
+        Drag(Named("Quesadilla"), Named("Plate1"));
+        Drag(Named("SourCream_0"), Named("Plate1"));
+        Drag(Named("Rice_1"), Named("Plate1"));
+        Drag(Named("Quesadilla"), Named("Plate2"));
+        Drag(Named("Salad_0"), Named("Plate2"));
+        Drag(Named("Rice_1"), Named("Plate2"));
+        GameObject customer = Seated(5);
+        Drag(Named("Plate1"), customer);
+        Assert.Equal(new[] { 45 }, CustomerHandler.instance.customerDetails[5].ItemID);
+        Drag(Named("Plate2"), customer);
+        RunSeconds(1);
+        AssertServedAndPaid(5);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 }
