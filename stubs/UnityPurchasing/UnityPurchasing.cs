@@ -151,8 +151,9 @@ namespace UnityEngine.Purchasing
 
     public static class UnityPurchasing
     {
-        /// <summary>On the next frame the listener gets OnInitialized with every product of the
-        /// builder on sale, or OnInitializeFailed when the builder has none.</summary>
+        /// <summary>A second later (the time the store takes to connect) the listener gets
+        /// OnInitialized with every product of the builder on sale, or OnInitializeFailed when the
+        /// builder has none.</summary>
         public static void Initialize(IStoreListener listener, ConfigurationBuilder builder)
         {
             var controller = new StoreStandIn.Controller(listener, builder);
@@ -165,7 +166,7 @@ namespace UnityEngine.Purchasing
                 }
                 StoreStandIn.stores.Add(controller);
                 listener.OnInitialized(controller, controller);
-            });
+            }, 1f);
         }
     }
 
@@ -182,7 +183,7 @@ namespace UnityEngine.Purchasing
         public static readonly List<string> Asked = new List<string>();
 
         internal static readonly List<Controller> stores = new List<Controller>();
-        static readonly List<Action> pending = new List<Action>();
+        static readonly List<KeyValuePair<float, Action>> pending = new List<KeyValuePair<float, Action>>();
         static Runner runner;
 
         /// <summary>
@@ -220,26 +221,29 @@ namespace UnityEngine.Purchasing
             return Guid.NewGuid().ToString("N");
         }
 
-        internal static void Later(Action action)
+        /// <summary>Runs action on the first frame that is seconds or more after this call (0: the next frame).</summary>
+        internal static void Later(Action action, float seconds = 0f)
         {
-            pending.Add(action);
             if (runner == null)
             {
+                // a new engine run: what the last one still awaited is dropped with it
+                pending.Clear();
                 var go = new GameObject("[Store]");
                 Object.DontDestroyOnLoad(go);
                 runner = go.AddComponent<Runner>();
             }
+            pending.Add(new KeyValuePair<float, Action>(Time.time + seconds, action));
         }
 
         internal class Runner : MonoBehaviour
         {
             void Update()
             {
-                Action[] due = pending.ToArray();
-                pending.Clear();
-                foreach (Action action in due)
+                var due = pending.FindAll(p => p.Key <= Time.time);
+                pending.RemoveAll(p => p.Key <= Time.time);
+                foreach (var p in due)
                 {
-                    action();
+                    p.Value();
                 }
             }
         }

@@ -97,7 +97,7 @@ public class LevelUpCasinoOfferTests : GameTest
     public void AHolidayOfferBuyButtonAsksTheStoreWithTheStoresPackAndStaysUnpaid()
     {
         BootToMainMenu();
-        PlayerLoop.RunFrames(10);                         // the store's catalogue reaches the menu's scene
+        Assert.True(PlayerLoop.RunUntil(() => CompleteProject.Purchaser.IsInitialized(), 300));   // the store's catalogue reaches the menu's scene
         ThanksGivingEvent offer = Object.FindObjectOfType<ThanksGivingEvent>();
         offer.DisplayThanksGivingPopUp();
         Assert.True(offer.thanksGivingOfferPopUp.activeSelf);

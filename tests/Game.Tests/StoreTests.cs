@@ -41,8 +41,8 @@ public class StoreTests : GameTest
         Assert.Equal(4.99f, prices["coin_pack2_npu_picnic_offner"]);
         Assert.False(prices.ContainsKey("combo_pack_pu_picnic_offner"));
         // both stores are asked for the SKUs of both subtrees; the catalogue keeps its prices, which the store does not give
-        Assert.NotNull(ServerControlPurchaser.serverControlStoreController.products.WithID("combo_pack_pu_picnic_offner"));
         Assert.True(PlayerLoop.RunUntil(() => Purchaser.IsInitialized(), 300));
+        Assert.NotNull(ServerControlPurchaser.serverControlStoreController.products.WithID("combo_pack_pu_picnic_offner"));
         Assert.NotNull(Purchaser.m_StoreController.products.WithID("combo_pack_pu_picnic_offner"));
         Assert.Contains("\"$99.99\"", ServerIAPHandler.serverControlJSONData);
     }
@@ -79,7 +79,7 @@ public class StoreTests : GameTest
     }
 
     [Fact]
-    public void ANewerCatalogueOnTheFileServerIsFetchedAndSavedAndTheNextStartSellsItsPacks()
+    public void ANewerCatalogueOnTheFileServerIsFetchedSavedAndSoldFromThatStartAndTheNext()
     {
         // the login answers version 2; the file server holds its catalogue, whose first offer is a new pack
         string server = Path.Combine(dataDir, "server"), folder = Path.Combine(server, "pellevo/Food_Truck/Game+Config+Sheets");
@@ -94,6 +94,10 @@ public class StoreTests : GameTest
             BootToMainMenu();
             Assert.True(PlayerLoop.RunUntil(() => ServerIAPHandler.Instance.serverControlFileLocalVersion == "2", 300));
             Assert.True(ServerIAPHandler.Instance.originalPriceInUsd.ContainsKey("coin_pack2_npu_v2"));
+            // that start's store, still connecting when the download ends, sells the new pack
+            MenuSystem.instance.GetComponent<StoreMenuState>().OnClickStoreState();
+            Assert.True(PlayerLoop.RunUntil(() => InAppPurchaseScript.instance.iAPMenuUIElements.offerStackElementData.Count > 0, 300));
+            AskFor("coin_pack2_npu_v2", InAppPurchaseScript.instance.iAPMenuUIElements.elementExtraSlot[0].title.GetComponentInParent<OfferStack>().PurchaseIAP);
 
             // the next start sells it from the copy saved on the device
             Directory.Delete(Path.Combine(server, "pellevo"), true);
