@@ -221,7 +221,7 @@ namespace UnityEngine.Purchasing
             return Guid.NewGuid().ToString("N");
         }
 
-        /// <summary>Runs action on the first frame that is seconds or more after this call (0: the next frame).</summary>
+        /// <summary>Runs action at the store's first update that comes seconds or more after this call.</summary>
         internal static void Later(Action action, float seconds = 0f)
         {
             if (runner == null)
