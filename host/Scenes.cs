@@ -100,6 +100,11 @@ public static class Scenes
         ["NotificationManager.thanksgivingEventAnnouncementNotification"] = 3,
         ["NotificationManager.thanksgivingEventReminderNotification"] = 4,
         ["NotificationManager.upgradeNotification"] = 1,
+        // the texts a reminder picks one of at random (Random.Range(0, Length)): the onboarding, exterior upgrade, auto-cooker
+        // and challenge reminders
+        ["IncompleteOnboardingNotification.notificationDescription"] = 1,
+        ["UpgradeNotification.notificationDescription"] = 1,
+        ["LimitedEventNotification.notificationDescription"] = 1,
         // Into a city and through a level (issue 7): the city map's per-city texts and unlock popup art (cities 0 to 16),
         // a truck per level and challenge level, nine customers (Customer1..Customer9) and their sprite sets, four seats,
         // the exits a customer picks from (Random.Range(0, 2)), its three bar colours and six voices

@@ -55,4 +55,37 @@ public class NotificationTests : GameTest
         finally { Global.dailyBonusAmount[0] = CitySelectionState.defaultDailyBonusAmount[0]; }
         Assert.Equal(24 * 60 * 60 * 1000, scheduled.Find(n => n.id == Global.dailyRewardNotificationID).delay);
     }
+
+    [Fact]
+    public void PauseOnTheCityMapsFirstVisitTutorialSetsTheOnboardingReminders()
+    {
+        Global.isWelcomingOnBoardingDone = false;                  // a new profile
+        BootToMainMenu();
+        MainMenuState.instance.StartCoroutine(MainMenuState.instance.OnClickPlayButton(0));
+        RunSeconds(6);
+        Assert.True(OnBoarding.instance.onBoardingPlaying);
+
+        PlayerLoop.SendApplicationPause(true);
+        var scheduled = AndroidNative.instance.scheduledNotifications;
+        Assert.Contains(scheduled, n => n.id == Global.incompleteOnboardingNotificationID1);
+        Assert.Contains(scheduled, n => n.id == Global.incompleteOnboardingNotificationID2);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void PauseWithAnExteriorItemInstallingSetsItsReminderForTheInstallationsEnd()
+    {
+        EnterCity(0);
+        MenuSystem.instance.changeState(StateID.ExteriorUpgradeState, false);
+        InteriorUpgrade table = UpgradeManager.exteriorUpgradePerCity[0].interiorUpgrade[3];
+        GameManager.TC = table.upgradeCostCoins[1];
+        GameManager.TG = table.upgradeCostGolds[1];
+        ExteriorUpgradeState.instance.OnClickItemSelect(3);
+        ExteriorUpgradeState.instance.OnClickBuyItem();
+
+        PlayerLoop.SendApplicationPause(true);
+        AndroidNative.ScheduledNotification reminder = AndroidNative.instance.scheduledNotifications.Find(n => n.id == Global.upgradeDoneNotificationID1);
+        Assert.InRange(reminder.delay, table.installTime[1] - 1, table.installTime[1]);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
 }
