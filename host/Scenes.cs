@@ -885,7 +885,7 @@ public static class Scenes
         // noodles of each upgrade level and the mochi tray under the kitchen, the appetizer station the oven starts (timed as
         // appliance 5) and the gyoza plates' grandparent; the onigiri, egg rolls and katsu on the counter of each upgrade level
         // (the chunks the kitchen shows, katsu once it unlocks) and what a tap on them picks up; the chocolate sticks (700)
-        // picked up at each level beside the box of them a tap reaches
+        // picked up at each level beside the box of them a tap reaches, both by the name the kitchen and its dustbin compare
         ["RamenStreetKitchenManager.slab"] = new[]
         {
             new[] { "", "PlateDetails", "SpriteRenderer", "BoxCollider:1,1.6,1", "ProductMover" }, new[] { "Item", "ProductManager", "SpriteRenderer", "ProductManager.item=." },
@@ -927,10 +927,10 @@ public static class Scenes
         ["RamenStreetKitchenManager.BrothPotSprite"] = new[] { new[] { "=Broth Pot", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover", "active" } },
         ["RamenStreetKitchenManager.kawaiiPlushiesPicker"] = new[] { new[] { "", "ProductDetails" } },
         ["RamenStreetKitchenManager.chocolateSticksPicker"] = new[] { new[] { "", "ProductDetails.ID=700", "ProductDetails.price=4", "ProductDetails.XP=1", "SpriteRenderer" } },
-        ["RamenStreetKitchenManager.chocolateSticksPicker[0]"] = new[] { new[] { "^/ChocolateSticks_0", "BoxCollider:1,1,1", "ProductMover" } },
-        ["RamenStreetKitchenManager.chocolateSticksPicker[1]"] = new[] { new[] { "^/ChocolateSticks_1", "BoxCollider:1,1,1", "ProductMover" } },
-        ["RamenStreetKitchenManager.chocolateSticksPicker[2]"] = new[] { new[] { "^/ChocolateSticks_2", "BoxCollider:1,1,1", "ProductMover" } },
-        ["RamenStreetKitchenManager.chocolateSticksPicker[3]"] = new[] { new[] { "^/ChocolateSticks_3", "BoxCollider:1,1,1", "ProductMover" } },
+        ["RamenStreetKitchenManager.chocolateSticksPicker[0]"] = new[] { new[] { "=ChocolateSticks_0/^/ChocolateSticks_0", "BoxCollider:1,1,1", "ProductMover" } },
+        ["RamenStreetKitchenManager.chocolateSticksPicker[1]"] = new[] { new[] { "=ChocolateSticks_1/^/ChocolateSticks_1", "BoxCollider:1,1,1", "ProductMover" } },
+        ["RamenStreetKitchenManager.chocolateSticksPicker[2]"] = new[] { new[] { "=ChocolateSticks_2/^/ChocolateSticks_2", "BoxCollider:1,1,1", "ProductMover" } },
+        ["RamenStreetKitchenManager.chocolateSticksPicker[3]"] = new[] { new[] { "=ChocolateSticks_3/^/ChocolateSticks_3", "BoxCollider:1,1,1", "ProductMover" } },
         ["RamenStreetKitchenManager.kitsuneMaskPicker"] = new[] { new[] { "", "ProductDetails" } },
         ["RamenStreetKitchenManager.japaneseFanPicker"] = new[] { new[] { "", "ProductDetails" } },
         // the kombucha tea (679, ingredient 118 on a gyoza plate) under each of its dispensers (child 2 of which a tap hides), shown
@@ -1661,6 +1661,8 @@ public static class Scenes
         ["WaffleKitchenManager.strawberry"] = new[] { new[] { "", "IngredientDetails.ID=60", "SpriteRenderer" } },
         ["WaffleKitchenManager.blackberry"] = new[] { new[] { "", "IngredientDetails.ID=61", "SpriteRenderer" } },
         ["WaffleKitchenManager.vanilaMilkShake"] = new[] { new[] { "", "ProductDetails.ID=369", "SpriteRenderer" } },
+        ["WaffleKitchenManager.vanilaMilkShake[0]"] = new[] { new[] { "=VanilaMilkShake_0" } }, ["WaffleKitchenManager.vanilaMilkShake[1]"] = new[] { new[] { "=VanilaMilkShake_1" } },
+        ["WaffleKitchenManager.vanilaMilkShake[2]"] = new[] { new[] { "=VanilaMilkShake_2" } }, ["WaffleKitchenManager.vanilaMilkShake[3]"] = new[] { new[] { "=VanilaMilkShake_3" } },
         ["WaffleKitchenManager.chocolateMilkShake"] = new[] { new[] { "", "ProductDetails.ID=370", "SpriteRenderer" } },
         // a plate holds its dish as child "Item", with the slab's layers by the same names and the fruit B banana,
         // Str strawberry and Bb blackberry

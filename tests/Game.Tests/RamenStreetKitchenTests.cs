@@ -34,12 +34,14 @@ public class RamenStreetKitchenTests : GameTest
     }
 
     [Fact]
-    public void ChocolateSticksAreRefusedByTheRamenCustomerAndRamenIsThrownAway()
+    public void ChocolateSticksAreRefusedByTheRamenCustomerAndTheDustbinTakesThemAndRamenForTheirPrices()
     {
         StartLevel();
-        Drag(GameObject.Find("ChocolateSticks_0"), Seated(0));
+        Drag(Named("ChocolateSticks_0"), Seated(0));
         RunSeconds(2);
         AssertRefused(0);
+        Drag(Named("ChocolateSticks_0"), GameObject.Find("DustBin"));   // thrown away for their price, the hand free again
+        Assert.Equal(RamenStreetKitchenManager.instance.chocolateSticksPicker[0].GetComponent<ProductDetails>().price, GameManager.coinsLost);
 
         GameObject bowl = RamenBowl();
         int price = bowl.transform.GetChild(0).GetComponent<ProductManager>().productPrice;

@@ -29,16 +29,18 @@ public class WaffleKitchenTests : GameTest
     }
 
     [Fact]
-    public void MilkshakeIsRefusedByAWaffleOrderAndTheDustbinTakesASyrupForItsPrice()
+    public void MilkshakeIsRefusedByAWaffleOrderAndTheDustbinTakesItAndASyrupForTheirPrices()
     {
         Global.isLevel_1_OnboardingInWaffleStreetDone = true;
         StartFirstLevel(8);
         RunSeconds(4);
-        Drag(GameObject.Find("VanilaMilkShake_0"), Seated(0));
+        Drag(Named("VanilaMilkShake_0"), Seated(0));
         RunSeconds(1);
         AssertRefused(0);
+        Drag(Named("VanilaMilkShake_0"), GameObject.Find("DustBin"));   // thrown away for its price, the hand free again
+        Assert.Equal(WaffleKitchenManager.instance.vanilaMilkShake[0].GetComponent<ProductDetails>().price, GameManager.coinsLost);
         RunSeconds(10);                                            // the second customer wants the milkshake (369)
-        Drag(GameObject.Find("VanilaMilkShake_0"), Seated(1));
+        Drag(Named("VanilaMilkShake_0"), Seated(1));
         RunSeconds(1);
         Assert.True(CustomerHandler.instance.customerDetails[1].IsServed);
 
@@ -46,7 +48,7 @@ public class WaffleKitchenTests : GameTest
         RunSeconds(1);
         IngredientUpgrade syrup = UpgradeManager.ingredientUpgardePerCity[8].ingredientUpgrade[1];
         Assert.Equal(syrup.price[syrup.upgradeLevel], GameManager.coinsLost);
-        Assert.Equal(1, Global.discardDishesIntoDustbinInALevel);
+        Assert.Equal(2, Global.discardDishesIntoDustbinInALevel);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 
@@ -57,7 +59,7 @@ public class WaffleKitchenTests : GameTest
         StartLevel(8, 6);   // the second customer wants a milkshake and 273
         Tap(GameObject.Find("WaffleMaker"));
         GameObject customer = Seated(1);
-        Drag(GameObject.Find("VanilaMilkShake_0"), customer);
+        Drag(Named("VanilaMilkShake_0"), customer);
         Drag(GameObject.Find("Waffle_0"), GameObject.Find("WaffleSlab"));
         Drag(GameObject.Find("ChocolateSyrup_0"), GameObject.Find("WaffleSlab"));
         Tap(GameObject.Find("PlateChunk_0"));
