@@ -753,7 +753,8 @@ public partial class MainMenuState : MenuState
 
     public void DisableMiniStore()
     {
-
+        MiniStoreScript.instance.miniStorePanel.SetActive(false);
+        MenuSystem.instance.miniStoreOuterBG.SetActive(false);
     }
 
     #endregion

@@ -96,6 +96,26 @@ public class UpgradeTests : GameTest
     }
 
     [Fact]
+    public void MiniStoreShownShortOfGemsClosesAndTheKitchenTakesTapsAgain()
+    {
+        Global.isPastaOnBoardingDone = true;
+        Global.isCoffeeOnBoardingDone = true;
+        UpgradeMenuState screen = OpenUpgradeScreen();
+        screen.OnClickUnlockAutoCooker();                     // no gems: the mini store
+        Assert.True(MiniStoreScript.instance.miniStorePanel.activeSelf);
+
+        MainMenuState.instance.DisableMiniStore();
+        Assert.False(MiniStoreScript.instance.miniStorePanel.activeSelf);
+        Assert.False(MenuSystem.instance.miniStoreOuterBG.activeSelf);
+        screen.OnClickNextButton();
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        Tap(GameObject.Find("Ingredient0_0"));
+        RunSeconds(1);
+        Assert.False(GameObject.Find("Plate1").GetComponent<PlateDetails>().isEmpty);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
     public void RefillInALevelWithTheGemsFillsTheSpecialItemsTrayAndTakesThemAndIsRefusedWithout()
     {
         Global.isPastaOnBoardingDone = true;
