@@ -117,7 +117,8 @@ public class LevelSelection : MenuState
     public void CheckForOnBoarding()
     {
         if (Global.cityID == 0 && Global.latestLevelUnlocked[0] == 1 && Global.starsAchievedPerLevel[0] == 0
-            && !OnBoarding.instance.onBoardingPlaying)
+            && !OnBoarding.instance.onBoardingPlaying
+            && MenuSystem.instance.CurrentStateID == StateID.LevelSelectionState)
         {
             OnBoarding.instance.onBoardingPlaying = true;
             OnBoarding.instance.DisplayInGameOnBoarding(InGameBoardingIDs.LevelSelectionTapLevel1);
@@ -130,7 +131,8 @@ public class LevelSelection : MenuState
     public void CheckForLevel2OnBoarding()
     {
         if (Global.cityID == 0 && Global.latestLevelUnlocked[0] == 2 && Global.starsAchievedPerLevel[1] == 0
-            && !OnBoarding.instance.onBoardingPlaying)
+            && !OnBoarding.instance.onBoardingPlaying
+            && MenuSystem.instance.CurrentStateID == StateID.LevelSelectionState)
         {
             OnBoarding.instance.onBoardingPlaying = true;
             OnBoarding.instance.DisplayInGameOnBoarding(InGameBoardingIDs.LevelSelectionTapLevel2);

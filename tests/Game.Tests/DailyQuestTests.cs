@@ -51,4 +51,27 @@ public class DailyQuestTests : GameTest
         Assert.Equal(gems + milestone.arr_iGemRewards[0], GameManager.TG);
         Assert.Empty(PlayerLoop.Exceptions);
     }
+
+    [Fact]
+    public void LevelOneTappedAsThePanelClosesOnLevelSelectionPlaysItsCustomers()
+    {
+        string file = Path.Combine(dataDir, "ab.json");
+        File.WriteAllText(file, "{\"51d9f6a8-3820-4b2c-a8cc-0ce2cd646392\": {\"DailyQuestVariant\": \"ON\"}}");
+        Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", file);
+        Global.isDailyQuestGeneralOnBoardingDone = true;
+        Global.isPastaOnBoardingDone = true;
+        Global.isCoffeeOnBoardingDone = true;
+        try { EnterCity(0); }
+        finally { Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", null); }
+
+        DailyQuestUIHandler.Instance.OnClickShowUIButton();
+        PlayerLoop.RunFrames(10);
+        DailyQuestUIHandler.Instance.OnClickShowUIButton();
+        RunSeconds(0.3f);                                     // closed; its level-selection check waits 0.45 s more
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        RunSeconds(1);                                        // the panel's level-selection check has run
+        Assert.False(OnBoarding.instance.onBoardingPlaying);
+        Assert.NotNull(Seated(0));
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
 }
