@@ -28,6 +28,12 @@ public partial class LevelResultState : MenuState
         bgOverlay.SetActive(true);
         resultScreen.transform.parent.gameObject.SetActive(true);
         resultScreen.SetActive(true);
+        // Space street's result screen explains itself once (OnBoarding times the step and saves its flag).
+        if (Global.cityID == 14 && !Global.IsSpaceStreetLevelResultBoardingDone && !OnBoarding.instance.onBoardingPlaying)
+        {
+            OnBoarding.instance.onBoardingPlaying = true;
+            OnBoarding.instance.DisplayInGameOnBoarding(InGameBoardingIDs.levelResultExplanation);
+        }
     }
 
     public override void OnExit()

@@ -46,6 +46,19 @@ public class SpaceStreetKitchenTests : GameTest
     }
 
     [Fact]
+    public void ResultScreenExplainsItselfOnceAndSavesItsFlag()
+    {
+        StartLevel();
+        Assert.True(PlayerLoop.RunUntil(() => MenuSystem.instance.CurrentStateID == StateID.LevelResultState, 120 * Time.captureFramerate));
+        Assert.Equal(InGameBoardingIDs.levelResultExplanation, OnBoarding.instance.currentBoardingID);
+
+        RunSeconds(OnBoarding.instance.maxWaitTime + 1);
+        Assert.True(Global.IsSpaceStreetLevelResultBoardingDone);
+        Assert.False(OnBoarding.instance.onBoardingPlaying);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
     public void StarSteaksWithSpaceSauceAndWithSaladServeALaterLevelsCustomer()
     {
         PlayerPrefsX.SetBool("CUL14", true);
