@@ -30,7 +30,7 @@ namespace UnityEngine
                 string path = FilePath;
                 if (File.Exists(path))
                 {
-                    var obj = JObject.Parse(File.ReadAllText(path));
+                    var obj = JObject.Load(new JsonTextReader(new StringReader(File.ReadAllText(path))) { DateParseHandling = DateParseHandling.None });
                     foreach (var p in obj.Properties())
                     {
                         switch (p.Value.Type)

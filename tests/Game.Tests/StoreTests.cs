@@ -145,4 +145,21 @@ public class StoreTests : GameTest
         Assert.True(PlayerLoop.RunUntil(() => InAppPurchaseScript.instance.iAPMenuUIElements.offerStackElementData.Count > 0, 300));
         Assert.DoesNotContain(InAppPurchaseScript.instance.iAPMenuUIElements.offerStackElementData, o => o.skuName == sku);
     }
+
+    [Fact]
+    public void TheStarterPackEndsFromAStartTimeSaved49HoursBackAfterARestartAndTheStoreSellsItsOwnThirdPackAgain()
+    {
+        BootToMainMenu();
+        MenuSystem.instance.GetComponent<StoreMenuState>().OnClickStoreState();
+        AskFor(InAppPurchaseScript.SKU_starter_gem_pack1, () => InAppPurchaseScript.instance.PurchaseGemItem(2));
+
+        // the start time the game saved, moved 49 hours back, is read again by the next start
+        PlayerPrefs.SetString("StarterPackStartTime", System.DateTime.Now.AddHours(-49).ToString("o", System.Globalization.CultureInfo.InvariantCulture));
+        Restart();
+        BootToMainMenu();
+        Assert.True(PitchSystem.IsStarterPackTimerEnded);
+        MenuSystem.instance.GetComponent<StoreMenuState>().OnClickStoreState();
+        AskFor(InAppPurchaseScript.SKU_gempack3, () => InAppPurchaseScript.instance.PurchaseGemItem(2));
+    }
+
 }
