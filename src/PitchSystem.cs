@@ -112,6 +112,10 @@ public class PitchSystem : MonoBehaviour
                 starterPack.SetActive(false);
         }
 
+        // Once the starter pack is over, no offer's timer runs until the next offer pack is pitched.
+        if (IsStarterPackTimerEnded && !IsOfferAvailable)
+            isOfferTimerEnded = true;
+
         if (IsOfferAvailable && HoursSince("OfferPackStartTime") >= offerHours)
         {
             IsOfferAvailable = false;

@@ -52,6 +52,7 @@ public abstract class GameTest : IDisposable
         ServerIAPHandler.callOnce = true;
         ServerIAPHandler.serverControlFileLiveVersion = "-1";
         InAppPurchaseScript.typeOfPayer = TypeOfPayer.NonPayer;
+        PitchSystem.IsOfferAvailable = PitchSystem.isOfferTimerEnded = PitchSystem.LockedCityTappedNotEnoughCurrency = false;
         IAPMenuUIElements.elementDataList = new IAPMenuUIElements.ElementDataList();
         com.adjust.sdk.purchase.AdjustPurchase.pending.Clear();
         PlayerLoop.SceneBuilder = Scenes.Build;

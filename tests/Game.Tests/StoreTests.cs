@@ -162,4 +162,32 @@ public class StoreTests : GameTest
         AskFor(InAppPurchaseScript.SKU_gempack3, () => InAppPurchaseScript.instance.PurchaseGemItem(2));
     }
 
+    [Fact]
+    public void OnceTheStarterPackIsOverALockedCityTappedShortOfCoinsPitchesTheOfferPackWhosePackStaysUnpaid()
+    {
+        // the starter pack ended in an earlier run; Pizza street's unlock level, no coins; the A/B answer without the mini store
+        PlayerPrefs.SetInt("IsStarterPackShown", 1);
+        PlayerPrefs.SetInt("IsStarterPackTimerStarted", 1);
+        PlayerPrefs.SetInt("IsStarterPackTimerEnded", 1);
+        PlayerExperience.PL = Global.unlockCityExperienceLevel[1];
+        string file = Path.Combine(dataDir, "ab.json");
+        File.WriteAllText(file, "{\"1139c171-595a-485e-aad5-f97938dd74b8\": {\"cms_store\": \"OFF\"}}");
+        System.Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", file);
+        try
+        {
+            Restart();
+            EnterCity(1);
+            Assert.True(CitySelectionState.instance.cityUnlockInfoObjects.cityLockedPopUp.activeSelf);
+            CitySelectionState.instance.OnClickUnlockCity();
+            Assert.True(MainMenuState.instance.textPopUp.activeSelf);      // not enough coins
+            MainMenuState.instance.DisableTextPopUp();
+            Assert.True(PitchSystem.instance.offerPopup.activeSelf);
+            AskFor(InAppPurchaseScript.SKU_offer_coin_pack1, () => InAppPurchaseScript.instance.PurchaseCoinItem(3));
+            Assert.Equal(0, GameManager.TC);
+        }
+        finally
+        {
+            System.Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", null);
+        }
+    }
 }
