@@ -145,4 +145,49 @@ public class StoreTests : GameTest
         Assert.True(PlayerLoop.RunUntil(() => InAppPurchaseScript.instance.iAPMenuUIElements.offerStackElementData.Count > 0, 300));
         Assert.DoesNotContain(InAppPurchaseScript.instance.iAPMenuUIElements.offerStackElementData, o => o.skuName == sku);
     }
+
+    [Fact]
+    public void TheStarterPackEndsFromAStartTimeSaved49HoursBackAfterARestartAndTheStoreSellsItsOwnThirdPackAgain()
+    {
+        BootToMainMenu();
+        MenuSystem.instance.GetComponent<StoreMenuState>().OnClickStoreState();
+        AskFor(InAppPurchaseScript.SKU_starter_gem_pack1, () => InAppPurchaseScript.instance.PurchaseGemItem(2));
+
+        // the start time the game saved, moved 49 hours back, is read again by the next start
+        PlayerPrefs.SetString("StarterPackStartTime", System.DateTime.Now.AddHours(-49).ToString("o", System.Globalization.CultureInfo.InvariantCulture));
+        Restart();
+        BootToMainMenu();
+        Assert.True(PitchSystem.IsStarterPackTimerEnded);
+        MenuSystem.instance.GetComponent<StoreMenuState>().OnClickStoreState();
+        AskFor(InAppPurchaseScript.SKU_gempack3, () => InAppPurchaseScript.instance.PurchaseGemItem(2));
+    }
+
+    [Fact]
+    public void OnceTheStarterPackIsOverALockedCityTappedShortOfCoinsPitchesTheOfferPackWhosePackStaysUnpaid()
+    {
+        // the starter pack ended in an earlier run; Pizza street's unlock level, no coins; the A/B answer without the mini store
+        PlayerPrefs.SetInt("IsStarterPackShown", 1);
+        PlayerPrefs.SetInt("IsStarterPackTimerStarted", 1);
+        PlayerPrefs.SetInt("IsStarterPackTimerEnded", 1);
+        PlayerExperience.PL = Global.unlockCityExperienceLevel[1];
+        string file = Path.Combine(dataDir, "ab.json");
+        File.WriteAllText(file, "{\"1139c171-595a-485e-aad5-f97938dd74b8\": {\"cms_store\": \"OFF\"}}");
+        System.Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", file);
+        try
+        {
+            Restart();
+            EnterCity(1);
+            Assert.True(CitySelectionState.instance.cityUnlockInfoObjects.cityLockedPopUp.activeSelf);
+            CitySelectionState.instance.OnClickUnlockCity();
+            Assert.True(MainMenuState.instance.textPopUp.activeSelf);      // not enough coins
+            MainMenuState.instance.DisableTextPopUp();
+            Assert.True(PitchSystem.instance.offerPopup.activeSelf);
+            AskFor(InAppPurchaseScript.SKU_offer_coin_pack1, () => InAppPurchaseScript.instance.PurchaseCoinItem(3));
+            Assert.Equal(0, GameManager.TC);
+        }
+        finally
+        {
+            System.Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", null);
+        }
+    }
 }
