@@ -190,9 +190,10 @@ public class GameManager : MonoBehaviour
     }
 
     /// <summary>
-    /// While a level is played: its time counts and the earnings label shows the coins picked
-    /// up; the shop closes at the level's time (which stands still while a tutorial step holds the
-    /// timers), and once every customer has left and paid the level ends on the result screen.
+    /// While a level is played: its time counts (it stands still while a tutorial step holds the
+    /// timers) and the earnings label shows the coins picked up; the shop closes once no customer
+    /// of the level is still to come or in the kitchen, which leaves only coins to pick up, and once
+    /// every customer has left and paid the level ends on the result screen.
     /// </summary>
     void Update()
     {
@@ -201,7 +202,8 @@ public class GameManager : MonoBehaviour
         if (!OnBoarding.instance.disableTimer)
             levelTimeCounter += Time.deltaTime;
         currentEarnLabel.text = coinsCollected.ToString();
-        if (canGoInside && levelTimeCounter >= level.completionTime)
+        CustomerHandler customers = CustomerHandler.instance;
+        if (canGoInside && customers.customerDetails.TrueForAll(c => c.IsSpawned) && !System.Array.Exists(customers.Customers, c => c.gameObject.activeSelf))
         {
             canGoInside = false;
         }

@@ -61,6 +61,23 @@ public class PastaKitchenTests : GameTest
     }
 
     [Fact]
+    public void SeatedCustomerIsServedAfterTheLevelsCompletionTime()
+    {
+        Global.isPastaOnBoardingDone = true;
+        Global.isCoffeeOnBoardingDone = true;
+        StartLevel(0, 1);
+        GameObject customer = Seated(2);                   // the third customer, the pasta, waits 30 s
+        Assert.True(PlayerLoop.RunUntil(() => GameManager.instance.levelTimeCounter > LevelHandler.instance.levelDetails[0].completionTime, 30 * Time.captureFramerate));
+        Tap(GameObject.Find("Ingredient0_0"));
+        Tap(GameObject.Find("Ingredient1_Raw0"));
+        RunSeconds(6);
+        Drag(KitchenManager.instance.fryingPan[0].GetChild(0).gameObject, GameObject.Find("Plate1"));
+        Drag(GameObject.Find("Plate1"), customer);
+        AssertServedAndPaid(2);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
     public void WhitePastaFromTheUpgradedPlateAndPanIsServedInLevelNine()
     {
         Global.isPastaOnBoardingDone = true;

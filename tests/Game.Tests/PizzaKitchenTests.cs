@@ -72,7 +72,7 @@ public class PizzaKitchenTests : GameTest
                 Drag(GameObject.Find(topping), GameObject.Find("Plate1"));
             Drag(GameObject.Find("Plate1"), GameObject.Find(pizza[0]));
         }
-        RunSeconds(10);                                    // baked; 40 s, past the 36 s its shop used to close at
+        RunSeconds(10);                                    // baked, 40 s into the level, while the customer waits
         Drag(GameObject.Find("Slot1").transform.Find("Item").gameObject, customer);
         Drag(GameObject.Find("Slot2").transform.Find("Item").gameObject, customer);
         RunSeconds(1);
