@@ -294,26 +294,33 @@ public static class Program
     /// <summary>The active, enabled collider of that name (one a tap can reach); a name with spaces may also be written with '_' in their place.</summary>
     static Collider Named(string name) => UnityEngine.Object.FindObjectsOfType<Collider>().FirstOrDefault(c => (c.name == name || c.name.Replace(' ', '_') == name) && c.enabled && c.gameObject.activeInHierarchy);
 
-    /// <summary>A UI tap: calls the public handler a scene's button would call, on the live instance, as Unity's persistent listener does.</summary>
+    /// <summary>
+    /// A UI tap: presses a scene's button (Scenes.buttons) whose persistent listener calls that handler, as Unity's does, on
+    /// the live instance, only while the button shows; any other method is out of a finger's reach.
+    /// </summary>
     static void InvokeHandler(string[] words)
     {
         int dot = words[0].LastIndexOf('.');
         if (dot < 0) throw new ArgumentException("unknown command " + words[0]);
         Type type = Scenes.Find(words[0].Substring(0, dot)) ?? throw new ArgumentException("no type " + words[0].Substring(0, dot));
         string[] args = words.Skip(1).ToArray();
-        Func<int, MethodInfo> handler = count => type.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
+        Func<int, MethodInfo> handler = count => type.GetMethods(BindingFlags.Public | BindingFlags.Instance)
             .FirstOrDefault(m => m.Name == words[0].Substring(dot + 1) && m.GetParameters().Length == count);
         // one number more than the handler takes names the row: the n-th live instance in the list's order (1 the first)
         int row = 1;
         MethodInfo method = handler(args.Length);
         if (method == null && args.Length > 0 && int.TryParse(args[^1], out row)) method = handler((args = args[..^1]).Length);
-        if (method == null) throw new ArgumentException("no public handler " + words[0] + " taking " + args.Length + " arguments");
-        MonoBehaviour target = method.IsStatic ? null : (MonoBehaviour)Rows(type).ElementAtOrDefault(row - 1)
-            ?? throw new ArgumentException("no live " + type.Name + (row == 1 ? "" : " in row " + row));
+        if (method == null && Scenes.buttons.ContainsKey(words[0])) throw new ArgumentException("no public handler " + words[0] + " taking " + args.Length + " arguments");
+        MonoBehaviour target = (MonoBehaviour)Rows(type).ElementAtOrDefault(row - 1);
+        if (method == null || target == null || !Scenes.ButtonShows(words[0], target))
+        {
+            Console.WriteLine("no button showing for " + words[0]);
+            return;
+        }
         object[] values = method.GetParameters().Select((p, i) => p.ParameterType.IsEnum
             ? Enum.Parse(p.ParameterType, args[i]) : Convert.ChangeType(args[i], p.ParameterType, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
         object result = method.Invoke(target, values);
-        if (result is IEnumerator routine) (target ?? UnityEngine.Object.FindObjectOfType<MenuSystem>()).StartCoroutine(routine);
+        if (result is IEnumerator routine) target.StartCoroutine(routine);
     }
 
     /// <summary>The live instances of a component, in the order the screen lists them (by their place under their parents).</summary>

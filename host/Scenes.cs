@@ -694,6 +694,54 @@ public static class Scenes
         ["City11:CustomerHandler.item"] = 55,
     };
 
+    /// <summary>
+    /// Scene data of the third kind: the buttons a UI command presses, by the handler a button's persistent listener calls
+    /// ("Type.Method"; a button with two listeners is listed under each), and the object it sits on: the field the code shows
+    /// and hides for it ("Type.field", nested "Type.field.field"), else its screen's object, or a screen that is the state
+    /// itself ("Type": shown while the component is enabled). "a & b" sits in both, "!a" is covered by a, "a | b" is a button
+    /// on each. A handler no button calls is not listed.
+    /// </summary>
+    public static readonly Dictionary<string, string> buttons = new Dictionary<string, string>
+    {
+        ["MainMenuState.OnClickPlayButton"] = "MainMenuState.mainMenuScreen",
+        ["MainMenuState.OnClickCruiseRoyale"] = "MainMenuState.mainMenuScreen",
+        ["MainMenuState.DisableTextPopUp"] = "MainMenuState.textPopUp",
+        ["MainMenuState.DisableLevelUpButton"] = "MainMenuState.playerLevelUpScreen | MainMenuState.newCityUnlockLevelUpScreen",
+        // the mini store's close (Upgrades and refills, J23-J26)
+        ["MainMenuState.DisableMiniStore"] = "MiniStoreScript.miniStorePanel",
+        // the city map's cards, the stats screen's Play (two listeners), its upgrade entry, the locked city popup's unlock
+        ["CitySelectionState.SetStatScreen"] = "CitySelectionState.CityMapScreenCanvas",
+        ["CitySelectionState.SetIsPlayButtonClicked"] = "CitySelectionState.statScreen",
+        ["CitySelectionState.OnClickStatPlayButton"] = "CitySelectionState.statScreen",
+        ["CitySelectionState.LoadInteriorUpgradeScreen"] = "CitySelectionState.statScreen",
+        ["CitySelectionState.OnClickUnlockCity"] = "CitySelectionState.cityUnlockInfoObjects.unlockGreen",
+        ["LevelSelection.OnClickLevel"] = "LevelSelection.levelSelectScreen",
+        ["UpgradeMenuState.OnClickUpgradeAppliance"] = "UpgradeMenuState",
+        ["UpgradeMenuState.OnClickNextButton"] = "UpgradeMenuState",
+        ["UpgradeMenuState.OnClickUnlockAutoCooker"] = "UpgradeMenuState & UpgradeMenuState.autoCookerPanel & UpgradeMenuState.autoCookerUnlockButton",
+        ["LevelResultState.OnClickMainMenuButton"] = "LevelResultState.resultScreen",
+        // Quests, missions, achievements, the party bus (J28-J31): the panel's button and its close, its tabs and tutorial,
+        // the milestone's claim (covered while it can't be claimed) and its popup, the rows' claims, the apology popup
+        ["DailyQuestUIHandler.OnClickShowUIButton"] = "DailyQuestUIHandler.go_DailyQuestSystem | DailyQuestUIHandler.questBGScreen",
+        ["DailyQuestUIHandler.OnClickQuest"] = "DailyQuestUIHandler.questBGScreen",
+        ["DailyQuestUIHandler.OnClickAchievements"] = "DailyQuestUIHandler.questBGScreen",
+        ["DailyQuestUIHandler.OnClickMissions"] = "DailyQuestUIHandler.questBGScreen",
+        ["DailyQuestUIHandler.OnBoardingClick"] = "DailyQuestUIHandler.questBGScreen",
+        ["DailyQuestUIHandler.OnHUDClaim"] = "DailyQuestUIHandler.go_HUDClaimButton_Green & !DailyQuestUIHandler.go_HUDClaimButton_Gray",
+        ["DailyQuestUIHandler.OnGrandRewardOkClick"] = "DailyQuestUIHandler.go_GrandRewardPopUp",
+        ["DailyQuestUIHandler.CloseAutoRewardForPartyBus"] = "DailyQuestUIHandler.go_partyBusRewardpopUp",
+        ["UIForDailyQuest.OnClaimQuestButtonClick"] = "UIForDailyQuest.claimButton",
+        ["UIForAchievement.OnClickClaimButton"] = "UIForAchievement.achievementUI.claimButtonObject",
+        // Store and offers (J32, J34, J35): the packs' buy buttons on the starter pack, the offer pack and the store; the
+        // holiday offers' HUD buttons, shown in their offer days only, and their popups' buy buttons
+        ["InAppPurchaseScript.PurchaseCoinItem"] = "PitchSystem.starterPack | PitchSystem.offerPopup | StoreMenuState.iapScreen",
+        ["InAppPurchaseScript.PurchaseGemItem"] = "PitchSystem.starterPack | PitchSystem.offerPopup | StoreMenuState.iapScreen",
+        ["ThanksGivingEvent.DisplayThanksGivingPopUp"] = "ThanksGivingEvent.thanksGivingOfferButton",
+        ["ThanksGivingEvent.DisplayCyberMondayPopUp"] = "ThanksGivingEvent.cyberMondayOfferButton",
+        ["ThanksGivingEvent.PurchaseCoinItem"] = "ThanksGivingEvent.thanksGivingOfferPopUp | ThanksGivingEvent.cyberMondayOfferPopUp",
+        ["ThanksGivingEvent.PurchaseGemItem"] = "ThanksGivingEvent.thanksGivingOfferPopUp | ThanksGivingEvent.cyberMondayOfferPopUp",
+    };
+
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
     static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1", "active" }, new[] { "open" }, new[] { "close" } };
 
@@ -785,6 +833,8 @@ public static class Scenes
         ["DailyQuestUIHandler.go_DailyQuestGrid"] = new[] { new[] { "", "active" } },
         ["DailyQuestUIHandler.go_AchievementsGrid"] = new[] { new[] { "", "active" } },
         ["DailyQuestUIHandler.go_MissionsGrid"] = new[] { new[] { "", "active" } },
+        // the milestone's claim button, in the claim area the code shows and hides (its parent) under the gray cover
+        ["DailyQuestUIHandler.go_HUDClaimButton_Green"] = new[] { new[] { "", "active" } },
         ["DailyQuestUIHandler.go_DailyQuestPrefab"] = new[] { new[] { "", "UIForDailyQuest" } },
         // its rows show as made (the prefab active), the prefab itself no row of the scene (its holder hidden)
         ["DailyQuestUIHandler.go_AchievementsPrefab"] = new[] { new[] { "", "UIForAchievement", "active" }, new[] { "^", "inactive" } },
@@ -2209,6 +2259,20 @@ public static class Scenes
     {
         int cell = nextCell++;
         t.position = new Vector3(-8f + 1.2f * (cell % 14), 4f - 1.2f * (cell / 14 % 7), 0f);
+    }
+
+    /// <summary>Whether a button whose listener calls the handler ("Type.Method") shows, on target, the handler's component (its row).</summary>
+    public static bool ButtonShows(string handler, Component target) =>
+        buttons.TryGetValue(handler, out string button) && button.Split(" | ").Any(b => b.Split(" & ").All(o => Shows(o, target)));
+
+    static bool Shows(string term, Component target)
+    {
+        string[] path = term.TrimStart('!').Split('.');
+        Type type = Find(path[0]);
+        object at = type.IsInstanceOfType(target) ? target : UnityEngine.Object.FindObjectOfType(type);
+        for (int i = 1; i < path.Length && at != null; i++) at = at.GetType().GetField(path[i]).GetValue(at);
+        bool shown = at is GameObject go ? go != null && go.activeInHierarchy : at is Behaviour b && b != null && b.isActiveAndEnabled;
+        return shown != term.StartsWith("!");
     }
 
     public static Type Find(string name)
