@@ -714,6 +714,15 @@ public static class Scenes
         ["MainMenuState.DisableLevelUpButton"] = "MainMenuState.playerLevelUpScreen | MainMenuState.newCityUnlockLevelUpScreen",
         // the mini store's close (Upgrades and refills, J23-J26)
         ["MainMenuState.DisableMiniStore"] = "MiniStoreScript.miniStorePanel",
+        // the level-up screens' tutorial tap and close, the notification popup's close, the menu's refresh and mini-store
+        // buttons; level selection's back (on either list) and the result screen's way back to the levels (J02, J03, J06, J22)
+        ["MainMenuState.OnTapOnBoarding"] = "MainMenuState.playerLevelUpScreen | MainMenuState.newCityUnlockLevelUpScreen",
+        ["MainMenuState.DisableLevelUpScreen"] = "MainMenuState.playerLevelUpScreen | MainMenuState.newCityUnlockLevelUpScreen",
+        ["MainMenuState.DisableNotificationPopUp"] = "MainMenuState.notificationPopUp",
+        ["MainMenuState.OnClickRefresh"] = "MainMenuState.mainMenuScreen",
+        ["MainMenuState.DisplayMiniStore"] = "MainMenuState.mainMenuScreen",
+        ["LevelSelection.OnBack"] = "LevelSelection.levelSelectScreen | LevelSelection.levelSelectChallangeScreen",
+        ["LevelResultState.OnClickLevelSelectionButton"] = "LevelResultState.resultScreen",
         // the city map's cards, the stats screen's Play (two listeners), its upgrade entry, the locked city popup's unlock
         ["CitySelectionState.SetStatScreen"] = "CitySelectionState.CityMapScreenCanvas",
         ["CitySelectionState.SetIsPlayButtonClicked"] = "CitySelectionState.statScreen",

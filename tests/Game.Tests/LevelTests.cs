@@ -127,4 +127,36 @@ public class LevelTests : GameTest
         Assert.Equal(1, Global.levelAttemptCountPerCity[0][1]);
         Assert.Empty(PlayerLoop.Exceptions);
     }
+
+    [Fact]
+    public void FromTheStartTheResultScreensButtonGoesBackToTheLevelsWhereTheNextLevelIsPlayedAndTheirBackGoesToTheMap()
+    {
+        Global.isPastaOnBoardingDone = true;
+        Global.isCoffeeOnBoardingDone = true;
+        // Pasta street's row of the README, which serves level 2 as well (the same orders)
+        string[] served = { "wait 3", "tap Ingredient0_0", "tap Ingredient1_Raw0", "wait 5", "drag Ingredient1_Cooked0 Plate1", "drag Plate1 Customer1",
+            "tap Coin_Gold", "wait 5", "drag Main Beverage Customer2", "tap Coin_Gold", "tap Ingredient0_0", "tap Ingredient1_Raw0", "wait 8",
+            "drag Ingredient1_Cooked0 Plate1", "drag Plate1 Customer1", "tap Coin_Gold" };
+        string[] commands = new[] { "MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 0", "CitySelectionState.SetIsPlayButtonClicked True",
+            "CitySelectionState.OnClickStatPlayButton", "LevelSelection.OnClickLevel 1" }.Concat(served)
+            .Concat(new[] { "LevelResultState.OnClickLevelSelectionButton", "LevelSelection.OnClickLevel 2" }).Concat(served)
+            .Concat(new[] { "LevelResultState.OnClickLevelSelectionButton", "LevelSelection.OnBack" }).ToArray();
+        var output = new System.IO.StringWriter();
+        System.IO.TextWriter console = System.Console.Out;
+        System.Console.SetOut(output);
+        try
+        {
+            Assert.Equal(0, Program.Main(commands));
+        }
+        finally
+        {
+            System.Console.SetOut(console);
+        }
+        string[] lines = output.ToString().Split(System.Environment.NewLine);
+        Assert.DoesNotContain(lines, l => l.StartsWith("no button") || l.StartsWith("command failed") || l.StartsWith("script error"));
+        Assert.Equal(2, lines.Count(l => l.StartsWith("result screen:") && l.EndsWith("level passed")));
+        Assert.Equal(3, Global.latestLevelUnlocked[0]);
+        Assert.Equal(StateID.CitySelectionState, MenuSystem.instance.CurrentStateID);
+        Global.levelAttemptCountPerCity.Clear();           // kept in memory across a restart (LoadCityDetails keeps it), as a new process has it empty
+    }
 }

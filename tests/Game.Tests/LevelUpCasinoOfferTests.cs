@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -38,6 +39,29 @@ public class LevelUpCasinoOfferTests : GameTest
         Assert.False(menu.playerLevelUpScreen.activeSelf);
         Assert.Empty(PlayerLoop.Exceptions);
         Restart();
+        Assert.True(Global.isLevelUpOnBoardingDone);
+    }
+
+    [Fact]
+    public void FromTheStartTheFirstLevelUpsTutorialMovesOnByItsTapsAndItsScreenClosesByItsButton()
+    {
+        PlayerExperience.PX = 50;                         // saved experience that reaches level 2 as the game starts
+        Restart();
+        var output = new System.IO.StringWriter();
+        System.IO.TextWriter console = System.Console.Out;
+        System.Console.SetOut(output);
+        try
+        {
+            Assert.Equal(0, Program.Main(new[] { "MainMenuState.OnTapOnBoarding", "wait 1", "MainMenuState.OnTapOnBoarding", "MainMenuState.DisableLevelUpScreen" }));
+        }
+        finally
+        {
+            System.Console.SetOut(console);
+        }
+        // each tap moves the tutorial on before its time is up, and the close hides the screen
+        Assert.Equal(new[] { "> MainMenuState.OnTapOnBoarding", "onboarding step: levelUpMsg2", "> wait 1", "> MainMenuState.OnTapOnBoarding",
+            "onboarding step: defaultID", "> MainMenuState.DisableLevelUpScreen", "hidden: MainMenuState.playerLevelUpScreen" },
+            output.ToString().Split(System.Environment.NewLine).SkipWhile(l => !l.StartsWith("> ")).Where(l => l != ""));
         Assert.True(Global.isLevelUpOnBoardingDone);
     }
 
