@@ -753,6 +753,16 @@ public static class Scenes
         ["ThanksGivingEvent.DisplayCyberMondayPopUp"] = "ThanksGivingEvent.cyberMondayOfferButton",
         ["ThanksGivingEvent.PurchaseCoinItem"] = "ThanksGivingEvent.thanksGivingOfferPopUp | ThanksGivingEvent.cyberMondayOfferPopUp",
         ["ThanksGivingEvent.PurchaseGemItem"] = "ThanksGivingEvent.thanksGivingOfferPopUp | ThanksGivingEvent.cyberMondayOfferPopUp",
+        // Store and offers (issue 30): the store's tabs, the mini store's packs, the offer stack's cards (each its slot's) and
+        // the offers beside it, the persistent starter pack's buy, the holiday popups' closes
+        ["StoreMenuState.OnClickChooseInApp"] = "StoreMenuState.iapScreen",
+        ["MiniStoreScript.OnPurchase"] = "MiniStoreScript.miniStorePanel",
+        ["OfferStack.PurchaseIAP"] = "StoreMenuState.iapScreen & OfferStack",
+        ["IAPMenuUIElements.PurchaseOffer"] = "StoreMenuState.iapScreen",
+        ["PersistentStarterPackSystem.BuyConsumable"] = "PersistentStarterPackSystem.offerPopup",
+        ["ThanksGivingEvent.DisableThanksGivingPopUp"] = "ThanksGivingEvent.thanksGivingOfferPopUp",
+        ["ThanksGivingEvent.DisableCyberMondayPopUp"] = "ThanksGivingEvent.cyberMondayOfferPopUp",
+        ["ThanksGivingEvent.DisableEventOverPopUp"] = "ThanksGivingEvent.eventOverPopUp",
     };
 
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>

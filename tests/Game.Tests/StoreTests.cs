@@ -190,4 +190,77 @@ public class StoreTests : GameTest
             System.Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", null);
         }
     }
+
+    /// <summary>The host's Program.Main from the program's start with these commands; what it printed, line by line.</summary>
+    static string[] RunHost(params string[] commands)
+    {
+        // as the process starts them: game statics outlive the engine reset between tests
+        ServerControlPurchaser.serverControlStoreController = null;
+        Purchaser.m_StoreController = null;
+        Purchaser.m_StoreExtensionProvider = null;
+        Purchaser.isInitialising = false;
+        ServerIAPHandler.callOnce = true;
+        ServerIAPHandler.serverControlFileLiveVersion = "-1";
+        InAppPurchaseScript.typeOfPayer = TypeOfPayer.NonPayer;
+        PitchSystem.IsOfferAvailable = PitchSystem.isOfferTimerEnded = PitchSystem.LockedCityTappedNotEnoughCurrency = false;
+        IAPMenuUIElements.elementDataList = new IAPMenuUIElements.ElementDataList();
+        AdjustPurchase.pending.Clear();
+        var output = new StringWriter();
+        System.IO.TextWriter console = System.Console.Out;
+        System.Console.SetOut(output);
+        try
+        {
+            Assert.Equal(0, Program.Main(commands));
+        }
+        finally
+        {
+            System.Console.SetOut(console);
+        }
+        return output.ToString().Split(System.Environment.NewLine);
+    }
+
+    [Fact]
+    public void AMiniStorePackIsAskedOfTheStoreByItsButtonOnceShortOfGemsTheMiniStoreShowsAndStaysUnpaid()
+    {
+        // the auto-cooker's panel shows on Pasta street's upgrade screen; a new player has no gems for it
+        Global.isAutoCookerUnlockedForPasta = true;
+        int asked = StoreStandIn.Asked.Count;
+        string[] printed = RunHost("MiniStoreScript.OnPurchase 0", "MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 0",
+            "CitySelectionState.LoadInteriorUpgradeScreen", "UpgradeMenuState.OnClickUnlockAutoCooker", "MiniStoreScript.OnPurchase 0", "wait 1");
+        Assert.Equal(new[] { "no button showing for MiniStoreScript.OnPurchase" }, System.Linq.Enumerable.Where(printed, l => l.StartsWith("no button")));
+        Assert.Contains("shown: MiniStoreScript.miniStorePanel", printed);
+        Assert.Equal(new[] { "combo_pack_cms_5" }, StoreStandIn.Asked.GetRange(asked, StoreStandIn.Asked.Count - asked));
+        Assert.Equal(0, GameManager.TC);
+        Assert.Equal(0, GameManager.TG);
+        Assert.False(UpgradeMenuState.AutoCookerPurchased);
+    }
+
+    [Fact]
+    public void TheOfferStacksFirstCardIsAskedOfTheStoreByItsButtonOnTheStoreOnTheTabChosenAndStaysUnpaid()
+    {
+        int asked = StoreStandIn.Asked.Count;
+        string[] printed = RunHost("OfferStack.PurchaseIAP", "StoreMenuState.OnClickChooseInApp 1", "StoreMenuState.OnClickStoreState",
+            "StoreMenuState.OnClickChooseInApp 1", "OfferStack.PurchaseIAP", "wait 1");
+        Assert.Equal(new[] { "no button showing for OfferStack.PurchaseIAP", "no button showing for StoreMenuState.OnClickChooseInApp" },
+            System.Linq.Enumerable.Where(printed, l => l.StartsWith("no button")));
+        // the gems tab shows, the coins tab is hidden
+        Assert.Equal(new[] { false, true }, System.Array.ConvertAll(StoreMenuState.instance.storePanels, p => p.activeSelf));
+        // the non-payer catalogue's first offer, on the first slot's card
+        Assert.Equal(new[] { "coin_pack2_npu_picnic_offner" }, StoreStandIn.Asked.GetRange(asked, StoreStandIn.Asked.Count - asked));
+        Assert.Equal(0, GameManager.TC);
+        Assert.Equal(0, GameManager.TG);
+    }
+
+    [Fact]
+    public void TheCyberMondayOffersEndedNoticeShownAtTheStartToAPlayerWhoSawItsPopupClosesByItsButton()
+    {
+        // a player who saw the Cyber Monday popup in its day, after Thanksgiving's end: the start shows that it has ended
+        Global.IsCyberMondayOfferAutoShownOnce = true;
+        Global.IsThanksGivingOfferOver = true;
+        string[] printed = RunHost("ThanksGivingEvent.DisableCyberMondayPopUp", "ThanksGivingEvent.DisableEventOverPopUp", "ThanksGivingEvent.DisableEventOverPopUp");
+        Assert.Equal(new[] { "no button showing for ThanksGivingEvent.DisableCyberMondayPopUp", "no button showing for ThanksGivingEvent.DisableEventOverPopUp" },
+            System.Linq.Enumerable.Where(printed, l => l.StartsWith("no button")));
+        Assert.False(InAppPurchaseScript.instance.thanksGivingEvent.eventOverPopUp.activeSelf);
+        Assert.False(InAppPurchaseScript.instance.thanksGivingEvent.thanksGivingBG.activeSelf);
+    }
 }
