@@ -743,6 +743,15 @@ public static class Scenes
         ["DailyQuestUIHandler.CloseAutoRewardForPartyBus"] = "DailyQuestUIHandler.go_partyBusRewardpopUp",
         ["UIForDailyQuest.OnClaimQuestButtonClick"] = "UIForDailyQuest.claimButton",
         ["UIForAchievement.OnClickClaimButton"] = "UIForAchievement.achievementUI.claimButtonObject",
+        // the quest panel's back, its milestone box (in the milestone's claim area on the quest page), the unlocked-quest
+        // popup's close, the no-internet page's retry, a quest row's Go-to; the casino's wheel and back, on its screen
+        ["DailyQuestUIHandler.OnBack"] = "DailyQuestUIHandler.questBGScreen",
+        ["DailyQuestUIHandler.OnGrandRewardBoxClick"] = "DailyQuestUIHandler.questBGScreen & DailyQuestUIHandler.go_DailyQuest & DailyQuestUIHandler.go_HUDClaimButton_Green",
+        ["DailyQuestUIHandler.CloseUnlockedQuestUI"] = "DailyQuestUIHandler.go_UnClaimedQuestUI",
+        ["DailyQuestUIHandler.OnRetryInternetConnection"] = "DailyQuestUIHandler.questBGScreen & DailyQuestUIHandler.go_DailyQuest & DailyQuestUIHandler.go_NoInternet",
+        ["UIForDailyQuest.OnGoToButtonClick"] = "UIForDailyQuest & DailyQuestUIHandler.questBGScreen & DailyQuestUIHandler.go_DailyQuest",
+        ["FortuneWheelManager.TurnWheel"] = "SlotMachineState.slotMachineScreen",
+        ["SlotMachineState.OnBack"] = "SlotMachineState.slotMachineScreen",
         // Store and offers (J32, J34, J35): the packs' buy buttons on the starter pack, the offer pack and the store; the
         // holiday offers' HUD buttons, shown in their offer days only, and their popups' buy buttons
         ["StoreMenuState.OnClickStoreState"] = "MainMenuState.mainMenuScreen",

@@ -29,7 +29,8 @@ public class DailyQuest
     public int              m_iProgression;
     public string           m_strEnglishTitleForAnalytics   = string.Empty;
     /// <summary>
-    /// -1 means no city; it pairs with m_bIsCitySpecific, and reset sets both back together.
+    /// -1 until the quest is picked, which gives it the city its Go-to leads to (reset sets it back);
+    /// m_bIsCitySpecific says whether only that city's events count.
     /// </summary>
     public int              m_cityID                        = -1;
     public int              m_iCoinRewards;

@@ -424,10 +424,8 @@ public partial class DailyQuestManager : MonoBehaviour
             quest.m_bIsGemReward = quest.m_iGemRewards > 0;
 
             quest.m_bIsCitySpecific = definition.m_bIsCitySpecific || definition.mDailyQuestType == e_QUEST_TYPE.CityLevels;
-            if (quest.m_bIsCitySpecific)
-            {
-                quest.m_cityID = PickCity(quest);
-            }
+            // every quest has a city, where its row's Go-to leads; only a city-specific one counts that city's events alone
+            quest.m_cityID = PickCity(quest);
             quest.m_bIsLocked = false;
 
             list_DailyQuest.Add(quest);

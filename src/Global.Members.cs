@@ -289,12 +289,13 @@ public partial class Global
 
     // Slots 1 to 3 are used.
     public static bool[] ftue_temp_container = new bool[4];
-    // The *OnBoardingDone and IsFTUE* step flags are saved like the is*OnBoardingDone flags of
-    // Global.cs (once done, done for good); the other flags here are kept in memory.
+    // The *OnBoardingDone and IsFTUE* step flags, and the quest tutorial's milestone step
+    // (isDailyQuestClaimProgressReward), are saved like the is*OnBoardingDone flags of Global.cs
+    // (once done, done for good); the other flags here are kept in memory.
     public static bool isCoffeeOnBoardingDone { get { return PlayerPrefsX.GetBool("isCoffeeOnBoardingDone", false); } set { PlayerPrefsX.SetBool("isCoffeeOnBoardingDone", value); } }
     public static bool isDailyQuestAfterClaimInstructionOnBoardingDone { get { return PlayerPrefsX.GetBool("isDailyQuestAfterClaimInstructionOnBoardingDone", false); } set { PlayerPrefsX.SetBool("isDailyQuestAfterClaimInstructionOnBoardingDone", value); } }
     public static bool isDailyQuestClaimOnBoardingDone { get { return PlayerPrefsX.GetBool("isDailyQuestClaimOnBoardingDone", false); } set { PlayerPrefsX.SetBool("isDailyQuestClaimOnBoardingDone", value); } }
-    public static bool isDailyQuestClaimProgressReward;
+    public static bool isDailyQuestClaimProgressReward { get { return PlayerPrefsX.GetBool("isDailyQuestClaimProgressReward", false); } set { PlayerPrefsX.SetBool("isDailyQuestClaimProgressReward", value); } }
     public static bool isDailyQuestGeneralOnBoardingDone { get { return PlayerPrefsX.GetBool("isDailyQuestGeneralOnBoardingDone", false); } set { PlayerPrefsX.SetBool("isDailyQuestGeneralOnBoardingDone", value); } }
     public static bool isDailyQuestGrandRewardInstruction;
     public static bool isDailyQuestOpenFromOnBoarding;

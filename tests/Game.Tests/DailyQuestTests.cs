@@ -74,4 +74,98 @@ public class DailyQuestTests : GameTest
         Assert.NotNull(Seated(0));
         Assert.Empty(PlayerLoop.Exceptions);
     }
+
+    /// <summary>The program's start with the quests turned on by the A/B answer (and no network, if asked), the commands pressed; the lines it printed.</summary>
+    string[] RunHost(bool offline, params string[] commands)
+    {
+        string file = Path.Combine(dataDir, "ab.json");
+        File.WriteAllText(file, "{\"51d9f6a8-3820-4b2c-a8cc-0ce2cd646392\": {\"DailyQuestVariant\": \"ON\"}}");
+        Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", file);
+        Environment.SetEnvironmentVariable("GAME_OFFLINE", offline ? "1" : null);
+        var output = new StringWriter();
+        TextWriter console = Console.Out;
+        Console.SetOut(output);
+        try { Assert.Equal(0, Program.Main(commands)); }
+        finally
+        {
+            Console.SetOut(console);
+            Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", null);
+            Environment.SetEnvironmentVariable("GAME_OFFLINE", null);
+        }
+        return output.ToString().Split(Environment.NewLine);
+    }
+
+    static void QuestTutorialDone()
+    {
+        Global.isAchievementOnBoardingDone = true;
+        Global.isDailyQuestGeneralOnBoardingDone = true;
+        Global.isDailyQuestClaimOnBoardingDone = true;
+        Global.isDailyQuestClaimProgressReward = true;
+        Global.isDailyQuestAfterClaimInstructionOnBoardingDone = true;
+    }
+
+    [Fact]
+    public void TheQuestPanelsMilestoneBoxBackAndAQuestsGoToRunByShownButtonsAndAnUnfinishedQuestsClaimsAreRefused()
+    {
+        QuestTutorialDone();
+        Restart();
+        string[] output = RunHost(false, "DailyQuestUIHandler.OnBack", "DailyQuestUIHandler.OnClickShowUIButton",
+            // milestone 0/3: its claim, its popup's OK and an unfinished quest's claim show no button
+            "DailyQuestUIHandler.OnHUDClaim", "DailyQuestUIHandler.OnGrandRewardOkClick", "UIForDailyQuest.OnClaimQuestButtonClick 1",
+            "DailyQuestUIHandler.OnGrandRewardBoxClick", "UIForDailyQuest.OnGoToButtonClick 2", "DailyQuestUIHandler.OnBack", "DailyQuestUIHandler.OnBack");
+        Assert.Equal(new[] { "no button showing for DailyQuestUIHandler.OnBack", "no button showing for DailyQuestUIHandler.OnHUDClaim",
+            "no button showing for DailyQuestUIHandler.OnGrandRewardOkClick", "no button showing for UIForDailyQuest.OnClaimQuestButtonClick" },
+            output.Where(l => l.StartsWith("no button") || l.StartsWith("command failed")));
+        Assert.Equal(0, GameManager.TC);
+
+        // the second quest's Go-to opened its city's stats screen (Pasta street, the one unlocked); the first back closed the
+        // milestone box's rewards, the second the panel
+        Assert.Equal(StateID.CitySelectionState, MenuSystem.instance.CurrentStateID);
+        Assert.True(CitySelectionState.instance.statScreen.activeInHierarchy);
+        Assert.Equal(0, Global.cityID);
+        DailyQuestUIHandler panel = DailyQuestUIHandler.Instance;
+        Assert.False(panel.go_MilestoneNotificationWithReward.activeSelf);
+        Assert.False(panel.isUIActive);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void TheUnlockedQuestPopupOfANewDayClosesByItsButtonAndStartsNoStepOfTheQuestTutorialDone()
+    {
+        // yesterday a quest was completed and not claimed, two more claimed towards the milestone of 3
+        QuestTutorialDone();
+        PlayerPrefs.SetString("DailyQuestPBSaveData", "{\"m_Quest\": [{\"m_bIsCompleted\": true, \"m_iQuestID\": 1, \"mDailyQuestType\": 1, "
+            + "\"m_iTarget\": 1, \"m_iProgression\": 1, \"m_iCoinRewards\": 50, \"m_iDailyQuestArrayID\": 0}], "
+            + "\"mKeys\": [\"isQuestPickedAfterRefresh\", \"iTotalQuestClaimedOverAll\", \"strNextQuestRefreshTime\"], \"mValues\": [{\"mType\": 0, \"str_SavedValue\": \"1\"}, "
+            + "{\"mType\": 0, \"str_SavedValue\": \"2\"}, {\"mType\": 1, \"str_SavedValue\": \"" + DateTime.Today.ToString("o") + "\"}]}");
+        Restart();
+
+        string[] output = RunHost(false, "DailyQuestUIHandler.CloseUnlockedQuestUI", "DailyQuestUIHandler.CloseUnlockedQuestUI");
+        Assert.Equal(new[] { "no button showing for DailyQuestUIHandler.CloseUnlockedQuestUI" }, output.Where(l => l.StartsWith("no button") || l.StartsWith("command failed")));
+        // the new day claimed the quest for the player, so the popup told of it; closed, it leaves the milestone to be claimed
+        Assert.Equal(50, GameManager.TC);
+        Assert.False(DailyQuestUIHandler.Instance.go_UnClaimedQuestUI.activeSelf);
+        Assert.Equal(3, DailyQuestManager.iTotalQuestClaimedOverAll);
+        Assert.False(OnBoarding.instance.onBoardingPlaying);
+        Assert.Equal(InGameBoardingIDs.defaultID, OnBoarding.instance.currentBoardingID);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void TheNoInternetPagesRetryShowsTheLoadingScreenAndBuildsThePageAgain()
+    {
+        // offline, the quest tutorial not begun: the quest page shows the no-internet page
+        Global.isAchievementOnBoardingDone = true;
+        Restart();
+        string[] output = RunHost(true, "DailyQuestUIHandler.OnRetryInternetConnection", "DailyQuestUIHandler.OnClickShowUIButton",
+            "DailyQuestUIHandler.OnRetryInternetConnection");
+        Assert.Equal(new[] { "no button showing for DailyQuestUIHandler.OnRetryInternetConnection" }, output.Where(l => l.StartsWith("no button") || l.StartsWith("command failed")));
+        Assert.Contains("quest panel open on DailyQuest: go_NoInternet", output);
+        GameObject loading = InAppPurchaseScript.instance.thanksGivingEvent.loadingScreen;
+        Assert.True(loading.activeSelf);
+        RunSeconds(1);
+        Assert.False(loading.activeSelf);
+        Assert.True(DailyQuestUIHandler.Instance.go_NoInternet.activeSelf);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
 }

@@ -94,6 +94,35 @@ public class LevelUpCasinoOfferTests : GameTest
     }
 
     [Fact]
+    public void TheWheelIsSpunAtPlayerLevel11FromTheStartByItsButtonPaysItsLandingAndTheCasinoIsLeftByItsBack()
+    {
+        PlayerExperience.PL = Global.unlockCasinoExperienceLevel;
+        Restart();
+        var output = new System.IO.StringWriter();
+        System.IO.TextWriter console = System.Console.Out;
+        System.Console.SetOut(output);
+        try
+        {
+            Assert.Equal(0, Program.Main(new[] { "FortuneWheelManager.TurnWheel", "MainMenuState.OnClickCruiseRoyale", "FortuneWheelManager.TurnWheel", "wait 5",
+                "SlotMachineState.OnBack", "FortuneWheelManager.TurnWheel" }));
+        }
+        finally { System.Console.SetOut(console); }
+        // the wheel's button shows on the casino's screen only
+        Assert.Equal(new[] { "no button showing for FortuneWheelManager.TurnWheel", "no button showing for FortuneWheelManager.TurnWheel" },
+            System.Linq.Enumerable.Where(output.ToString().Split(System.Environment.NewLine), l => l.StartsWith("no button") || l.StartsWith("command failed")));
+        Assert.Equal(StateID.MainMenuState, MenuSystem.instance.CurrentStateID);
+
+        // the wheel stopped on the sector it was steered to and paid what that sector pays
+        FortuneWheelManager wheel = MenuSystem.instance.GetComponent<SlotMachineState>().slotMachineScreen.GetComponentInChildren<FortuneWheelManager>(true);
+        int sector = FortuneWheelManager.indexAngle - 1;
+        Assert.Equal(0f, Mathf.DeltaAngle(wheel.Circle.transform.eulerAngles.z, -sector * 360f / 28f), 2);
+        Assert.Equal(wheel.slotMachine.isRewardSector, wheel.randomrewardPosition.indexes.Contains(sector));
+        Assert.Equal(wheel.slotMachine.isRewardSector ? wheel.slotMachine.rewardCoins : 0, GameManager.TC);
+        Assert.Equal(GameManager.TC.ToString(), MainMenuState.instance.menuHudTotalCoins.text);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
     public void AHolidayOfferBuyButtonAsksTheStoreWithTheStoresPackAndStaysUnpaid()
     {
         BootToMainMenu();
