@@ -725,6 +725,45 @@ public static class Scenes
         ["UpgradeMenuState.OnClickUpgradeAppliance"] = "UpgradeMenuState",
         ["UpgradeMenuState.OnClickNextButton"] = "UpgradeMenuState",
         ["UpgradeMenuState.OnClickUnlockAutoCooker"] = "UpgradeMenuState & UpgradeMenuState.autoCookerPanel & UpgradeMenuState.autoCookerUnlockButton",
+        // the interior upgrade screen (J23-J25): the rows' upgrades and the special item's gem unlock, each city's auto-cooker
+        // toggle in its panel, the back and store buttons; a special item's refill on its row's refill panel (shown while its
+        // stock is empty) and on the level's refill popup, in its own city only; the popup's close
+        ["UpgradeMenuState.OnClickUpgradeIngredient"] = "UpgradeMenuState",
+        ["UpgradeMenuState.OnClickUpgradeProduct"] = "UpgradeMenuState",
+        ["UpgradeMenuState.OnClickUnlockSpecialItem"] = "UpgradeMenuState",
+        ["UpgradeMenuState.OnClickAutoCookerToggle"] = "UpgradeMenuState & UpgradeMenuState.autoCookerPanel & UpgradeMenuState.autoCookerToggleButton"
+            + " | UpgradeMenuState & UpgradeMenuState.autoCookerTexMex.autoCookerPanelTexMex & UpgradeMenuState.autoCookerTexMex.autoCookerToggleButtonTexMex"
+            + " | UpgradeMenuState & UpgradeMenuState.autoCookerAsian.autoCookerPanelAsian & UpgradeMenuState.autoCookerAsian.autoCookerToggleButtonAsian"
+            + " | UpgradeMenuState & UpgradeMenuState.autoOvenBBQ.autoOvenPanel & UpgradeMenuState.autoOvenBBQ.autoOvenToggleButtonBBQ"
+            + " | UpgradeMenuState & UpgradeMenuState.autoCookerBreakFast.autoCookerPanelBreakFast & UpgradeMenuState.autoCookerBreakFast.autoCookerToggleButtonBreakFast"
+            + " | UpgradeMenuState & UpgradeMenuState.autoCookerIceCream.autoCookerPanelIceCream & UpgradeMenuState.autoCookerIceCream.autoCookerToggleButtonIceCream"
+            + " | UpgradeMenuState & UpgradeMenuState.autoCookerBubbleTea.autoCookerPanelBubbleTea & UpgradeMenuState.autoCookerBubbleTea.autoCookerToggleButtonBubbleTea"
+            + " | UpgradeMenuState & UpgradeMenuState.autoCookerAlpine.autoCookerPanelAlpine & UpgradeMenuState.autoCookerAlpine.autoCookerToggleButtonAlpine"
+            + " | UpgradeMenuState & UpgradeMenuState.autoCookerTapas.autoCookerPanelTapas & UpgradeMenuState.autoCookerTapas.autoCookerToggleButtonTapas"
+            + " | UpgradeMenuState & UpgradeMenuState.autoCookerSpaceStreet.autoCookerPanelSpaceStreet & UpgradeMenuState.autoCookerSpaceStreet.autoCookerToggleButtonSpaceStreet"
+            + " | UpgradeMenuState & UpgradeMenuState.autoOvenRamenStreet.autoCookerPanelRamenStreet & UpgradeMenuState.autoOvenRamenStreet.autoCookerToggleButtonRamenStreet"
+            + " | UpgradeMenuState & UpgradeMenuState.autoCookerTacoStreet.autoCookerPanelTaco & UpgradeMenuState.autoCookerTacoStreet.autoCookerToggleButtonTaco",
+        ["UpgradeMenuState.OnClickBackButton"] = "UpgradeMenuState",
+        ["UpgradeMenuState.OnStoreClick"] = "UpgradeMenuState",
+        ["UpgradeMenuState.OnBack"] = "UpgradeMenuState",
+        ["UpgradeMenuState.RefillSI2"] = Refill("KitchenManager", 5, true),
+        ["UpgradeMenuState.RefillChocolateTruffle"] = Refill("PizzaKitchenManager", 2, true),
+        ["UpgradeMenuState.RefillChurros"] = Refill("LorraraKitchenManager", 2, true),
+        ["UpgradeMenuState.RefillDonuts"] = Refill("BakeryKitchenManager", 2, true),
+        ["UpgradeMenuState.RefillCookies"] = Refill("SandwichKitchenManager", 2, true),
+        ["UpgradeMenuState.RefillPudding"] = Refill("AsianKitchenManager", 2, true),
+        ["UpgradeMenuState.RefillKeyLime"] = Refill("BBQKitchenManager", 0, true),
+        ["UpgradeMenuState.RefillDanishPastry"] = Refill("BreakfastKitchenManager", 0, true),
+        ["UpgradeMenuState.RefillCupCake"] = Refill("WaffleKitchenManager", 3, true),
+        ["UpgradeMenuState.RefillCakePop"] = "UpgradeMenuState & IcecreamKitchenManager & UpgradeMenuState.productUpgradeDetails[0].upgradeDetailsForProduct[3].itemTransform/Refill Button",
+        ["UpgradeMenuState.RefillFortuneCookies"] = Refill("BubbleTeaKitchenManager", 5, true),
+        ["UpgradeMenuState.RefillCherryBakewellTarts"] = Refill("FishAndChipsKitchenManager", 2, false),
+        ["UpgradeMenuState.RefillBlackForestCake"] = Refill("AlpineKitchenManager", 2, true),
+        ["UpgradeMenuState.RefillTresLechesCake"] = Refill("TapasKitchenManager", 4, true),
+        ["UpgradeMenuState.RefillTessaractChurros"] = Refill("SpaceStreetKitchenManager", 2, true),
+        ["UpgradeMenuState.RefillRamenMochi"] = Refill("RamenStreetKitchenManager", 0, true),
+        ["UpgradeMenuState.RefillTacoFlan"] = Refill("TacoKitchenManager", 0, true),
+        ["InGameState.DisableRefillPopupNotPurchased"] = "InGameState.refillPopup",
         ["LevelResultState.OnClickMainMenuButton"] = "LevelResultState.resultScreen",
         // the exterior screen's items, whose tap (ExteriorUpgradeTapIssue.OnPointerClick) calls these by the part tapped
         ["ExteriorUpgradeState.OnClickItemSelect"] = "ExteriorUpgradeState.exteriorUpgradeScreen",
@@ -754,6 +793,15 @@ public static class Scenes
         ["ThanksGivingEvent.PurchaseCoinItem"] = "ThanksGivingEvent.thanksGivingOfferPopUp | ThanksGivingEvent.cyberMondayOfferPopUp",
         ["ThanksGivingEvent.PurchaseGemItem"] = "ThanksGivingEvent.thanksGivingOfferPopUp | ThanksGivingEvent.cyberMondayOfferPopUp",
     };
+
+    /// <summary>
+    /// A special item's refill button (J23), in the scene of its city (the one with that kitchen): on the upgrade screen, on
+    /// the refill panel of the item's row (the parent of its gem price, shown while the stock is empty); in a level, on the
+    /// refill popup, where the city's kitchen opens one.
+    /// </summary>
+    static string Refill(string kitchen, int row, bool popup) =>
+        "UpgradeMenuState & " + kitchen + " & UpgradeMenuState.productUpgradeDetails[0].upgradeDetailsForProduct[" + row + "].gemForRefill"
+        + (popup ? " | InGameState.refillPopup & " + kitchen : "");
 
     /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
     static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1", "active" }, new[] { "open" }, new[] { "close" } };
@@ -837,6 +885,7 @@ public static class Scenes
         ["BBQKitchenManager.dustbin"] = dustbin, ["BreakfastKitchenManager.dustbin"] = dustbin, ["WaffleKitchenManager.dustbin"] = dustbin,
         ["BubbleTeaKitchenManager.dustbin"] = dustbin, ["AlpineKitchenManager.dustbin"] = dustbin, ["TapasKitchenManager.dustbin"] = dustbin,
         ["SpaceStreetKitchenManager.dustbin"] = dustbin, ["RamenStreetKitchenManager.dustbin"] = dustbin, ["TacoKitchenManager.dustbin"] = dustbin,
+        ["IcecreamKitchenManager.dustbin"] = dustbin, ["FishAndChipsKitchenManager.dustbin"] = dustbin,
         // Store and services (J32-J41): the card of each store slot, found from the slot's title, that buys the slot's offer
         ["ExtraSlot.title"] = new[] { new[] { "", "OfferStack" } },
         // Quests, missions, achievements, career (J05, J28-J30): the row prefabs the quest panel instantiates, with the
@@ -1477,8 +1526,14 @@ public static class Scenes
         // on Tex-Mex street the special item's row places its info by the fifth child of the row (every row has them)
         ["City3:UpgradeDetailsForProduct.itemTransform"] = new[] { new[] { "#4" } },
         ["City3:UpgradeDetailsForProduct.itemInfo"] = new[] { new[] { "#1", "RectTransform" } },
+        // on Icecream street the special item's row holds its refill button, shown once the cake pops run out
+        ["City10:UpgradeMenuState.productUpgradeDetails[0]/ProductUpgradeDetails.upgradeDetailsForProduct[3]/UpgradeDetailsForProduct.itemTransform"] =
+            new[] { new[] { "Refill Button", "inactive" } },
         ["UpgradeDetailsForProduct.unlockLevelText"] = new[] { new[] { "#0" } },
         ["AvailabilityIndicators.indicators"] = new[] { new[] { "#0", "Text" } },
+        // Pasta street's refill button on the special item's tray, which the kitchen shows once the cheesecakes run out and
+        // whose tap opens the refill popup, by the name the tap compares
+        ["KitchenManager.refillSpecialItem2"] = new[] { new[] { "=CheeseCakeRefillButton", "BoxCollider:1,1,1", "ProductMover" } },
         // a pasta auto-cooker's pan stands straight under the cooker (the kitchen finds the cooker as its sauce's grandparent),
         // its sauce carried to a plate by its own collider
         ["City1:AutoCookerPan.redSaucePan"] = new[]
@@ -2285,7 +2340,14 @@ public static class Scenes
         string[] path = term.TrimStart('!').Split('.');
         Type type = Find(path[0]);
         object at = type.IsInstanceOfType(target) ? target : UnityEngine.Object.FindObjectOfType(type);
-        for (int i = 1; i < path.Length && at != null; i++) at = at.GetType().GetField(path[i]).GetValue(at);
+        for (int i = 1; i < path.Length && at != null; i++)
+        {
+            // "field[n]": the slot n of an array field; "field/Name": the object the code finds by that name below the field's
+            string[] find = path[i].Split('/', 2), slot = find[0].Split('[', ']');
+            at = at.GetType().GetField(slot[0]).GetValue(at);
+            if (slot.Length > 1 && at is Array array) at = int.Parse(slot[1]) < array.Length ? array.GetValue(int.Parse(slot[1])) : null;
+            if (find.Length > 1 && at is Component component) at = component.transform.Find(find[1])?.gameObject;
+        }
         bool shown = at is GameObject go ? go != null && go.activeInHierarchy : at is Behaviour b && b != null && b.isActiveAndEnabled;
         return shown != term.StartsWith("!");
     }

@@ -11,6 +11,8 @@ public partial class UpgradeMenuState : MenuState
 	void Awake()
 	{
 		stateID = StateID.UpgradeMenuState;
+		// Opened as a city's first screen (the stats screen's upgrade entry), its back leads to the city map.
+		backID = StateID.CitySelectionState;
 		this.enabled = false;
 		// ResetScrollArea puts both grids back here each time the screen opens.
 		appliancesGridPos = appliancesGrid.localPosition;

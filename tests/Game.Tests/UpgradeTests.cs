@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -172,5 +173,89 @@ public class UpgradeTests : GameTest
         Restart();
         BootToMainMenu();
         Assert.Equal(1, UpgradeManager.exteriorUpgradePerCity[0].interiorUpgrade[3].upgradeLevel);
+    }
+
+    /// <summary>The host's run from the program's start with these taps: what it printed.</summary>
+    static string Play(params string[] commands)
+    {
+        var output = new System.IO.StringWriter();
+        System.IO.TextWriter console = System.Console.Out;
+        System.Console.SetOut(output);
+        try
+        {
+            Assert.Equal(0, Program.Main(commands));
+        }
+        finally
+        {
+            System.Console.SetOut(console);
+        }
+        return output.ToString();
+    }
+
+    static readonly string[] toUpgradeScreen = { "MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 0", "CitySelectionState.LoadInteriorUpgradeScreen" };
+
+    [Fact]
+    public void AnIngredientUpgradeIsBoughtOnTheUpgradeScreenFromTheProgramsStart()
+    {
+        GameManager.TC = 700;
+        Restart();
+        string printed = Play(toUpgradeScreen.Append("UpgradeMenuState.OnClickUpgradeIngredient 0").ToArray());
+        Assert.Contains("ingredients 1000000", printed);
+        Assert.Equal(1, UpgradeManager.ingredientUpgardePerCity[0].ingredientUpgrade[0].upgradeLevel);
+        Assert.Equal(600, GameManager.TC);
+    }
+
+    [Fact]
+    public void ARefillIsBoughtOnTheUpgradeScreenFromTheProgramsStartWhileItsPanelShows()
+    {
+        PlayerPrefs.SetInt("latestLevelUnlocked0", Global.Shuffle(13));   // the cheesecake's row is open
+        Global.SI_2_Count = 0;
+        GameManager.TG = 15;
+        Restart();
+        string printed = Play(toUpgradeScreen.Concat(new[] { "UpgradeMenuState.RefillChocolateTruffle", "UpgradeMenuState.RefillSI2", "UpgradeMenuState.RefillSI2" }).ToArray());
+        Assert.Equal(UpgradeManager.maxCountSI2, Global.SI_2_Count);
+        Assert.Equal(15 - UpgradeManager.refillCostSI2[0], GameManager.TG);
+        // Pizza street's refill is on no panel of Pasta street; a full stock hides the panel
+        Assert.Equal(new[] { "no button showing for UpgradeMenuState.RefillChocolateTruffle", "no button showing for UpgradeMenuState.RefillSI2" },
+            printed.Split(System.Environment.NewLine).Where(l => l.StartsWith("no button")));
+    }
+
+    [Fact]
+    public void TheUpgradeScreensBackLeadsToTheCityMapItWasOpenedFrom()
+    {
+        Play(toUpgradeScreen.Append("UpgradeMenuState.OnClickBackButton").ToArray());
+        Assert.Equal(StateID.CitySelectionState, MenuSystem.instance.CurrentStateID);
+    }
+
+    [Fact]
+    public void TheTraysRefillButtonOpensTheRefillPopupInALevelAndItsCloseClosesIt()
+    {
+        Global.isPastaOnBoardingDone = true;
+        Global.isCoffeeOnBoardingDone = true;
+        Global.isRanOutOfCheeseOnBoardingDone = true;
+        Global.IsSpecialItem_2_Unlocked = 1;
+        Global.SI_2_Count = 0;
+        Restart();
+        string printed = Play("MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 0", "CitySelectionState.SetIsPlayButtonClicked True",
+            "CitySelectionState.OnClickStatPlayButton", "LevelSelection.OnClickLevel 1", "wait 3", "tap Ingredient0_0", "tap CheeseCakeRefillButton",
+            "InGameState.DisableRefillPopupNotPurchased");
+        Assert.DoesNotContain("no button showing", printed);             // the popup showed, and its close was pressed
+        Assert.False(InGameState.instance.refillPopup.activeSelf);
+        Assert.Equal(0, Global.SI_2_Count);
+    }
+
+    [Fact]
+    public void IcecreamStreetsUpgradeScreenShowsTheCakePopsRefillButtonWhichBuysTheRefill()
+    {
+        PlayerPrefsX.SetBool("CUL9", true);
+        Global.CakePopUnlock = 1;
+        Global.CakePopCount = 0;
+        GameManager.TG = 15;
+        Restart();
+        string printed = Play("MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 9", "CitySelectionState.LoadInteriorUpgradeScreen", "UpgradeMenuState.RefillCakePop");
+        Assert.DoesNotContain("script error", printed);
+        Assert.DoesNotContain("command failed", printed);
+        Assert.Equal(UpgradeManager.maxCountCakePop, Global.CakePopCount);
+        Assert.Equal(15 - UpgradeManager.refillCostCakePop[0], GameManager.TG);
     }
 }
