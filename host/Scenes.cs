@@ -715,12 +715,23 @@ public static class Scenes
         // the mini store's close (Upgrades and refills, J23-J26)
         ["MainMenuState.DisableMiniStore"] = "MiniStoreScript.miniStorePanel",
         // the city map's cards, the stats screen's Play (two listeners), its upgrade entry, the locked city popup's unlock
-        ["CitySelectionState.SetStatScreen"] = "CitySelectionState.CityMapScreenCanvas",
+        ["CitySelectionState.SetStatScreen"] = "CitySelectionState & CitySelectionState.CityMapScreenCanvas",
         ["CitySelectionState.SetIsPlayButtonClicked"] = "CitySelectionState.statScreen",
         ["CitySelectionState.OnClickStatPlayButton"] = "CitySelectionState.statScreen",
         ["CitySelectionState.LoadInteriorUpgradeScreen"] = "CitySelectionState.statScreen",
         ["CitySelectionState.LoadExteriorUpgradeScreen"] = "CitySelectionState.statScreen",
-        ["CitySelectionState.OnClickUnlockCity"] = "CitySelectionState.cityUnlockInfoObjects.unlockGreen",
+        ["CitySelectionState.OnClickUnlockCity"] = "CitySelectionState.cityUnlockInfoObjects.cityLockedPopUp & CitySelectionState.cityUnlockInfoObjects.unlockGreen",
+        // City map and career: the back on the stats screen, on the locked-city, not-implemented and all-levels-complete
+        // popups (their close) and on the map; the map's career button; the career screen's city cards, sign-in, invite
+        // and its popup's close, and back; the exterior screen's back
+        ["CitySelectionState.OnBack"] = "CitySelectionState.statScreen | CitySelectionState.cityUnlockInfoObjects.cityLockedPopUp | CitySelectionState.cityNotUnlockedPopUp | CitySelectionState.allLevelsCompletePopUp | CitySelectionState & CitySelectionState.CityMapScreenCanvas",
+        ["CitySelectionState.OnClickCareerButton"] = "CitySelectionState & CitySelectionState.CityMapScreenCanvas",
+        ["CareerState.OnClickCityCard"] = "CareerState.careerUI",
+        ["CareerState.OnClickFBLogin"] = "CareerState.careerUI & CareerState.fbLoginPopUp",
+        ["CareerState.OnClickInviteFriends"] = "CareerState.careerUI",
+        ["CareerState.OnClickCloseInvitePopUp"] = "CareerState.careerUI & CareerState.invitePopUp",
+        ["CareerState.OnBack"] = "CareerState.careerUI",
+        ["ExteriorUpgradeState.OnClickBackButton"] = "ExteriorUpgradeState.exteriorUpgradeScreen",
         ["LevelSelection.OnClickLevel"] = "LevelSelection.levelSelectScreen",
         ["UpgradeMenuState.OnClickUpgradeAppliance"] = "UpgradeMenuState",
         ["UpgradeMenuState.OnClickNextButton"] = "UpgradeMenuState",

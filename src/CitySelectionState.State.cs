@@ -51,18 +51,43 @@ public partial class CitySelectionState : MenuState
 
 	public override void OnBack()
 	{
-		// Back closes the stats screen first, and leaves the map only when it is closed.
-		if (statScreen.activeSelf)
+		// Back closes the stats screen first, and with it an open locked-city, not-implemented or
+		// all-levels-complete popup; it leaves the map only when none of them is open.
+		bool closed = statScreen.activeSelf;
+		if (closed)
 		{
 			HideStatScreen();
-			return;
 		}
-		MenuSystem.instance.changeState(backID, true);
+		foreach (GameObject popUp in new[] { cityUnlockInfoObjects.cityLockedPopUp, cityNotUnlockedPopUp, allLevelsCompletePopUp })
+		{
+			if (popUp.activeSelf)
+			{
+				ClosePopUp(popUp);
+				closed = true;
+			}
+		}
+		if (!closed)
+		{
+			MenuSystem.instance.changeState(backID, true);
+		}
+	}
+
+	/// <summary>
+	/// Closes a popup of the map (the locked-city popup after an unlock, any of them on back) and
+	/// shows the map again.
+	/// </summary>
+	void ClosePopUp(GameObject popUp)
+	{
+		popUp.transform.parent.gameObject.SetActive(false);
+		popUp.SetActive(false);
+		CityMapScreenCanvas.transform.parent.gameObject.SetActive(true);
+		CityMapScreenCanvas.SetActive(true);
 	}
 
 	/// <summary>
 	/// True for the Play button of the stats screen, false for its challenge entry. Level selection
-	/// shows the level list or the challenge list from it.
+	/// shows the challenge list when it is false and the city's challenge is unlocked and enabled
+	/// (LevelSelection.isChallengePlay), else the level list.
 	/// </summary>
 	public void SetIsPlayButtonClicked(bool isClicked)
 	{
@@ -194,10 +219,7 @@ public partial class CitySelectionState : MenuState
 		Global.SaveCityDetails();
 		MainMenuState.instance.UpdateTreasury();
 
-		cityUnlockInfoObjects.cityLockedPopUp.transform.parent.gameObject.SetActive(false);
-		cityUnlockInfoObjects.cityLockedPopUp.SetActive(false);
-		CityMapScreenCanvas.transform.parent.gameObject.SetActive(true);
-		CityMapScreenCanvas.SetActive(true);
+		ClosePopUp(cityUnlockInfoObjects.cityLockedPopUp);
 	}
 
 	/// <summary>

@@ -400,10 +400,10 @@ public class DailyQuestUIHandler : MonoBehaviour
             SetGeneralNotification();
 
             // On level selection, the screen hidden when the panel opened is restored. The
-            // challenge screen is restored unless Play had been pressed.
+            // challenge screen is restored when the city is played for its challenge.
             if (MenuSystem.instance.CurrentStateID == StateID.LevelSelectionState)
             {
-                if (!CitySelectionState.isPlayButtonClicked)
+                if (LevelSelection.isChallengePlay)
                 {
                     MenuSystem.instance.gameObject.GetComponent<LevelSelection>().levelSelectChallangeScreen.SetActive(true);
                 }

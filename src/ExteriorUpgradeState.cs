@@ -26,6 +26,9 @@ public class ExteriorUpgradeState : MenuState
 	{
 		instance = this;
 		this.stateID = StateID.ExteriorUpgradeState;
+		// The first screen of the city's scene (the stats screen's exterior entry) keeps this back: the city map, as the
+		// interior upgrade screen's and level selection's.
+		this.backID = StateID.CitySelectionState;
 		this.enabled = false;
 	}
 
@@ -44,6 +47,19 @@ public class ExteriorUpgradeState : MenuState
 		this.enabled = false;
 		itemInfoPopUp.SetActive(false);
 		exteriorUpgradeScreen.SetActive(false);
+	}
+
+	public override void OnBack()
+	{
+		OnClickBackButton();
+	}
+
+	/// <summary>
+	/// The back button, as the interior upgrade screen's (UpgradeMenuState.OnClickBackButton).
+	/// </summary>
+	public void OnClickBackButton()
+	{
+		UpgradeMenuState.LeaveForBackScreen(this);
 	}
 
 	void Update()

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// The level selection screen of a city. It shows the level list, or the challenge list when the
-/// city was opened for its challenge (Play not pressed), and starts the level-selection tutorial
+/// city is played for its challenge (isChallengePlay), and starts the level-selection tutorial
 /// steps of the first city.
 /// </summary>
 public class LevelSelection : MenuState
@@ -38,6 +38,16 @@ public class LevelSelection : MenuState
     /// </summary>
     const int backToCitySelection = 3;
 
+    /// <summary>
+    /// Whether the city is played for its challenge, by the stats screen's rule
+    /// (CitySelectionState.OnClickStatPlayButton): the challenge is unlocked and enabled for the
+    /// city and Play wasn't pressed.
+    /// </summary>
+    public static bool isChallengePlay
+    {
+        get { return Global.isChallangeUnlocked[Global.cityID] && Global.isChallengeEnabled[Global.cityID] && !CitySelectionState.isPlayButtonClicked; }
+    }
+
     void Awake()
     {
         stateID = StateID.LevelSelectionState;
@@ -49,8 +59,8 @@ public class LevelSelection : MenuState
         this.enabled = true;
         Global.loadLevelSelectionScreen = false;
         levelSelectScreen.transform.parent.gameObject.SetActive(true);
-        levelSelectScreen.SetActive(CitySelectionState.isPlayButtonClicked);
-        levelSelectChallangeScreen.SetActive(!CitySelectionState.isPlayButtonClicked);
+        levelSelectScreen.SetActive(!isChallengePlay);
+        levelSelectChallangeScreen.SetActive(isChallengePlay);
         CheckForOnBoarding();
         CheckForLevel2OnBoarding();
     }

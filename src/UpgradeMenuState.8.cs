@@ -645,6 +645,15 @@ public partial class UpgradeMenuState : MenuState
 
 	public void OnClickBackButton()
 	{
+		LeaveForBackScreen(this);
+	}
+
+	/// <summary>
+	/// The back button of an upgrade screen, this one's and the exterior screen's: unless a tutorial step
+	/// plays or a level-up is on, it closes the popups and leaves the screen for its backID.
+	/// </summary>
+	public static void LeaveForBackScreen(MenuState screen)
+	{
 		if (!OnBoarding.instance.onBoardingPlaying)
 		{
 			// During a level-up the back button is blocked and plays the disabled sound instead.
@@ -668,8 +677,9 @@ public partial class UpgradeMenuState : MenuState
 			}
 			
 			SoundManager.instance.PlaySFX(SoundState.SFX_BUTTON_TAP);
-			// The back button returns to whatever backID holds, not a fixed screen.
-			MenuSystem.instance.changeState(backID, false);
+			// The back button returns to whatever backID holds, not a fixed screen, as a back (that
+			// screen keeps its own back).
+			MenuSystem.instance.changeState(screen.backID, true);
 		}
 	}
 	

@@ -11,6 +11,9 @@ public partial class UpgradeMenuState : MenuState
 	void Awake()
 	{
 		stateID = StateID.UpgradeMenuState;
+		// The first screen of the city's scene (the stats screen's interior entry) keeps this back: the city map, as
+		// level selection's.
+		backID = StateID.CitySelectionState;
 		this.enabled = false;
 		// ResetScrollArea puts both grids back here each time the screen opens.
 		appliancesGridPos = appliancesGrid.localPosition;

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -23,6 +24,20 @@ public class CareerTests : GameTest
         PlayerLoop.RunFrames(5);
         Assert.Equal(StateID.CitySelectionState, MenuSystem.instance.CurrentStateID);
         Assert.False(career.careerUI.activeSelf);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
+    public void TheMapsCareerButtonOpensTheCareerScreenWhoseBackLeavesItForTheMap()
+    {
+        string[] printed = CityMapTests.Play("MainMenuState.OnClickPlayButton 0", "CitySelectionState.OnClickCareerButton", "CareerState.OnClickInviteFriends",
+            "CareerState.OnClickCloseInvitePopUp", "CareerState.OnBack", "CitySelectionState.OnBack", "CitySelectionState.OnClickCareerButton",
+            "CitySelectionState.SetStatScreen 0");
+        Assert.Equal(new[] { "state: CitySelectionState", "state: CareerState", "state: CitySelectionState", "state: MainMenuState" },
+            printed.Where(l => l.StartsWith("state: ")).TakeLast(4));
+        // the map's buttons are gone with the map
+        Assert.Equal(new[] { "no button showing for CitySelectionState.OnClickCareerButton", "no button showing for CitySelectionState.SetStatScreen" },
+            printed.Where(l => l.StartsWith("no button")));
         Assert.Empty(PlayerLoop.Exceptions);
     }
 }
