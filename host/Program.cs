@@ -97,6 +97,10 @@ public static class Program
         "PitchSystem.starterPack", "PitchSystem.offerPopup",
         // the party bus's apology reward (J31)
         "DailyQuestUIHandler.go_partyBusRewardpopUp",
+        // popups a button closes (issue 30): the city map's, the level's refill popup, the quests claimed for the player at
+        // the start of a new day, the holiday offer's ended notice
+        "CitySelectionState.cityNotUnlockedPopUp", "CitySelectionState.allLevelsCompletePopUp", "InGameState.refillPopup",
+        "DailyQuestUIHandler.go_UnClaimedQuestUI", "ThanksGivingEvent.eventOverPopUp",
     };
     static readonly Dictionary<string, bool> shown = new Dictionary<string, bool>();
     static InGameBoardingIDs lastStep;
@@ -166,6 +170,7 @@ public static class Program
         string lockedCity = locked != null && locked.cityLockedPopUp != null && locked.cityLockedPopUp.activeInHierarchy ? "locked city popup: " + string.Join(", ", new[] { locked.cityName.text,
             locked.cityInfo1.text, "coins " + locked.coinsForUnlock.text, "gems " + locked.gemsForUnlock.text, locked.unlockGray.activeSelf ? locked.unlockInfoText.text.Replace("\n ", " ") : "" }.Where(t => t != "")) : null;
         if (lockedCity != null && lockedCity != lastLockedCity) Console.WriteLine(lockedCity);
+        else if (lockedCity == null && lastLockedCity != null) Console.WriteLine("locked city popup closed");
         lastLockedCity = lockedCity;
         string questPanel = QuestPanel();
         if (questPanel != null && questPanel != lastQuestPanel) Console.WriteLine(questPanel);

@@ -744,25 +744,14 @@ public static class Scenes
         ["LevelSelection.OnClickLevel"] = "LevelSelection.levelSelectScreen",
         ["UpgradeMenuState.OnClickUpgradeAppliance"] = "UpgradeMenuState",
         ["UpgradeMenuState.OnClickNextButton"] = "UpgradeMenuState",
-        ["UpgradeMenuState.OnClickUnlockAutoCooker"] = "UpgradeMenuState & UpgradeMenuState.autoCookerPanel & UpgradeMenuState.autoCookerUnlockButton",
-        // the interior upgrade screen (J23-J25): the rows' upgrades and the special item's gem unlock, each city's auto-cooker
-        // toggle in its panel, the back and store buttons; a special item's refill on its row's refill panel (shown while its
+        ["UpgradeMenuState.OnClickUnlockAutoCooker"] = AutoCookerButton("Unlock"),
+        // the interior upgrade screen (J23-J25): the rows' upgrades and the special item's gem unlock, the auto-cooker's
+        // toggle in its city's panel, the back and store buttons; a special item's refill on its row's refill panel (shown while its
         // stock is empty) and on the level's refill popup, in its own city only; the popup's close
         ["UpgradeMenuState.OnClickUpgradeIngredient"] = "UpgradeMenuState",
         ["UpgradeMenuState.OnClickUpgradeProduct"] = "UpgradeMenuState",
         ["UpgradeMenuState.OnClickUnlockSpecialItem"] = "UpgradeMenuState",
-        ["UpgradeMenuState.OnClickAutoCookerToggle"] = "UpgradeMenuState & UpgradeMenuState.autoCookerPanel & UpgradeMenuState.autoCookerToggleButton"
-            + " | UpgradeMenuState & UpgradeMenuState.autoCookerTexMex.autoCookerPanelTexMex & UpgradeMenuState.autoCookerTexMex.autoCookerToggleButtonTexMex"
-            + " | UpgradeMenuState & UpgradeMenuState.autoCookerAsian.autoCookerPanelAsian & UpgradeMenuState.autoCookerAsian.autoCookerToggleButtonAsian"
-            + " | UpgradeMenuState & UpgradeMenuState.autoOvenBBQ.autoOvenPanel & UpgradeMenuState.autoOvenBBQ.autoOvenToggleButtonBBQ"
-            + " | UpgradeMenuState & UpgradeMenuState.autoCookerBreakFast.autoCookerPanelBreakFast & UpgradeMenuState.autoCookerBreakFast.autoCookerToggleButtonBreakFast"
-            + " | UpgradeMenuState & UpgradeMenuState.autoCookerIceCream.autoCookerPanelIceCream & UpgradeMenuState.autoCookerIceCream.autoCookerToggleButtonIceCream"
-            + " | UpgradeMenuState & UpgradeMenuState.autoCookerBubbleTea.autoCookerPanelBubbleTea & UpgradeMenuState.autoCookerBubbleTea.autoCookerToggleButtonBubbleTea"
-            + " | UpgradeMenuState & UpgradeMenuState.autoCookerAlpine.autoCookerPanelAlpine & UpgradeMenuState.autoCookerAlpine.autoCookerToggleButtonAlpine"
-            + " | UpgradeMenuState & UpgradeMenuState.autoCookerTapas.autoCookerPanelTapas & UpgradeMenuState.autoCookerTapas.autoCookerToggleButtonTapas"
-            + " | UpgradeMenuState & UpgradeMenuState.autoCookerSpaceStreet.autoCookerPanelSpaceStreet & UpgradeMenuState.autoCookerSpaceStreet.autoCookerToggleButtonSpaceStreet"
-            + " | UpgradeMenuState & UpgradeMenuState.autoOvenRamenStreet.autoCookerPanelRamenStreet & UpgradeMenuState.autoOvenRamenStreet.autoCookerToggleButtonRamenStreet"
-            + " | UpgradeMenuState & UpgradeMenuState.autoCookerTacoStreet.autoCookerPanelTaco & UpgradeMenuState.autoCookerTacoStreet.autoCookerToggleButtonTaco",
+        ["UpgradeMenuState.OnClickAutoCookerToggle"] = AutoCookerButton("Toggle"),
         ["UpgradeMenuState.OnClickBackButton"] = "UpgradeMenuState",
         ["UpgradeMenuState.OnStoreClick"] = "UpgradeMenuState",
         ["UpgradeMenuState.OnBack"] = "UpgradeMenuState",
@@ -791,17 +780,18 @@ public static class Scenes
         ["ExteriorUpgradeState.OnClickInstantInstall"] = "ExteriorUpgradeState.exteriorUpgradeScreen",
         ["ExteriorUpgradeState.OnClickInfoButton"] = "ExteriorUpgradeState.exteriorUpgradeScreen",
         // Quests, missions, achievements, the party bus (J28-J31): the panel's button and its close, its tabs and tutorial,
-        // the milestone's claim (covered while it can't be claimed) and its popup, the rows' claims, the apology popup
+        // the milestone's claim (covered while it can't be claimed) and its popup, the rows' claims (in the open panel, a
+        // quest's on the quest page), the apology popup
         ["DailyQuestUIHandler.OnClickShowUIButton"] = "DailyQuestUIHandler.go_DailyQuestSystem | DailyQuestUIHandler.questBGScreen",
         ["DailyQuestUIHandler.OnClickQuest"] = "DailyQuestUIHandler.questBGScreen",
         ["DailyQuestUIHandler.OnClickAchievements"] = "DailyQuestUIHandler.questBGScreen",
         ["DailyQuestUIHandler.OnClickMissions"] = "DailyQuestUIHandler.questBGScreen",
         ["DailyQuestUIHandler.OnBoardingClick"] = "DailyQuestUIHandler.questBGScreen",
-        ["DailyQuestUIHandler.OnHUDClaim"] = "DailyQuestUIHandler.go_HUDClaimButton_Green & !DailyQuestUIHandler.go_HUDClaimButton_Gray",
+        ["DailyQuestUIHandler.OnHUDClaim"] = "DailyQuestUIHandler.questBGScreen & DailyQuestUIHandler.go_DailyQuest & DailyQuestUIHandler.go_HUDClaimButton_Green & !DailyQuestUIHandler.go_HUDClaimButton_Gray",
         ["DailyQuestUIHandler.OnGrandRewardOkClick"] = "DailyQuestUIHandler.go_GrandRewardPopUp",
         ["DailyQuestUIHandler.CloseAutoRewardForPartyBus"] = "DailyQuestUIHandler.go_partyBusRewardpopUp",
-        ["UIForDailyQuest.OnClaimQuestButtonClick"] = "UIForDailyQuest.claimButton",
-        ["UIForAchievement.OnClickClaimButton"] = "UIForAchievement.achievementUI.claimButtonObject",
+        ["UIForDailyQuest.OnClaimQuestButtonClick"] = "UIForDailyQuest.claimButton & DailyQuestUIHandler.questBGScreen & DailyQuestUIHandler.go_DailyQuest",
+        ["UIForAchievement.OnClickClaimButton"] = "UIForAchievement.achievementUI.claimButtonObject & DailyQuestUIHandler.questBGScreen",
         // the quest panel's back, its milestone box (in the milestone's claim area on the quest page), the unlocked-quest
         // popup's close, the no-internet page's retry, a quest row's Go-to; the casino's wheel and back, on its screen
         ["DailyQuestUIHandler.OnBack"] = "DailyQuestUIHandler.questBGScreen",
@@ -832,6 +822,23 @@ public static class Scenes
         ["ThanksGivingEvent.DisableCyberMondayPopUp"] = "ThanksGivingEvent.cyberMondayOfferPopUp",
         ["ThanksGivingEvent.DisableEventOverPopUp"] = "ThanksGivingEvent.eventOverPopUp",
     };
+
+    /// <summary>
+    /// A city's auto-cooker button of that kind ("Unlock" or "Toggle") on the upgrade screen, in its city's panel, which
+    /// UpgradeMenuState.SetUIForAutoCooker shows (the unlock until the cooker is bought, then the toggle).
+    /// </summary>
+    static string AutoCookerButton(string kind) => string.Join(" | ", new[]
+    {
+        "autoCookerPanel autoCooker{0}Button", "autoCookerTexMex.autoCookerPanelTexMex autoCookerTexMex.autoCooker{0}ButtonTexMex",
+        "autoCookerAsian.autoCookerPanelAsian autoCookerAsian.autoCooker{0}ButtonAsian", "autoOvenBBQ.autoOvenPanel autoOvenBBQ.autoOven{0}ButtonBBQ",
+        "autoCookerBreakFast.autoCookerPanelBreakFast autoCookerBreakFast.autoCooker{0}ButtonBreakFast",
+        "autoCookerIceCream.autoCookerPanelIceCream autoCookerIceCream.autoCooker{0}ButtonIceCream",
+        "autoCookerBubbleTea.autoCookerPanelBubbleTea autoCookerBubbleTea.autoCooker{0}ButtonBubbleTea",
+        "autoCookerAlpine.autoCookerPanelAlpine autoCookerAlpine.autoCooker{0}ButtonAlpine", "autoCookerTapas.autoCookerPanelTapas autoCookerTapas.autoCooker{0}ButtonTapas",
+        "autoCookerSpaceStreet.autoCookerPanelSpaceStreet autoCookerSpaceStreet.autoCooker{0}ButtonSpaceStreet",
+        "autoOvenRamenStreet.autoCookerPanelRamenStreet autoOvenRamenStreet.autoCooker{0}ButtonRamenStreet",
+        "autoCookerTacoStreet.autoCookerPanelTaco autoCookerTacoStreet.autoCooker{0}ButtonTaco",
+    }.Select(panel => "UpgradeMenuState & UpgradeMenuState." + string.Format(panel, kind).Replace(" ", " & UpgradeMenuState.")));
 
     /// <summary>
     /// A special item's refill button (J23), in the scene of its city (the one with that kitchen): on the upgrade screen, on

@@ -77,7 +77,8 @@ public class MenuSystem : MonoBehaviour
     /// Leaves the current screen and enters the screen with the given ID. Moving forward
     /// (isBack false) records the screen being left as the new screen's backID, so its back
     /// button returns there; going back (isBack true) leaves backID as it was, and so does the
-    /// first screen of a scene, which keeps the back its Awake gave it.
+    /// first screen of a scene, which keeps the back its Awake gave it, and a move forward to the
+    /// screen the current one was opened from, which is a return.
     /// </summary>
     public void changeState(global::StateID stateID, bool isBack)
     {
@@ -95,7 +96,7 @@ public class MenuSystem : MonoBehaviour
             previous.OnExit();
         }
 
-        if (!isBack && CurrentStateID != stateID && CurrentStateID != global::StateID.NullStateID)
+        if (!isBack && CurrentStateID != stateID && CurrentStateID != global::StateID.NullStateID && previous.backID != stateID)
         {
             next.backID = CurrentStateID;
         }

@@ -677,9 +677,8 @@ public partial class UpgradeMenuState : MenuState
 			}
 			
 			SoundManager.instance.PlaySFX(SoundState.SFX_BUTTON_TAP);
-			// The back button returns to whatever backID holds, not a fixed screen, as a back (that
-			// screen keeps its own back).
-			MenuSystem.instance.changeState(screen.backID, true);
+			// The back button returns to whatever backID holds, not a fixed screen.
+			MenuSystem.instance.changeState(screen.backID, false);
 		}
 	}
 	

@@ -30,7 +30,7 @@ public class CareerTests : GameTest
     [Fact]
     public void TheMapsCareerButtonOpensTheCareerScreenWhoseBackLeavesItForTheMap()
     {
-        string[] printed = CityMapTests.Play("MainMenuState.OnClickPlayButton 0", "CitySelectionState.OnClickCareerButton", "CareerState.OnClickInviteFriends",
+        string[] printed = RunHost("MainMenuState.OnClickPlayButton 0", "CitySelectionState.OnClickCareerButton", "CareerState.OnClickInviteFriends",
             "CareerState.OnClickCloseInvitePopUp", "CareerState.OnBack", "CitySelectionState.OnBack", "CitySelectionState.OnClickCareerButton",
             "CitySelectionState.SetStatScreen 0");
         Assert.Equal(new[] { "state: CitySelectionState", "state: CareerState", "state: CitySelectionState", "state: MainMenuState" },

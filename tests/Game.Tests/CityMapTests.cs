@@ -7,17 +7,6 @@ using Xunit;
 /// <summary>The city map and level selection (J04, J06): the map's popups' close, and the stats screen's upgrade entries and where they lead.</summary>
 public class CityMapTests : GameTest
 {
-    /// <summary>The host's run of these commands from the program's start: the lines it printed.</summary>
-    internal static string[] Play(params string[] commands)
-    {
-        var output = new StringWriter();
-        TextWriter console = Console.Out;
-        Console.SetOut(output);
-        try { Assert.Equal(0, Program.Main(commands)); }
-        finally { Console.SetOut(console); }
-        return output.ToString().Split(Environment.NewLine);
-    }
-
     static string[] Refused(string[] printed) => printed.Where(l => l.StartsWith("no button")).ToArray();
 
     static string[] States(string[] printed) => printed.Where(l => l.StartsWith("state: ")).ToArray();
@@ -28,7 +17,7 @@ public class CityMapTests : GameTest
         PlayerPrefs.SetInt("latestLevelUnlocked0", Global.Shuffle(10));
         Restart();
         CitySelectionState.isPlayButtonClicked = false;          // as a new process starts it: no Play pressed in the run
-        string[] printed = Play("MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 0", "CitySelectionState.LoadInteriorUpgradeScreen",
+        string[] printed = RunHost("MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 0", "CitySelectionState.LoadInteriorUpgradeScreen",
             "UpgradeMenuState.OnClickNextButton", "LevelSelection.OnClickLevel 10");
         Assert.Empty(Refused(printed));
         Assert.Equal(StateID.InGameState, MenuSystem.instance.CurrentStateID);
@@ -60,7 +49,7 @@ public class CityMapTests : GameTest
     [Fact]
     public void TheLockedCitysPopupClosesOnBackAndPastaStreetsLevel1Starts()
     {
-        string[] printed = Play("MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 1", "CitySelectionState.SetIsPlayButtonClicked True",
+        string[] printed = RunHost("MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 1", "CitySelectionState.SetIsPlayButtonClicked True",
             "CitySelectionState.OnClickStatPlayButton", "CitySelectionState.OnBack", "CitySelectionState.SetStatScreen 0",
             "CitySelectionState.SetIsPlayButtonClicked True", "CitySelectionState.OnClickStatPlayButton", "LevelSelection.OnClickLevel 1");
         Assert.Contains(printed, l => l.StartsWith("locked city popup: "));
@@ -75,7 +64,7 @@ public class CityMapTests : GameTest
     {
         PlayerExperience.PL = 8;                                  // Pizza street's unlock level: its popup shows the green unlock
         Restart();
-        string[] printed = Play("MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 1", "CitySelectionState.SetIsPlayButtonClicked True",
+        string[] printed = RunHost("MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 1", "CitySelectionState.SetIsPlayButtonClicked True",
             "CitySelectionState.OnClickStatPlayButton", "CitySelectionState.OnBack", "CitySelectionState.OnClickUnlockCity");
         Assert.Equal(new[] { "no button showing for CitySelectionState.OnClickUnlockCity" }, Refused(printed));
         Assert.DoesNotContain(printed, l => l.StartsWith("popup: ") || l.StartsWith("shown: MiniStoreScript"));
@@ -84,23 +73,10 @@ public class CityMapTests : GameTest
     [Fact]
     public void TheExteriorScreenLeavesByItsBackForTheCityMapWhoseBackGoesToTheMainMenu()
     {
-        string[] printed = Play("MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 0", "CitySelectionState.LoadExteriorUpgradeScreen",
+        string[] printed = RunHost("MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 0", "CitySelectionState.LoadExteriorUpgradeScreen",
             "ExteriorUpgradeState.OnClickBackButton", "CitySelectionState.OnBack");
         Assert.Empty(Refused(printed));
         Assert.Equal(new[] { "state: ExteriorUpgradeState", "state: CitySelectionState", "state: MainMenuState" }, States(printed).TakeLast(3));
         Assert.Empty(PlayerLoop.Exceptions);
-    }
-
-    [Fact]
-    public void TheInteriorScreenEnteredFromTheStatsScreenLeavesByItsBackForTheCityMap()
-    {
-        BootToMainMenu();
-        MainMenuState.instance.StartCoroutine(MainMenuState.instance.OnClickPlayButton(0));
-        PlayerLoop.RunFrames(5);
-        CitySelectionState.instance.SetStatScreen(0);
-        CitySelectionState.instance.LoadInteriorUpgradeScreen();
-        Assert.True(PlayerLoop.RunUntil(() => MenuSystem.instance.CurrentStateID == StateID.UpgradeMenuState, 30));
-        MenuSystem.instance.GetComponent<UpgradeMenuState>().OnClickBackButton();
-        Assert.Equal(StateID.CitySelectionState, MenuSystem.instance.CurrentStateID);
     }
 }

@@ -53,6 +53,32 @@ public class DailyQuestTests : GameTest
     }
 
     [Fact]
+    public void ADoneQuestsClaimAndTheMilestonesShowOnlyInTheOpenPanel()
+    {
+        string file = Path.Combine(dataDir, "ab.json");
+        File.WriteAllText(file, "{\"51d9f6a8-3820-4b2c-a8cc-0ce2cd646392\": {\"DailyQuestVariant\": \"ON\"}}");
+        Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", file);
+        try { BootToMainMenu(); }
+        finally { Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", null); }
+        Global.isDailyQuestGeneralOnBoardingDone = true;
+        DailyQuest quest = DailyQuestManager.list_DailyQuest[0];
+        DailyQuestManager.OnEventForQuest(quest.mDailyQuestType, quest.mDailyQuestSubType, quest.m_iTarget);
+
+        DailyQuestUIHandler panel = DailyQuestUIHandler.Instance;
+        panel.OnClickShowUIButton();
+        PlayerLoop.RunFrames(5);
+        UIForDailyQuest row = panel.questUIObjects[0].GetComponent<UIForDailyQuest>();
+        Assert.True(Scenes.ButtonShows("UIForDailyQuest.OnClaimQuestButtonClick", row));
+        // closed, the panel's rows keep their claim buttons active, out of sight
+        panel.OnClickShowUIButton();
+        PlayerLoop.RunFrames(30);
+        Assert.True(row.claimButton.activeInHierarchy);
+        Assert.False(Scenes.ButtonShows("UIForDailyQuest.OnClaimQuestButtonClick", row));
+        panel.go_HUDClaimButton_Gray.SetActive(false);                 // as when the milestone can be claimed
+        Assert.False(Scenes.ButtonShows("DailyQuestUIHandler.OnHUDClaim", panel));
+    }
+
+    [Fact]
     public void LevelOneTappedAsThePanelClosesOnLevelSelectionPlaysItsCustomers()
     {
         string file = Path.Combine(dataDir, "ab.json");
@@ -82,17 +108,12 @@ public class DailyQuestTests : GameTest
         File.WriteAllText(file, "{\"51d9f6a8-3820-4b2c-a8cc-0ce2cd646392\": {\"DailyQuestVariant\": \"ON\"}}");
         Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", file);
         Environment.SetEnvironmentVariable("GAME_OFFLINE", offline ? "1" : null);
-        var output = new StringWriter();
-        TextWriter console = Console.Out;
-        Console.SetOut(output);
-        try { Assert.Equal(0, Program.Main(commands)); }
+        try { return RunHost(commands); }
         finally
         {
-            Console.SetOut(console);
             Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", null);
             Environment.SetEnvironmentVariable("GAME_OFFLINE", null);
         }
-        return output.ToString().Split(Environment.NewLine);
     }
 
     static void QuestTutorialDone()

@@ -28,6 +28,8 @@ public abstract class GameTest : IDisposable
     {
         PlayerLoop.Reset();
         foreach (var start in globalAtStart.Value) typeof(Global).GetField(start.Key, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).SetValue(null, start.Value);
+        // kept in memory across the engine's reset (LoadCityDetails keeps an entry it finds), empty in a new process
+        Global.levelAttemptCountPerCity.Clear();
     }
 
     // Global's plain values as a new process starts with them (its field initializers), read once from a fresh load of the game
@@ -44,7 +46,27 @@ public abstract class GameTest : IDisposable
     /// <summary>The game's start as the host runs it, up to the main menu.</summary>
     protected internal static void BootToMainMenu()
     {
-        // as the process starts them: game statics outlive the engine reset between tests
+        ResetProcessStatics();
+        PlayerLoop.SceneBuilder = Scenes.Build;
+        UnityEngine.SceneManagement.SceneManager.LoadScene("Splash");
+        Xunit.Assert.True(PlayerLoop.RunUntil(() => MenuSystem.instance != null && MenuSystem.instance.CurrentStateID == StateID.MainMenuState, 3000));
+    }
+
+    /// <summary>The host's run of these commands from the program's start (Program.Main): the lines it printed.</summary>
+    protected internal static string[] RunHost(params string[] commands)
+    {
+        ResetProcessStatics();
+        var output = new StringWriter();
+        TextWriter console = Console.Out;
+        Console.SetOut(output);
+        try { Xunit.Assert.Equal(0, Program.Main(commands)); }
+        finally { Console.SetOut(console); }
+        return output.ToString().Split(Environment.NewLine);
+    }
+
+    /// <summary>As the process starts them: game statics outlive the engine reset between tests.</summary>
+    static void ResetProcessStatics()
+    {
         ServerControlPurchaser.serverControlStoreController = null;
         CompleteProject.Purchaser.m_StoreController = null;
         CompleteProject.Purchaser.m_StoreExtensionProvider = null;
@@ -55,9 +77,6 @@ public abstract class GameTest : IDisposable
         PitchSystem.IsOfferAvailable = PitchSystem.isOfferTimerEnded = PitchSystem.LockedCityTappedNotEnoughCurrency = false;
         IAPMenuUIElements.elementDataList = new IAPMenuUIElements.ElementDataList();
         com.adjust.sdk.purchase.AdjustPurchase.pending.Clear();
-        PlayerLoop.SceneBuilder = Scenes.Build;
-        UnityEngine.SceneManagement.SceneManager.LoadScene("Splash");
-        Xunit.Assert.True(PlayerLoop.RunUntil(() => MenuSystem.instance != null && MenuSystem.instance.CurrentStateID == StateID.MainMenuState, 3000));
     }
 
     /// <summary>From the main menu: Play, the city's stats screen and its Play, as the buttons do, up to its level selection.</summary>

@@ -141,22 +141,10 @@ public class LevelTests : GameTest
             "CitySelectionState.OnClickStatPlayButton", "LevelSelection.OnClickLevel 1" }.Concat(served)
             .Concat(new[] { "LevelResultState.OnClickLevelSelectionButton", "LevelSelection.OnClickLevel 2" }).Concat(served)
             .Concat(new[] { "LevelResultState.OnClickLevelSelectionButton", "LevelSelection.OnBack" }).ToArray();
-        var output = new System.IO.StringWriter();
-        System.IO.TextWriter console = System.Console.Out;
-        System.Console.SetOut(output);
-        try
-        {
-            Assert.Equal(0, Program.Main(commands));
-        }
-        finally
-        {
-            System.Console.SetOut(console);
-        }
-        string[] lines = output.ToString().Split(System.Environment.NewLine);
+        string[] lines = RunHost(commands);
         Assert.DoesNotContain(lines, l => l.StartsWith("no button") || l.StartsWith("command failed") || l.StartsWith("script error"));
         Assert.Equal(2, lines.Count(l => l.StartsWith("result screen:") && l.EndsWith("level passed")));
         Assert.Equal(3, Global.latestLevelUnlocked[0]);
         Assert.Equal(StateID.CitySelectionState, MenuSystem.instance.CurrentStateID);
-        Global.levelAttemptCountPerCity.Clear();           // kept in memory across a restart (LoadCityDetails keeps it), as a new process has it empty
     }
 }

@@ -47,21 +47,11 @@ public class LevelUpCasinoOfferTests : GameTest
     {
         PlayerExperience.PX = 50;                         // saved experience that reaches level 2 as the game starts
         Restart();
-        var output = new System.IO.StringWriter();
-        System.IO.TextWriter console = System.Console.Out;
-        System.Console.SetOut(output);
-        try
-        {
-            Assert.Equal(0, Program.Main(new[] { "MainMenuState.OnTapOnBoarding", "wait 1", "MainMenuState.OnTapOnBoarding", "MainMenuState.DisableLevelUpScreen" }));
-        }
-        finally
-        {
-            System.Console.SetOut(console);
-        }
+        string[] printed = RunHost("MainMenuState.OnTapOnBoarding", "wait 1", "MainMenuState.OnTapOnBoarding", "MainMenuState.DisableLevelUpScreen");
         // each tap moves the tutorial on before its time is up, and the close hides the screen
         Assert.Equal(new[] { "> MainMenuState.OnTapOnBoarding", "onboarding step: levelUpMsg2", "> wait 1", "> MainMenuState.OnTapOnBoarding",
             "onboarding step: defaultID", "> MainMenuState.DisableLevelUpScreen", "hidden: MainMenuState.playerLevelUpScreen" },
-            output.ToString().Split(System.Environment.NewLine).SkipWhile(l => !l.StartsWith("> ")).Where(l => l != ""));
+            printed.SkipWhile(l => !l.StartsWith("> ")).Where(l => l != ""));
         Assert.True(Global.isLevelUpOnBoardingDone);
     }
 
@@ -122,18 +112,11 @@ public class LevelUpCasinoOfferTests : GameTest
     {
         PlayerExperience.PL = Global.unlockCasinoExperienceLevel;
         Restart();
-        var output = new System.IO.StringWriter();
-        System.IO.TextWriter console = System.Console.Out;
-        System.Console.SetOut(output);
-        try
-        {
-            Assert.Equal(0, Program.Main(new[] { "FortuneWheelManager.TurnWheel", "MainMenuState.OnClickCruiseRoyale", "FortuneWheelManager.TurnWheel", "wait 5",
-                "SlotMachineState.OnBack", "FortuneWheelManager.TurnWheel" }));
-        }
-        finally { System.Console.SetOut(console); }
+        string[] printed = RunHost("FortuneWheelManager.TurnWheel", "MainMenuState.OnClickCruiseRoyale", "FortuneWheelManager.TurnWheel", "wait 5",
+            "SlotMachineState.OnBack", "FortuneWheelManager.TurnWheel");
         // the wheel's button shows on the casino's screen only
         Assert.Equal(new[] { "no button showing for FortuneWheelManager.TurnWheel", "no button showing for FortuneWheelManager.TurnWheel" },
-            System.Linq.Enumerable.Where(output.ToString().Split(System.Environment.NewLine), l => l.StartsWith("no button") || l.StartsWith("command failed")));
+            System.Linq.Enumerable.Where(printed, l => l.StartsWith("no button") || l.StartsWith("command failed")));
         Assert.Equal(StateID.MainMenuState, MenuSystem.instance.CurrentStateID);
 
         // the wheel stopped on the sector it was steered to and paid what that sector pays

@@ -86,21 +86,18 @@ public class StartTests : GameTest
         System.IO.File.WriteAllText(file, "{\"4cd53305-71f2-4c4b-8180-a0efa42e0013\": {\"PartyBusType\": \"type4\"}}");
         System.Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", file);
         Global.IsPartyBusOnBoardingDone = true;
-        var output = new System.IO.StringWriter();
-        System.IO.TextWriter console = System.Console.Out;
-        System.Console.SetOut(output);
+        string[] printed;
         try
         {
-            Assert.Equal(0, Program.Main(new[] { "DailyQuestUIHandler.CloseAutoRewardForPartyBus", "InAppPurchaseScript.UpdateCoinsAndGoldAfterAnim gempack6",
-                "MainMenuState.OnClickPlayButton 0", "wait 1", "DailyQuestUIHandler.CloseAutoRewardForPartyBus" }));
+            printed = RunHost("DailyQuestUIHandler.CloseAutoRewardForPartyBus", "InAppPurchaseScript.UpdateCoinsAndGoldAfterAnim gempack6",
+                "MainMenuState.OnClickPlayButton 0", "wait 1", "DailyQuestUIHandler.CloseAutoRewardForPartyBus");
         }
         finally
         {
-            System.Console.SetOut(console);
             System.Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", null);
         }
         Assert.Equal(new[] { "no button showing for DailyQuestUIHandler.CloseAutoRewardForPartyBus", "no button showing for InAppPurchaseScript.UpdateCoinsAndGoldAfterAnim" },
-            System.Linq.Enumerable.Where(output.ToString().Split(System.Environment.NewLine), l => l.StartsWith("no button")));
+            System.Linq.Enumerable.Where(printed, l => l.StartsWith("no button")));
         // the gems of the apology, once, from its shown popup
         Assert.Equal(10, GameManager.TG);
     }

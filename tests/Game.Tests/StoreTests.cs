@@ -191,34 +191,6 @@ public class StoreTests : GameTest
         }
     }
 
-    /// <summary>The host's Program.Main from the program's start with these commands; what it printed, line by line.</summary>
-    static string[] RunHost(params string[] commands)
-    {
-        // as the process starts them: game statics outlive the engine reset between tests
-        ServerControlPurchaser.serverControlStoreController = null;
-        Purchaser.m_StoreController = null;
-        Purchaser.m_StoreExtensionProvider = null;
-        Purchaser.isInitialising = false;
-        ServerIAPHandler.callOnce = true;
-        ServerIAPHandler.serverControlFileLiveVersion = "-1";
-        InAppPurchaseScript.typeOfPayer = TypeOfPayer.NonPayer;
-        PitchSystem.IsOfferAvailable = PitchSystem.isOfferTimerEnded = PitchSystem.LockedCityTappedNotEnoughCurrency = false;
-        IAPMenuUIElements.elementDataList = new IAPMenuUIElements.ElementDataList();
-        AdjustPurchase.pending.Clear();
-        var output = new StringWriter();
-        System.IO.TextWriter console = System.Console.Out;
-        System.Console.SetOut(output);
-        try
-        {
-            Assert.Equal(0, Program.Main(commands));
-        }
-        finally
-        {
-            System.Console.SetOut(console);
-        }
-        return output.ToString().Split(System.Environment.NewLine);
-    }
-
     [Fact]
     public void AMiniStorePackIsAskedOfTheStoreByItsButtonOnceShortOfGemsTheMiniStoreShowsAndStaysUnpaid()
     {

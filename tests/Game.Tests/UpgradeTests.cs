@@ -175,23 +175,6 @@ public class UpgradeTests : GameTest
         Assert.Equal(1, UpgradeManager.exteriorUpgradePerCity[0].interiorUpgrade[3].upgradeLevel);
     }
 
-    /// <summary>The host's run from the program's start with these taps: what it printed.</summary>
-    static string Play(params string[] commands)
-    {
-        var output = new System.IO.StringWriter();
-        System.IO.TextWriter console = System.Console.Out;
-        System.Console.SetOut(output);
-        try
-        {
-            Assert.Equal(0, Program.Main(commands));
-        }
-        finally
-        {
-            System.Console.SetOut(console);
-        }
-        return output.ToString();
-    }
-
     static readonly string[] toUpgradeScreen = { "MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 0", "CitySelectionState.LoadInteriorUpgradeScreen" };
 
     [Fact]
@@ -199,8 +182,8 @@ public class UpgradeTests : GameTest
     {
         GameManager.TC = 700;
         Restart();
-        string printed = Play(toUpgradeScreen.Append("UpgradeMenuState.OnClickUpgradeIngredient 0").ToArray());
-        Assert.Contains("ingredients 1000000", printed);
+        string[] printed = RunHost(toUpgradeScreen.Append("UpgradeMenuState.OnClickUpgradeIngredient 0").ToArray());
+        Assert.Contains(printed, l => l.Contains("ingredients 1000000"));
         Assert.Equal(1, UpgradeManager.ingredientUpgardePerCity[0].ingredientUpgrade[0].upgradeLevel);
         Assert.Equal(600, GameManager.TC);
     }
@@ -212,18 +195,18 @@ public class UpgradeTests : GameTest
         Global.SI_2_Count = 0;
         GameManager.TG = 15;
         Restart();
-        string printed = Play(toUpgradeScreen.Concat(new[] { "UpgradeMenuState.RefillChocolateTruffle", "UpgradeMenuState.RefillSI2", "UpgradeMenuState.RefillSI2" }).ToArray());
+        string[] printed = RunHost(toUpgradeScreen.Concat(new[] { "UpgradeMenuState.RefillChocolateTruffle", "UpgradeMenuState.RefillSI2", "UpgradeMenuState.RefillSI2" }).ToArray());
         Assert.Equal(UpgradeManager.maxCountSI2, Global.SI_2_Count);
         Assert.Equal(15 - UpgradeManager.refillCostSI2[0], GameManager.TG);
         // Pizza street's refill is on no panel of Pasta street; a full stock hides the panel
         Assert.Equal(new[] { "no button showing for UpgradeMenuState.RefillChocolateTruffle", "no button showing for UpgradeMenuState.RefillSI2" },
-            printed.Split(System.Environment.NewLine).Where(l => l.StartsWith("no button")));
+            printed.Where(l => l.StartsWith("no button")));
     }
 
     [Fact]
     public void TheUpgradeScreensBackLeadsToTheCityMapItWasOpenedFrom()
     {
-        Play(toUpgradeScreen.Append("UpgradeMenuState.OnClickBackButton").ToArray());
+        RunHost(toUpgradeScreen.Append("UpgradeMenuState.OnClickBackButton").ToArray());
         Assert.Equal(StateID.CitySelectionState, MenuSystem.instance.CurrentStateID);
     }
 
@@ -236,10 +219,10 @@ public class UpgradeTests : GameTest
         Global.IsSpecialItem_2_Unlocked = 1;
         Global.SI_2_Count = 0;
         Restart();
-        string printed = Play("MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 0", "CitySelectionState.SetIsPlayButtonClicked True",
+        string[] printed = RunHost("MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 0", "CitySelectionState.SetIsPlayButtonClicked True",
             "CitySelectionState.OnClickStatPlayButton", "LevelSelection.OnClickLevel 1", "wait 3", "tap Ingredient0_0", "tap CheeseCakeRefillButton",
             "InGameState.DisableRefillPopupNotPurchased");
-        Assert.DoesNotContain("no button showing", printed);             // the popup showed, and its close was pressed
+        Assert.DoesNotContain(printed, l => l.StartsWith("no button showing"));             // the popup showed, and its close was pressed
         Assert.False(InGameState.instance.refillPopup.activeSelf);
         Assert.Equal(0, Global.SI_2_Count);
     }
@@ -252,9 +235,8 @@ public class UpgradeTests : GameTest
         Global.CakePopCount = 0;
         GameManager.TG = 15;
         Restart();
-        string printed = Play("MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 9", "CitySelectionState.LoadInteriorUpgradeScreen", "UpgradeMenuState.RefillCakePop");
-        Assert.DoesNotContain("script error", printed);
-        Assert.DoesNotContain("command failed", printed);
+        string[] printed = RunHost("MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 9", "CitySelectionState.LoadInteriorUpgradeScreen", "UpgradeMenuState.RefillCakePop");
+        Assert.DoesNotContain(printed, l => l.StartsWith("script error") || l.StartsWith("command failed"));
         Assert.Equal(UpgradeManager.maxCountCakePop, Global.CakePopCount);
         Assert.Equal(15 - UpgradeManager.refillCostCakePop[0], GameManager.TG);
     }
