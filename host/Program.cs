@@ -165,6 +165,7 @@ public static class Program
         string notice = MainMenuState.instance != null && MainMenuState.instance.notificationPopUp.activeSelf
             ? "notification popup: " + MainMenuState.instance.notificationTitleText.text + ": " + MainMenuState.instance.notificationText.text : null;
         if (notice != null && notice != lastNotice) Console.WriteLine(notice);
+        else if (notice == null && lastNotice != null) Console.WriteLine("notification popup closed");
         lastNotice = notice;
         CityUnlockInfoObjects locked = CitySelectionState.instance?.cityUnlockInfoObjects;
         string lockedCity = locked != null && locked.cityLockedPopUp != null && locked.cityLockedPopUp.activeInHierarchy ? "locked city popup: " + string.Join(", ", new[] { locked.cityName.text,
