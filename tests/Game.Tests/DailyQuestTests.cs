@@ -11,11 +11,7 @@ public class DailyQuestTests : GameTest
     public void QuestsOfTheDayAreClaimedFromThePanelOnceAndTheMilestonePays()
     {
         // the A/B answer ON asks the quest server for the day's quests; the quest tutorial done
-        string file = Path.Combine(dataDir, "ab.json");
-        File.WriteAllText(file, "{\"51d9f6a8-3820-4b2c-a8cc-0ce2cd646392\": {\"DailyQuestVariant\": \"ON\"}}");
-        Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", file);
-        try { BootToMainMenu(); }
-        finally { Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", null); }
+        WithQuestsOn(BootToMainMenu);
         Global.isDailyQuestGeneralOnBoardingDone = true;
         Assert.NotEmpty(DailyQuestManager.list_DailyQuest);
 
@@ -55,11 +51,7 @@ public class DailyQuestTests : GameTest
     [Fact]
     public void ADoneQuestsClaimAndTheMilestonesShowOnlyInTheOpenPanel()
     {
-        string file = Path.Combine(dataDir, "ab.json");
-        File.WriteAllText(file, "{\"51d9f6a8-3820-4b2c-a8cc-0ce2cd646392\": {\"DailyQuestVariant\": \"ON\"}}");
-        Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", file);
-        try { BootToMainMenu(); }
-        finally { Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", null); }
+        WithQuestsOn(BootToMainMenu);
         Global.isDailyQuestGeneralOnBoardingDone = true;
         DailyQuest quest = DailyQuestManager.list_DailyQuest[0];
         DailyQuestManager.OnEventForQuest(quest.mDailyQuestType, quest.mDailyQuestSubType, quest.m_iTarget);
@@ -81,14 +73,10 @@ public class DailyQuestTests : GameTest
     [Fact]
     public void LevelOneTappedAsThePanelClosesOnLevelSelectionPlaysItsCustomers()
     {
-        string file = Path.Combine(dataDir, "ab.json");
-        File.WriteAllText(file, "{\"51d9f6a8-3820-4b2c-a8cc-0ce2cd646392\": {\"DailyQuestVariant\": \"ON\"}}");
-        Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", file);
         Global.isDailyQuestGeneralOnBoardingDone = true;
         Global.isPastaOnBoardingDone = true;
         Global.isCoffeeOnBoardingDone = true;
-        try { EnterCity(0); }
-        finally { Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", null); }
+        WithQuestsOn(() => EnterCity(0));
 
         DailyQuestUIHandler.Instance.OnClickShowUIButton();
         PlayerLoop.RunFrames(10);
@@ -104,11 +92,19 @@ public class DailyQuestTests : GameTest
     /// <summary>The program's start with the quests turned on by the A/B answer (and no network, if asked), the commands pressed; the lines it printed.</summary>
     string[] RunHost(bool offline, params string[] commands)
     {
+        string[] printed = null;
+        WithQuestsOn(() => printed = RunHost(commands), offline);
+        return printed;
+    }
+
+    /// <summary>The game started with the quests turned on by the A/B answer (and no network, if asked).</summary>
+    void WithQuestsOn(Action start, bool offline = false)
+    {
         string file = Path.Combine(dataDir, "ab.json");
         File.WriteAllText(file, "{\"51d9f6a8-3820-4b2c-a8cc-0ce2cd646392\": {\"DailyQuestVariant\": \"ON\"}}");
         Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", file);
         Environment.SetEnvironmentVariable("GAME_OFFLINE", offline ? "1" : null);
-        try { return RunHost(commands); }
+        try { start(); }
         finally
         {
             Environment.SetEnvironmentVariable("GAME_SWRVE_RESOURCES", null);
