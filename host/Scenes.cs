@@ -1166,7 +1166,7 @@ public static class Scenes
             new[] { "=Taco_Cooked", "IngredientDetails.ID=132", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "SpriteRenderer" },
         },
         ["TacoCooking.burnedObjectRef"] = new[] { new[] { "=Taco_Burned", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "SpriteRenderer" } },
-        ["TacoKitchenManager"] = new[] { new[] { "", "GamePlayTimer" }, new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" } },
+        ["TacoKitchenManager"] = new[] { new[] { "", "GamePlayTimer" }, new[] { "Flan Parent/SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" } },
         // Pasta street (J07, City1). The pasta and the red sauce a tap starts, by name at each upgrade level; a counter
         // plate ("Plate" in its name) holds the dish as its first child "Item" (its ProductManager's item); a pan's first child is the sauce it cooks
         // (child "RedSauce" or "WhiteSauce" shown), carried to a plate by its own collider; the coffee glass
@@ -1487,6 +1487,8 @@ public static class Scenes
             new[] { "", "BakeryKitchenManager.platesOrignalScale=1", "BakeryKitchenManager.deliveryItemOrignalScale=1,1,1,1" },
             new[] { "Donut Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "Waffle Maker", "PotatoWedgesManager", "PotatoWedgesManager.applianceIndex=3" },
+            // the collider the kitchen switches off while the donuts' refill popup is open
+            new[] { "Platform", "BoxCollider:1,1,1" },
         },
         // Sandwich street (J11, City5). The order items: bread (28) with the sets of cheese (29), avocado (30), tomato (31), lettuce (32),
         // ham (33) and onion (34) that hold cheese, tomato or ham (what the grill takes), ids 133 to 185 (placeholder recipes,
@@ -1580,6 +1582,24 @@ public static class Scenes
         // Pasta street's refill button on the special item's tray, which the kitchen shows once the cheesecakes run out and
         // whose tap opens the refill popup, by the name the tap compares
         ["KitchenManager.refillSpecialItem2"] = new[] { new[] { "=CheeseCakeRefillButton", "BoxCollider:1,1,1", "ProductMover" } },
+        // the other streets' refill buttons on their trays, each by the name its kitchen's tap compares
+        ["PizzaKitchenManager.refillSpecialItem2"] = new[] { new[] { "=TruffleRefillButton", "BoxCollider:1,1,1", "ProductMover" } },
+        ["LorraraKitchenManager.refillSpecialItem"] = new[] { new[] { "=ChurrosRefillButton", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BakeryKitchenManager.refillSpecialItem2"] = new[] { new[] { "=RefillDonutButton", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SandwichKitchenManager.refillSpecialItem"] = new[] { new[] { "=RefillCookiesButton", "BoxCollider:1,1,1", "ProductMover" } },
+        ["AsianKitchenManager.refillSpecialItem"] = new[] { new[] { "=RefillPuddingButton", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BBQKitchenManager.refillSpecialItem"] = new[] { new[] { "=RefillKeyLimePieButton", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BreakfastKitchenManager.refillSpecialItem"] = new[] { new[] { "=DanishPastryRefillButton", "BoxCollider:1,1,1", "ProductMover" } },
+        ["WaffleKitchenManager.refillSpecialItem"] = new[] { new[] { "=CupCakeRefillButton", "BoxCollider:1,1,1", "ProductMover" } },
+        ["BubbleTeaKitchenManager.refillSpecialItem"] = new[] { new[] { "=FortuneCookiesRefillButton", "BoxCollider:1,1,1", "ProductMover" } },
+        ["AlpineKitchenManager.refillSpecialItem"] = new[] { new[] { "=BlackForestRefillButton", "BoxCollider:1,1,1", "ProductMover" } },
+        ["TapasKitchenManager.refillSpecialItem"] = new[] { new[] { "=TresLechesCakeRefillButton", "BoxCollider:1,1,1", "ProductMover" } },
+        ["SpaceStreetKitchenManager.refillSpecialItem"] = new[] { new[] { "=TessaractChurrosRefillButton", "BoxCollider:1,1,1", "ProductMover" } },
+        ["RamenStreetKitchenManager.refillSpecialItem"] = new[] { new[] { "=RefillMochiButton", "BoxCollider:1,1,1", "ProductMover" } },
+        ["TacoKitchenManager.refillSpecialItem"] = new[] { new[] { "=RefillFlanButton", "BoxCollider:1,1,1", "ProductMover" } },
+        // Taco street's flan tray stands under a parent of its own (Flan Parent), beside the caramel that its fill finds by name
+        // under that parent and shows (reached from a placeholder of the tray's)
+        ["City17:SpecialItem2.selectedPeace"] = new[] { new[] { "^/^/^/FlanCaramel", "SpriteRenderer", "inactive" } },
         // a pasta auto-cooker's pan stands straight under the cooker (the kitchen finds the cooker as its sauce's grandparent),
         // its sauce carried to a plate by its own collider
         ["City1:AutoCookerPan.redSaucePan"] = new[]
@@ -2202,8 +2222,10 @@ public static class Scenes
                 foreach (string sk in new[] { k, scene + ":" + k })
                     if (children.TryGetValue(sk, out var list)) foreach (var child in list) Add(go.transform, child);
             // Upgrades and refills (J23-J26): the special item's tray counts its children as its slots, so the other objects
-            // its inspector names sit beside it
-            if (key.StartsWith("SpecialItem2.") && specialItemFields != null) go.transform.parent.SetParent(specialItemFields, false);
+            // its inspector names (those of its ProductMover too) sit beside it
+            Transform owner = go.transform.parent.parent;
+            if ((key.StartsWith("SpecialItem2.") || owner != null && owner.GetComponent<SpecialItem2>() != null) && specialItemFields != null)
+                go.transform.parent.SetParent(specialItemFields, false);
             // Quests, missions, achievements (J28-J30): the achievements and missions lists sit in their pages, so that only the
             // page shown has live rows
             if (key == "DailyQuestUIHandler.go_AchievementsGrid" || key == "DailyQuestUIHandler.go_MissionsGrid")

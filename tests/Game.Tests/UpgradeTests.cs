@@ -228,6 +228,25 @@ public class UpgradeTests : GameTest
     }
 
     [Fact]
+    public void TacoStreetsTrayRefillButtonOpensTheRefillPopupWhoseRefillFillsTheFlanTray()
+    {
+        PlayerPrefsX.SetBool("CUL16", true);
+        Global.isTacoStreetLevel1TacoOnBoardingDone = true;
+        Global.isTacoStreetLevel1ChipsOnBoardingDone = true;
+        Global.TacoFlanUnlocked = 1;
+        Global.TacoFlanCount = 0;
+        GameManager.TG = 15;
+        Restart();
+        string[] printed = RunHost("MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 16", "CitySelectionState.SetIsPlayButtonClicked True",
+            "CitySelectionState.OnClickStatPlayButton", "LevelSelection.OnClickLevel 1", "wait 3", "tap HardShellTacoMaker1", "tap RefillFlanButton",
+            "UpgradeMenuState.RefillTacoFlan");
+        Assert.Contains("shown: InGameState.refillPopup", printed);
+        Assert.DoesNotContain(printed, l => l.StartsWith("script error") || l.StartsWith("command failed") || l.StartsWith("no button showing"));
+        Assert.Equal(UpgradeManager.maxCountFlan, Global.TacoFlanCount);
+        Assert.Equal(15 - UpgradeManager.refillCostTaco_Flan[0], GameManager.TG);
+    }
+
+    [Fact]
     public void IcecreamStreetsUpgradeScreenShowsTheCakePopsRefillButtonWhichBuysTheRefill()
     {
         PlayerPrefsX.SetBool("CUL9", true);
