@@ -64,6 +64,10 @@ public abstract class GameTest : IDisposable
         return output.ToString().Split(Environment.NewLine);
     }
 
+    /// <summary>The host's commands that press, from the main menu, Play, the city's card, the stat screen's Play and level 1, then these.</summary>
+    protected static string[] ToLevel1(int cityID, params string[] then) => new[] { "MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen " + cityID,
+        "CitySelectionState.SetIsPlayButtonClicked True", "CitySelectionState.OnClickStatPlayButton", "LevelSelection.OnClickLevel 1" }.Concat(then).ToArray();
+
     /// <summary>As the process starts them: game statics outlive the engine reset between tests.</summary>
     static void ResetProcessStatics()
     {

@@ -137,8 +137,7 @@ public class LevelTests : GameTest
         string[] served = { "wait 3", "tap Ingredient0_0", "tap Ingredient1_Raw0", "wait 5", "drag Ingredient1_Cooked0 Plate1", "drag Plate1 Customer1",
             "tap Coin_Gold", "wait 5", "drag Main Beverage Customer2", "tap Coin_Gold", "tap Ingredient0_0", "tap Ingredient1_Raw0", "wait 8",
             "drag Ingredient1_Cooked0 Plate1", "drag Plate1 Customer1", "tap Coin_Gold" };
-        string[] commands = new[] { "MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 0", "CitySelectionState.SetIsPlayButtonClicked True",
-            "CitySelectionState.OnClickStatPlayButton", "LevelSelection.OnClickLevel 1" }.Concat(served)
+        string[] commands = ToLevel1(0, served)
             .Concat(new[] { "LevelResultState.OnClickLevelSelectionButton", "LevelSelection.OnClickLevel 2" }).Concat(served)
             .Concat(new[] { "LevelResultState.OnClickLevelSelectionButton", "LevelSelection.OnBack" }).ToArray();
         string[] lines = RunHost(commands);

@@ -219,9 +219,7 @@ public class UpgradeTests : GameTest
         Global.IsSpecialItem_2_Unlocked = 1;
         Global.SI_2_Count = 0;
         Restart();
-        string[] printed = RunHost("MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 0", "CitySelectionState.SetIsPlayButtonClicked True",
-            "CitySelectionState.OnClickStatPlayButton", "LevelSelection.OnClickLevel 1", "wait 3", "tap Ingredient0_0", "tap CheeseCakeRefillButton",
-            "InGameState.DisableRefillPopupNotPurchased");
+        string[] printed = RunHost(ToLevel1(0, "wait 3", "tap Ingredient0_0", "tap CheeseCakeRefillButton", "InGameState.DisableRefillPopupNotPurchased"));
         Assert.DoesNotContain(printed, l => l.StartsWith("no button showing"));             // the popup showed, and its close was pressed
         Assert.False(InGameState.instance.refillPopup.activeSelf);
         Assert.Equal(0, Global.SI_2_Count);
@@ -237,9 +235,7 @@ public class UpgradeTests : GameTest
         Global.TacoFlanCount = 0;
         GameManager.TG = 15;
         Restart();
-        string[] printed = RunHost("MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 16", "CitySelectionState.SetIsPlayButtonClicked True",
-            "CitySelectionState.OnClickStatPlayButton", "LevelSelection.OnClickLevel 1", "wait 3", "tap HardShellTacoMaker1", "tap RefillFlanButton",
-            "UpgradeMenuState.RefillTacoFlan");
+        string[] printed = RunHost(ToLevel1(16, "wait 3", "tap HardShellTacoMaker1", "tap RefillFlanButton", "UpgradeMenuState.RefillTacoFlan"));
         Assert.Contains("shown: InGameState.refillPopup", printed);
         Assert.DoesNotContain(printed, l => l.StartsWith("script error") || l.StartsWith("command failed") || l.StartsWith("no button showing"));
         Assert.Equal(UpgradeManager.maxCountFlan, Global.TacoFlanCount);
