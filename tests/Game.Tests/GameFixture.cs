@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Runtime.Loader;
 using UnityEngine;
 
-/// <summary>Gives each test a fresh engine and its own empty data folder (Application.persistentDataPath).</summary>
+/// <summary>Gives each test a fresh engine, Global's plain values as a new process has them, and its own empty data folder (Application.persistentDataPath).</summary>
 public abstract class GameTest : IDisposable
 {
     protected readonly string dataDir = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
@@ -15,7 +15,7 @@ public abstract class GameTest : IDisposable
     {
         Directory.CreateDirectory(dataDir);
         Environment.SetEnvironmentVariable("GAME_DATA_DIR", dataDir);
-        PlayerLoop.Reset();
+        Restart();
         // a player past the city map's first-visit tutorial (J36), which would hold the first city's Play
         Global.isWelcomingOnBoardingDone = true;
     }
