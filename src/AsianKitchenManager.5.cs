@@ -20,9 +20,10 @@ public partial class AsianKitchenManager : MonoBehaviour {
         {
             // This walks the order children from the last one down to the first order slot.
             // Unity's Destroy is deferred to the end of the frame, so childCount and the indices
-            // stay stable while the loop runs. The loop does not stop after a match, so later
-            // order children are still compared against the same item.
-            for (int i = customer.childCount - 1; i > CustomerHandler.customerDefaultChildCount - 1; i--)
+            // stay stable while the loop runs. The loop stops after the first match, so one
+            // delivered item serves only one order child.
+            bool itemMatched = false;
+            for (int i = customer.childCount - 1; i > CustomerHandler.customerDefaultChildCount - 1 && !itemMatched; i--)
             {
                 // Every order child must carry a ProductDetails, or this line throws.
                 int customerOrdered = customer.GetChild(i).GetComponent<ProductDetails>().ID;
@@ -442,6 +443,7 @@ public partial class AsianKitchenManager : MonoBehaviour {
                             selectedObject = null;
                         }
                         matched = true;
+                        itemMatched = true;
 
                         // The ProductManager is reset last, after its price and XP have already
                         // been read above.
@@ -747,6 +749,7 @@ public partial class AsianKitchenManager : MonoBehaviour {
                                 }
 
                                 matched = true;
+                                itemMatched = true;
                             }
                             break; // Beverages
 
@@ -1003,6 +1006,7 @@ public partial class AsianKitchenManager : MonoBehaviour {
                                 }
 
                                 matched = true;
+                                itemMatched = true;
 
                                 ResetCustomerOrderScale();
                             }
@@ -1092,6 +1096,7 @@ public partial class AsianKitchenManager : MonoBehaviour {
                                 }
 
                                 matched = true;
+                                itemMatched = true;
                             }
                             break; // Pudding
                     }
