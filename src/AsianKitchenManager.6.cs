@@ -566,9 +566,9 @@ public partial class AsianKitchenManager : MonoBehaviour
 
 			if (tempObj.productID != -1)
 			{
-				// Each ID is stored with a trailing comma. The Contains test looks for "id," so a
-				// dish already recorded is not appended again.
-				if (!itemIDAsiaStreat.Contains(tempObj.productID + splitString))
+				// Each ID is stored with a trailing comma. The Contains test looks for ",id," in
+				// the string with a leading comma added, so a dish already recorded is not appended again.
+				if (!(splitString + itemIDAsiaStreat).Contains(splitString + tempObj.productID + splitString))
 				{
 					itemIDAsiaStreat += tempObj.productID + splitString;
 				}
