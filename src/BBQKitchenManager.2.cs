@@ -935,9 +935,15 @@ public partial class BBQKitchenManager : MonoBehaviour
 									if(CustomerHandler.instance.customerDetailsForTotal[customerID].WaitingTime /2.0f < CustomerHandler.instance.customerDetails[customerID].WaitingTime)
 									{
 										int totalBronzeTips = rootBeerTipAmount;
-										// This path does not raise the count of tipping customers,
-										// so it never triggers the tip-from-everyone mission.
+										// This path raises the count of tipping customers like the
+										// other paths, so it can trigger the tip-from-everyone mission.
 										tipAmount = totalBronzeTips;
+										Global.noOfCustomersGaveTipInALevel ++;
+										if(Global.noOfCustomersGaveTipInALevel >= CustomerHandler.instance.customerDetails.Count)
+										{
+											Global.isCollectTipFromEveryCustomerInBBQ = true;
+											MissionSystemManager.instance.CheckMissions();
+										}
 
 									}
 									CustomerHandler.instance.customerDetails[customerID].IsServed = true;
@@ -1086,6 +1092,7 @@ public partial class BBQKitchenManager : MonoBehaviour
 								{
 									selectedObject.transform.localScale = new Vector3(scaleX, scaleY, selectedObject.transform.localScale.z);
 									Destroy(selectedObject);
+									j = 0;
 									scaleX = 0f;
 									scaleY = 0f;
 									doScale = true;

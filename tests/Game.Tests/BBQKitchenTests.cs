@@ -59,4 +59,32 @@ public class BBQKitchenTests : GameTest
         AssertServedAndPaid(3);
         Assert.Empty(PlayerLoop.Exceptions);
     }
+
+    [Fact]
+    public void ARootBeerServingTheLastOfLevel10sQuickCustomersCompletesTheTipFromEveryCustomerMission()
+    {
+        Global.isMashPotatoOnBoardingDone = true;
+        StartLevel(6, 10, 4);                              // level 10 orders 216; 217 and 218; 218; 219 and 220
+        Tap(Named("PorkChopsRaw_0"));
+        RunSeconds(6);
+        Tap(Named("PorkChopsPlatesChunk"));
+        Drag(Named("PorkChops_Cooked"), Named("plate1"));
+        Drag(Named("plate1"), Seated(0));
+        Drag(Named("MashedPotato_0"), Named("Tray1"));
+        Drag(Named("HushPuppies_0"), Named("Tray2"));
+        Drag(Named("Tray1"), Seated(1));
+        Drag(Named("Tray2"), Seated(1));
+        Drag(Named("HushPuppies_0"), Named("Tray1"));
+        Drag(Named("Tray1"), Seated(2));
+        AssertServedAndPaid(0);
+        AssertServedAndPaid(1);
+        AssertServedAndPaid(2);
+        Tap(Named("Corn Dog Fryer"));
+        GameObject customer = Seated(3);
+        Drag(Named("CornDogPlate"), customer);
+        Drag(Named("Main Beverage"), customer);            // the root beer, its last item, served within half its patience
+        RunSeconds(1);
+        Assert.True(Global.isCollectTipFromEveryCustomerInBBQ);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
 }
