@@ -55,7 +55,7 @@ public partial class BBQKitchenManager : MonoBehaviour
                                         this.PutSelectedToTarget(this.hit1.collider.transform.parent);
                                     }
                                 }
-                                else if (this.selectedObject.GetComponent<IngredientDetails>().ID == 46 && this.hit1.collider.transform.parent != null && this.hit1.collider.transform.parent.GetComponent<PlateDetails>() && this.hit1.collider.transform.parent.GetComponent<PlateDetails>().ID >= 9)
+                                else if (this.selectedObject.GetComponent<IngredientDetails>() && this.selectedObject.GetComponent<IngredientDetails>().ID == 46 && this.hit1.collider.transform.parent != null && this.hit1.collider.transform.parent.GetComponent<PlateDetails>() && this.hit1.collider.transform.parent.GetComponent<PlateDetails>().ID >= 9)
                                 {
                                     this.PutSelectedToTarget(this.hit1.collider.transform.parent);
                                 }
@@ -361,8 +361,8 @@ public partial class BBQKitchenManager : MonoBehaviour
             {
                 if (this.moved)
                 {
-                    Vector3 origin = new Vector3(this.selectedObject.transform.position.x, this.selectedObject.transform.position.y, -5f);
-                    if (Physics.Raycast(origin, Vector3.forward, out this.hit1, 5f))
+                    Vector3 origin = this.selectedObject != null ? new Vector3(this.selectedObject.transform.position.x, this.selectedObject.transform.position.y, -5f) : Vector3.zero;
+                    if (this.selectedObject != null && Physics.Raycast(origin, Vector3.forward, out this.hit1, 5f))
                     {
                         // A drop onto "BG Overlay" ends the release at once, with the same skipped
                         // resets as above.
