@@ -284,10 +284,13 @@ public partial class BBQKitchenManager : MonoBehaviour {
                                 result.isScaleCustomer = true;
                             }
                         } else if (id == productId) {
-                            // Index 0 covers the six listed IDs and index 4 covers the rest. This
-                            // must stay in step with the originalScale mapping above.
+                            // Index 0 covers the six listed IDs, index 1 covers 220 and index 4
+                            // covers the rest. This must stay in step with the originalScale
+                            // mapping above.
                             int index = 0;
                             if (productId == 216 || productId == 224 || productId == 222 || productId == 234 || productId == 223 || productId == 233) {
+                            } else if (productId == 220) {
+                                index = 1;
                             } else {
                                 index = 4;
                             }
