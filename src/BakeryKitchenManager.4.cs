@@ -83,8 +83,20 @@ public partial class BakeryKitchenManager : MonoBehaviour {
                     Vector3 pos = new Vector3(selectedObject.transform.position.x, selectedObject.transform.position.y, -5);
                     if (Physics.Raycast(pos, Vector3.forward, out hit1, 5)) {
                         // The overlay covers the counter while something else is open. A drop over
-                        // it returns at once and does none of the resetting below.
+                        // it puts the item back, clears the copy and returns before the handling below.
                         if (hit1.collider.gameObject.name.Equals("BG Overlay")) {
+                            EnableItem();
+                            if (selectedObject != null) {
+                                selectedObject.transform.localScale = new Vector3(scaleX, scaleY, selectedObject.transform.localScale.z);
+                                Destroy(selectedObject);
+                                scaleX = 0;
+                                scaleY = 0;
+                                doScale = true;
+                                selectedObject = null;
+                            }
+                            canMatchWithCustomers = false;
+                            moved = false;
+                            matched = false;
                             return;
                         }
                         if (hit1.collider.gameObject.name.Contains("Plate")) {
@@ -315,9 +327,9 @@ public partial class BakeryKitchenManager : MonoBehaviour {
             }
 
             if (itemSelected.name.Contains("SpecialItem2")) {
-                // The shadow index here uses totalCakeSlices, where the donut path in
-                // OnMouseUpCustom1 uses totalDonut. It is clamped at 0 the same way.
-                int temp = Global.totalCakeSlices - Global.DonutCount;
+                // The shadow index here uses totalDonut, as the donut path in
+                // OnMouseUpCustom1 does. It is clamped at 0 the same way.
+                int temp = Global.totalDonut - Global.DonutCount;
                 if (temp < 0)
                     temp = 0;
                 SpecialItem2.instance.shadowObj[temp].gameObject.SetActive(true);
