@@ -180,9 +180,10 @@ public partial class BakeryKitchenManager : MonoBehaviour
 						case 96:
 						case 97:
 							// originalScale is filled in for any matching ID range before the
-							// prepared check. The result can carry a scale while isScaleCustomer
-							// stays false and objTransform stays unset.
-							if (scaledDeliveryItems != null)
+							// prepared check, unless an icon has already been scaled. The result
+							// can carry a scale while isScaleCustomer stays false and objTransform
+							// stays unset.
+							if (scaledDeliveryItems != null && !scaledDeliveryItems.isScaleCustomer)
 							{
 								scaledDeliveryItems.originalScale = this.deliveryItemOrignalScale[0];
 							}
@@ -232,7 +233,7 @@ public partial class BakeryKitchenManager : MonoBehaviour
 						case 127:
 						case 128:
 						case 129:
-							if (scaledDeliveryItems != null)
+							if (scaledDeliveryItems != null && !scaledDeliveryItems.isScaleCustomer)
 							{
 								scaledDeliveryItems.originalScale = this.deliveryItemOrignalScale[5];
 							}
