@@ -18,10 +18,11 @@ public partial class BakeryKitchenManager : MonoBehaviour
         {
             // The loop runs backward so that destroying a matched order child cannot shift the
             // index of a slot still to be visited. Destroy is deferred to the end of the frame, so
-            // childCount does not drop during this call anyway. The loop does not stop after a
-            // match, so a second order slot for the same product can also match the same item
-            // within one call, and the item would be billed twice.
-            for (int i = customer.childCount - 1; i > CustomerHandler.customerDefaultChildCount - 1; i--)
+            // childCount does not drop during this call anyway. The loop stops after the first
+            // match, so a second order slot for the same product is not served and billed by the
+            // same item.
+            bool orderServed = false;
+            for (int i = customer.childCount - 1; i > CustomerHandler.customerDefaultChildCount - 1 && !orderServed; i--)
             {
                 // Every child at or above the default count must carry a ProductDetails component.
                 // Otherwise this line throws before any check on the item is made.
@@ -517,6 +518,7 @@ public partial class BakeryKitchenManager : MonoBehaviour
                             selectedObject = null;
                         }
                         matched = true;
+                        orderServed = true;
                         // The ProductManager is reset last, after its price, XP and ID have been
                         // read above.
                         item.GetComponent<ProductManager>().Reset();
@@ -803,6 +805,7 @@ public partial class BakeryKitchenManager : MonoBehaviour
                                         selectedObject = null;
                                     }
                                     matched = true;
+                                    orderServed = true;
                                 }
                             }
                             break;
@@ -1048,6 +1051,7 @@ public partial class BakeryKitchenManager : MonoBehaviour
 
                                     }
                                     matched = true;
+                                    orderServed = true;
                                     // ResetCustomerOrderScale is also called at 865, and again at
                                     // 970 when matched is set.
                                     ResetCustomerOrderScale();
@@ -1135,6 +1139,7 @@ public partial class BakeryKitchenManager : MonoBehaviour
                                         selectedObject = null;
                                     }
                                     matched = true;
+                                    orderServed = true;
                                 }
                                 break;
                             }
