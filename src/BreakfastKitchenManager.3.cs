@@ -618,6 +618,16 @@ public partial class BreakfastKitchenManager : MonoBehaviour
                                         {
                                             selectedObject.transform.parent.GetComponent<FryingPanDetails>().ResetAfterPuttingInRightPlace();
                                         }
+                                        else if (selectedObject.transform.parent != null)
+                                        {
+                                            if (selectedObject.transform.parent.name.Contains("Storage"))
+                                            {
+                                                selectedObject.transform.parent.GetComponent<BoxCollider>().enabled = true;
+                                                selectedObject.GetComponent<IngredientDetails>().ID = -1;
+                                                selectedObject.GetComponent<IngredientDetails>().price = 0;
+                                                selectedObject.name = "Cooked Ingredients";
+                                            }
+                                        }
 
                                         // Items fed from the auto cooker stay where they are. Only
                                         // items from other sources are moved back to itemPos.
