@@ -261,7 +261,7 @@ public partial class BreakfastKitchenManager : MonoBehaviour {
 		}
 		DisableAllParticles ();
 
-		if (Global.CornUnlocked == 1) {
+		if (Global.PancakeUnlocked != 0) {
 			int id = UpgradeManager.productUpgradePerCity [Global.cityID].productUpgrade [1].upgradeLevel;
 			appetizerRaw [id].SetActive (true);
 
