@@ -35,8 +35,8 @@ public partial class BreakfastKitchenManager : MonoBehaviour
                 // pancake and pastry carry only ProductDetails and take the else branch below.
                 if (item.GetComponent<ProductManager>())
                 {
-                    // The same dish could match several order children; nothing stops the loop
-                    // after the first match, so each matching child is credited.
+                    // A matched dish's ProductManager is reset at the end of this branch, so the
+                    // same dish cannot match a second order child.
                     if (item.GetComponent<ProductManager>().productID == no)
                     {
                         DailyQuestManager.OnEventForQuest(e_QUEST_TYPE.Dishes, e_QUEST_SUB_TYPE.None, -1, -1);
@@ -618,6 +618,7 @@ public partial class BreakfastKitchenManager : MonoBehaviour
                             selectedObject = null;
                         }
                         matched = true;
+                        i = CustomerHandler.customerDefaultChildCount;
                     }
                     break;
 
@@ -838,6 +839,7 @@ public partial class BreakfastKitchenManager : MonoBehaviour
                         }
                         matched = true;
                         ResetCustomerOrderScale();
+                        i = CustomerHandler.customerDefaultChildCount;
                     }
                     break;
 
