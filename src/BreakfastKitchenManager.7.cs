@@ -137,7 +137,7 @@ public partial class BreakfastKitchenManager : MonoBehaviour
                         // from the ingredientUpgrade slots used for pricing.
                         AutoCookerManager.instance.ResetAfterPuttingOnRightPlace(1);
                     }
-                    if (selectedObject.name.Contains("Eggs"))
+                    if (selectedObject.name.Contains("Eggs") || selectedObject.name.Contains(eggBurnt))
                     {
                         AutoCookerManager.instance.ResetAfterPuttingOnRightPlace(0);
                     }
