@@ -287,7 +287,7 @@ public class DailyQuestUIHandler : MonoBehaviour
         // only until OnBoardingShown is set.
         if (!OnBoardingShown && isMainMenuScene && showOnBoardingInCitySelection)
         {
-            _timer -= Time.unscaledTime;
+            _timer -= Time.unscaledDeltaTime;
             // Runs only when the countdown has run out and city selection reports no blocking
             // popup.
             if (_timer <= 0 && CitySelectionState.instance.isAnyPopUpNotActiveForDailyQuest())
@@ -609,7 +609,7 @@ public class DailyQuestUIHandler : MonoBehaviour
                 break;
             // This step hides the dailyQuestClaim hint and then shows claim instruction 1.
             // Instruction 2 is the end of that chain.
-            case InGameBoardingIDs.dailyQuestProgressRewardClaim:
+            case InGameBoardingIDs.dailyQuestClaim:
                 OnBoarding.instance.HideInGameOnBoarding(InGameBoardingIDs.dailyQuestClaim);
                 OnBoarding.instance.onBoardingPlaying = true;
                 OnBoarding.instance.DisplayInGameOnBoarding(InGameBoardingIDs.dailyQuestClaim_ins1);

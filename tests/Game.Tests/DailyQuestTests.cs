@@ -169,6 +169,29 @@ public class DailyQuestTests : GameTest
     }
 
     [Fact]
+    public void TheMilestonesClaimStepOfTheQuestTutorialOutlastsATapOnThePanelAndEndsAtItsClaim()
+    {
+        // the quest tutorial done up to the milestone's claim, which yesterday's quests reached
+        Global.isAchievementOnBoardingDone = true;
+        Global.isDailyQuestGeneralOnBoardingDone = true;
+        Global.isDailyQuestClaimOnBoardingDone = true;
+        Global.isDailyQuestAfterClaimInstructionOnBoardingDone = true;
+        PlayerPrefs.SetString("DailyQuestPBSaveData", "{\"m_Quest\": [{\"m_bIsCompleted\": true, \"m_iQuestID\": 1, \"mDailyQuestType\": 1, "
+            + "\"m_iTarget\": 1, \"m_iProgression\": 1, \"m_iCoinRewards\": 50, \"m_iDailyQuestArrayID\": 0}], "
+            + "\"mKeys\": [\"isQuestPickedAfterRefresh\", \"iTotalQuestClaimedOverAll\", \"strNextQuestRefreshTime\"], \"mValues\": [{\"mType\": 0, \"str_SavedValue\": \"1\"}, "
+            + "{\"mType\": 0, \"str_SavedValue\": \"2\"}, {\"mType\": 1, \"str_SavedValue\": \"" + DateTime.Today.ToString("o") + "\"}]}");
+        Restart();
+
+        // the step points at the milestone's claim in the open panel; a tap beside it leaves it there
+        string[] output = RunHost(false, "DailyQuestUIHandler.CloseUnlockedQuestUI", "DailyQuestUIHandler.OnClickShowUIButton", "wait 1",
+            "DailyQuestUIHandler.OnBoardingClick", "DailyQuestUIHandler.OnHUDClaim");
+        Assert.Contains("onboarding step: dailyQuestProgressRewardClaim", output);
+        Assert.True(Global.isDailyQuestClaimProgressReward);
+        Assert.False(OnBoarding.instance.onBoardingPlaying);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
     public void TheNoInternetPagesRetryShowsTheLoadingScreenAndBuildsThePageAgain()
     {
         // offline, the quest tutorial not begun: the quest page shows the no-internet page

@@ -90,7 +90,7 @@ public class StartTests : GameTest
         try
         {
             printed = RunHost("DailyQuestUIHandler.CloseAutoRewardForPartyBus", "InAppPurchaseScript.UpdateCoinsAndGoldAfterAnim gempack6",
-                "MainMenuState.OnClickPlayButton 0", "wait 1", "DailyQuestUIHandler.CloseAutoRewardForPartyBus");
+                "MainMenuState.OnClickPlayButton 0", "wait 10", "DailyQuestUIHandler.CloseAutoRewardForPartyBus");
         }
         finally
         {
