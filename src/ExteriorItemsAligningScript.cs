@@ -25,9 +25,9 @@ public class ExteriorItemsAligningScript : MonoBehaviour
             }
             else if (transform.Find(name + " "))
             {
-                transform.Find(name).transform.localPosition = myChild[i].childPos;
-                transform.Find(name).transform.localScale = myChild[i].chilScale;
-                transform.Find(name).transform.localRotation = Quaternion.Euler(myChild[i].chilRot);
+                transform.Find(name + " ").transform.localPosition = myChild[i].childPos;
+                transform.Find(name + " ").transform.localScale = myChild[i].chilScale;
+                transform.Find(name + " ").transform.localRotation = Quaternion.Euler(myChild[i].chilRot);
             }
         }
     }
