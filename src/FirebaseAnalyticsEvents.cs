@@ -99,7 +99,7 @@ public class FirebaseAnalyticsEvents : MonoBehaviour
 
         
         // Set a User ID for use in Analytics reports.
-        FirebaseAnalytics.SetUserId("uber_user_510");
+        FirebaseAnalytics.SetUserId(SystemInfo.deviceUniqueIdentifier);
 
         // Handlers are attached before isFirebaseInitialized is set, so a true flag means
         // messaging events are already wired.
