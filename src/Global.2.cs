@@ -330,15 +330,15 @@ public partial class Global {
 	}
 
 	/// <summary>
-	/// This reads and writes the same key as NoOfMainDishesServedInAsianStreat, so the two
-	/// properties always hold the same value and a write through either one changes both.
+	/// This reads and writes its own key, separate from NoOfMainDishesServedInAsianStreat, so the
+	/// two properties hold independent values.
 	/// </summary>
 	public static int NoOfCustomersServedInAsiaStreat { 
 		get{ 
-			return GetSecureInt ("NoOfMainDishesServedInAsianStreat",0);
+			return GetSecureInt ("NoOfCustomersServedInAsiaStreat",0);
 		}  
 		set{ 
-			PlayerPrefs.SetInt ("NoOfMainDishesServedInAsianStreat",Shuffle(value));
+			PlayerPrefs.SetInt ("NoOfCustomersServedInAsiaStreat",Shuffle(value));
 		} 
 	}
 
