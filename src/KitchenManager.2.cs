@@ -9,8 +9,8 @@ public partial class KitchenManager : MonoBehaviour {
     /// <summary>
     /// Matches the dragged item against the order items attached to the customer and, on a match,
     /// bills the customer, updates counters, quests and achievements, and sends the customer off
-    /// once the whole order is served. It runs for each order child and can match more than one of
-    /// them on a single drop.
+    /// once the whole order is served. It runs over the order children, and a single drop serves
+    /// one of them.
     /// </summary>
     private void CheckProduct(Transform customer, Transform item) {
 		// Children up to customerDefaultChildCount are the customer's own objects. Only the
@@ -576,6 +576,8 @@ public partial class KitchenManager : MonoBehaviour {
 							if ((tempProduct == ((int)Customer02ServedItemID.COFFEE))  && (!Global.IsFTUECustomer02CoffeeDragSuccessEventRegistered)) {	//Customer 02 is to be served Coffee
 								Global.IsFTUECustomer02CoffeeDragSuccessEventRegistered = true;
 							}
+							// One drink serves one order child, so the remaining children are not visited.
+							i = CustomerHandler.customerDefaultChildCount;
 						}
 						break;
 					// The potato wedges case updates the garlic bread counters and sets itemServed
@@ -763,6 +765,8 @@ public partial class KitchenManager : MonoBehaviour {
 							// Called a second time here. This has no further effect beyond the
 							// earlier call.
 							ResetCustomerOrderScale ();
+							// One garlic bread serves one order child, so the remaining children are not visited.
+							i = CustomerHandler.customerDefaultChildCount;
 						}
 						break;
 					// The special item is billed only when it was ordered and has not timed out.

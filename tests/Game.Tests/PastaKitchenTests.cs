@@ -98,4 +98,26 @@ public class PastaKitchenTests : GameTest
         Assert.True(CustomerHandler.instance.customerDetails[3].BillAmount > 0);
         Assert.Empty(PlayerLoop.Exceptions);
     }
+
+    [Fact]
+    public void OneCoffeeServesOneOfTwoCoffeesOrdered()
+    {
+        Global.isPastaOnBoardingDone = true;
+        Global.isCoffeeOnBoardingDone = true;
+        EnterCity(0);
+        CustomerDetails second = LevelHandler.instance.levelDetails[0].customerDetails[1];
+        second.noOfItems = 2;                              // the second customer orders two coffees
+        second.itemID = new[] { 4, 4 };
+        MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
+        GameObject customer = Seated(1);
+        GameObject coffee = GameObject.Find("Main Beverage");
+        int price = coffee.GetComponent<ProductDetails>().price;
+        Drag(coffee, customer);
+        CustomerDetail order = CustomerHandler.instance.customerDetails[1];
+        Assert.Equal(new[] { 4 }, order.ItemID);
+        Assert.Equal(1, order.NumberOfItemOrdered);
+        Assert.Equal(price, order.BillAmount);
+        Assert.False(order.IsServed);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
 }
