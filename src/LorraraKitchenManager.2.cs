@@ -675,6 +675,8 @@ public partial class LorraraKitchenManager : MonoBehaviour {
                                     selectedObject = null;
                                 }
                                 matched = true;
+                                // One delivery matches one order entry, so the order loop ends here.
+                                i = CustomerHandler.customerDefaultChildCount;
                             }
                             break;
                         case 64:
@@ -922,6 +924,8 @@ public partial class LorraraKitchenManager : MonoBehaviour {
                                 }
                                 matched = true;
                                 ResetCustomerOrderScale();
+                                // One delivery matches one order entry, so the order loop ends here.
+                                i = CustomerHandler.customerDefaultChildCount;
                             }
                             break;
                         case 65:
