@@ -548,6 +548,13 @@ public partial class LorraraKitchenManager : MonoBehaviour
                                         {
                                             selectedObject.transform.parent.GetComponent<FryingPanDetails>().ResetAfterPuttingInRightPlace();
                                         }
+                                        else if (selectedObject.transform.parent != null && selectedObject.transform.parent.name.Contains("Storage"))
+                                        {
+                                            selectedObject.transform.parent.GetComponent<BoxCollider>().enabled = true;
+                                            selectedObject.GetComponent<IngredientDetails>().ID = -1;
+                                            selectedObject.GetComponent<IngredientDetails>().price = 0;
+                                            selectedObject.name = "Cooked Ingredients";
+                                        }
                                         // Objects held by the auto-cooker are not moved to
                                         // itemPos. The auto-cooker reset below repositions them.
                                         if (!selectedObject.transform.parent.parent.GetComponent<AutoCookerManager>())
