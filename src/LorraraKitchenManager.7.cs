@@ -73,9 +73,8 @@ public partial class LorraraKitchenManager : MonoBehaviour
                     else if (selectedObject.name.Equals(quesiDilla))
                     {
                         var parent = t.Find("Item");
-                        // A quesadilla is blocked by 16 or 15. In PutSelectedToTarget1 the pan
-                        // branch checks 14 and 15 instead, so keep the two methods in step when
-                        // changing a rule.
+                        // A quesadilla is blocked by 16 or 15. PutSelectedToTarget1 uses the same
+                        // pair, so keep the two methods in step when changing a rule.
                         if (!parent.GetComponent<ProductManager>().ingredientIDs.Contains(16) && !parent.GetComponent<ProductManager>().ingredientIDs.Contains(15))
                         {
                             selectedObject.transform.parent.GetComponent<FryingPanDetails>().ResetAfterPuttingInRightPlace();
@@ -334,9 +333,9 @@ public partial class LorraraKitchenManager : MonoBehaviour
                     else if (selectedObject.name.Equals(quesiDilla))
                     {
                         var parent = t.Find("Item");
-                        // In this pan branch a quesadilla is blocked by 14 or 15. The cooker
-                        // branch below uses 16 or 15.
-                        if (!parent.GetComponent<ProductManager>().ingredientIDs.Contains(14) && !parent.GetComponent<ProductManager>().ingredientIDs.Contains(15))
+                        // In this pan branch a quesadilla is blocked by 16 or 15, as in the
+                        // cooker branch below.
+                        if (!parent.GetComponent<ProductManager>().ingredientIDs.Contains(16) && !parent.GetComponent<ProductManager>().ingredientIDs.Contains(15))
                         {
                             selectedObject.transform.parent.GetComponent<FryingPanDetails>().ResetAfterPuttingInRightPlace();
                             selectedObject.transform.position = itemPos;
