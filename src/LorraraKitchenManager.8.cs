@@ -617,9 +617,9 @@ public partial class LorraraKitchenManager : MonoBehaviour {
 			ProductManager checkItemProductID = slab [i].transform.GetChild (0).GetComponent<ProductManager> ();
 			if (checkItemProductID.productID != -1)
 			{
-				// Each product ID is appended with a trailing "|" only if that text is not already
-				// present.
-				if (!itemIDTexMex.Contains(checkItemProductID.productID + "|"))
+				// Each product ID is appended with a trailing "|" only if that ID is not already
+				// listed.
+				if (!("|" + itemIDTexMex).Contains("|" + checkItemProductID.productID + "|"))
 					itemIDTexMex +=checkItemProductID.productID + "|";
 			}
 
