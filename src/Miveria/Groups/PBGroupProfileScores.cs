@@ -16,8 +16,8 @@ namespace Miveria.Groups
         }
 
         /// <summary>
-        /// Each value must be a boxed double; an integer from JSON (Int64) throws
-        /// InvalidCastException.
+        /// Each value must be numeric; an integer from JSON (Int64) is converted
+        /// to double.
         /// </summary>
         internal void set(IDictionary<string, object> data)
         {
@@ -25,7 +25,7 @@ namespace Miveria.Groups
             IDictionary<string, object> scoreun = (IDictionary<string, object>)data;
             foreach (KeyValuePair<string, object> kvp in scoreun)
             {
-                scores.Add(kvp.Key, (double)kvp.Value);
+                scores.Add(kvp.Key, System.Convert.ToDouble(kvp.Value));
             }
         }
 
