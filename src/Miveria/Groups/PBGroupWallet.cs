@@ -36,9 +36,8 @@ namespace Miveria.Groups
             IDictionary<string, object> wlist = (IDictionary<string, object>)data["currencies"];
             foreach (KeyValuePair<string, object> kvp in wlist)
             {
-                // Each balance must be a boxed double; an Int64 from JSON throws and leaves the
-                // wallet partly filled after the Clear.
-                currencies.Add(kvp.Key, (double)kvp.Value);
+                // Each balance may be boxed as a double or as an Int64 from JSON; both convert to double.
+                currencies.Add(kvp.Key, System.Convert.ToDouble(kvp.Value));
             }
         }
         /// <summary>
