@@ -308,9 +308,8 @@ public partial class NewMissionManager : MonoBehaviour
 		var mycityID = Global.cityID;
 		var missionID = missionSetID;
 
-		// Only isUnlocked is tested here, so a claimed mission can be claimed again and add its
-		// coins again.
-		if (_newMissionLIst[mycityID][missionSetID].isUnlocked)
+		// Only an unlocked mission that has not been claimed yet can be claimed and add its coins.
+		if (_newMissionLIst[mycityID][missionSetID].isUnlocked && !_newMissionLIst[mycityID][missionSetID].isClaimed)
 		{
 			if (mycityID == 0 && !Global.IsFTUENonLinear_MissionFTUE)
 			{
