@@ -258,7 +258,7 @@ public class NotificationManager : MonoBehaviour
         #region Nudge For Location
         for (int i = 0; i < nudgeLocationNotification.Length; i++)
         {
-            AndroidNative.instance.SendNotification(nudgeOnboardingNotification[i].notificationName, nudgeLocationNotification[i].notificationTitle, nudgeLocationNotification[i].notificationMessage, FIREINTERVAL, Global.nudgeLocationIDs[i], activity, "", "notify_icon_small", notificationSound);
+            AndroidNative.instance.SendNotification(nudgeLocationNotification[i].notificationName, nudgeLocationNotification[i].notificationTitle, nudgeLocationNotification[i].notificationMessage, FIREINTERVAL, Global.nudgeLocationIDs[i], activity, "", "notify_icon_small", notificationSound);
             notificationID++;
         }
         #endregion
