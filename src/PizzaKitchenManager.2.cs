@@ -638,6 +638,8 @@ public partial class PizzaKitchenManager : MonoBehaviour
 								selectedObject = null;
 							}
 							matched = true;
+							// One drink fills one bubble, so the walk over the bubbles ends here.
+							i = CustomerHandler.customerDefaultChildCount;
 							if (!Global.IsFTUECustomer02CoffeeDragSuccessEventRegistered)
 							{
 								Global.IsFTUECustomer02CoffeeDragSuccessEventRegistered = true;
@@ -839,6 +841,8 @@ public partial class PizzaKitchenManager : MonoBehaviour
 								selectedObject = null;
 							}
 							matched = true;
+							// One side item fills one bubble, so the walk over the bubbles ends here.
+							i = CustomerHandler.customerDefaultChildCount;
 							ResetCustomerOrderScale();
 						}
 						break;
