@@ -273,7 +273,7 @@ public partial class PizzaKitchenManager : MonoBehaviour {
 							float scaleEffectY = Mathf.Clamp(customer.GetChild (i).transform.localScale.y * scaleOnDrag,deliveryItemOrignalScale[5],deliveryItemOrignalScale[5]+maxScaledSizeOfDeliveryItem);
 							customer.GetChild (i).transform.localScale = new Vector3 (scaleEffectX, scaleEffectY, customer.GetChild (i).transform.localScale.z);
 								ans.objTransform = customer.GetChild (i).transform;							
-								ans.originalScale = deliveryItemOrignalScale [3];
+								ans.originalScale = deliveryItemOrignalScale [5];
 								ans.isScaleCustomer = true;
 							}
 							break;
