@@ -278,8 +278,8 @@ public class PizzaOven : MonoBehaviour
 				}
 			}
 			if (cakeBase != null) {
-				// Both cake shapes read their base sprite level from upgrade slot 1 here, while
-				// the cooked square base reads slot 0.
+				// The round base reads its sprite level from upgrade slot 1 and the square base
+				// below from slot 0, as the cooked bases do.
 				IngredientUpgrade iu=UpgradeManager.ingredientUpgardePerCity [Global.cityID].ingredientUpgrade [1];
 				cakeBase.gameObject.SetActive (true);
 				cakeBase.GetComponent<SpriteRenderer> ().enabled = true;
@@ -341,7 +341,7 @@ public class PizzaOven : MonoBehaviour
 				}
 			}
 			if (cakeBase != null) {
-				IngredientUpgrade iu=UpgradeManager.ingredientUpgardePerCity [Global.cityID].ingredientUpgrade [1];
+				IngredientUpgrade iu=UpgradeManager.ingredientUpgardePerCity [Global.cityID].ingredientUpgrade [0];
 				cakeBase.gameObject.SetActive (true);
 				cakeBase.GetComponent<SpriteRenderer> ().enabled = true;
 				cakeBase.GetComponent<SpriteRenderer> ().sprite=BakeryKitchenManager.instance.squareCakeBaseSprite[iu.upgradeLevel];
