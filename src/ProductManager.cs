@@ -4438,13 +4438,13 @@ public class ProductManager : MonoBehaviour
 		productPrice = 0;
 
 		// Taco plates price from the capacity of appliance slot 4 plus the preparation time of
-		// appliance slot 3. The latter is indexed with slot 4's upgrade level. Chips plates use
+		// appliance slot 3 at its own upgrade level. Chips plates use
 		// the capacity of appliance slot 2.
 		if (index >= 0 && index <= 5)
 		{
 			var iu = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4];
 			var iu4 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[3];  
-			productPrice = iu.capacity[iu.upgradeLevel] + iu4.preprationTime[iu.upgradeLevel];
+			productPrice = iu.capacity[iu.upgradeLevel] + iu4.preprationTime[iu4.upgradeLevel];
 		} else if(index >= 6 && index <= 8)
 		{
 			var iu = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[2];
