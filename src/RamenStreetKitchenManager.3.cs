@@ -605,6 +605,12 @@ public partial class RamenStreetKitchenManager : MonoBehaviour
                                         varTip = globalTip;
                                         tip = varTip;
 
+                                        Global.noOfCustomersGaveTipInALevel++;
+                                        if (Global.noOfCustomersGaveTipInALevel >= (CustomerHandler.instance.customerDetails.Count))
+                                        {
+                                            Global.isCollectTipFromEveryCustomerInRamenStreet = true;
+                                            MissionSystemManager.instance.CheckMissions();
+                                        }
                                     }
 
 
@@ -760,6 +766,8 @@ public partial class RamenStreetKitchenManager : MonoBehaviour
                                 }
 
                                 matched = true;
+                                // One drink serves one order bubble, so the scan ends here.
+                                i = 0;
                             }
                             break;
 

@@ -70,4 +70,15 @@ public class RamenStreetKitchenTests : GameTest
         AssertServedAndPaid(5);
         Assert.Empty(PlayerLoop.Exceptions);
     }
+
+    [Fact]
+    public void ACustomerServedInTimeWithTheKombuchaTeaAloneCountsForTheMissionOfTipsFromEveryCustomer()
+    {
+        Global.isRamenStreetLevel1OnBoardingDone = true;
+        StartLevel(15, 25, 36);                            // the fifth customer orders the kombucha tea (679) alone
+        Global.noOfCustomersGaveTipInALevel = CustomerHandler.instance.customerDetails.Count - 1;   // every other customer served in time to tip
+        Drag(Named("Main Beverage"), Seated(4));
+        Assert.True(NewMissionManager._newMissionLIst[15][1].isUnlocked);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
 }
