@@ -353,31 +353,30 @@ public partial class RamenStreetKitchenManager : MonoBehaviour
             for (int j = CustomerHandler.instance.Customers[customerID].childCount - 1; j >= CustomerHandler.customerDefaultChildCount; j--)
             {
                 string childName = CustomerHandler.instance.Customers[customerID].GetChild(j).gameObject.name;
-                // The first two name groups differ from the ones in the method for all customers,
-                // while the later single names are the same, so a change to one list does not
-                // carry over to the other method.
-                if (childName == "217" ||
-                    childName == "218" ||
-                    childName == "225" ||
-                    childName == "226" ||
-                    childName == "227" ||
-                    childName == "228" ||
-                    childName == "229" ||
-                    childName == "230" ||
-                    childName == "235" ||
-                    childName == "236" ||
-                    childName == "237" ||
-                    childName == "238" ||
-                    childName == "239")
+                // The name groups are the same as the ones in the method for all customers, but a
+                // change to one list does not carry over to the other method.
+                if (childName == "676" ||
+                    childName == "677" ||
+                    childName == "684" ||
+                    childName == "685" ||
+                    childName == "686" ||
+                    childName == "687" ||
+                    childName == "688" ||
+                    childName == "689" ||
+                    childName == "695" ||
+                    childName == "694" ||
+                    childName == "696" ||
+                    childName == "697" ||
+                    childName == "698")
                 {
                     CustomerHandler.instance.Customers[customerID].GetChild(j).localScale = new Vector3(deliveryItemOrignalScale[4], deliveryItemOrignalScale[4], 1.0f);
                 }
-                else if (childName == "216" ||
-                    childName == "224" ||
-                    childName == "222" ||
-                    childName == "234" ||
-                    childName == "223" ||
-                    childName == "233")
+                else if (childName == "675" ||
+                    childName == "683" ||
+                    childName == "681" ||
+                    childName == "693" ||
+                    childName == "682" ||
+                    childName == "692")
                 {
                     CustomerHandler.instance.Customers[customerID].GetChild(j).localScale = new Vector3(deliveryItemOrignalScale[0], deliveryItemOrignalScale[0], 1.0f);
                 }
