@@ -65,7 +65,7 @@ public partial class RamenStreetKitchenManager : MonoBehaviour
                                         PutSelectedToTarget(hit1.collider.transform.parent);
                                     }
                                 }
-                                else if (selectedObject.GetComponent<IngredientDetails>().ID == 119)
+                                else if (selectedObject.GetComponent<IngredientDetails>() && selectedObject.GetComponent<IngredientDetails>().ID == 119)
                                 {
                                     if (hit1.collider.transform.parent != null && hit1.collider.transform.parent.GetComponent<PlateDetails>()&& hit1.collider.transform.parent.GetComponent<PlateDetails>().ID>=9)
                                         //check if the product already exist in the plate BOWL
@@ -382,7 +382,7 @@ public partial class RamenStreetKitchenManager : MonoBehaviour
 
             if (inputType == InputType.SelectAndPut)
             {
-                if (moved)
+                if (moved && selectedObject != null)
                 {
                     Vector3 rayPos = new Vector3(selectedObject.transform.position.x, selectedObject.transform.position.y, -5f);
                     if (Physics.Raycast(rayPos, Vector3.forward, out hit1, 5f))
