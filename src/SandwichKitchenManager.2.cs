@@ -169,9 +169,9 @@ public partial class SandwichKitchenManager : MonoBehaviour
                         Sprite spriteName = hit1.collider.gameObject.transform.GetChild(0).GetComponent<SpriteRenderer>().sprite;
                         if (spriteName != null)
                         {
-                            // These tests are joined by OR, so the condition holds for every
-                            // sprite name.
-                            if (!spriteName.name.Contains("Quesadilla") || !spriteName.name.Equals("ChickenSteak") || !spriteName.name.Equals("Chimichanga") || !spriteName.name.Equals("SourCream") || !spriteName.name.Contains("Salad") || !spriteName.name.Contains("Rice"))
+                            // These tests are joined by AND, so the condition holds only when
+                            // the plate holds none of these dishes.
+                            if (!spriteName.name.Contains("Quesadilla") && !spriteName.name.Equals("ChickenSteak") && !spriteName.name.Equals("Chimichanga") && !spriteName.name.Equals("SourCream") && !spriteName.name.Contains("Salad") && !spriteName.name.Contains("Rice"))
                             {
                                 ResetPlateScale();
                                 // Plates with ID under 3 are scaled from platesOrignalScale and
@@ -232,7 +232,7 @@ public partial class SandwichKitchenManager : MonoBehaviour
                             int level = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[4].upgradeLevel;
                             int level1 = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[0].upgradeLevel;
 
-                            if (!spriteName.name.Contains("Quesadilla") || !spriteName.name.Equals("Chickensteak") || !spriteName.name.Equals("Chimichanga") || !spriteName.name.Equals("SourCream") || !spriteName.name.Contains("Salad") || !spriteName.name.Contains("Rice"))
+                            if (!spriteName.name.Contains("Quesadilla") && !spriteName.name.Equals("Chickensteak") && !spriteName.name.Equals("Chimichanga") && !spriteName.name.Equals("SourCream") && !spriteName.name.Contains("Salad") && !spriteName.name.Contains("Rice"))
                             {
                                 // Before a plate is enlarged, slabs from index 3 onward go back to
                                 // platesOrignalScale, so only one plate looks highlighted. Slabs 0
@@ -286,7 +286,7 @@ public partial class SandwichKitchenManager : MonoBehaviour
                         if (spriteName != null)
                         {
 
-                            if (!spriteName.name.Contains("Quesadilla") || !spriteName.name.Equals("Chickensteak") || !spriteName.name.Equals("Chimichanga") || !spriteName.name.Equals("SourCream") || !spriteName.name.Contains("Salad") || !spriteName.name.Contains("Rice"))
+                            if (!spriteName.name.Contains("Quesadilla") && !spriteName.name.Equals("Chickensteak") && !spriteName.name.Equals("Chimichanga") && !spriteName.name.Equals("SourCream") && !spriteName.name.Contains("Salad") && !spriteName.name.Contains("Rice"))
                             {
                                 for (int i = 3; i < slab.Length; i++)
                                 {
