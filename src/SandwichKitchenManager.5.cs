@@ -12,7 +12,8 @@ public partial class SandwichKitchenManager : MonoBehaviour
 		{
 			// Children past customerDefaultChildCount are order bubbles. They are scanned from the
 			// last one back, and each one carrying ProductDetails is tested against the item.
-			for (int j = customer.childCount - 1; j > CustomerHandler.customerDefaultChildCount - 1; j--)
+			bool served = false;
+			for (int j = customer.childCount - 1; j > CustomerHandler.customerDefaultChildCount - 1 && !served; j--)
 			{
 				if (customer.GetChild(j).GetComponent<ProductDetails>() != null)
 				{
@@ -667,6 +668,7 @@ public partial class SandwichKitchenManager : MonoBehaviour
 									selectedObject = null;
 								}
 								matched = true;
+								served = true;
 							}
 							break;
 							case 187: //main starters
@@ -874,6 +876,7 @@ public partial class SandwichKitchenManager : MonoBehaviour
 								}
 								
 								matched = true;
+								served = true;
 							// Scales are reset a second time here. The first call sits above,
 							// before the children are destroyed.
 							ResetCustomerOrderScale ();
