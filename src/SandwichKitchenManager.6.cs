@@ -73,7 +73,7 @@ public partial class SandwichKitchenManager : MonoBehaviour
 			// destroyed. It is returned to its pan position and rescaled instead.
 			if (selectedObject.name.Equals(quesadilla) || selectedObject.name.Equals(quesadillaBurnt) || selectedObject.name.Equals(chickenSteak) || selectedObject.name.Equals(chickenSteakBurnt) || selectedObject.name.Equals(chimichanga) || selectedObject.name.Equals(chimichangaBurnt))
 			{
-				if (selectedObject.name.Contains(quesadilla))
+				if (selectedObject.name.Equals(quesadilla))
 				{
 					// The zero-coin achievement is checked before coinsLost is set, so it sees the
 					// coin count from before this discard.
@@ -93,7 +93,7 @@ public partial class SandwichKitchenManager : MonoBehaviour
 					scoreDeductionAnimator.SetTrigger("DeductTrigger");
 					GameManager.coinsLost = ingredientUpgrade.price[ingredientUpgrade.upgradeLevel];
 				}
-				else if (selectedObject.name.Contains(chickenSteak))
+				else if (selectedObject.name.Equals(chickenSteak))
 				{
 					if (GameManager.coinsCollected <= 0)
 					{
@@ -108,7 +108,7 @@ public partial class SandwichKitchenManager : MonoBehaviour
 					scoreDeductionAnimator.SetTrigger("DeductTrigger");
 					GameManager.coinsLost = ingredientUpgrade.price[ingredientUpgrade.upgradeLevel];
 				}
-				else if (selectedObject.name.Contains(chimichanga))
+				else if (selectedObject.name.Equals(chimichanga))
 				{
 					if (GameManager.coinsCollected <= 0)
 					{
@@ -645,7 +645,7 @@ public partial class SandwichKitchenManager : MonoBehaviour
 			// Each non-empty slab adds its product ID followed by '|' only when that text is not
 			// already present. The list is persisted, so it accumulates across levels and sessions
 			// rather than per call.
-			if ((pasta.productID != -1) && (!itemIDTexMex.Contains(pasta.productID + "|")))
+			if ((pasta.productID != -1) && (!("|" + itemIDTexMex).Contains("|" + pasta.productID + "|")))
 			{
 				itemIDTexMex = itemIDTexMex + pasta.productID + "|";
 			}
