@@ -327,7 +327,14 @@ public class ServerIAPHandler : MonoBehaviour
 			// Resetting the stored version to "0" makes it differ from any live version, so the
 			// next start tries the server again.
 			serverControlFileLocalVersion = "0";
+			string failedJSON = serverControlFullJSON;
 			StartCoroutine(DownloadData(serverControlDataLocalPath));
+			// When the cached file is the data that failed, the copy shipped in Resources is used.
+			if (serverControlFullJSON == failedJSON)
+			{
+				serverControlJSONData = Resources.Load<TextAsset>("ServerControlData").ToString();
+				serverControlFullJSON = serverControlJSONData;
+			}
 			_node = JSON.Parse(serverControlJSONData);
 		}
 
@@ -797,7 +804,13 @@ public class ServerIAPHandler : MonoBehaviour
 			AssetBundleData = null;
 			AssetBundleData = byteData;
 
-			AssetBundle _bundle = AssetBundle.LoadFromMemory(byteData);
+			AssetBundle _bundle = string.IsNullOrEmpty(download_assetbundle.error) ? AssetBundle.LoadFromMemory(byteData) : null;
+			if (_bundle == null || !string.IsNullOrEmpty(www_server_control.error) || !string.IsNullOrEmpty(www_localization.error))
+			{
+				download_assetbundle.Dispose();
+				yield return StartCoroutine(DownloadData(serverControlDataLocalPath));
+				yield break;
+			}
 			// Waits one frame between loading the bundle from memory and requesting its assets.
 			yield return new WaitForEndOfFrame();
 
@@ -1052,23 +1065,28 @@ public class ServerIAPHandler : MonoBehaviour
 			GetData(node, AssetBundleSprites);
 		}
 
-		// Every run of StartLocalize adds one more pair of scene handlers. After n runs, each
-		// scene load starts n InvokeGetDataMethod coroutines.
-		SceneManager.sceneLoaded += (Scene scene, LoadSceneMode mode) =>
-		{
-			// The coroutine is started by name so that the sceneUnloaded handler below can stop it
-			// by the same name.
-			StartCoroutine("InvokeGetDataMethod");
-			if (SceneLoaded != null)
-				SceneLoaded();
-		};
+		// The scene handlers are removed before being added, so each run keeps a single pair.
+		SceneManager.sceneLoaded -= OnSceneLoadedHandler;
+		SceneManager.sceneLoaded += OnSceneLoadedHandler;
 
-		SceneManager.sceneUnloaded += (Scene currentScene) =>
-		{
-			StopCoroutine("InvokeGetDataMethod");
-			if (SceneUnloaded != null)
-				SceneUnloaded();
-		};
+		SceneManager.sceneUnloaded -= OnSceneUnloadedHandler;
+		SceneManager.sceneUnloaded += OnSceneUnloadedHandler;
+	}
+
+	private void OnSceneLoadedHandler(Scene scene, LoadSceneMode mode)
+	{
+		// The coroutine is started by name so that the sceneUnloaded handler below can stop it
+		// by the same name.
+		StartCoroutine("InvokeGetDataMethod");
+		if (SceneLoaded != null)
+			SceneLoaded();
+	}
+
+	private void OnSceneUnloadedHandler(Scene currentScene)
+	{
+		StopCoroutine("InvokeGetDataMethod");
+		if (SceneUnloaded != null)
+			SceneUnloaded();
 	}
 
 	public void initilaizeParserForServerIAP()

@@ -114,6 +114,37 @@ public class StoreTests : GameTest
     }
 
     [Fact]
+    public void ANewerCatalogueMissingOnTheFileServerLeavesTheStoreSellingTheOneOnTheDevice()
+    {
+        // the login answers version 2, whose files the file server does not hold
+        string server = Path.Combine(dataDir, "server");
+        Directory.CreateDirectory(server);
+        File.WriteAllText(Path.Combine(server, "login"), "{\"status\": \"ok\", \"serverControlFileLiveVersion\": \"2\"}");
+        System.Environment.SetEnvironmentVariable("GAME_FILE_SERVER", server);
+        try
+        {
+            int asked = StoreStandIn.Asked.Count;
+            string[] printed = RunHost("StoreMenuState.OnClickStoreState", "wait 2", "OfferStack.PurchaseIAP");
+            Assert.DoesNotContain(printed, l => l.StartsWith("script error"));
+            Assert.Equal(new[] { "coin_pack2_npu_picnic_offner" }, StoreStandIn.Asked.GetRange(asked, StoreStandIn.Asked.Count - asked));
+        }
+        finally
+        {
+            System.Environment.SetEnvironmentVariable("GAME_FILE_SERVER", null);
+        }
+    }
+
+    [Fact]
+    public void ATruncatedCatalogueSavedOnTheDeviceLeavesTheStoreSellingTheBuiltInOne()
+    {
+        File.WriteAllText(Path.Combine(dataDir, "ServerControlData.txt"), Resources.Load<TextAsset>("ServerControlData").text.Substring(0, 3000));
+        int asked = StoreStandIn.Asked.Count;
+        string[] printed = RunHost("StoreMenuState.OnClickStoreState", "wait 2", "OfferStack.PurchaseIAP");
+        Assert.DoesNotContain(printed, l => l.StartsWith("script error"));
+        Assert.Equal(new[] { "coin_pack2_npu_picnic_offner" }, StoreStandIn.Asked.GetRange(asked, StoreStandIn.Asked.Count - asked));
+    }
+
+    [Fact]
     public void AnOfferIsCreditedOnlyAfterAPassedVerificationAndOnceOnlyEvenAfterARestart()
     {
         Global.noOfPurchasesDone = 1;
