@@ -603,6 +603,13 @@ public partial class SpaceStreetKitchenManager : MonoBehaviour
                                     {
                                         selectedObject.transform.parent.GetComponent<FryingPanDetails>().ResetAfterPuttingInRightPlace();
                                     }
+                                    else if (selectedObject.transform.parent != null && selectedObject.transform.parent.name.Contains("Storage"))
+                                    {
+                                        selectedObject.transform.parent.GetComponent<BoxCollider>().enabled = true;
+                                        selectedObject.GetComponent<IngredientDetails>().ID = -1;
+                                        selectedObject.GetComponent<IngredientDetails>().price = 0;
+                                        selectedObject.name = "Cooked Ingredients";
+                                    }
                                     #endregion
 
 
@@ -640,6 +647,7 @@ public partial class SpaceStreetKitchenManager : MonoBehaviour
                                 }
                                 else if (selectedObject.name.Contains("StarSteak"))
                                 {
+                                    resetSelected1();
                                 }
                                 else if (selectedObject.name.Equals("Ingredient1_Burn" + UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[1].upgradeLevel) ||
                                     selectedObject.name.Equals("Ingredient5_Burn" + UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[5].upgradeLevel + "_" + UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[5].upgradeLevel))
@@ -846,10 +854,9 @@ public partial class SpaceStreetKitchenManager : MonoBehaviour
             }
             if (itemSelected.name.Contains("SpecialItem2"))
             {
-                // This uses ChurrosCount, while the other release handler uses
-                // TessaractChurrosCount for the same shadow index; the shadow shown follows
-                // whichever count is read. It is clamped at 0 but not at the array end.
-                int _emptySlotCount = Global.totalCakeSlices - Global.ChurrosCount;
+                // This uses TessaractChurrosCount for the shadow index, as the other release
+                // handler does. It is clamped at 0 but not at the array end.
+                int _emptySlotCount = Global.totalCakeSlices - Global.TessaractChurrosCount;
                 if (_emptySlotCount < 0)
                 {
                     _emptySlotCount = 0;
