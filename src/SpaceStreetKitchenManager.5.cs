@@ -68,8 +68,8 @@ public partial class SpaceStreetKitchenManager:MonoBehaviour
                     } else if (selectedObject.name.Equals (_star_steak)) {
                         Transform itemImage = t.Find ("Item");
 
-                        // Star steak is refused when the plate already holds 108 or 109.
-                        if (!itemImage.GetComponent<ProductManager> ().ingredientIDs.Contains (108) && !itemImage.GetComponent<ProductManager> ().ingredientIDs.Contains (109)) {
+                        // Star steak is refused when the plate already holds 110 or 109.
+                        if (!itemImage.GetComponent<ProductManager> ().ingredientIDs.Contains (110) && !itemImage.GetComponent<ProductManager> ().ingredientIDs.Contains (109)) {
                             //this slab is for star streak....
                             selectedObject.transform.parent.GetComponent<FryingPanDetails> ().ResetAfterPuttingInRightPlace ();
                             selectedObject.transform.position = itemPos;
@@ -90,7 +90,7 @@ public partial class SpaceStreetKitchenManager:MonoBehaviour
                     } else if (selectedObject.name.Equals (_astro_burrito)) {
                         Transform itemImage = t.Find ("Item");
 
-                        // Astro burrito is refused on the same IDs as star steak (108 or 109). The
+                        // Astro burrito is refused when the plate already holds 108 or 109. The
                         // off-pan branch below uses the same pair.
                         if (!itemImage.GetComponent<ProductManager> ().ingredientIDs.Contains (108) && !itemImage.GetComponent<ProductManager> ().ingredientIDs.Contains (109)) {
                             selectedObject.transform.parent.GetComponent<FryingPanDetails> ().ResetAfterPuttingInRightPlace ();
@@ -138,8 +138,7 @@ public partial class SpaceStreetKitchenManager:MonoBehaviour
                     } else if (selectedObject.name.Equals (_star_steak)) {
                         Transform itemImage = t.Find ("Item");
 
-                        // Off-pan steak checks 110 and 109, which is a different pair from the pan
-                        // branch (108 and 109).
+                        // Off-pan steak checks 110 and 109, the same pair as the pan branch.
                         if (!itemImage.GetComponent<ProductManager> ().ingredientIDs.Contains (110) && !itemImage.GetComponent<ProductManager> ().ingredientIDs.Contains (109)) {
                             //this slab is for star streak....
                             if (selectedObject.transform.parent.parent.GetComponent<AutoCookerManager> ()) {
