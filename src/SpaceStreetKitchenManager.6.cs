@@ -12,10 +12,10 @@ public partial class SpaceStreetKitchenManager : MonoBehaviour
         if (customer.childCount > CustomerHandler.customerDefaultChildCount)
         {
             // Walks only the children added after the default ones, newest first. Going backwards
-            // keeps the remaining indices valid when an order child is destroyed. There is no
-            // break after a match, so one item can match more than one order child of the same ID
-            // in a single call.
-            for (int i = customer.childCount - 1; i > CustomerHandler.customerDefaultChildCount - 1; i--)
+            // keeps the remaining indices valid when an order child is destroyed. The walk stops
+            // after the first match, so one item serves only one order child per call.
+            bool itemServed = false;
+            for (int i = customer.childCount - 1; i > CustomerHandler.customerDefaultChildCount - 1 && !itemServed; i--)
             {
                 int cProductID = customer.GetChild(i).GetComponent<ProductDetails>().ID;
                 int totalPrice = 0;
@@ -324,7 +324,7 @@ public partial class SpaceStreetKitchenManager : MonoBehaviour
                             doScale = true;
                             selectedObject = null;
                         }
-                        matched = true;
+                        matched = itemServed = true;
                         item.GetComponent<ProductManager>().Reset();  
                     }
                 }
@@ -534,7 +534,7 @@ public partial class SpaceStreetKitchenManager : MonoBehaviour
                                     doScale = true;
                                     selectedObject = null;
                                 }
-                                matched = true;
+                                matched = itemServed = true;
                             }
                             break;
                         case 648:
@@ -722,7 +722,7 @@ public partial class SpaceStreetKitchenManager : MonoBehaviour
                                     doScale = true;
                                     selectedObject = null;
                                 }
-                                matched = true;
+                                matched = itemServed = true;
                                 ResetCustomerOrderScale();
                             }
                             break;
@@ -801,7 +801,7 @@ public partial class SpaceStreetKitchenManager : MonoBehaviour
                                     doScale = true;
                                     selectedObject = null;
                                 }
-                                matched = true;
+                                matched = itemServed = true;
                             }
                             break;
                         default:
