@@ -432,7 +432,7 @@ public partial class SpaceStreetKitchenManager : MonoBehaviour
                         CustomerHandler.instance.Customers[i].GetChild(j).localScale = new Vector3(deliveryItemOrignalScale[1], deliveryItemOrignalScale[1], 1);
                     }
 
-                    if (CustomerHandler.instance.Customers[i].GetChild(j).gameObject.name == "64")
+                    if (CustomerHandler.instance.Customers[i].GetChild(j).gameObject.name == "648")
                     {
                         CustomerHandler.instance.Customers[i].GetChild(j).localScale = new Vector3(deliveryItemOrignalScale[2], deliveryItemOrignalScale[2], 1);
                     }
@@ -474,7 +474,7 @@ public partial class SpaceStreetKitchenManager : MonoBehaviour
                     CustomerHandler.instance.Customers[customerID].GetChild(j).localScale = new Vector3(deliveryItemOrignalScale[1], deliveryItemOrignalScale[1], 1);
                 }
 
-                if (CustomerHandler.instance.Customers[customerID].GetChild(j).gameObject.name == "64")
+                if (CustomerHandler.instance.Customers[customerID].GetChild(j).gameObject.name == "648")
                 {
                     CustomerHandler.instance.Customers[customerID].GetChild(j).localScale = new Vector3(deliveryItemOrignalScale[2], deliveryItemOrignalScale[2], 1);
                 }
@@ -685,10 +685,9 @@ public partial class SpaceStreetKitchenManager : MonoBehaviour
             ProductManager productRef = slab[i].transform.GetChild(0).GetComponent<ProductManager>();
             if (productRef.productID != -1)
             {
-                // The "|" keeps an ID from matching inside another one's digits at the end, e.g.
-                // "1|" does not match the end of "11|". It can still match inside "21|", so 1 is
-                // then not added.
-                if (!SpaceStreetKitchenManager.itemIDSpaceStreet.Contains(productRef.productID + "|"))
+                // The "|" on both sides keeps an ID from matching inside another one's digits, e.g.
+                // "|1|" does not match inside "|11|" or "|21|".
+                if (!("|" + SpaceStreetKitchenManager.itemIDSpaceStreet).Contains("|" + productRef.productID + "|"))
                 {
                     SpaceStreetKitchenManager.itemIDSpaceStreet = SpaceStreetKitchenManager.itemIDSpaceStreet + productRef.productID + "|";
                 }
