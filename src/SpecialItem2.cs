@@ -834,7 +834,8 @@ public class SpecialItem2 : MonoBehaviour {
             case 7:
 
                 if (Global.BreakfastDanishPastryUnlock > 0) {
-                    // City 7 has no shadow to move, only the count and the piece.
+                    // The delivered piece's shadow is hidden before the count drops.
+                    shadowObj[transform.childCount - Global.BreakfastDanishPastryCount].SetActive(false);
                     Global.BreakfastDanishPastryCount--;
                     selectedPeace.gameObject.SetActive(false);
                     selectedPeace = null;
