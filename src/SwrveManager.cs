@@ -158,7 +158,11 @@ public class SwrveManager : MonoBehaviour, ISwrveCustomButtonListener, ISwrveMes
         {
             // With no collider assigned in the Inspector, the first child Canvas becomes the
             // object shown over in-app messages.
-            colliderObjectForIAM = transform.GetComponentInChildren<Canvas>().gameObject;
+            Canvas childCanvas = transform.GetComponentInChildren<Canvas>();
+            if (childCanvas != null)
+            {
+                colliderObjectForIAM = childCanvas.gameObject;
+            }
         }
 
         SwrveUnity.SwrveConfig swrveConfig = new SwrveUnity.SwrveConfig();
@@ -789,7 +793,7 @@ public class SwrveManager : MonoBehaviour, ISwrveCustomButtonListener, ISwrveMes
         // Unscaled time keeps this working while Time.timeScale is 0. For example, a message
         // dismissed at 12.30 s has its collider hidden on the first frame at or after 12.40 s. -1
         // means no close is pending.
-        if (iamClosedTime != -1 && (Time.unscaledTime - iamClosedTime >= 0.1f))
+        if (iamClosedTime != -1 && (Time.unscaledTime - iamClosedTime >= 0.1f) && colliderObjectForIAM != null)
         {
             colliderObjectForIAM.SetActive(false);
             iamClosedTime = -1;
@@ -1621,7 +1625,10 @@ public class SwrveManager : MonoBehaviour, ISwrveCustomButtonListener, ISwrveMes
     /// </summary>
     private void EnableIamCollider()
     {
-        colliderObjectForIAM.SetActive(true);
+        if (colliderObjectForIAM != null)
+        {
+            colliderObjectForIAM.SetActive(true);
+        }
     }
 
     /// <summary>
@@ -1664,7 +1671,7 @@ public class SwrveManager : MonoBehaviour, ISwrveCustomButtonListener, ISwrveMes
     /// <summary>
     /// is iam enabled
     /// </summary>
-    public bool IsIamEnabled { get { return colliderObjectForIAM.activeSelf; } }
+    public bool IsIamEnabled { get { return colliderObjectForIAM != null && colliderObjectForIAM.activeSelf; } }
 
     /// <summary>
     /// cms store enabled or not
