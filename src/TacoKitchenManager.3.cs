@@ -363,9 +363,9 @@ public partial class TacoKitchenManager : MonoBehaviour {
 
                                 if (selectedObject != null) {
                                     if (selectedObject.GetComponent<IngredientDetails>() &&
-                                        selectedObject.GetComponent<IngredientDetails>().ID == 125 &&
-                                        selectedObject.GetComponent<IngredientDetails>().ID == 127 &&
-                                        selectedObject.GetComponent<IngredientDetails>().ID == 130 &&
+                                        (selectedObject.GetComponent<IngredientDetails>().ID == 125 ||
+                                        selectedObject.GetComponent<IngredientDetails>().ID == 127 ||
+                                        selectedObject.GetComponent<IngredientDetails>().ID == 130) &&
                                         hit1.collider.transform.parent.GetComponent<PlateDetails>()) {
                                         // Only plates with IDs 6 through 9 accept this ingredient.
                                         // Any other plate sends it back.
