@@ -512,6 +512,13 @@ public partial class TapasKitchenManager : MonoBehaviour
 										{
 											selectedObject.transform.parent.GetComponent<FryingPanDetails>().ResetAfterPuttingInRightPlace();
 										}
+										else if (selectedObject.transform.parent != null && selectedObject.transform.parent.name.Contains("Storage"))
+										{
+											selectedObject.transform.parent.GetComponent<BoxCollider>().enabled = true;
+											selectedObject.GetComponent<IngredientDetails>().ID = -1;
+											selectedObject.GetComponent<IngredientDetails>().price = 0;
+											selectedObject.name = "Cooked Ingredients";
+										}
 										// Foods coming from an auto cooker keep their position.
 										// Other foods return to itemPos.
 										if (!selectedObject.transform.parent.parent.GetComponent<AutoCookerManager>())
@@ -558,6 +565,10 @@ public partial class TapasKitchenManager : MonoBehaviour
 											selectedObject = null;
 											doScale = true;
 										}
+									}
+									else
+									{
+										resetSelected1();
 									}
 								}
 								else
