@@ -4,6 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using ArabicSupport;
 using System;
+using System.Globalization;
 using TopicsAndProperties.Constants;
 
 /// <summary>
@@ -13,7 +14,7 @@ using TopicsAndProperties.Constants;
 public class ThanksGivingEvent : MonoBehaviour
 {
     /// <summary>
-    /// Parsed with Convert.ToDateTime under the current culture. The offer window is counted from
+    /// Parsed with Convert.ToDateTime under the invariant culture. The offer window is counted from
     /// this instant in days, so changing it moves every day-based tier and the end of the event.
     /// </summary>
     public static string thanksGivingStartDate = "11/22/2017 11:00:00";
@@ -133,7 +134,7 @@ public class ThanksGivingEvent : MonoBehaviour
             switch (InAppPurchaseScript.typeOfPayer)
             {
                 case TypeOfPayer.NonPayer:
-                    DateTime contentStartDateTime = Convert.ToDateTime(thanksGivingStartDate);
+                    DateTime contentStartDateTime = Convert.ToDateTime(thanksGivingStartDate, CultureInfo.InvariantCulture);
                     TimeSpan dateDiff = SessionHandler.instance.currentTimeFromServer - contentStartDateTime;
                     // For non-payers the offer gets cheaper each day. Day 0 gives offer 2, day 1
                     // gives offer 1, and day 2 or later gives offer 0. For example, 1.5 days after
@@ -175,7 +176,7 @@ public class ThanksGivingEvent : MonoBehaviour
         {
             if (!Global.IsThanksGivingOfferOver)
             {
-                DateTime contentStartDateTime = Convert.ToDateTime(thanksGivingStartDate);
+                DateTime contentStartDateTime = Convert.ToDateTime(thanksGivingStartDate, CultureInfo.InvariantCulture);
                 TimeSpan dateDiff;
                 // When offline the device clock is used, so the player's local time decides the
                 // window.
@@ -268,7 +269,7 @@ public class ThanksGivingEvent : MonoBehaviour
         {
             if (!Global.IsCyberMondayOfferOver)
             {
-                DateTime contentStartDateTime = Convert.ToDateTime(cyberMondayStartDate);
+                DateTime contentStartDateTime = Convert.ToDateTime(cyberMondayStartDate, CultureInfo.InvariantCulture);
                 TimeSpan dateDiff;
                 if (MenuSystem.CheckInternetConnection())
                     dateDiff = SessionHandler.instance.currentTimeFromServer - contentStartDateTime;
@@ -614,7 +615,7 @@ public class ThanksGivingEvent : MonoBehaviour
         isShowThanksgivingPopUpAfter24Hours = false;
         isShowThanksgivingPopUpAfter48Hours = false;
         isShowThanksgivingPopUpAfter72Hours = false;
-        DateTime contentStartDateTime = Convert.ToDateTime(thanksGivingStartDate);
+        DateTime contentStartDateTime = Convert.ToDateTime(thanksGivingStartDate, CultureInfo.InvariantCulture);
         TimeSpan dateDiff = SessionHandler.instance.currentTimeFromServer - contentStartDateTime;
         if (dateDiff.TotalDays >= 1 && dateDiff.TotalDays < 2)
         {

@@ -266,4 +266,23 @@ public class StoreTests : GameTest
         Assert.False(InAppPurchaseScript.instance.thanksGivingEvent.eventOverPopUp.activeSelf);
         Assert.False(InAppPurchaseScript.instance.thanksGivingEvent.thanksGivingBG.activeSelf);
     }
+
+    [Fact]
+    public void TheCyberMondayOffersEndedNoticeShowsAtTheStartOnADeviceThatWritesTheDayFirst()
+    {
+        Global.IsCyberMondayOfferAutoShownOnce = true;
+        Global.IsThanksGivingOfferOver = true;
+        System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+        System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+        try
+        {
+            string[] printed = RunHost("wait 1");
+            Assert.DoesNotContain(printed, l => l.StartsWith("script error"));
+            Assert.Contains("shown: ThanksGivingEvent.eventOverPopUp", printed);
+        }
+        finally
+        {
+            System.Globalization.CultureInfo.CurrentCulture = culture;
+        }
+    }
 }
