@@ -242,6 +242,13 @@ public partial class KitchenManager : MonoBehaviour
 								{
 									selectedObject.transform.parent.GetComponent<FryingPanDetails>().ResetAfterPuttingInRightPlace();
 								}
+								else if (selectedObject.transform.parent != null && selectedObject.transform.parent.name.Contains("Storage"))
+								{
+									selectedObject.transform.parent.GetComponent<BoxCollider>().enabled = true;
+									selectedObject.GetComponent<IngredientDetails>().ID = -1;
+									selectedObject.GetComponent<IngredientDetails>().price = 0;
+									selectedObject.name = "Cooked Ingredients";
+								}
 
 								// Items from the auto cooker keep their position. Other items
 								// return to itemPos in their pan.
