@@ -15,9 +15,10 @@ public partial class TapasKitchenManager : MonoBehaviour
 		if (customer.childCount > CustomerHandler.customerDefaultChildCount)
 		{
 			// Walks the order icons from the last child down so that destroying a matched icon
-			// does not shift the indices still to be visited. The loop does not stop at a match,
-			// so every icon whose ID equals the item's ID is processed in this call.
-			for (int i = customer.childCount - 1; i > CustomerHandler.customerDefaultChildCount - 1; i--)
+			// does not shift the indices still to be visited. The loop stops after the first
+			// match, so one item serves only one icon per call.
+			bool itemServed = false;
+			for (int i = customer.childCount - 1; i > CustomerHandler.customerDefaultChildCount - 1 && !itemServed; i--)
 			{
 				// Every order icon must carry a ProductDetails component; its ID is what the item
 				// is compared with.
@@ -358,7 +359,7 @@ public partial class TapasKitchenManager : MonoBehaviour
 								doScale = true;
 								selectedObject = null;
 							}
-							matched = true;
+							matched = itemServed = true;
 							// The ProductManager is reset last, after its price and XP have been
 							// read.
 							item.GetComponent<ProductManager>().Reset();
@@ -579,7 +580,7 @@ public partial class TapasKitchenManager : MonoBehaviour
 									doScale = true;
 									selectedObject = null;
 								}
-								matched = true;
+								matched = itemServed = true;
 								// The order scale is reset both before the icon is destroyed and
 								// again here.
 								ResetCustomerOrderScale();
@@ -845,7 +846,7 @@ public partial class TapasKitchenManager : MonoBehaviour
 							doScale = true;
 							selectedObject = null;
 						}
-						matched = true;
+						matched = itemServed = true;
 						break;
 					}
 					case 647:
@@ -904,7 +905,7 @@ public partial class TapasKitchenManager : MonoBehaviour
 								doScale = true;
 								selectedObject = null;
 							}
-							matched = true;
+							matched = itemServed = true;
 						}
 						break;
 					}
