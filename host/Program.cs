@@ -91,13 +91,13 @@ public static class Program
     {
         "MainMenuState.playerLevelUpScreen", "MainMenuState.newCityUnlockLevelUpScreen", "ThanksGivingEvent.thanksGivingOfferPopUp",
         "ThanksGivingEvent.cyberMondayOfferPopUp",
-        // Upgrades and refills (J23-J26): the mini store, where a purchase short of coins or gems sends the player
+        // Upgrades and refills: the mini store, where a purchase short of coins or gems sends the player
         "MiniStoreScript.miniStorePanel",
-        // Offers and starter packs (J34): the starter pack and the offer pack
+        // Offers and starter packs: the starter pack and the offer pack
         "PitchSystem.starterPack", "PitchSystem.offerPopup",
-        // the party bus's apology reward (J31)
+        // the party bus's apology reward
         "DailyQuestUIHandler.go_partyBusRewardpopUp",
-        // popups a button closes (issue 30): the city map's, the level's refill popup, the quests claimed for the player at
+        // popups a button closes: the city map's, the level's refill popup, the quests claimed for the player at
         // the start of a new day, the holiday offer's ended notice
         "CitySelectionState.cityNotUnlockedPopUp", "CitySelectionState.allLevelsCompletePopUp", "InGameState.refillPopup",
         "DailyQuestUIHandler.go_UnClaimedQuestUI", "ThanksGivingEvent.eventOverPopUp",

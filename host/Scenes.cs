@@ -27,8 +27,8 @@ public static class Scenes
             new[] { "SessionHandler", "SessionHandler" },
             new[] { "AndroidNative", "AndroidNative" },
             new[] { "PBManager", "Miveria.Events.PBManager" },
-            // Quests, missions, achievements, career (J05, J28-J30): kept across scenes; the quest server is also the one
-            // the A/B answer asks when it turns daily quests on (store and services, J32-J41)
+            // Quests, missions, achievements, career: kept across scenes; the quest server is also the one
+            // the A/B answer asks when it turns daily quests on (store and services)
             new[] { "DailyQuestManager", "DailyQuestManager" },
             new[] { "DailyQuestServerHandler", "DailyQuestServerHandler" },
             new[] { "FacebookManager", "FacebookManager" },
@@ -54,11 +54,11 @@ public static class Scenes
             new[] { "MiniStore", "MiniStoreScript" },
             new[] { "PersistentStarterPackSystem", "PersistentStarterPackSystem" },
             new[] { "GoogleCloudSave", "GoogleCloudSave" },
-            // Onboarding, level-up, wheel, party bus, holiday offers (J03, J31, J35, J36)
+            // Onboarding, level-up, wheel, party bus, holiday offers
             new[] { "DailyRewardSystem", "DailyRewardSystem" },
             new[] { "SeasonalEventManager", "SeasonalEventManager" },
             new[] { "PartyBus", "CoinToGemConverter" },
-            // Offers and starter packs (J34): the starter pack and the offer pack that the menu and the store show
+            // Offers and starter packs: the starter pack and the offer pack that the menu and the store show
             new[] { "PitchSystem", "PitchSystem" },
         },
     };
@@ -105,7 +105,7 @@ public static class Scenes
         ["IncompleteOnboardingNotification.notificationDescription"] = 1,
         ["UpgradeNotification.notificationDescription"] = 1,
         ["LimitedEventNotification.notificationDescription"] = 1,
-        // Into a city and through a level (issue 7): the city map's per-city texts and unlock popup art (cities 0 to 16),
+        // Into a city and through a level: the city map's per-city texts and unlock popup art (cities 0 to 16),
         // a truck per level and challenge level, nine customers (Customer1..Customer9) and their sprite sets, four seats,
         // the exits a customer picks from (Random.Range(0, 2)), its three bar colours and six voices
         ["CitySelectionState.cityKeys"] = 17,
@@ -122,7 +122,7 @@ public static class Scenes
         ["MoveCustomer.customerGoingTarget"] = 2,
         ["MoveCustomer.color"] = 3,
         ["MoveCustomer.customerVoices"] = 6,
-        // Quests, missions, achievements, career (J05, J28-J30): the quest row's 20 type icons and 2 reward sprites, one
+        // Quests, missions, achievements, career: the quest row's 20 type icons and 2 reward sprites, one
         // start point of the milestone's coins and of the mission onboarding's reward; the career screen's street dots
         // (the highest dot is city 16's, 17), one truck and card per city (0..totalCitiesImplemented), one level marker
         // and one friend picture per level (40)
@@ -135,14 +135,14 @@ public static class Scenes
         ["CareerState.careerCityUI"] = 17,
         ["CareerState.levelProgressBarPositions"] = 40,
         ["FbFriendUI.profilePics"] = 40,
-        // Onboarding, level-up, wheel, party bus, holiday offers (J03, J31, J35, J36)
+        // Onboarding, level-up, wheel, party bus, holiday offers
         // the wheel's 28 sectors (maxCirclePoint), a combo picture for each of the 8 reward sectors, one filler picture
         ["RandomRewardPosition.imageOfRewardss"] = 28,
         ["RandomRewardPosition.comboImages"] = 8,
         ["RandomRewardPosition.noComboImages"] = 1,
         // the city map's first city, where the tutorial's first stop points (ourFirstStop, cities[0])
         ["CitySelectionState.cities"] = 1,
-        // Space street (J19, City15): six plates (the plate stack's cases 0 to 5), pans 0-3 for star steak, 4-7 for crab and
+        // Space street (City15): six plates (the plate stack's cases 0 to 5), pans 0-3 for star steak, 4-7 for crab and
         // 8-11 for burrito (where each search starts), warmer slots and plates up to the largest capacity (4); one entry per
         // upgrade level (0 to 3) for the level-indexed sprites and objects; the 27 order items (648-674, the churros at 26); the
         // neutron zing's dispenser
@@ -174,7 +174,7 @@ public static class Scenes
         ["SpaceStreetKitchenManager.deliveryItemOrignalScale"] = 3,
         ["City15:BeverageManager.colaDispencer"] = 1,
         ["City15:BeverageManager.colaDrop"] = 1,
-        // Ramen street (J20, City16): bowls, trays and pans up to the largest capacity (4) with their locks, three gyoza and
+        // Ramen street (City16): bowls, trays and pans up to the largest capacity (4) with their locks, three gyoza and
         // takoyaki plates (the loop over them), one entry per upgrade level (0 to 3) for the level-indexed sprites, chunks,
         // pickers, pans, makers and light positions; a plate chunk per tray capacity (1 to 4); the 29 order items (675-703,
         // the mochi at 24)
@@ -236,7 +236,7 @@ public static class Scenes
         ["RamenStreetKitchenManager.takoyakiMakerObject"] = 4,
         ["City16:IngredientChunk.obj"] = 1,
         ["City16:BeverageManager.colaDispencer"] = 4,
-        // Taco street (J21, City17): plates, chips plates and taco makers up to the largest capacity (4), one entry per
+        // Taco street (City17): plates, chips plates and taco makers up to the largest capacity (4), one entry per
         // upgrade level (0 to 3) for the level-indexed sprites and makers, a maker's four fryer fronts (its loop) and its
         // lights by level; the 25 order items (704-728, the flan at 24)
         ["TacoKitchenManager.slab"] = 4,
@@ -273,7 +273,7 @@ public static class Scenes
         ["TacoCooking.redLight"] = 4,
         ["TacoCooking.greenLight"] = 4,
         ["TacoCooking.hardShellTakoFryerFront"] = 4,
-        // Pasta street (J07, City1): a counter plate and its sparkle per slot (white pasta from slot 3, "4 or 5" slots), a
+        // Pasta street (City1): a counter plate and its sparkle per slot (white pasta from slot 3, "4 or 5" slots), a
         // pan per sauce (white sauce in pan 4) and the ready sparkle of each plate id, the delivery bubble sizes (0 to 5) and
         // the six customers the drag enlarges, the raw sauce and delivery art per upgrade level (0 to 3; the pans' art is
         // with the upgrades' lengths); the order items 0 to 11
@@ -294,7 +294,7 @@ public static class Scenes
         ["City1:BeverageManager.colaDispencer"] = 1,
         ["City1:BeverageManager.colaDrop"] = 1,
         ["City1:BeverageManager.steamParticle"] = 1,
-        // Pizza street (J08, City2): four counter plates (PlateDetails.ID up to 3) and their sparkles, two ovens, the delivery
+        // Pizza street (City2): four counter plates (PlateDetails.ID up to 3) and their sparkles, two ovens, the delivery
         // bubble sizes (0 to 5) and eight customers the drag enlarges, the topping prefabs and every pizza and delivery
         // sprite per upgrade level (0 to 3); the order items 0 to 26 (ProductManager.CheckProduct and Start read them) and
         // the lemon iced tea dispenser (index 0)
@@ -325,7 +325,7 @@ public static class Scenes
         ["City2:CustomerHandler.item"] = 27,
         ["City2:BeverageManager.colaDispencer"] = 1,
         ["City2:BeverageManager.colaDrop"] = 1,
-        // Alpine street (J17, City13): four slabs, rösti and sausage pans and chunks (one per upgrade level, capacities reach
+        // Alpine street (City13): four slabs, rösti and sausage pans and chunks (one per upgrade level, capacities reach
         // 4), the pans' first cooking sprite, the sausage maker's three units and the raw sausage's sprites, the cheese chunk's
         // and the other ingredient chunks' counter piece and held piece, nine customers to highlight, the five order scales
         // the code reads
@@ -350,7 +350,7 @@ public static class Scenes
         ["City13:PizzaCheeseChunk.obj"] = 2,
         ["AlpineKitchenManager.scaleCustomers"] = 9,
         ["AlpineKitchenManager.deliveryItemOrignalScale"] = 5,
-        // Tapas street (J18, City14): four slabs and plate sprite sets, thirteen pans (calamari from 0, patatas bravas from 3,
+        // Tapas street (City14): four slabs and plate sprite sets, thirteen pans (calamari from 0, patatas bravas from 3,
         // chorizo from 6, padron peppers from 9, each up to 4 by capacity), the calamari and patatas bravas pans' first sprites,
         // olive and lemon chunks by upgrade level, the street's four fresca dispensers (the scene's one BeverageManager) with
         // their sprites, the food warmer's storage and sprites, the croquette plates, fryer and sprites, nine customers, four
@@ -385,7 +385,7 @@ public static class Scenes
         ["TapasKitchenManager.chilliAioliSprites"] = 4,
         ["TapasKitchenManager.scaleCustomers"] = 9,
         ["TapasKitchenManager.deliveryItemOrignalScale"] = 4,
-        // Tex-Mex street (J09, City3): the order items (ids 39 to 65, as CustomerHandler.item[id - 39]), four plates, three pans
+        // Tex-Mex street (City3): the order items (ids 39 to 65, as CustomerHandler.item[id - 39]), four plates, three pans
         // of four for each cooked dish (quesadilla from 0, chicken steak from 4, chimichanga from 8), the nine customers'
         // scales, four order scales; by upgrade level (0 to 3) the toppings and the pans' sprites
         ["City3:CustomerHandler.item"] = 27,
@@ -402,7 +402,7 @@ public static class Scenes
         ["City3:PizzaProductSpriteCombination.sprite"] = 1,
         ["LorraraKitchenManager.churrosDeliverySprite"] = 4,
         ["LorraraKitchenManager.smoothieDeliverySprite"] = 4,
-        // Bakers street (J10, City4): the order items (ids 66 to 132, CustomerHandler.item[id - 66]), six plates (square cakes on
+        // Bakers street (City4): the order items (ids 66 to 132, CustomerHandler.item[id - 66]), six plates (square cakes on
         // 0 to 2, round ones on 3 to 5), four ovens with their lights, the hot chocolate's dispenser; by upgrade level the
         // counter's cake bases and creams, the waffle stand and plates, and the cakes' sprites
         ["City4:CustomerHandler.item"] = 67,
@@ -447,7 +447,7 @@ public static class Scenes
         ["BakeryKitchenManager.mGlazeRoundCookedSprite"] = 4,
         ["BakeryKitchenManager.hotChocolateDeliverySprite"] = 4,
         ["BakeryKitchenManager.donutDeliverySprite"] = 4,
-        // Sandwich street (J11, City5): the order items (ids 133 to 188, CustomerHandler.item[id - 133]), four plates, two grills,
+        // Sandwich street (City5): the order items (ids 133 to 188, CustomerHandler.item[id - 133]), four plates, two grills,
         // the cola's dispenser, a sandwich's eight parts (offsets by part), the first layer of its parts' places; by upgrade level
         // the counter's fillings, the soup stand and plates, and the parts' sprites
         ["City5:CustomerHandler.item"] = 56,
@@ -478,7 +478,7 @@ public static class Scenes
         ["SandwichKitchenManager.lettuceSprites"] = 4,
         ["SandwichKitchenManager.hamSprites"] = 4,
         ["SandwichKitchenManager.onionSprites"] = 4,
-        // Upgrades and refills (J23-J26): one detail group per upgrade screen, holding a row for each appliance, ingredient and
+        // Upgrades and refills: one detail group per upgrade screen, holding a row for each appliance, ingredient and
         // product of the city as UpgradeManager counts them; each row's sprites and texts by level (0..3) and its three level
         // pips; the two "!" indicators (appliances, ingredients); the exterior info panel's three level pips; the special
         // item's 8 slots and its sprites for the 4 levels; the pasta kitchen's pan and sauce sprites by level, and the
@@ -516,7 +516,7 @@ public static class Scenes
         ["AutoCookerBreakgast.eggkRaw"] = 4, ["AutoCookerBreakgast.baconRaw"] = 4, ["AutoCookerBreakgast.sausageRaw"] = 4,
         ["AutoCookerPanSpaceStreet.starSteakPanTarget"] = 3, ["AutoCookerPanSpaceStreet.grilledSpaceCrabPanTarget"] = 3, ["AutoCookerPanSpaceStreet.astroBurritoPanTarget"] = 3,
         ["AutoCookerPanSpaceStreet.starSteakRaw"] = 4, ["AutoCookerPanSpaceStreet.grilledSpaceCrabRaw"] = 4, ["AutoCookerPanSpaceStreet.astroBurritoRaw"] = 4,
-        // Oriental street (J12, City6): four slabs (the slab machine's capacity, levels 0-3), a tofu, fish and steak pan for
+        // Oriental street (City6): four slabs (the slab machine's capacity, levels 0-3), a tofu, fish and steak pan for
         // each unit of capacity (tofu from 0, fish from 4, steak from 8), nine customers' scales, the order icons' four
         // scales; per upgrade level (0-3) the toppings, warmer storage and appetizer plates, sprites and pan sprite sets
         // (each three frames), per pudding level (0-2) its sprites; one green tea dispenser
@@ -548,7 +548,7 @@ public static class Scenes
         ["City6:BeverageManager.colaDispencer"] = 1,
         ["City6:BeverageManager.colaDrop"] = 1,
         ["City6:BeverageManager.steamParticle"] = 1,
-        // BBQ street (J13, City7): four main plates (the slab capacity, levels 0-3), two side trays (plate types 4 and 5), a
+        // BBQ street (City7): four main plates (the slab capacity, levels 0-3), two side trays (plate types 4 and 5), a
         // pork chop grill for each unit of capacity, nine customers' scales, ten order icon scales; per upgrade level (0-3)
         // the sides on the counter, their sprites, the plate and chop sprites, the merchandise, the mac'n'cheese and corn dog
         // plates, the root beer sprites; per key lime pie level (0-2) its sprites; one root beer dispenser
@@ -584,7 +584,7 @@ public static class Scenes
         ["City7:BeverageManager.colaDispencer"] = 1,
         ["City7:BeverageManager.colaDrop"] = 1,
         ["City7:BeverageManager.steamParticle"] = 1,
-        // Breakfast street (J14, City8): four plates (the plate stack fills as many as its appliance's capacity, 4 at
+        // Breakfast street (City8): four plates (the plate stack fills as many as its appliance's capacity, 4 at
         // most), twelve pans (egg pans 0-3, bacon 4-7, sausage 8-11, as the raw taps fill them, up to their appliances'
         // capacity of 4), storage, food warmer
         // and appetizer plates as many as their capacity, the sprite and prefab sets by upgrade level (0 to 3), the pan
@@ -618,7 +618,7 @@ public static class Scenes
         ["City8:CustomerHandler.item"] = 27,
         ["City8:BeverageManager.colaDispencer"] = 1,
         ["City8:BeverageManager.colaDrop"] = 1,
-        // Waffle street (J15, City9): four plates (as many as the plate stack's capacity), four domes, the maker's four
+        // Waffle street (City9): four plates (as many as the plate stack's capacity), four domes, the maker's four
         // waffle slots, the prefabs, pickers, milkshake chunks and sprites by upgrade level (0 to 3), five delivery
         // scales, nine customers' scales, and the street's 100 order items (272 to 371)
         ["WaffleKitchenManager.slab"] = 4,
@@ -665,7 +665,7 @@ public static class Scenes
         ["WaffleMaker.wafflesOverSlabSprite"] = 4,
         ["WaffleMaker.wafflesOverM_PlateSprite"] = 4,
         ["City9:CustomerHandler.item"] = 100,
-        // Bubble Tea street (J16, City11): four glasses and their shadows (as many as the glass stack's capacity), the
+        // Bubble Tea street (City11): four glasses and their shadows (as many as the glass stack's capacity), the
         // sprites and pickable chunks by upgrade level (0 to 3), each chunk's two objects (the stack and what a tap
         // carries), five delivery scales, nine customers' scales, six blenders, three boba and pretzel slots, five steamer
         // lights, and the street's 55 order items (476 to 530)
@@ -712,10 +712,10 @@ public static class Scenes
         ["MainMenuState.OnClickCruiseRoyale"] = "MainMenuState.mainMenuScreen",
         ["MainMenuState.DisableTextPopUp"] = "MainMenuState.textPopUp",
         ["MainMenuState.DisableLevelUpButton"] = "MainMenuState.playerLevelUpScreen | MainMenuState.newCityUnlockLevelUpScreen",
-        // the mini store's close (Upgrades and refills, J23-J26)
+        // the mini store's close (Upgrades and refills)
         ["MainMenuState.DisableMiniStore"] = "MiniStoreScript.miniStorePanel",
         // the level-up screens' tutorial tap and close, the notification popup's close, the menu's refresh and mini-store
-        // buttons; level selection's back (on either list) and the result screen's way back to the levels (J02, J03, J06, J22)
+        // buttons; level selection's back (on either list) and the result screen's way back to the levels
         ["MainMenuState.OnTapOnBoarding"] = "MainMenuState.playerLevelUpScreen | MainMenuState.newCityUnlockLevelUpScreen",
         ["MainMenuState.DisableLevelUpScreen"] = "MainMenuState.playerLevelUpScreen | MainMenuState.newCityUnlockLevelUpScreen",
         ["MainMenuState.DisableNotificationPopUp"] = "MainMenuState.notificationPopUp",
@@ -745,7 +745,7 @@ public static class Scenes
         ["UpgradeMenuState.OnClickUpgradeAppliance"] = "UpgradeMenuState",
         ["UpgradeMenuState.OnClickNextButton"] = "UpgradeMenuState",
         ["UpgradeMenuState.OnClickUnlockAutoCooker"] = AutoCookerButton("Unlock"),
-        // the interior upgrade screen (J23-J25): the rows' upgrades and the special item's gem unlock, the auto-cooker's
+        // the interior upgrade screen: the rows' upgrades and the special item's gem unlock, the auto-cooker's
         // toggle in its city's panel, the back and store buttons; a special item's refill on its row's refill panel (shown while its
         // stock is empty) and on the level's refill popup, in its own city only; the popup's close
         ["UpgradeMenuState.OnClickUpgradeIngredient"] = "UpgradeMenuState",
@@ -779,7 +779,7 @@ public static class Scenes
         ["ExteriorUpgradeState.OnClickBuyItem"] = "ExteriorUpgradeState.exteriorUpgradeScreen",
         ["ExteriorUpgradeState.OnClickInstantInstall"] = "ExteriorUpgradeState.exteriorUpgradeScreen",
         ["ExteriorUpgradeState.OnClickInfoButton"] = "ExteriorUpgradeState.exteriorUpgradeScreen",
-        // Quests, missions, achievements, the party bus (J28-J31): the panel's button and its close, its tabs and tutorial,
+        // Quests, missions, achievements, the party bus: the panel's button and its close, its tabs and tutorial,
         // the milestone's claim (covered while it can't be claimed) and its popup, the rows' claims (in the open panel, a
         // quest's on the quest page), the apology popup
         ["DailyQuestUIHandler.OnClickShowUIButton"] = "DailyQuestUIHandler.go_DailyQuestSystem | DailyQuestUIHandler.questBGScreen",
@@ -801,7 +801,7 @@ public static class Scenes
         ["UIForDailyQuest.OnGoToButtonClick"] = "UIForDailyQuest & DailyQuestUIHandler.questBGScreen & DailyQuestUIHandler.go_DailyQuest",
         ["FortuneWheelManager.TurnWheel"] = "SlotMachineState.slotMachineScreen",
         ["SlotMachineState.OnBack"] = "SlotMachineState.slotMachineScreen",
-        // Store and offers (J32, J34, J35): the packs' buy buttons on the starter pack, the offer pack and the store; the
+        // Store and offers: the packs' buy buttons on the starter pack, the offer pack and the store; the
         // holiday offers' HUD buttons, shown in their offer days only, and their popups' buy buttons
         ["StoreMenuState.OnClickStoreState"] = "MainMenuState.mainMenuScreen",
         ["StoreMenuState.OnBack"] = "StoreMenuState.iapScreen",
@@ -811,7 +811,7 @@ public static class Scenes
         ["ThanksGivingEvent.DisplayCyberMondayPopUp"] = "ThanksGivingEvent.cyberMondayOfferButton",
         ["ThanksGivingEvent.PurchaseCoinItem"] = "ThanksGivingEvent.thanksGivingOfferPopUp | ThanksGivingEvent.cyberMondayOfferPopUp",
         ["ThanksGivingEvent.PurchaseGemItem"] = "ThanksGivingEvent.thanksGivingOfferPopUp | ThanksGivingEvent.cyberMondayOfferPopUp",
-        // Store and offers (issue 30): the store's tabs, the mini store's packs, the offer stack's cards (each its slot's) and
+        // Store and offers: the store's tabs, the mini store's packs, the offer stack's cards (each its slot's) and
         // the offers beside it, the persistent starter pack's buy, the holiday popups' closes
         ["StoreMenuState.OnClickChooseInApp"] = "StoreMenuState.iapScreen",
         ["MiniStoreScript.OnPurchase"] = "MiniStoreScript.miniStorePanel",
@@ -841,7 +841,7 @@ public static class Scenes
     }.Select(panel => "UpgradeMenuState & UpgradeMenuState." + string.Format(panel, kind).Replace(" ", " & UpgradeMenuState.")));
 
     /// <summary>
-    /// A special item's refill button (J23), in the scene of its city (the one with that kitchen): on the upgrade screen, on
+    /// A special item's refill button, in the scene of its city (the one with that kitchen): on the upgrade screen, on
     /// the refill panel of the item's row (the parent of its gem price, shown while the stock is empty); in a level, on the
     /// refill popup, where the city's kitchen opens one.
     /// </summary>
@@ -849,7 +849,7 @@ public static class Scenes
         "UpgradeMenuState & " + kitchen + " & UpgradeMenuState.productUpgradeDetails[0].upgradeDetailsForProduct[" + row + "].gemForRefill"
         + (popup ? " | InGameState.refillPopup & " + kitchen : "");
 
-    /// <summary>Each kitchen's dustbin (issue 7): the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
+    /// <summary>Each kitchen's dustbin: the collider a dish is dropped on, and the lid states the kitchen switches.</summary>
     static readonly string[][] dustbin = { new[] { "=DustBin", "BoxCollider:1,1,1", "active" }, new[] { "open" }, new[] { "close" } };
 
 
@@ -857,13 +857,13 @@ public static class Scenes
     static string[][] PerLevel(string name, params string[] components) =>
         Array.ConvertAll(new[] { 0, 1, 2, 3 }, level => new[] { name + level }.Concat(components).ToArray());
 
-    /// <summary>Pizza street (J08): the pizza on a plate or in an oven, a child per base shape with the toppings under each.</summary>
+    /// <summary>Pizza street: the pizza on a plate or in an oven, a child per base shape with the toppings under each.</summary>
     static readonly string[][] pizzaItem = new[] { new[] { "Item", "SpriteRenderer", "ProductManager.item=." } }
         .Concat(new[] { "Round 7", "Square 8", "Triangle 9" }.SelectMany(shape => new[] { new[] { "Item/" + shape, "SpriteRenderer", "IngredientDetails.ID=" + shape.Split(' ')[1], "inactive" } }
             .Concat(new[] { "Cheese 10", "Olive 11", "Pepperoni 12", "Jalapeno 13" }.Select(top => new[] { "Item/" + shape + "/" + top, "SpriteRenderer", "IngredientDetails.ID=" + top.Split(' ')[1], "inactive" }))))
         .ToArray();
 
-    /// <summary>Pasta street (J07): a red sauce pan (ingredient and appliance 1) and the sauce on it.</summary>
+    /// <summary>Pasta street: a red sauce pan (ingredient and appliance 1) and the sauce on it.</summary>
     static readonly string[][] redSaucePan =
     {
         new[] { "", "FryingPanDetails.applianceIndex=1", "FryingPanDetails.ingredientIndex=1" }, new[] { "#0/=Item", "IngredientDetails.ID=1" },
@@ -881,7 +881,7 @@ public static class Scenes
     /// <summary>The special item's tray (reached from an inspector placeholder before it is set beside it) named "SpecialItem Parent".</summary>
     static readonly string[][] trayParent = { new[] { "^/^/=SpecialItem Parent" } };
 
-    /// <summary>Upgrades and refills (J23-J26): a price or info box that the upgrade screen places by its parent's RectTransform.</summary>
+    /// <summary>Upgrades and refills: a price or info box that the upgrade screen places by its parent's RectTransform.</summary>
     static readonly string[][] uiBox = { new[] { "^", "RectTransform" } };
 
     /// <summary>
@@ -900,7 +900,7 @@ public static class Scenes
     {
         // DisplayMiniStore reaches the two pack buttons by child index
         ["MainMenuState.miniStore"] = new[] { new[] { "#0/#3/#4", "Button" }, new[] { "#0/#4/#4", "Button" } },
-        // Into a city and through a level (issue 7). The unlock popup's green button names its label by child index.
+        // Into a city and through a level. The unlock popup's green button names its label by child index.
         ["CityUnlockInfoObjects.unlockGreen"] = new[] { new[] { "#0", "UiLocalize" } },
         // A customer: what MoveCustomer.Start finds by name, the components the kitchens and the spawner get from it, a collider
         // to serve it on; it waits out of the scene until the spawner sends it in.
@@ -932,9 +932,9 @@ public static class Scenes
         ["BubbleTeaKitchenManager.dustbin"] = dustbin, ["AlpineKitchenManager.dustbin"] = dustbin, ["TapasKitchenManager.dustbin"] = dustbin,
         ["SpaceStreetKitchenManager.dustbin"] = dustbin, ["RamenStreetKitchenManager.dustbin"] = dustbin, ["TacoKitchenManager.dustbin"] = dustbin,
         ["IcecreamKitchenManager.dustbin"] = dustbin, ["FishAndChipsKitchenManager.dustbin"] = dustbin,
-        // Store and services (J32-J41): the card of each store slot, found from the slot's title, that buys the slot's offer
+        // Store and services: the card of each store slot, found from the slot's title, that buys the slot's offer
         ["ExtraSlot.title"] = new[] { new[] { "", "OfferStack" } },
-        // Quests, missions, achievements, career (J05, J28-J30): the row prefabs the quest panel instantiates, with the
+        // Quests, missions, achievements, career: the row prefabs the quest panel instantiates, with the
         // component it gets from each row; a quest row's gift box animates its first child, and the level icons print
         // the target on their first child's Text
         ["DailyQuestUIHandler.questBGScreen"] = new[] { new[] { "", "Image" } },
@@ -950,7 +950,7 @@ public static class Scenes
         ["UIForDailyQuest.questImageType[3]"] = new[] { new[] { "#0", "Text" } },
         ["UIForDailyQuest.questImageType[14]"] = new[] { new[] { "#0", "Text" } },
         ["UIForDailyQuest.questImageType[15]"] = new[] { new[] { "#0", "Text" } },
-        // Onboarding, level-up, wheel, party bus, holiday offers (J03, J31, J35, J36)
+        // Onboarding, level-up, wheel, party bus, holiday offers
         // the casino screen holds the wheel, the machine that steers and pays it, and the reward layout
         ["SlotMachineState.slotMachineScreen"] = new[] { new[] { "FortuneWheel", "FortuneWheelManager", "SlotMachine", "RandomRewardPosition" } },
         // the bus animator's object receives its animation events
@@ -969,7 +969,7 @@ public static class Scenes
             new[] { "Girl Object_Right" }, new[] { "Girl Object_Right_Arabic" }, new[] { "PopupBg" }, new[] { "PopupBg/#0" },
             new[] { "Tapping_Hand_Left" }, new[] { "Tapping_Hand_Left_Arabic" }, new[] { "#5" }, new[] { "#6" },
         },
-        // Space street (J19, City15): a plate holds its dish ("Item", child 0, its ProductManager's item) with the toppings the
+        // Space street (City15): a plate holds its dish ("Item", child 0, its ProductManager's item) with the toppings the
         // drag looks up, each shown once its ingredient is put on; a pan its dish (child 0), the star steak in pans 0-3; a warmer
         // slot, hidden until the kitchen opens it (appliance 4's capacity), its dish (child 0) and a lid (child 1); an
         // appetizer plate two children. What the dispatch compares for the kabab and the star steak plate: the raw star
@@ -1029,7 +1029,7 @@ public static class Scenes
             new[] { "=Appetizer", "ProductDetails.ID=648", "ProductDetails.price=4", "ProductDetails.XP=1", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "^", "SpriteRenderer" },
         },
-        // Ramen street (J20, City16): a bowl holds its ramen ("Item", child 0) whose pieces the kitchen reads as ingredients (the
+        // Ramen street (City16): a bowl holds its ramen ("Item", child 0) whose pieces the kitchen reads as ingredients (the
         // noodles 114, the katsu 121), and a second child; a tray ("TrayPlate1".."TrayPlate4", types 4 and 5, hidden until the
         // kitchen opens as many as its upgrade's capacity) its dish ("Item": onigiri 115, egg rolls 116, katsu 121) and a base with
         // a child; a pan its noodles (114, child 0); a gyoza plate ("Gyoza_Plate", hidden until the oven fills it with gyoza, 120;
@@ -1102,7 +1102,7 @@ public static class Scenes
         // reaches down
         ["City16:CustomerHandler.Customers"] = new[] { new[] { "", "BoxCollider:1,1.6,1" } },
         ["City16:RamenStreetKitchenManager.dustbin"] = new[] { new[] { "", "BoxCollider:1,1.6,1" } },
-        // Taco street (J21, City17): a plate ("Plates_" in its name) holds its dish ("Item"); a chips plate ("ChipsPlate", ids
+        // Taco street (City17): a plate ("Plates_" in its name) holds its dish ("Item"); a chips plate ("ChipsPlate", ids
         // 6 on) its nachos ("NachoItem", hidden until the chips maker fills it with chips, 131), the station that the kitchen
         // resets once they are served on its parent; the chips maker and the rice cooker by their upgrade level, each a
         // station of its own (their appliances 1 and 6), the rice waiting in its pot; the plate stack two children (the
@@ -1167,7 +1167,7 @@ public static class Scenes
         },
         ["TacoCooking.burnedObjectRef"] = new[] { new[] { "=Taco_Burned", "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover" }, new[] { "#0", "SpriteRenderer" } },
         ["TacoKitchenManager"] = new[] { new[] { "", "GamePlayTimer" }, new[] { "Flan Parent/SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" } },
-        // Pasta street (J07, City1). The pasta and the red sauce a tap starts, by name at each upgrade level; a counter
+        // Pasta street (City1). The pasta and the red sauce a tap starts, by name at each upgrade level; a counter
         // plate ("Plate" in its name) holds the dish as its first child "Item" (its ProductManager's item); a pan's first child is the sauce it cooks
         // (child "RedSauce" or "WhiteSauce" shown), carried to a plate by its own collider; the coffee glass
         // ("Main Beverage") stands under its dispenser beside the froth (the dispenser's child 2). The order items carry
@@ -1220,7 +1220,7 @@ public static class Scenes
         ["City1:CustomerHandler.item[9]"] = new[] { new[] { "", "ProductDetails.ID=9" } },
         ["City1:CustomerHandler.item[10]"] = new[] { new[] { "", "ProductDetails.ID=10" } },
         ["City1:CustomerHandler.item[11]"] = new[] { new[] { "", "ProductDetails.ID=11" } },
-        // Pizza street (J08, City2). The three bases (ingredients 7 round, 8 square, 9 triangle) a tap puts on a plate and
+        // Pizza street (City2). The three bases (ingredients 7 round, 8 square, 9 triangle) a tap puts on a plate and
         // the toppings (10 cheese, 11 olive, 12 pepperoni, 13 jalapeno) a drag takes from their prefabs, by name at each
         // upgrade level; a counter plate holds its pizza as its first child "Item" (its ProductManager's item), with a child
         // per base shape (0 round, 1 square, 2 triangle) and the toppings under each; an oven ("Slot" in its name) bakes the
@@ -1286,7 +1286,7 @@ public static class Scenes
         ["City2:CustomerHandler.item[24]"] = new[] { new[] { "", "ProductDetails.ID=36", "ProductDetails.ingredientsContains=9,10,11,13" } },
         ["City2:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails.ID=37", "ProductDetails.ingredientsContains=9,10,12,13" } },
         ["City2:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails.ID=38", "ProductDetails.ingredientsContains=9,10,11,12,13" } },
-        // Alpine street (J17, City13). Order items (Orders, below) carry their product id and recipe; a slab ("Plate_0" to
+        // Alpine street (City13). Order items (Orders, below) carry their product id and recipe; a slab ("Plate_0" to
         // "Plate_3") takes a plate from the stack ("PlateChunk_" and the plates' upgrade level) and holds the dish being built
         // on its Item; a rösti pan cooks the grated potato ("Rosti Raw_0") to "RostiCooked", which melted cheese makes
         // "RostiReady"; a switch ("Switch_1" to "Switch_3") starts a unit of the sausage maker, whose raw sausage ("SausageRaw_1"
@@ -1326,7 +1326,7 @@ public static class Scenes
         ["AlpineKitchenManager.chocolateFondueChunk"] = new[] { new[] { "", "ProductDetails.ID=590" }, new[] { "#0", "SpriteRenderer" } },
         // the black-forest cake's tray by the name the kitchen compares
         ["City13:SpecialItem2.selectedPeace"] = trayParent,
-        // Tapas street (J18, City14). Slabs as on Alpine street, a plate's Item with the ingredients it shows (ids 99 to 105,
+        // Tapas street (City14). Slabs as on Alpine street, a plate's Item with the ingredients it shows (ids 99 to 105,
         // by the names the kitchen finds); on the counter, by upgrade level, the raw calamari and patatas bravas (the kitchen
         // names what a pan cooks after the raw piece's sprite, "Calamari_", less "_") and the plate stack; the calamari pans'
         // pieces carry the calamari's id, the patatas bravas pans' (appliance and ingredient 1) theirs; the olive and the lemon
@@ -1371,7 +1371,7 @@ public static class Scenes
         {
             new[] { "", "SpriteRenderer" }, new[] { "#0", "SpriteRenderer" }, new[] { "#0/#0", "SpriteRenderer" }, new[] { "#1", "SpriteRenderer" },
         },
-        // Tex-Mex street (J09, City3). The order items: a quesadilla (14), chicken steak (15) or chimichanga (16) with any of sour
+        // Tex-Mex street (City3). The order items: a quesadilla (14), chicken steak (15) or chimichanga (16) with any of sour
         // cream (17), salad (18) and rice (19), ids 39 to 62 (placeholder recipes, README), the smoothie (63), corn (64) and the
         // churros (65, its shadow child 0).
         ["City3:CustomerHandler.item[0]"] = Dish(39, "14"), ["City3:CustomerHandler.item[1]"] = Dish(40, "14 17"), ["City3:CustomerHandler.item[2]"] = Dish(41, "14 18"), ["City3:CustomerHandler.item[3]"] = Dish(42, "14 17 18"),
@@ -1417,7 +1417,7 @@ public static class Scenes
             new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
         }.Concat(PerLevel("Ingredient_Quesadilla_Raw_", "SpriteRenderer.sprite=Quesadilla", "BoxCollider:1,1,1", "ProductMover"))
             .Concat(new[] { "PlateChunk_", "SourCream_", "Salad_", "Rice_" }.SelectMany(name => PerLevel(name, "SpriteRenderer", "BoxCollider:1,1,1", "ProductMover"))).ToArray(),
-        // Bakers street (J10, City4). The order items: a square (20) or round (21) cake base coated with butter cream (22) and any of
+        // Bakers street (City4). The order items: a square (20) or round (21) cake base coated with butter cream (22) and any of
         // glaze (23), strawberry (24), pineapple (25), cherry (26) and kiwi (27), ids 66 to 129 (placeholder recipes, README), the
         // hot chocolate (130), waffles (131) and the donut (132, its shadow child 0).
         ["City4:CustomerHandler.item[0]"] = Dish(66, "20 22"), ["City4:CustomerHandler.item[1]"] = Dish(67, "20 22 23"), ["City4:CustomerHandler.item[2]"] = Dish(68, "20 22 24"), ["City4:CustomerHandler.item[3]"] = Dish(69, "20 22 23 24"),
@@ -1490,7 +1490,7 @@ public static class Scenes
             // the collider the kitchen switches off while the donuts' refill popup is open
             new[] { "Platform", "BoxCollider:1,1,1" },
         },
-        // Sandwich street (J11, City5). The order items: bread (28) with the sets of cheese (29), avocado (30), tomato (31), lettuce (32),
+        // Sandwich street (City5). The order items: bread (28) with the sets of cheese (29), avocado (30), tomato (31), lettuce (32),
         // ham (33) and onion (34) that hold cheese, tomato or ham (what the grill takes), ids 133 to 185 (placeholder recipes,
         // README), the cola (186), soup (187) and the cookies (188).
         ["City5:CustomerHandler.item[0]"] = Dish(133, "28 29"), ["City5:CustomerHandler.item[1]"] = Dish(134, "28 29 30"), ["City5:CustomerHandler.item[2]"] = Dish(135, "28 31"), ["City5:CustomerHandler.item[3]"] = Dish(136, "28 29 31"),
@@ -1559,7 +1559,7 @@ public static class Scenes
             new[] { "Ingredient_Bread_0", "SpriteRenderer", "IngredientDetails.ID=28", "BoxCollider:1,1,1", "ProductMover" },
             new[] { "SpecialItem Parent", "SpecialItem2", "BoxCollider:1,1,1", "ProductMover" },
         },
-        // Upgrades and refills (J23-J26): a row's info panel ends with its affordable marker and its "new" marker (found as
+        // Upgrades and refills: a row's info panel ends with its affordable marker and its "new" marker (found as
         // the second last and last child), the "Faster Text" of the oven rows of BBQ and Ramen street, the marker at the end
         // of a locked product's label; an indicator's count text is its last child. An auto-cooker pan shows its pan and
         // holds the dish it cooks (child 0, with the sauce on it), its stops are spots of their own.
@@ -1615,7 +1615,7 @@ public static class Scenes
         // ProductMover's KitchenManager is Pasta street's kitchen, which no other city holds: there the scene leaves it
         // unassigned, so the placeholder made for it stays out of play (its Awake, plates and dustbin with it)
         ["ProductMover.KitchenManager"] = new[] { new[] { "", "inactive" } },
-        // Oriental street (J12, City6). On the kitchen: its plates' scale, the raw tofu (its sprite's name is what the pan's
+        // Oriental street (City6). On the kitchen: its plates' scale, the raw tofu (its sprite's name is what the pan's
         // item is called while cooking, "Tofu_Cooking", and cooked, "Tofu") and the plate stack at each upgrade level. A slab
         // ("Plate1".."Plate4") holds its dish "Item", whose toppings T, F, S, B, Sg and N stand for the
         // ingredients 35 to 40. A pan cooks its first child, the item a tap picks up (tofu pans on appliance 3, fish on 4,
@@ -1651,7 +1651,7 @@ public static class Scenes
             new[] { "^/#2" },
         },
         ["AsianKitchenManager.appetizerPlates"] = new[] { new[] { "", "SpriteRenderer" }, new[] { "#0" }, new[] { "#1", "SpriteRenderer" } },
-        // BBQ street (J13, City7). On the kitchen: its plates' scale, the raw pork chops at each upgrade level and the plate
+        // BBQ street (City7). On the kitchen: its plates' scale, the raw pork chops at each upgrade level and the plate
         // stack. A main plate ("plate1".."plate4", types 0-3) holds its dish "Item" with the pork chops (41, drawn in two
         // layers), grilled corn (44), grilled zucchini (46) and bread (48); a side tray ("Tray1", "Tray2", types 4 and 5)
         // holds mashed potato (42), hush puppies (43), bread and baked beans (49). A grill cooks its first child, the pork
@@ -1707,7 +1707,7 @@ public static class Scenes
             new[] { "=Main Beverage", "SpriteRenderer", "ProductDetails.ID=220", "ProductDetails.price=4", "IngredientDetails.ID=45", "BeverageDispenser", "ProductMover", "BoxCollider:1,1,1" },
             new[] { "^/#2" },
         },
-        // Breakfast street (J14, City8). What the kitchen's taps compare by name, on the counter, each of every upgrade level:
+        // Breakfast street (City8). What the kitchen's taps compare by name, on the counter, each of every upgrade level:
         // the raw egg, bacon and sausage (their sprites name the pan's food), the fried tomatoes, the toast and the plate
         // stack; the Danish pastry tray.
         ["BreakfastKitchenManager"] = PerLevel("Ingredient_Egg_Raw_", "SpriteRenderer.sprite=Egg", "BoxCollider:1,1,1", "ProductMover")
@@ -1799,7 +1799,7 @@ public static class Scenes
         ["City8:CustomerHandler.item[24]"] = new[] { new[] { "", "ProductDetails.ID=269", "ProductDetails.ingredientsContains=53,55,56" } },
         ["City8:CustomerHandler.item[25]"] = new[] { new[] { "", "ProductDetails.ID=270", "ProductDetails.ingredientsContains=52,53,55,56" } },
         ["City8:CustomerHandler.item[26]"] = new[] { new[] { "", "ProductDetails.ID=271" } },
-        // Waffle street (J15, City9). On the counter: the waffle maker (its waffles Waffle_0.. are what a tap carries),
+        // Waffle street (City9). On the counter: the waffle maker (its waffles Waffle_0.. are what a tap carries),
         // the chocolate syrup dispenser, the fruit bowls, the vanilla milkshake and the plate stack of upgrade level 0, and the
         // cupcake tray by the name the kitchen compares.
         ["WaffleKitchenManager"] = new[]
@@ -1929,7 +1929,7 @@ public static class Scenes
         ["City9:CustomerHandler.item[94]"] = new[] { new[] { "", "ProductDetails.ID=366", "ProductDetails.ingredientsContains=57,60,61,64,65" } }, ["City9:CustomerHandler.item[95]"] = new[] { new[] { "", "ProductDetails.ID=367", "ProductDetails.ingredientsContains=57,59,60,61,64,65" } },
         ["City9:CustomerHandler.item[96]"] = new[] { new[] { "", "ProductDetails.ID=368" } }, ["City9:CustomerHandler.item[97]"] = new[] { new[] { "", "ProductDetails.ID=369" } },
         ["City9:CustomerHandler.item[98]"] = new[] { new[] { "", "ProductDetails.ID=370" } }, ["City9:CustomerHandler.item[99]"] = new[] { new[] { "", "ProductDetails.ID=371" } },
-        // Bubble Tea street (J16, City11). On the counter: the lime matcha bowl (its ID starts its blender), the blenders
+        // Bubble Tea street (City11). On the counter: the lime matcha bowl (its ID starts its blender), the blenders
         // (JuiceMaker), the boba steamer, the whipped cream, the fruit garnish, the balloons, the glass stack of upgrade level 0, the pretzel
         // oven and the fortune cookie tray by the name the kitchen compares.
         ["BubbleTeaKitchenManager"] = new[]
@@ -2078,7 +2078,7 @@ public static class Scenes
         for (int level = 0; level < 4; level++) children[key + "[" + level + "]"] = new[] { new[] { "=" + prefix + level } };
     }
 
-    /// <summary>An Alpine street pan (J17): the appliance that times it, the ingredient whose level picks its sprites, and the piece it cooks (child 0), which the kitchen names as it cooks.</summary>
+    /// <summary>An Alpine street pan: the appliance that times it, the ingredient whose level picks its sprites, and the piece it cooks (child 0), which the kitchen names as it cooks.</summary>
     static string[][] AlpinePan(int appliance, int ingredient, int id) => new[]
     {
         new[] { "", "FryingPanDetails.cookedSuffix=Cooked", "FryingPanDetails.applianceIndex=" + appliance, "FryingPanDetails.ingredientIndex=" + ingredient },
@@ -2086,7 +2086,7 @@ public static class Scenes
     };
 
     /// <summary>
-    /// An Alpine street ingredient's chunks (J17), one per upgrade level: the piece on the counter (obj[0], tapped by the name the
+    /// An Alpine street ingredient's chunks, one per upgrade level: the piece on the counter (obj[0], tapped by the name the
     /// kitchen compares, the name and the level, under a holder with a sprite) and the piece a tap hands the player (obj[1], of that
     /// name, with the ingredient's id).
     /// </summary>
@@ -2098,7 +2098,7 @@ public static class Scenes
     }
 
     /// <summary>
-    /// A Ramen street side on the counter (J20), one per upgrade level: the chunk the kitchen shows (obj[0], tapped by the name
+    /// A Ramen street side on the counter, one per upgrade level: the chunk the kitchen shows (obj[0], tapped by the name
     /// the kitchen compares, the name and the level) and what a tap on it picks up (the picker of that level, by that name, with
     /// the ingredient's id).
     /// </summary>
@@ -2112,42 +2112,42 @@ public static class Scenes
 
     static Scenes()
     {
-        // Pasta street's cheese and olives (J07)
+        // Pasta street's cheese and olives
         LevelNames("KitchenManager.sandwichCheese", "Ingredient2_");
         LevelNames("KitchenManager.sandwichLettuce", "Ingredient3_");
-        // the toppings and sides on the counters of Oriental and BBQ streets (J12, J13)
+        // the toppings and sides on the counters of Oriental and BBQ streets
         LevelNames("AsianKitchenManager.bokChoy", "BokChoy_");
         LevelNames("AsianKitchenManager.soyGravy", "SoyGravy_");
         LevelNames("AsianKitchenManager.noodles", "Noodles_");
         LevelNames("BBQKitchenManager.mashedPotato", "MashedPotato_");
         LevelNames("BBQKitchenManager.hushPuppies", "HushPuppies_");
         LevelNames("BBQKitchenManager.grilledCorn", "GrilledCorn_");
-        // the fruit a tap on Waffle street's bowls carries (J15)
-        // the glaze and fruit a tap on Bakers street's counter carries (J10): strawberry and pineapple by the names the kitchen compares
+        // the fruit a tap on Waffle street's bowls carries
+        // the glaze and fruit a tap on Bakers street's counter carries: strawberry and pineapple by the names the kitchen compares
         LevelNames("BakeryKitchenManager.glaze", "Glaze_");
         LevelNames("BakeryKitchenManager.strawberry", "Raspberry_");
         LevelNames("BakeryKitchenManager.pineapple", "Orange_");
         LevelNames("WaffleKitchenManager.banana", "Banana_");
         LevelNames("WaffleKitchenManager.strawberry", "StrawBerry_");
         LevelNames("WaffleKitchenManager.blackberry", "Blackberry_");
-        // what a tap on Tex-Mex street's toppings carries (J09)
+        // what a tap on Tex-Mex street's toppings carries
         LevelNames("LorraraKitchenManager.sourCream", "SourCream_");
         LevelNames("LorraraKitchenManager.salad", "Salad_");
         LevelNames("LorraraKitchenManager.rice", "Rice_");
-        // Oriental street (J12, City6): the 24 plated dishes 189-212 are one cooked item (35 tofu, 36 fish, 37 steak) with any
+        // Oriental street (City6): the 24 plated dishes 189-212 are one cooked item (35 tofu, 36 fish, 37 steak) with any
         // of bok choy (38), soy gravy (39) and noodles (40), in that order; then green tea, dumplings and pudding
         Orders("City6", "189:35", "190:35 38", "191:35 39", "192:35 38 39", "193:35 40", "194:35 38 40", "195:35 39 40", "196:35 38 39 40",
             "197:36", "198:36 38", "199:36 39", "200:36 38 39", "201:36 40", "202:36 38 40", "203:36 39 40", "204:36 38 39 40",
             "205:37", "206:37 38", "207:37 39", "208:37 38 39", "209:37 40", "210:37 38 40", "211:37 39 40", "212:37 38 39 40",
             "213", "214", "215");
-        // BBQ street (J13, City7), 216-244: pork chops (41) alone, with grilled corn (44) or zucchini (46), and with bread (48);
+        // BBQ street (City7), 216-244: pork chops (41) alone, with grilled corn (44) or zucchini (46), and with bread (48);
         // side trays of one to four of mashed potato (42), hush puppies (43), bread and baked beans (49); corn dog (50) alone
         // and with zucchini; mac'n'cheese (47) alone and with root beer (45); root beer, key lime pie and merchandise ready-made
         Orders("City7", "216:41", "217:42", "218:43", "219:50", "220", "221:47", "222:41 44", "223:41 46", "224:41 48",
             "225:42 43", "226:42 48", "227:42 49", "228:43 48", "229:43 49", "230:48 49", "231:46 50", "232:45 47", "233:41 46 48",
             "234:41 44 48", "235:42 43 48", "236:42 43 49", "237:42 48 49", "238:43 48 49", "239:42 43 48 49",
             "240", "241", "242", "243", "244");
-        // Alpine street (J17, City13), 550-592: the rösti (96) and the bratwurst (sausage 90 in a pretzel bun 91) each alone and
+        // Alpine street (City13), 550-592: the rösti (96) and the bratwurst (sausage 90 in a pretzel bun 91) each alone and
         // with every set of ketchup (93), mustard (94), sauerkraut (95) and curry (98), bit 0 ketchup to bit 3 curry (550 the
         // rösti, 566 the bratwurst, 567 with ketchup); the potato skins (92) with every set of ketchup, mustard and curry; the
         // fondue, schorle and black-forest cake ready-made
@@ -2162,7 +2162,7 @@ public static class Scenes
         AlpineChunks("ketchupChunk", "Ketchup_", 93);
         AlpineChunks("mustardChunk", "Mustard_", 94);
         AlpineChunks("sauerkrautChunk", "Sauerkraut_", 95);
-        // Tapas street (J18, City14), 593-647: the plates 593-640, a base (calamari 99, from 617 chorizo 103) with every set of
+        // Tapas street (City14), 593-647: the plates 593-640, a base (calamari 99, from 617 chorizo 103) with every set of
         // olive (101) and lemon slice (102), bit 0 olive, bit 1 lemon, in turn with no side, patatas bravas (100) or padron
         // pepper (104), the twelve of them first without and then with chilli aioli (105); the croquette (107) alone and with
         // béchamel (106); the four frescas and the tres leches cake ready-made
@@ -2178,18 +2178,18 @@ public static class Scenes
             "640:101 102 103 104 105", "641:107", "642:106 107", "643", "644", "645", "646", "647");
         LevelNames("TapasKitchenManager.marinatedOlive", "MarinatedOlive_");
         LevelNames("TapasKitchenManager.lemonSlice", "LemonSlice_");
-        // the sides a tap on Space street's counter takes (J19)
+        // the sides a tap on Space street's counter takes
         LevelNames("SpaceStreetKitchenManager.ranceSauce", "RanceSauce_");
         LevelNames("SpaceStreetKitchenManager.spaceSalad", "SpaceSalad_");
         LevelNames("SpaceStreetKitchenManager.whiteRiceWithChopstick", "WhiteRiceWithChopStick_");
-        // Space street (J19, City15), 648-674: the kabab and the drink ready-made; the plates, a cooked base (108 star steak,
+        // Space street (City15), 648-674: the kabab and the drink ready-made; the plates, a cooked base (108 star steak,
         // 109 crab, 110 burrito) with the sides 111-113 in the order of the bits of 0 to 7; the churros
         Orders("City15", "648", "649", "650:108", "651:108 111", "652:108 112", "653:108 111 112", "654:108 113",
             "655:108 111 113", "656:108 112 113", "657:108 111 112 113", "658:109", "659:109 111", "660:109 112",
             "661:109 111 112", "662:109 113", "663:109 111 113", "664:109 112 113", "665:109 111 112 113", "666:110",
             "667:110 111", "668:110 112", "669:110 111 112", "670:110 113", "671:110 111 113", "672:110 112 113",
             "673:110 111 112 113", "674");
-        // Ramen street (J20, City16), 675-703: ramen (noodles 114 in broth), onigiri, egg rolls, kombucha, gyoza, the other
+        // Ramen street (City16), 675-703: ramen (noodles 114 in broth), onigiri, egg rolls, kombucha, gyoza, the other
         // bowls, trays and plates of the ingredients 114-123; the mochi and the souvenirs (700 chocolate sticks) ready-made
         Orders("City16", "675:114", "676:115", "677:116", "678:115 116", "679:118", "680:120", "681:114 121",
             "682:114 117 121", "683:114 119 121", "684:115 122", "685:116 122", "686:121", "687:115 121", "688:116 121",
@@ -2198,7 +2198,7 @@ public static class Scenes
         RamenChunks("onigiri", "Onigiri_", 115);
         RamenChunks("eggRolls", "EggRolls_", 116);
         RamenChunks("katsu", "Katsu_", 121);
-        // Taco street (J21, City17), 704-728: hard shell tacos (132) alone and with the toppings 125 guacamole (705, the
+        // Taco street (City17), 704-728: hard shell tacos (132) alone and with the toppings 125 guacamole (705, the
         // tutorial's), 126 cheese, 127 salsa, 128 rice, 130 refried beans; bowl tacos (133); chips (131) with guacamole (724,
         // the tutorial's), salsa or refried beans; the empanada and the flan ready-made
         Orders("City17", "704:132", "705:125 132", "706:126 132", "707:127 132", "708:128 132", "709:130 132", "710:125 126 132",
@@ -2221,12 +2221,12 @@ public static class Scenes
             foreach (string k in Keys(key))
                 foreach (string sk in new[] { k, scene + ":" + k })
                     if (children.TryGetValue(sk, out var list)) foreach (var child in list) Add(go.transform, child);
-            // Upgrades and refills (J23-J26): the special item's tray counts its children as its slots, so the other objects
+            // Upgrades and refills: the special item's tray counts its children as its slots, so the other objects
             // its inspector names (those of its ProductMover too) sit beside it
             Transform owner = go.transform.parent.parent;
             if ((key.StartsWith("SpecialItem2.") || owner != null && owner.GetComponent<SpecialItem2>() != null) && specialItemFields != null)
                 go.transform.parent.SetParent(specialItemFields, false);
-            // Quests, missions, achievements (J28-J30): the achievements and missions lists sit in their pages, so that only the
+            // Quests, missions, achievements: the achievements and missions lists sit in their pages, so that only the
             // page shown has live rows
             if (key == "DailyQuestUIHandler.go_AchievementsGrid" || key == "DailyQuestUIHandler.go_MissionsGrid")
             {
@@ -2249,7 +2249,7 @@ public static class Scenes
             // the whole menu system of the main menu (a city opens its screens in place), then the level's managers and the kitchen
             foreach (var root in roots["MainMenu"]) Add(root);
             Add(new[] { "GameManager", "GameManager", "CustomerHandler", "CustomerSpawnHandler", "AutoCookerManager", "LevelHandler" });
-            // Upgrades and refills (J23-J26): the special item's tray on an object of its own, whose children are its 8 slots, each
+            // Upgrades and refills: the special item's tray on an object of its own, whose children are its 8 slots, each
             // a dish with its details (the kitchens reach the tray as a slot's parent); named as the kitchen's dispatch compares
             // it where the kitchen lists it (below)
             string[] tray = children.TryGetValue(cityKitchens[n - 1], out var kitchenObjects) ? Array.Find(kitchenObjects, o => Array.IndexOf(o, "SpecialItem2") > 0) : null;
@@ -2258,7 +2258,7 @@ public static class Scenes
             specialItemFields = new GameObject("SpecialItem2 (inspector)").transform;
             Add(new[] { "BoostUIHandler", "BoostUIHandler" });
             Add(new[] { "BeverageManager", "BeverageManager" });
-            // Quests, missions, achievements, career (J05, J28-J30): the achievements state and the quest panel come with the
+            // Quests, missions, achievements, career: the achievements state and the quest panel come with the
             // main menu's system; the managers the mission and achievement checks reach through their instance
             Add(new[] { "MissionSystemManager", "MissionSystemManager", "GPAchievementManager" });
             GameObject kitchen = Add(new[] { "Kitchen", cityKitchens[n - 1], "ProductManager" });

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>Achievements (J30) and the quest panel that lists them.</summary>
+/// <summary>Achievements and the quest panel that lists them.</summary>
 public class AchievementTests : GameTest
 {
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Alpine street (J17, City13): the bratwurst made and served through the street's tutorial, the rösti dish cooked, plated and served by taps; a wrong dish and the dustbin.</summary>
+/// <summary>Alpine street (City13): the bratwurst made and served through the street's tutorial, the rösti dish cooked, plated and served by taps; a wrong dish and the dustbin.</summary>
 public class AlpineKitchenTests : GameTest
 {
     // level 1's customers order 567 (the bratwurst with ketchup), 591 (the schorle), 550 (the rösti)

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Oriental street (J12, City6): a level's plated tofu dishes cooked, plated and served by taps and drags.</summary>
+/// <summary>Oriental street (City6): a level's plated tofu dishes cooked, plated and served by taps and drags.</summary>
 public class AsianKitchenTests : GameTest
 {
     /// <summary>Level 1 (customers order 189 tofu, 190 tofu and bok choy, 189): raw tofu into a pan, a plate onto the first free slab, the cooked tofu onto Plate1.</summary>

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>BBQ street (J13, City7): pork chops grilled and plated through the street's tutorial, side trays built from the counter, a corn dog from the fryer.</summary>
+/// <summary>BBQ street (City7): pork chops grilled and plated through the street's tutorial, side trays built from the counter, a corn dog from the fryer.</summary>
 public class BBQKitchenTests : GameTest
 {
     // level 1's customers order 216 (pork chops), 225 (mashed potato and hush puppies), 216

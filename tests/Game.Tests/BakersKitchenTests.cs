@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Bakers street (J10, City4, BakeryKitchenManager): a cake put together on a plate, baked in the oven (PizzaOven) and served by drags.</summary>
+/// <summary>Bakers street (City4, BakeryKitchenManager): a cake put together on a plate, baked in the oven (PizzaOven) and served by drags.</summary>
 public class BakersKitchenTests : GameTest
 {
     // level 1 past its tutorial: a square cake with butter cream (66), then a hot chocolate (130)

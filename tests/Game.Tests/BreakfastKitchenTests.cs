@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Breakfast street (J14, City8): its levels' orders cooked, plated and served by taps.</summary>
+/// <summary>Breakfast street (City8): its levels' orders cooked, plated and served by taps.</summary>
 public class BreakfastKitchenTests : GameTest
 {
     /// <summary>A raw egg on the first pan, a plate from the stack, the cooked egg on the plate.</summary>

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Bubble Tea street (J16, City11): its first level's orders blended, steamed, topped and served by taps.</summary>
+/// <summary>Bubble Tea street (City11): its first level's orders blended, steamed, topped and served by taps.</summary>
 public class BubbleTeaKitchenTests : GameTest
 {
     [Fact]

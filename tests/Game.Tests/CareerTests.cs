@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The career screen (J05).</summary>
+/// <summary>The career screen.</summary>
 public class CareerTests : GameTest
 {
     [Fact]

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The city map and level selection (J04, J06): the map's popups' close, and the stats screen's upgrade entries and where they lead.</summary>
+/// <summary>The city map and level selection: the map's popups' close, and the stats screen's upgrade entries and where they lead.</summary>
 public class CityMapTests : GameTest
 {
     static string[] Refused(string[] printed) => printed.Where(l => l.StartsWith("no button")).ToArray();

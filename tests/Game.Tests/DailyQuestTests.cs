@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Daily quests (J29): turned on by the A/B answer, done through the events the kitchens send, claimed from the quest panel, and the milestone.</summary>
+/// <summary>Daily quests: turned on by the A/B answer, done through the events the kitchens send, claimed from the quest panel, and the milestone.</summary>
 public class DailyQuestTests : GameTest
 {
     [Fact]

@@ -16,7 +16,7 @@ public abstract class GameTest : IDisposable
         Directory.CreateDirectory(dataDir);
         Environment.SetEnvironmentVariable("GAME_DATA_DIR", dataDir);
         Restart();
-        // a player past the city map's first-visit tutorial (J36), which would hold the first city's Play
+        // a player past the city map's first-visit tutorial, which would hold the first city's Play
         Global.isWelcomingOnBoardingDone = true;
     }
 

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>Into a city and through a level (J04, J06, J22): city map, level selection, the level's customers and its result.</summary>
+/// <summary>Into a city and through a level: city map, level selection, the level's customers and its result.</summary>
 public class LevelTests : GameTest
 {
     [Fact]

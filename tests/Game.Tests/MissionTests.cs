@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>Missions (J28): reached in a city through the check the kitchens run, claimed from their row in the quest panel.</summary>
+/// <summary>Missions: reached in a city through the check the kitchens run, claimed from their row in the quest panel.</summary>
 public class MissionTests : GameTest
 {
     static UIForAchievement Row(GameObject grid, int id) =>

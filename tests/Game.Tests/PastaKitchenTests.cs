@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Pasta street (J07, KitchenManager): dishes cooked and served by taps and drags on the kitchen's colliders.</summary>
+/// <summary>Pasta street (KitchenManager): dishes cooked and served by taps and drags on the kitchen's colliders.</summary>
 public class PastaKitchenTests : GameTest
 {
     [Fact]

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Pizza street (J08, PizzaKitchenManager and PizzaOven): pizzas built, baked and served by taps and drags.</summary>
+/// <summary>Pizza street (PizzaKitchenManager and PizzaOven): pizzas built, baked and served by taps and drags.</summary>
 public class PizzaKitchenTests : GameTest
 {
     /// <summary>Pizza street unlocked, past its first pizza's tutorial, at level 1 (a round cheese pizza, another, an iced tea).</summary>

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Ramen street's kitchen (J20, City16): its level's orders cooked and served by taps.</summary>
+/// <summary>Ramen street's kitchen (City16): its level's orders cooked and served by taps.</summary>
 public class RamenStreetKitchenTests : GameTest
 {
     /// <summary>Level 1 of Ramen street, entered from the menus with the city unlocked and its tutorial done.</summary>

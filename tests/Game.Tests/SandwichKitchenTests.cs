@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Sandwich street (J11, City5, SandwichKitchenManager): a sandwich put together on a plate, grilled and served by drags.</summary>
+/// <summary>Sandwich street (City5, SandwichKitchenManager): a sandwich put together on a plate, grilled and served by drags.</summary>
 public class SandwichKitchenTests : GameTest
 {
     // level 1: a cheese sandwich (133), then a cola (186); level 10 adds cheese with avocado (134), tomato (135), ...

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Space street's kitchen (J19, City15): its level's orders cooked and served by taps.</summary>
+/// <summary>Space street's kitchen (City15): its level's orders cooked and served by taps.</summary>
 public class SpaceStreetKitchenTests : GameTest
 {
     /// <summary>Level 1 of Space street, entered from the menus with the city unlocked and its tutorial done.</summary>

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Taco street's kitchen (J21, City17): its level's orders cooked and served by taps.</summary>
+/// <summary>Taco street's kitchen (City17): its level's orders cooked and served by taps.</summary>
 public class TacoKitchenTests : GameTest
 {
     /// <summary>

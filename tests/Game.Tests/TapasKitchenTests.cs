@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Tapas street (J18, City14): calamari fried, plated and served by taps; a wrong dish and the dustbin; a later level's calamari with patatas bravas.</summary>
+/// <summary>Tapas street (City14): calamari fried, plated and served by taps; a wrong dish and the dustbin; a later level's calamari with patatas bravas.</summary>
 public class TapasKitchenTests : GameTest
 {
     [Fact]

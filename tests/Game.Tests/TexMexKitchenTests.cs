@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Tex-Mex street (J09, City3, LorraraKitchenManager): a quesadilla cooked in a pan, plated and served by drags.</summary>
+/// <summary>Tex-Mex street (City3, LorraraKitchenManager): a quesadilla cooked in a pan, plated and served by drags.</summary>
 public class TexMexKitchenTests : GameTest
 {
     // level 1: a plain quesadilla (39), then one with sour cream (40)

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Upgrades and refills (J23-J26): the interior upgrade screen's rows, the auto-cooker, gem refills and the exterior screen.</summary>
+/// <summary>Upgrades and refills: the interior upgrade screen's rows, the auto-cooker, gem refills and the exterior screen.</summary>
 public class UpgradeTests : GameTest
 {
     /// <summary>From the map, the first city straight into its upgrade screen, as the stats screen's upgrade entry does.</summary>

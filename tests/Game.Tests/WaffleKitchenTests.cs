@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Waffle street (J15, City9): its first level's orders made on the waffle maker and the slab, and served by taps.</summary>
+/// <summary>Waffle street (City9): its first level's orders made on the waffle maker and the slab, and served by taps.</summary>
 public class WaffleKitchenTests : GameTest
 {
     [Fact]
