@@ -4,7 +4,7 @@ using UnityEngine.UI;
 /// <summary>
 /// Fields shared by the pieces of AlpineKitchenManager: what the inspector sets and what is kept
 /// while running. Declarations only; the sprite names, timers and waiting-time bonuses are in
-/// AlpineKitchenManager.8.cs.
+/// AlpineKitchenManager.SpriteNames.cs.
 /// </summary>
 public partial class AlpineKitchenManager : MonoBehaviour
 {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-// The auto-cooker's pans of a city kitchen; moved out of AsianKitchenManager.6.cs, where it stood, so that AutoCookerManager builds without that kitchen.
+// The auto-cooker's pans of a city kitchen; moved out of AsianKitchenManager.DustBinCoinsAndMissions.cs, where it stood, so that AutoCookerManager builds without that kitchen.
 [System.Serializable]
 public class AutoCookerPan
 {

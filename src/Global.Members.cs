@@ -5,9 +5,9 @@ using UnityEngine;
 /// <summary>
 /// The state part of Global: plain static fields that the game keeps in memory while it runs, and
 /// the PlayerPrefs-backed properties of the members whose siblings for another city, item or step
-/// are saved properties in Global.cs, Global.2.cs and Global.3.cs. Each of those is written in its
+/// are saved properties in Global.cs, Global.StreetPrefs.cs and Global.StreetAndOfferPrefs.cs. Each of those is written in its
 /// siblings' form, keyed by its own name. The Load/Save helpers that persist some of the fields
-/// are in Global.cs, Global.2.cs and Global.3.cs.
+/// are in Global.cs, Global.StreetPrefs.cs and Global.StreetAndOfferPrefs.cs.
 /// </summary>
 public partial class Global
 {
