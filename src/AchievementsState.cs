@@ -45,7 +45,7 @@ public class AchievementsState : MenuState
             if (row.currentProgressText != null)
                 row.currentProgressText.text = a.currentProgress + "/" + a.targetProgress;
             if (row.achievementProgressBar != null && a.targetProgress > 0)
-                row.achievementProgressBar.fillAmount = (float)a.currentProgress / (float)a.targetProgress;
+                row.achievementProgressBar.fillAmount = (float)a.currentProgress / a.targetProgress;
 
             // A claimed achievement shows its tick; an unclaimed one its claim button, live once
             // unlocked and grey before.

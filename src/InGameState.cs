@@ -57,7 +57,7 @@ public class InGameState : MenuState
         if (cam == null || Screen.height == 0)
             return;
 
-        float scale = ((float)Screen.width / (float)Screen.height) / designAspect;
+        float scale = ((float)Screen.width / Screen.height) / designAspect;
         if (scale < 1f)
             cam.rect = new Rect(0f, (1f - scale) / 2f, 1f, scale);
         else
