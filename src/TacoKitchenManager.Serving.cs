@@ -595,8 +595,7 @@ public partial class TacoKitchenManager : MonoBehaviour {
     /// <summary>
     /// Resets the scale of each order icon on every customer that has details, matching icons by
     /// their GameObject name. Taco IDs use index 0, 727 uses index 1, chips use index 2 and 728
-    /// uses index 3 of deliveryItemOrignalScale. Names not listed here, such as 710 and 720, keep
-    /// their current scale.
+    /// uses index 3 of deliveryItemOrignalScale. Names not listed here keep their current scale.
     /// </summary>
     public void ResetCustomerOrderScale() {
         for(int i = 0; i < CustomerHandler.instance.Customers.Length; i++) {
