@@ -62,58 +62,58 @@ public partial class NewMissionManager : MonoBehaviour
 					// The target is taken from this appliance's maxUpgradeLevel on every check.
 					// This means the mission completes only at full upgrade, whatever target the
 					// mission list held before.
-					ApplianceUpgrade ss = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[1];
-					_newMissionLIst[CityID][3].targetProgress = ss.maxUpgradeLevel;
+					ApplianceUpgrade saucePanUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[1];
+					_newMissionLIst[CityID][3].targetProgress = saucePanUpgrade.maxUpgradeLevel;
 
-					if (ss.upgradeLevel >= _newMissionLIst[CityID][3].targetProgress && _newMissionLIst[CityID][3].isUnlocked == false)
+					if (saucePanUpgrade.upgradeLevel >= _newMissionLIst[CityID][3].targetProgress && _newMissionLIst[CityID][3].isUnlocked == false)
 					{
 						UnlockCity1Mission(CityID, Mission.Mission4, true);
 					}
 					if (_newMissionLIst[CityID][3].isUnlocked == false && _newMissionLIst[CityID][3].currentProgress <= _newMissionLIst[CityID][3].targetProgress)
 					{
-						_newMissionLIst[CityID][3].currentProgress = ss.upgradeLevel;
+						_newMissionLIst[CityID][3].currentProgress = saucePanUpgrade.upgradeLevel;
 					}
 					break;
 				case Mission.Mission5:
 
-					ss = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[5];
-					_newMissionLIst[CityID][4].targetProgress = ss.maxUpgradeLevel;
+					saucePanUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[5];
+					_newMissionLIst[CityID][4].targetProgress = saucePanUpgrade.maxUpgradeLevel;
 
-					if (ss.upgradeLevel >= _newMissionLIst[CityID][4].targetProgress && _newMissionLIst[CityID][4].isUnlocked == false)
+					if (saucePanUpgrade.upgradeLevel >= _newMissionLIst[CityID][4].targetProgress && _newMissionLIst[CityID][4].isUnlocked == false)
 					{
 						UnlockCity1Mission(CityID, Mission.Mission5, true);
 					}
 					if (_newMissionLIst[CityID][4].isUnlocked == false && _newMissionLIst[CityID][4].currentProgress <= _newMissionLIst[CityID][4].targetProgress)
 					{
-						_newMissionLIst[CityID][4].currentProgress = ss.upgradeLevel;
+						_newMissionLIst[CityID][4].currentProgress = saucePanUpgrade.upgradeLevel;
 					}
 					break;
 				case Mission.Mission6:
 
 					// This reads the same appliance as Mission4 but keeps the target stored in the
 					// mission list, so it can complete before full upgrade.
-					ApplianceUpgrade dd = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[1];
+					ApplianceUpgrade redSaucePanUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[1];
 
-					if (dd.upgradeLevel >= _newMissionLIst[CityID][5].targetProgress && _newMissionLIst[CityID][5].isUnlocked == false)
+					if (redSaucePanUpgrade.upgradeLevel >= _newMissionLIst[CityID][5].targetProgress && _newMissionLIst[CityID][5].isUnlocked == false)
 					{
 						UnlockCity1Mission(CityID, Mission.Mission6, true);
 					}
 					if (_newMissionLIst[CityID][5].isUnlocked == false && _newMissionLIst[CityID][5].currentProgress <= _newMissionLIst[CityID][5].targetProgress)
 					{
-						_newMissionLIst[CityID][5].currentProgress = dd.upgradeLevel;
+						_newMissionLIst[CityID][5].currentProgress = redSaucePanUpgrade.upgradeLevel;
 					}
 					break;
 				case Mission.Mission7:
 
-					ApplianceUpgrade ss1 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[5];
+					ApplianceUpgrade whiteSaucePanUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[5];
 
-					if (ss1.upgradeLevel >= _newMissionLIst[CityID][6].targetProgress && _newMissionLIst[CityID][6].isUnlocked == false)
+					if (whiteSaucePanUpgrade.upgradeLevel >= _newMissionLIst[CityID][6].targetProgress && _newMissionLIst[CityID][6].isUnlocked == false)
 					{
 						UnlockCity1Mission(CityID, Mission.Mission7, true);
 					}
 					if (_newMissionLIst[CityID][6].isUnlocked == false && _newMissionLIst[CityID][6].currentProgress <= _newMissionLIst[CityID][6].targetProgress)
 					{
-						_newMissionLIst[CityID][6].currentProgress = ss1.upgradeLevel;
+						_newMissionLIst[CityID][6].currentProgress = whiteSaucePanUpgrade.upgradeLevel;
 					}
 
 					break;
@@ -130,44 +130,44 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission9:
 
-					ProductUpgrade ss2 = UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[0];
+					ProductUpgrade coffeeUpgrade = UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[0];
 
-					if (ss2.upgradeLevel >= _newMissionLIst[CityID][8].targetProgress && _newMissionLIst[CityID][8].isUnlocked == false)
+					if (coffeeUpgrade.upgradeLevel >= _newMissionLIst[CityID][8].targetProgress && _newMissionLIst[CityID][8].isUnlocked == false)
 					{
 						UnlockCity1Mission(CityID, Mission.Mission9, true);
 					}
 					if (_newMissionLIst[CityID][8].isUnlocked == false && _newMissionLIst[CityID][8].currentProgress <= _newMissionLIst[CityID][8].targetProgress)
 					{
-						_newMissionLIst[CityID][8].currentProgress = ss2.upgradeLevel;
+						_newMissionLIst[CityID][8].currentProgress = coffeeUpgrade.upgradeLevel;
 					}
 					break;
 				case Mission.Mission10:
 
-					ApplianceUpgrade dd1 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[3];
-					_newMissionLIst[CityID][9].targetProgress = dd1.maxUpgradeLevel;
+					ApplianceUpgrade breadOvenUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[3];
+					_newMissionLIst[CityID][9].targetProgress = breadOvenUpgrade.maxUpgradeLevel;
 
-					if (dd1.upgradeLevel >= _newMissionLIst[CityID][9].targetProgress && _newMissionLIst[CityID][9].isUnlocked == false)
+					if (breadOvenUpgrade.upgradeLevel >= _newMissionLIst[CityID][9].targetProgress && _newMissionLIst[CityID][9].isUnlocked == false)
 					{
 						UnlockCity1Mission(CityID, Mission.Mission10, true);
 					}
 					if (_newMissionLIst[CityID][9].isUnlocked == false && _newMissionLIst[CityID][9].currentProgress <= _newMissionLIst[CityID][9].targetProgress)
 					{
-						_newMissionLIst[CityID][9].currentProgress = dd1.upgradeLevel;
+						_newMissionLIst[CityID][9].currentProgress = breadOvenUpgrade.upgradeLevel;
 					}
 					break;
 				case Mission.Mission11:
 
-					ProductUpgrade ss3 = UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[1];
+					ProductUpgrade garlicBreadUpgrade = UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[1];
 
-					_newMissionLIst[CityID][10].targetProgress = ss3.maxUpgradeLevel;
+					_newMissionLIst[CityID][10].targetProgress = garlicBreadUpgrade.maxUpgradeLevel;
 
-					if (ss3.upgradeLevel >= _newMissionLIst[CityID][10].targetProgress && _newMissionLIst[CityID][10].isUnlocked == false)
+					if (garlicBreadUpgrade.upgradeLevel >= _newMissionLIst[CityID][10].targetProgress && _newMissionLIst[CityID][10].isUnlocked == false)
 					{
 						UnlockCity1Mission(CityID, Mission.Mission11, true);
 					}
 					if (_newMissionLIst[CityID][10].isUnlocked == false && _newMissionLIst[CityID][10].currentProgress <= _newMissionLIst[CityID][10].targetProgress)
 					{
-						_newMissionLIst[CityID][10].currentProgress = ss3.upgradeLevel;
+						_newMissionLIst[CityID][10].currentProgress = garlicBreadUpgrade.upgradeLevel;
 					}
 					break;
 				case Mission.Mission12:
@@ -179,26 +179,26 @@ public partial class NewMissionManager : MonoBehaviour
 					// Either of two appliances can complete this mission. If both are below
 					// target, the second write wins, so the displayed progress is always appliance
 					// 4's level.
-					ApplianceUpgrade xx = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0];
-					if (xx.upgradeLevel >= _newMissionLIst[CityID][13].targetProgress && _newMissionLIst[CityID][13].isUnlocked == false)
+					ApplianceUpgrade platesUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0];
+					if (platesUpgrade.upgradeLevel >= _newMissionLIst[CityID][13].targetProgress && _newMissionLIst[CityID][13].isUnlocked == false)
 					{
 						UnlockCity1Mission(CityID, Mission.Mission14, true);
 					}
 					if (_newMissionLIst[CityID][13].isUnlocked == false && _newMissionLIst[CityID][13].currentProgress <= _newMissionLIst[CityID][13].targetProgress)
 					{
-						_newMissionLIst[CityID][13].currentProgress = xx.upgradeLevel;
+						_newMissionLIst[CityID][13].currentProgress = platesUpgrade.upgradeLevel;
 					}
 
 					// This second check runs even when the first one unlocked the mission. The
 					// isUnlocked guard is what stops a second unlock call.
-					ApplianceUpgrade ffc = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4];
-					if (ffc.upgradeLevel >= _newMissionLIst[CityID][13].targetProgress && _newMissionLIst[CityID][13].isUnlocked == false)
+					ApplianceUpgrade whitePastaPlatesUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4];
+					if (whitePastaPlatesUpgrade.upgradeLevel >= _newMissionLIst[CityID][13].targetProgress && _newMissionLIst[CityID][13].isUnlocked == false)
 					{
 						UnlockCity1Mission(CityID, Mission.Mission14, true);
 					}
 					if (_newMissionLIst[CityID][13].isUnlocked == false && _newMissionLIst[CityID][13].currentProgress <= _newMissionLIst[CityID][13].targetProgress)
 					{
-						_newMissionLIst[CityID][13].currentProgress = ffc.upgradeLevel;
+						_newMissionLIst[CityID][13].currentProgress = whitePastaPlatesUpgrade.upgradeLevel;
 					}
 					break;
 				case Mission.Mission15:
@@ -216,46 +216,46 @@ public partial class NewMissionManager : MonoBehaviour
 					// Counts appliances that have at least one level. The target is reset to the
 					// appliance count, so every appliance must be bought. With 6 appliances and 5
 					// owned, progress shows 5 of 6.
-					int ll = 0;
+					int ownedApplianceCount = 0;
 					// An empty appliance array sets both target and count to 0. The mission would
 					// then unlock as soon as it is checked.
-					int count31 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
-					_newMissionLIst[CityID][15].targetProgress = count31;
-					for (int i = 0; i < count31; i++)
+					int applianceCount = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
+					_newMissionLIst[CityID][15].targetProgress = applianceCount;
+					for (int i = 0; i < applianceCount; i++)
 					{
-						ApplianceUpgrade ggc = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
-						if (ggc.upgradeLevel >= 1)
+						ApplianceUpgrade applianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
+						if (applianceUpgrade.upgradeLevel >= 1)
 						{
-							ll++;
+							ownedApplianceCount++;
 						}
 					}
-					if (ll >= _newMissionLIst[CityID][15].targetProgress && _newMissionLIst[CityID][15].isUnlocked == false)
+					if (ownedApplianceCount >= _newMissionLIst[CityID][15].targetProgress && _newMissionLIst[CityID][15].isUnlocked == false)
 					{
 						UnlockCity1Mission(CityID, Mission.Mission16, true);
 					}
 					if (_newMissionLIst[CityID][15].isUnlocked == false && _newMissionLIst[CityID][15].currentProgress <= _newMissionLIst[CityID][15].targetProgress)
 					{
-						_newMissionLIst[CityID][15].currentProgress = ll;
+						_newMissionLIst[CityID][15].currentProgress = ownedApplianceCount;
 					}
 					break;
 				case Mission.Mission17:
 
 					// Combined level of appliances 0 and 4. For example, levels 3 and 2 give 5
 					// toward the target.
-					int ll2 = 0;
-					ApplianceUpgrade ffcd = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0];
+					int platesLevelSum = 0;
+					ApplianceUpgrade pastaPlatesUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0];
 
-					ll2 = ffcd.upgradeLevel;
-					ffcd = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4];
-					ll2 += ffcd.upgradeLevel;
+					platesLevelSum = pastaPlatesUpgrade.upgradeLevel;
+					pastaPlatesUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4];
+					platesLevelSum += pastaPlatesUpgrade.upgradeLevel;
 
-					if (ll2 >= _newMissionLIst[CityID][16].targetProgress && _newMissionLIst[CityID][16].isUnlocked == false)
+					if (platesLevelSum >= _newMissionLIst[CityID][16].targetProgress && _newMissionLIst[CityID][16].isUnlocked == false)
 					{
 						UnlockCity1Mission(CityID, Mission.Mission17, true);
 					}
 					if (_newMissionLIst[CityID][16].isUnlocked == false && _newMissionLIst[CityID][16].currentProgress <= _newMissionLIst[CityID][16].targetProgress)
 					{
-						_newMissionLIst[CityID][16].currentProgress = ll2;
+						_newMissionLIst[CityID][16].currentProgress = platesLevelSum;
 					}
 
 
@@ -302,8 +302,8 @@ public partial class NewMissionManager : MonoBehaviour
 
 					// Any level above 0 unlocks this mission, and the stored target is not
 					// consulted.
-					int dd2 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[2].upgradeLevel;
-					if (dd2 > 0 && _newMissionLIst[CityID][0].isUnlocked == false)
+					int lemonTeaDispenserLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[2].upgradeLevel;
+					if (lemonTeaDispenserLevel > 0 && _newMissionLIst[CityID][0].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission1);
 					}
@@ -315,14 +315,14 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission2:
 
-					int ff1 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0].upgradeLevel;
-					if (ff1 > 0 && _newMissionLIst[CityID][1].isUnlocked == false)
+					int pizzaPlatesLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0].upgradeLevel;
+					if (pizzaPlatesLevel > 0 && _newMissionLIst[CityID][1].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission2);
 					}
 					if (_newMissionLIst[CityID][1].isUnlocked == false && _newMissionLIst[CityID][1].currentProgress <= _newMissionLIst[CityID][1].targetProgress)
 					{
-						_newMissionLIst[CityID][1].currentProgress = ff1;
+						_newMissionLIst[CityID][1].currentProgress = pizzaPlatesLevel;
 					}
 
 
@@ -341,8 +341,8 @@ public partial class NewMissionManager : MonoBehaviour
 
 					for (int i = 0; i < UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length; i++)
 					{
-						int ssc = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i].upgradeLevel;
-						if (ssc == 0)
+						int applianceLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i].upgradeLevel;
+						if (applianceLevel == 0)
 						{
 							isDone = false;
 							break;
@@ -396,13 +396,13 @@ public partial class NewMissionManager : MonoBehaviour
 					// Sums ingredient levels and then product levels for city 1, stopping as soon
 					// as the running total reaches the target. With a target of 5 and levels 3, 4,
 					// the sum stops at 7.
-					int ll3 = 0;
+					int levelSumForMission8 = 0;
 					for (int i = 0; i < UpgradeManager.ingredientUpgardePerCity[1].ingredientUpgrade.Length; i++)
 					{
 						if (UpgradeManager.ingredientUpgardePerCity[1].ingredientUpgrade[i].upgradeLevel > 0)
 						{
-							ll3 += UpgradeManager.ingredientUpgardePerCity[1].ingredientUpgrade[i].upgradeLevel;
-							if (ll3 >= _newMissionLIst[CityID][7].targetProgress)
+							levelSumForMission8 += UpgradeManager.ingredientUpgardePerCity[1].ingredientUpgrade[i].upgradeLevel;
+							if (levelSumForMission8 >= _newMissionLIst[CityID][7].targetProgress)
 							{
 								break;
 							}
@@ -415,8 +415,8 @@ public partial class NewMissionManager : MonoBehaviour
 					{
 						if (UpgradeManager.productUpgradePerCity[1].productUpgrade[i].upgradeLevel > 0)
 						{
-							ll3 += UpgradeManager.productUpgradePerCity[1].productUpgrade[i].upgradeLevel;
-							if (ll3 >= _newMissionLIst[CityID][7].targetProgress)
+							levelSumForMission8 += UpgradeManager.productUpgradePerCity[1].productUpgrade[i].upgradeLevel;
+							if (levelSumForMission8 >= _newMissionLIst[CityID][7].targetProgress)
 							{
 								break;
 							}
@@ -424,14 +424,14 @@ public partial class NewMissionManager : MonoBehaviour
 					}
 
 
-					if (ll3 >= _newMissionLIst[CityID][7].targetProgress && _newMissionLIst[CityID][7].isUnlocked == false)
+					if (levelSumForMission8 >= _newMissionLIst[CityID][7].targetProgress && _newMissionLIst[CityID][7].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission8);
 					}
 					if (_newMissionLIst[CityID][7].currentProgress < _newMissionLIst[CityID][7].targetProgress && _newMissionLIst[CityID][7].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][7].isUnlocked = false;
-						_newMissionLIst[CityID][7].currentProgress = ll3;
+						_newMissionLIst[CityID][7].currentProgress = levelSumForMission8;
 					}
 
 					break;
@@ -439,13 +439,13 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission10:
 
-					int ggf = 0;
+					int levelSumForMission10 = 0;
 					for (int i = 0; i < UpgradeManager.ingredientUpgardePerCity[1].ingredientUpgrade.Length; i++)
 					{
 						if (UpgradeManager.ingredientUpgardePerCity[1].ingredientUpgrade[i].upgradeLevel > 0)
 						{
-							ggf += UpgradeManager.ingredientUpgardePerCity[1].ingredientUpgrade[i].upgradeLevel;
-							if (ggf >= _newMissionLIst[CityID][9].targetProgress)
+							levelSumForMission10 += UpgradeManager.ingredientUpgardePerCity[1].ingredientUpgrade[i].upgradeLevel;
+							if (levelSumForMission10 >= _newMissionLIst[CityID][9].targetProgress)
 							{
 								break;
 							}
@@ -456,8 +456,8 @@ public partial class NewMissionManager : MonoBehaviour
 					{
 						if (UpgradeManager.productUpgradePerCity[1].productUpgrade[i].upgradeLevel > 0)
 						{
-							ggf += UpgradeManager.productUpgradePerCity[1].productUpgrade[i].upgradeLevel;
-							if (ggf >= _newMissionLIst[CityID][9].targetProgress)
+							levelSumForMission10 += UpgradeManager.productUpgradePerCity[1].productUpgrade[i].upgradeLevel;
+							if (levelSumForMission10 >= _newMissionLIst[CityID][9].targetProgress)
 							{
 								break;
 							}
@@ -465,16 +465,16 @@ public partial class NewMissionManager : MonoBehaviour
 					}
 
 
-					if (ggf >= _newMissionLIst[CityID][9].targetProgress && _newMissionLIst[CityID][9].isUnlocked == false)
+					if (levelSumForMission10 >= _newMissionLIst[CityID][9].targetProgress && _newMissionLIst[CityID][9].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission10);
 					}
 					// Here the progress gate uses the fresh sum, not the stored progress, so the
 					// display keeps tracking the sum until the mission unlocks.
-					if (ggf < _newMissionLIst[CityID][9].targetProgress && _newMissionLIst[CityID][9].isUnlocked == false)
+					if (levelSumForMission10 < _newMissionLIst[CityID][9].targetProgress && _newMissionLIst[CityID][9].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][9].isUnlocked = false;
-						_newMissionLIst[CityID][9].currentProgress = ggf;
+						_newMissionLIst[CityID][9].currentProgress = levelSumForMission10;
 					}
 
 					break;
@@ -508,17 +508,17 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission13:
 
-					ApplianceUpgrade qwq = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0];
+					ApplianceUpgrade pizzaPlatesUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0];
 					// Unlocks at this appliance's own maximum level, while progress is still shown
 					// against the stored target.
-					if (qwq.upgradeLevel >= qwq.maxUpgradeLevel && _newMissionLIst[CityID][12].isUnlocked == false)
+					if (pizzaPlatesUpgrade.upgradeLevel >= pizzaPlatesUpgrade.maxUpgradeLevel && _newMissionLIst[CityID][12].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission13);
 					}
 					if (_newMissionLIst[CityID][12].currentProgress < _newMissionLIst[CityID][12].targetProgress && _newMissionLIst[CityID][12].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][12].isUnlocked = false;
-						_newMissionLIst[CityID][12].currentProgress = qwq.upgradeLevel;
+						_newMissionLIst[CityID][12].currentProgress = pizzaPlatesUpgrade.upgradeLevel;
 					}
 
 
@@ -781,14 +781,14 @@ public partial class NewMissionManager : MonoBehaviour
 				case Mission.Mission17:
 					// Counts how many ingredients and products for city 2 have at least one level.
 					// Each one adds 1 whatever its level.
-					bool dd3 = false;
+					bool isTargetReached = false;
 
-					int qzq = 0;
+					int ownedIngredientAndProductCount = 0;
 					for (int i = 0; i < UpgradeManager.ingredientUpgardePerCity[2].ingredientUpgrade.Length; i++)
 					{
 						if (UpgradeManager.ingredientUpgardePerCity[2].ingredientUpgrade[i].upgradeLevel > 0)
 						{
-							qzq++;
+							ownedIngredientAndProductCount++;
 						}
 					}
 
@@ -796,23 +796,23 @@ public partial class NewMissionManager : MonoBehaviour
 					{
 						if (UpgradeManager.productUpgradePerCity[2].productUpgrade[i].upgradeLevel > 0)
 						{
-							qzq++;
+							ownedIngredientAndProductCount++;
 						}
 					}
 
-					if (qzq >= _newMissionLIst[CityID][16].targetProgress)
+					if (ownedIngredientAndProductCount >= _newMissionLIst[CityID][16].targetProgress)
 					{
-						dd3 = true;
+						isTargetReached = true;
 					}
 
-					if (dd3 == true && _newMissionLIst[CityID][16].isUnlocked == false)
+					if (isTargetReached == true && _newMissionLIst[CityID][16].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission17);
 					}
 					if (_newMissionLIst[CityID][16].currentProgress < _newMissionLIst[CityID][16].targetProgress && _newMissionLIst[CityID][16].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][16].isUnlocked = false;
-						_newMissionLIst[CityID][16].currentProgress = qzq;
+						_newMissionLIst[CityID][16].currentProgress = ownedIngredientAndProductCount;
 					}
 					break;
 				case Mission.Mission18:
@@ -843,7 +843,7 @@ public partial class NewMissionManager : MonoBehaviour
 				case Mission.Mission20:
 
 
-					int vv = 0;
+					int tipValueCount = 0;
 
 					// Counts one for every positive tip value of each owned interior item, so a
 					// single item can add several. The break leaves only the inner loop, and the
@@ -854,9 +854,9 @@ public partial class NewMissionManager : MonoBehaviour
 						{
 							if (UpgradeManager.exteriorUpgradePerCity[2].interiorUpgrade[i].tipValue[j] > 0 && UpgradeManager.exteriorUpgradePerCity[2].interiorUpgrade[i].upgradeLevel > 0)
 							{
-								vv++;
+								tipValueCount++;
 
-								if (vv >= _newMissionLIst[CityID][19].targetProgress)
+								if (tipValueCount >= _newMissionLIst[CityID][19].targetProgress)
 								{
 									break;
 								}
@@ -864,14 +864,14 @@ public partial class NewMissionManager : MonoBehaviour
 						}
 					}
 
-					if (vv >= _newMissionLIst[CityID][19].targetProgress && _newMissionLIst[CityID][19].isUnlocked == false)
+					if (tipValueCount >= _newMissionLIst[CityID][19].targetProgress && _newMissionLIst[CityID][19].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission20);
 					}
 					if (_newMissionLIst[CityID][19].currentProgress < _newMissionLIst[CityID][19].targetProgress && _newMissionLIst[CityID][19].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][19].isUnlocked = false;
-						_newMissionLIst[CityID][19].currentProgress = vv;
+						_newMissionLIst[CityID][19].currentProgress = tipValueCount;
 					}
 
 					break;
@@ -903,18 +903,18 @@ public partial class NewMissionManager : MonoBehaviour
 
 					bool isDone2 = false;
 
-					int zz = 0;
+					int ownedInteriorCount = 0;
 					for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[2].interiorUpgrade.Length; i++)
 					{
 						if (UpgradeManager.exteriorUpgradePerCity[2].interiorUpgrade[i].upgradeLevel > 0)
 						{
-							zz++;
+							ownedInteriorCount++;
 						}
 					}
 
 					// All interior items must be owned. An empty array gives 0 == 0, which counts
 					// as done.
-					if (zz == UpgradeManager.exteriorUpgradePerCity[2].interiorUpgrade.Length)
+					if (ownedInteriorCount == UpgradeManager.exteriorUpgradePerCity[2].interiorUpgrade.Length)
 					{
 						isDone2 = true;
 					}
@@ -925,7 +925,7 @@ public partial class NewMissionManager : MonoBehaviour
 					if (_newMissionLIst[CityID][22].currentProgress < _newMissionLIst[CityID][22].targetProgress && _newMissionLIst[CityID][22].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][22].isUnlocked = false;
-						_newMissionLIst[CityID][22].currentProgress = zz;
+						_newMissionLIst[CityID][22].currentProgress = ownedInteriorCount;
 					}
 					break;
 				case Mission.Mission24:
@@ -952,17 +952,17 @@ public partial class NewMissionManager : MonoBehaviour
 			{
 				case Mission.Mission1:
 
-					int zz2 = 0;
+					int ownedApplianceCount = 0;
 					// Counts appliances with at least one level, and sets a global flag once every
 					// appliance qualifies.
 					for (int i = 0; i < UpgradeManager.applianceUpgradePerCity[3].applianceUpgrade.Length; i++)
 					{
 						if (UpgradeManager.applianceUpgradePerCity[3].applianceUpgrade[i].upgradeLevel > 0)
 						{
-							zz2++;
+							ownedApplianceCount++;
 						}
 					}
-					if (zz2 >= UpgradeManager.applianceUpgradePerCity[3].applianceUpgrade.Length)
+					if (ownedApplianceCount >= UpgradeManager.applianceUpgradePerCity[3].applianceUpgrade.Length)
 					{
 						// The flag is only ever set to true here, so once it is set, later checks
 						// keep unlocking even if the count were lower.
@@ -977,7 +977,7 @@ public partial class NewMissionManager : MonoBehaviour
 					if (_newMissionLIst[CityID][0].currentProgress < _newMissionLIst[CityID][0].targetProgress && _newMissionLIst[CityID][0].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][0].isUnlocked = false;
-						_newMissionLIst[CityID][0].currentProgress = zz2;
+						_newMissionLIst[CityID][0].currentProgress = ownedApplianceCount;
 					}
 					break;
 				case Mission.Mission3:
@@ -1154,23 +1154,23 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission18:
 
-					int zzd = 0;
+					int ownedInteriorCount = 0;
 					for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[3].interiorUpgrade.Length; i++)
 					{
 						if (UpgradeManager.exteriorUpgradePerCity[3].interiorUpgrade[i].upgradeLevel >= 1)
 						{
-							zzd++;
+							ownedInteriorCount++;
 						}
 					}
 
-					if (_newMissionLIst[CityID][17].isUnlocked == false && zzd >= _newMissionLIst[CityID][17].targetProgress)
+					if (_newMissionLIst[CityID][17].isUnlocked == false && ownedInteriorCount >= _newMissionLIst[CityID][17].targetProgress)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission18);
 					}
-					if (_newMissionLIst[CityID][17].isUnlocked == false && zzd < _newMissionLIst[CityID][17].targetProgress)
+					if (_newMissionLIst[CityID][17].isUnlocked == false && ownedInteriorCount < _newMissionLIst[CityID][17].targetProgress)
 					{
 						_newMissionLIst[CityID][17].isUnlocked = false;
-						_newMissionLIst[CityID][17].currentProgress = zzd;
+						_newMissionLIst[CityID][17].currentProgress = ownedInteriorCount;
 					}
 					break;
 				case Mission.Mission19:
@@ -1197,17 +1197,17 @@ public partial class NewMissionManager : MonoBehaviour
 
 					// For cities 1 to 15 the unlock goes through UnlockCity2Mission.
 					// UnlockCity1Mission is used only for city 0.
-					ApplianceUpgrade ssw = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[2];
+					ApplianceUpgrade targetApplianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[2];
 
 
 
-					if (ssw.upgradeLevel >= _newMissionLIst[CityID][0].targetProgress && _newMissionLIst[CityID][0].isUnlocked == false)
+					if (targetApplianceUpgrade.upgradeLevel >= _newMissionLIst[CityID][0].targetProgress && _newMissionLIst[CityID][0].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission1);
 					}
 					if (_newMissionLIst[CityID][0].isUnlocked == false && _newMissionLIst[CityID][0].currentProgress <= _newMissionLIst[CityID][0].targetProgress)
 					{
-						_newMissionLIst[CityID][0].currentProgress = ssw.upgradeLevel;
+						_newMissionLIst[CityID][0].currentProgress = targetApplianceUpgrade.upgradeLevel;
 					}
 					break;
 				case Mission.Mission2:
@@ -1228,14 +1228,14 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission4:
 
-					ssw = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[1];
-					if (ssw.upgradeLevel >= _newMissionLIst[CityID][3].targetProgress && _newMissionLIst[CityID][3].isUnlocked == false)
+					targetApplianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[1];
+					if (targetApplianceUpgrade.upgradeLevel >= _newMissionLIst[CityID][3].targetProgress && _newMissionLIst[CityID][3].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission4);
 					}
 					if (_newMissionLIst[CityID][3].isUnlocked == false && _newMissionLIst[CityID][3].currentProgress <= _newMissionLIst[CityID][3].targetProgress)
 					{
-						_newMissionLIst[CityID][3].currentProgress = ssw.upgradeLevel;
+						_newMissionLIst[CityID][3].currentProgress = targetApplianceUpgrade.upgradeLevel;
 					}
 					break;
 				case Mission.Mission5:
@@ -1255,8 +1255,8 @@ public partial class NewMissionManager : MonoBehaviour
 
 					for (int i = 0; i < UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length; i++)
 					{
-						int ssc = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i].upgradeLevel;
-						if (ssc == 0)
+						int applianceLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i].upgradeLevel;
+						if (applianceLevel == 0)
 						{
 							isDone2 = false;
 							break;
@@ -1274,10 +1274,10 @@ public partial class NewMissionManager : MonoBehaviour
 				case Mission.Mission7:
 
 					// Either interior item 2 or 3 at target level unlocks this mission.
-					InteriorUpgrade ddg = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[2];
-					InteriorUpgrade ggdd = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[3];
+					InteriorUpgrade beanBag1Upgrade = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[2];
+					InteriorUpgrade beanBag2Upgrade = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[3];
 
-					if (ddg.upgradeLevel >= _newMissionLIst[CityID][6].targetProgress || ggdd.upgradeLevel >= _newMissionLIst[CityID][6].targetProgress)
+					if (beanBag1Upgrade.upgradeLevel >= _newMissionLIst[CityID][6].targetProgress || beanBag2Upgrade.upgradeLevel >= _newMissionLIst[CityID][6].targetProgress)
 					{
 						if (_newMissionLIst[CityID][6].isUnlocked == false)
 						{
@@ -1288,17 +1288,17 @@ public partial class NewMissionManager : MonoBehaviour
 					{
 						// Progress shows item 2's level when it has one, falls back to item 3's
 						// level, and shows 0 when neither is owned.
-						if (ddg.upgradeLevel == 0 && ggdd.upgradeLevel == 0)
+						if (beanBag1Upgrade.upgradeLevel == 0 && beanBag2Upgrade.upgradeLevel == 0)
 						{
-							_newMissionLIst[CityID][6].currentProgress = ddg.upgradeLevel;
+							_newMissionLIst[CityID][6].currentProgress = beanBag1Upgrade.upgradeLevel;
 						}
-						else if (ddg.upgradeLevel > 0)
+						else if (beanBag1Upgrade.upgradeLevel > 0)
 						{
-							_newMissionLIst[CityID][6].currentProgress = ddg.upgradeLevel;
+							_newMissionLIst[CityID][6].currentProgress = beanBag1Upgrade.upgradeLevel;
 						}
-						else if (ggdd.upgradeLevel > 0)
+						else if (beanBag2Upgrade.upgradeLevel > 0)
 						{
-							_newMissionLIst[CityID][6].currentProgress = ggdd.upgradeLevel;
+							_newMissionLIst[CityID][6].currentProgress = beanBag2Upgrade.upgradeLevel;
 						}
 					}
 
@@ -1317,14 +1317,14 @@ public partial class NewMissionManager : MonoBehaviour
 				case Mission.Mission9:
 
 					// Ingredient index 6 must exist for this city, or the array access throws.
-					IngredientUpgrade ccw = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[6];
-					if (ccw.upgradeLevel >= _newMissionLIst[CityID][8].targetProgress && _newMissionLIst[CityID][8].isUnlocked == false)
+					IngredientUpgrade onionUpgrade = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[6];
+					if (onionUpgrade.upgradeLevel >= _newMissionLIst[CityID][8].targetProgress && _newMissionLIst[CityID][8].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission9);
 					}
 					if (_newMissionLIst[CityID][8].isUnlocked == false && _newMissionLIst[CityID][8].currentProgress <= _newMissionLIst[CityID][8].targetProgress)
 					{
-						_newMissionLIst[CityID][8].currentProgress = ccw.upgradeLevel;
+						_newMissionLIst[CityID][8].currentProgress = onionUpgrade.upgradeLevel;
 					}
 					break;
 				case Mission.Mission10:
@@ -1367,10 +1367,10 @@ public partial class NewMissionManager : MonoBehaviour
 
 					for (int i = 0; i < UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length; i++)
 					{
-						int ssc = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i].upgradeLevel;
+						int applianceLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i].upgradeLevel;
 						// Each appliance needs a level of at least 2. A level of 1 or 0 blocks the
 						// unlock.
-						if (ssc <= 1)
+						if (applianceLevel <= 1)
 						{
 							isDone3 = false;
 							break;
@@ -1412,34 +1412,34 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission17:
 
-					InteriorUpgrade dgg = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[9];
-					if (dgg.upgradeLevel >= _newMissionLIst[CityID][16].targetProgress && _newMissionLIst[CityID][16].isUnlocked == false)
+					InteriorUpgrade chessBoardUpgrade = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[9];
+					if (chessBoardUpgrade.upgradeLevel >= _newMissionLIst[CityID][16].targetProgress && _newMissionLIst[CityID][16].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission17);
 					}
 					if (_newMissionLIst[CityID][16].isUnlocked == false && _newMissionLIst[CityID][16].currentProgress <= _newMissionLIst[CityID][16].targetProgress)
 					{
-						_newMissionLIst[CityID][16].currentProgress = dgg.upgradeLevel;
+						_newMissionLIst[CityID][16].currentProgress = chessBoardUpgrade.upgradeLevel;
 					}
 
 					break;
 				case Mission.Mission20:
 					// Sums every interior level in city 4. For example, three items at levels 1, 2
 					// and 2 give 5.
-					int bnv = 0;
+					int interiorLevelSum = 0;
 					for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[4].interiorUpgrade.Length; i++)
 					{
-						bnv += UpgradeManager.exteriorUpgradePerCity[4].interiorUpgrade[i].upgradeLevel;
+						interiorLevelSum += UpgradeManager.exteriorUpgradePerCity[4].interiorUpgrade[i].upgradeLevel;
 					}
 
-					if (_newMissionLIst[CityID][19].isUnlocked == false && bnv >= _newMissionLIst[CityID][19].targetProgress)
+					if (_newMissionLIst[CityID][19].isUnlocked == false && interiorLevelSum >= _newMissionLIst[CityID][19].targetProgress)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission20);
 					}
-					if (_newMissionLIst[CityID][19].isUnlocked == false && bnv < _newMissionLIst[CityID][19].targetProgress)
+					if (_newMissionLIst[CityID][19].isUnlocked == false && interiorLevelSum < _newMissionLIst[CityID][19].targetProgress)
 					{
 						_newMissionLIst[CityID][19].isUnlocked = false;
-						_newMissionLIst[CityID][19].currentProgress = bnv;
+						_newMissionLIst[CityID][19].currentProgress = interiorLevelSum;
 					}
 
 					break;
@@ -1453,11 +1453,11 @@ public partial class NewMissionManager : MonoBehaviour
 			{
 				case Mission.Mission1:
 
-					ApplianceUpgrade zz3 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[1];
+					ApplianceUpgrade tableTopUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[1];
 
 
 
-					if (zz3.upgradeLevel >= _newMissionLIst[CityID][0].targetProgress && _newMissionLIst[CityID][0].isUnlocked == false)
+					if (tableTopUpgrade.upgradeLevel >= _newMissionLIst[CityID][0].targetProgress && _newMissionLIst[CityID][0].isUnlocked == false)
 					{
 
 						UnlockCity2Mission(CityID, Mission.Mission1);
@@ -1465,7 +1465,7 @@ public partial class NewMissionManager : MonoBehaviour
 					}
 					if (_newMissionLIst[CityID][0].isUnlocked == false && _newMissionLIst[CityID][0].currentProgress <= _newMissionLIst[CityID][0].targetProgress)
 					{
-						_newMissionLIst[CityID][0].currentProgress = zz3.upgradeLevel;
+						_newMissionLIst[CityID][0].currentProgress = tableTopUpgrade.upgradeLevel;
 					}
 					break;
 				case Mission.Mission2:
@@ -1526,15 +1526,15 @@ public partial class NewMissionManager : MonoBehaviour
 
 					break;
 				case Mission.Mission5:
-					InteriorUpgrade jsd = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[8];
-					if (jsd.upgradeLevel >= _newMissionLIst[CityID][4].targetProgress && _newMissionLIst[CityID][4].isUnlocked == false)
+					InteriorUpgrade mahjongUpgrade = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[8];
+					if (mahjongUpgrade.upgradeLevel >= _newMissionLIst[CityID][4].targetProgress && _newMissionLIst[CityID][4].isUnlocked == false)
 					{
 
 						UnlockCity2Mission(CityID, Mission.Mission5);
 					}
 					if (_newMissionLIst[CityID][4].isUnlocked == false && _newMissionLIst[CityID][4].currentProgress <= _newMissionLIst[CityID][4].targetProgress)
 					{
-						_newMissionLIst[CityID][4].currentProgress = jsd.upgradeLevel;
+						_newMissionLIst[CityID][4].currentProgress = mahjongUpgrade.upgradeLevel;
 					}
 					break;
 				case Mission.Mission7:
@@ -1584,10 +1584,10 @@ public partial class NewMissionManager : MonoBehaviour
 				case Mission.Mission11:
 
 					// Owning either interior item 13 or item 2 is enough.
-					InteriorUpgrade jgd1 = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[13];
-					InteriorUpgrade jgd2 = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[2];
+					InteriorUpgrade mascotsUpgrade = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[13];
+					InteriorUpgrade bonsaiTreeUpgrade = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[2];
 
-					if (jgd1.upgradeLevel > 0 || jgd2.upgradeLevel > 0)
+					if (mascotsUpgrade.upgradeLevel > 0 || bonsaiTreeUpgrade.upgradeLevel > 0)
 					{
 						if (_newMissionLIst[CityID][10].isUnlocked == false)
 						{
@@ -1627,54 +1627,54 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission14:
 
-					// kk is the sum of current levels and ll4 the sum of maximum levels. The
+					// levelSum is the sum of current levels and maxLevelSum the sum of maximum levels. The
 					// mission completes if any one group is fully maxed: ingredients, then
 					// appliances, then interiors. For example, levels 3+5 against maxima 3+5 gives
 					// 8 == 8.
-					int kk = 0;
-					int ll4 = 0;
+					int levelSum = 0;
+					int maxLevelSum = 0;
 					bool isDone4 = false;
 
 					for (int i = 0; i < UpgradeManager.ingredientUpgardePerCity[5].ingredientUpgrade.Length; i++)
 					{
-						kk += UpgradeManager.ingredientUpgardePerCity[5].ingredientUpgrade[i].upgradeLevel;
-						ll4 += UpgradeManager.ingredientUpgardePerCity[5].ingredientUpgrade[i].maxUpgradeLevel;
+						levelSum += UpgradeManager.ingredientUpgardePerCity[5].ingredientUpgrade[i].upgradeLevel;
+						maxLevelSum += UpgradeManager.ingredientUpgardePerCity[5].ingredientUpgrade[i].maxUpgradeLevel;
 					}
 
 					// Comparing sums only works because no level is above its maximum. One item
 					// over its maximum could balance out another item below it.
-					if (kk == ll4)
+					if (levelSum == maxLevelSum)
 					{
 						isDone4 = true;
 					}
 					else
 					{
-						kk = 0;
-						ll4 = 0;
+						levelSum = 0;
+						maxLevelSum = 0;
 
 						for (int i = 0; i < UpgradeManager.applianceUpgradePerCity[5].applianceUpgrade.Length; i++)
 						{
-							kk += UpgradeManager.applianceUpgradePerCity[5].applianceUpgrade[i].upgradeLevel;
-							ll4 += UpgradeManager.applianceUpgradePerCity[5].applianceUpgrade[i].maxUpgradeLevel;
+							levelSum += UpgradeManager.applianceUpgradePerCity[5].applianceUpgrade[i].upgradeLevel;
+							maxLevelSum += UpgradeManager.applianceUpgradePerCity[5].applianceUpgrade[i].maxUpgradeLevel;
 						}
 
-						if (kk == ll4)
+						if (levelSum == maxLevelSum)
 						{
 							isDone4 = true;
 						}
 
 						else
 						{
-							kk = 0;
-							ll4 = 0;
+							levelSum = 0;
+							maxLevelSum = 0;
 
 							for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[5].interiorUpgrade.Length; i++)
 							{
-								kk += UpgradeManager.exteriorUpgradePerCity[5].interiorUpgrade[i].upgradeLevel;
-								ll4 += UpgradeManager.exteriorUpgradePerCity[5].interiorUpgrade[i].maxUpgradeLevel;
+								levelSum += UpgradeManager.exteriorUpgradePerCity[5].interiorUpgrade[i].upgradeLevel;
+								maxLevelSum += UpgradeManager.exteriorUpgradePerCity[5].interiorUpgrade[i].maxUpgradeLevel;
 							}
 
-							if (kk == ll4)
+							if (levelSum == maxLevelSum)
 							{
 								isDone4 = true;
 							}
@@ -1805,28 +1805,28 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission4:
 
-					ApplianceUpgrade zzv = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0];
-					if (zzv.upgradeLevel >= _newMissionLIst[CityID][3].targetProgress && _newMissionLIst[CityID][3].isUnlocked == false)
+					ApplianceUpgrade grillUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0];
+					if (grillUpgrade.upgradeLevel >= _newMissionLIst[CityID][3].targetProgress && _newMissionLIst[CityID][3].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission4);
 					}
 					if (_newMissionLIst[CityID][3].isUnlocked == false && _newMissionLIst[CityID][3].currentProgress <= _newMissionLIst[CityID][3].targetProgress)
 					{
-						_newMissionLIst[CityID][3].currentProgress = zzv.upgradeLevel;
+						_newMissionLIst[CityID][3].currentProgress = grillUpgrade.upgradeLevel;
 					}
 					break;
 				case Mission.Mission5:
 
 					int count = 0;
-					int count1 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
+					int applianceCount = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
 					// The target is reset to the appliance count. Every appliance needs at least
 					// level 1.
-					_newMissionLIst[CityID][4].targetProgress = count1;
+					_newMissionLIst[CityID][4].targetProgress = applianceCount;
 
-					for (int i = 0; i < count1; i++)
+					for (int i = 0; i < applianceCount; i++)
 					{
-						ApplianceUpgrade fff = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
-						if (fff.upgradeLevel >= 1)
+						ApplianceUpgrade applianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
+						if (applianceUpgrade.upgradeLevel >= 1)
 						{
 							count++;
 						}
@@ -1845,12 +1845,12 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission6:
 
-					int ccx = 0;
+					int ownedIngredientAndProductCount = 0;
 					for (int i = 0; i < UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade.Length; i++)
 					{
 						if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[i].upgradeLevel >= 1)
 						{
-							ccx++;
+							ownedIngredientAndProductCount++;
 						}
 
 					}
@@ -1858,22 +1858,22 @@ public partial class NewMissionManager : MonoBehaviour
 					{
 						if (UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[i].upgradeLevel >= 1)
 						{
-							ccx++;
+							ownedIngredientAndProductCount++;
 						}
 					}
-					if (_newMissionLIst[CityID][5].isUnlocked == false && ccx >= _newMissionLIst[CityID][5].targetProgress)
+					if (_newMissionLIst[CityID][5].isUnlocked == false && ownedIngredientAndProductCount >= _newMissionLIst[CityID][5].targetProgress)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission6);
 					}
-					if (_newMissionLIst[CityID][5].isUnlocked == false && ccx < _newMissionLIst[CityID][5].targetProgress)
+					if (_newMissionLIst[CityID][5].isUnlocked == false && ownedIngredientAndProductCount < _newMissionLIst[CityID][5].targetProgress)
 					{
 						_newMissionLIst[CityID][5].isUnlocked = false;
-						_newMissionLIst[CityID][5].currentProgress = ccx;
+						_newMissionLIst[CityID][5].currentProgress = ownedIngredientAndProductCount;
 					}
 
 					break;
 				case Mission.Mission8:
-					int fdv = 0;
+					int ownedInteriorCount = 0;
 
 					for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length; i++)
 					{
@@ -1881,17 +1881,17 @@ public partial class NewMissionManager : MonoBehaviour
 						// simply of owned interior items.
 						if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i].upgradeLevel > 0 && UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i].upgradeLevel >= 1)
 						{
-							fdv++;
+							ownedInteriorCount++;
 						}
 					}
-					if (fdv >= _newMissionLIst[CityID][7].targetProgress && _newMissionLIst[CityID][7].isUnlocked == false)
+					if (ownedInteriorCount >= _newMissionLIst[CityID][7].targetProgress && _newMissionLIst[CityID][7].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission8);
 					}
 					if (_newMissionLIst[CityID][7].currentProgress < _newMissionLIst[CityID][7].targetProgress && _newMissionLIst[CityID][7].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][7].isUnlocked = false;
-						_newMissionLIst[CityID][7].currentProgress = fdv;
+						_newMissionLIst[CityID][7].currentProgress = ownedInteriorCount;
 					}
 					break;
 				case Mission.Mission9:
@@ -1908,27 +1908,27 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission10:
 
-					InteriorUpgrade gffs = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[11];
-					if (gffs.upgradeLevel >= _newMissionLIst[CityID][9].targetProgress && _newMissionLIst[CityID][9].isUnlocked == false)
+					InteriorUpgrade dartBoardUpgrade = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[11];
+					if (dartBoardUpgrade.upgradeLevel >= _newMissionLIst[CityID][9].targetProgress && _newMissionLIst[CityID][9].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission10);
 					}
 					if (_newMissionLIst[CityID][9].currentProgress < _newMissionLIst[CityID][9].targetProgress && _newMissionLIst[CityID][9].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][9].isUnlocked = false;
-						_newMissionLIst[CityID][9].currentProgress = gffs.upgradeLevel;
+						_newMissionLIst[CityID][9].currentProgress = dartBoardUpgrade.upgradeLevel;
 					}
 					break;
 				case Mission.Mission11:
 
-					ApplianceUpgrade hfds = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4];
-					if (hfds.upgradeLevel >= _newMissionLIst[CityID][10].targetProgress && _newMissionLIst[CityID][10].isUnlocked == false)
+					ApplianceUpgrade rootBeerDispenserUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4];
+					if (rootBeerDispenserUpgrade.upgradeLevel >= _newMissionLIst[CityID][10].targetProgress && _newMissionLIst[CityID][10].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission11);
 					}
 					if (_newMissionLIst[CityID][10].isUnlocked == false && _newMissionLIst[CityID][10].currentProgress <= _newMissionLIst[CityID][10].targetProgress)
 					{
-						_newMissionLIst[CityID][10].currentProgress = hfds.upgradeLevel;
+						_newMissionLIst[CityID][10].currentProgress = rootBeerDispenserUpgrade.upgradeLevel;
 					}
 					break;
 				case Mission.Mission13:
@@ -1957,82 +1957,82 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission15:
 
-					int fd = 0;
-					count1 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
-					_newMissionLIst[CityID][14].targetProgress = count1;
+					int appliancesAtLevel2Count = 0;
+					applianceCount = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
+					_newMissionLIst[CityID][14].targetProgress = applianceCount;
 
-					for (int i = 0; i < count1; i++)
+					for (int i = 0; i < applianceCount; i++)
 					{
-						ApplianceUpgrade fffs = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
+						ApplianceUpgrade applianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
 						// Every appliance must reach level 2. The target becomes the appliance
 						// count.
-						if (fffs.upgradeLevel >= 2)
+						if (applianceUpgrade.upgradeLevel >= 2)
 						{
-							fd++;
+							appliancesAtLevel2Count++;
 						}
 					}
-					if (fd >= _newMissionLIst[CityID][14].targetProgress && _newMissionLIst[CityID][14].isUnlocked == false)
+					if (appliancesAtLevel2Count >= _newMissionLIst[CityID][14].targetProgress && _newMissionLIst[CityID][14].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission15);
 						Global.showOnBoardingForMissions = true;
 					}
 					if (_newMissionLIst[CityID][14].isUnlocked == false && _newMissionLIst[CityID][14].currentProgress <= _newMissionLIst[CityID][14].targetProgress)
 					{
-						_newMissionLIst[CityID][14].currentProgress = fd;
+						_newMissionLIst[CityID][14].currentProgress = appliancesAtLevel2Count;
 					}
 					break;
 				case Mission.Mission16:
 
-					int fdv2 = 0;
+					int upgradedInteriorCount = 0;
 
 					for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length; i++)
 					{
 						if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i].upgradeLevel > 0 && UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i].upgradeLevel >= 2)
 						{
-							fdv2++;
+							upgradedInteriorCount++;
 						}
 					}
-					if (fdv2 >= _newMissionLIst[CityID][15].targetProgress && _newMissionLIst[CityID][15].isUnlocked == false)
+					if (upgradedInteriorCount >= _newMissionLIst[CityID][15].targetProgress && _newMissionLIst[CityID][15].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission16);
 					}
 					if (_newMissionLIst[CityID][15].currentProgress < _newMissionLIst[CityID][15].targetProgress && _newMissionLIst[CityID][15].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][15].isUnlocked = false;
-						_newMissionLIst[CityID][15].currentProgress = fdv2;
+						_newMissionLIst[CityID][15].currentProgress = upgradedInteriorCount;
 					}
 					break;
 				case Mission.Mission19:
 
-					int dfv = 0;
-					count1 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
-					_newMissionLIst[CityID][18].targetProgress = count1;
+					int maxedApplianceCount = 0;
+					applianceCount = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
+					_newMissionLIst[CityID][18].targetProgress = applianceCount;
 
-					for (int i = 0; i < count1; i++)
+					for (int i = 0; i < applianceCount; i++)
 					{
-						ApplianceUpgrade dd = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
+						ApplianceUpgrade applianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
 
 						// Counts appliances at or above their maximum level, against a target
 						// reset to the appliance count.
-						if (dd.upgradeLevel >= dd.maxUpgradeLevel)
+						if (applianceUpgrade.upgradeLevel >= applianceUpgrade.maxUpgradeLevel)
 						{
-							dfv++;
+							maxedApplianceCount++;
 
 						}
 					}
-					if (dfv >= _newMissionLIst[CityID][18].targetProgress && _newMissionLIst[CityID][18].isUnlocked == false)
+					if (maxedApplianceCount >= _newMissionLIst[CityID][18].targetProgress && _newMissionLIst[CityID][18].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission19);
 						Global.showOnBoardingForMissions = true;
 					}
 					if (_newMissionLIst[CityID][18].isUnlocked == false && _newMissionLIst[CityID][18].currentProgress <= _newMissionLIst[CityID][18].targetProgress)
 					{
-						_newMissionLIst[CityID][18].currentProgress = dfv;
+						_newMissionLIst[CityID][18].currentProgress = maxedApplianceCount;
 					}
 					break;
 				case Mission.Mission20:
 
-					fdv2 = 0;
+					upgradedInteriorCount = 0;
 
 					for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length; i++)
 					{
@@ -2040,22 +2040,22 @@ public partial class NewMissionManager : MonoBehaviour
 						// counted.
 						if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i].upgradeLevel > 0)
 						{
-							InteriorUpgrade dd = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
-							if (dd.upgradeLevel >= dd.maxUpgradeLevel)
+							InteriorUpgrade interiorUpgrade = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
+							if (interiorUpgrade.upgradeLevel >= interiorUpgrade.maxUpgradeLevel)
 							{
-								fdv2++;
+								upgradedInteriorCount++;
 							}
 
 						}
 					}
-					if (fdv2 >= _newMissionLIst[CityID][19].targetProgress && _newMissionLIst[CityID][19].isUnlocked == false)
+					if (upgradedInteriorCount >= _newMissionLIst[CityID][19].targetProgress && _newMissionLIst[CityID][19].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission20);
 					}
 					if (_newMissionLIst[CityID][19].currentProgress < _newMissionLIst[CityID][19].targetProgress && _newMissionLIst[CityID][19].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][19].isUnlocked = false;
-						_newMissionLIst[CityID][19].currentProgress = fdv2;
+						_newMissionLIst[CityID][19].currentProgress = upgradedInteriorCount;
 					}
 					break;
 			}
@@ -2080,48 +2080,48 @@ public partial class NewMissionManager : MonoBehaviour
 					}
 					break;
 				case Mission.Mission4:
-					int ddd = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[1].upgradeLevel;
-					if (ddd > 0 && _newMissionLIst[CityID][3].isUnlocked == false)
+					int eggPanLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[1].upgradeLevel;
+					if (eggPanLevel > 0 && _newMissionLIst[CityID][3].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission4);
 					}
 					if (_newMissionLIst[CityID][3].isUnlocked == false && _newMissionLIst[CityID][3].currentProgress <= _newMissionLIst[CityID][3].targetProgress)
 					{
-						_newMissionLIst[CityID][3].currentProgress = ddd;
+						_newMissionLIst[CityID][3].currentProgress = eggPanLevel;
 					}
 					break;
 				case Mission.Mission5:
-					int ddd2 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[2].upgradeLevel;
-					if (ddd2 > 0 && _newMissionLIst[CityID][4].isUnlocked == false)
+					int tabletopLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[2].upgradeLevel;
+					if (tabletopLevel > 0 && _newMissionLIst[CityID][4].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission5);
 					}
 					if (_newMissionLIst[CityID][4].isUnlocked == false && _newMissionLIst[CityID][4].currentProgress <= _newMissionLIst[CityID][4].targetProgress)
 					{
-						_newMissionLIst[CityID][4].currentProgress = ddd2;
+						_newMissionLIst[CityID][4].currentProgress = tabletopLevel;
 					}
 					break;
 				case Mission.Mission6:
-					int ddd3 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0].upgradeLevel;
-					if (ddd3 > 0 && _newMissionLIst[CityID][5].isUnlocked == false)
+					int juiceMixerLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0].upgradeLevel;
+					if (juiceMixerLevel > 0 && _newMissionLIst[CityID][5].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission6);
 					}
 					if (_newMissionLIst[CityID][5].isUnlocked == false && _newMissionLIst[CityID][5].currentProgress <= _newMissionLIst[CityID][5].targetProgress)
 					{
-						_newMissionLIst[CityID][5].currentProgress = ddd3;
+						_newMissionLIst[CityID][5].currentProgress = juiceMixerLevel;
 					}
 					break;
 
 				case Mission.Mission8:
-					int ddd4 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[5].upgradeLevel;
-					if (ddd4 > 0 && _newMissionLIst[CityID][7].isUnlocked == false)
+					int baconFryPanLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[5].upgradeLevel;
+					if (baconFryPanLevel > 0 && _newMissionLIst[CityID][7].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission8);
 					}
 					if (_newMissionLIst[CityID][7].isUnlocked == false && _newMissionLIst[CityID][7].currentProgress <= _newMissionLIst[CityID][7].targetProgress)
 					{
-						_newMissionLIst[CityID][7].currentProgress = ddd4;
+						_newMissionLIst[CityID][7].currentProgress = baconFryPanLevel;
 					}
 					break;
 				case Mission.Mission12:
@@ -2139,25 +2139,25 @@ public partial class NewMissionManager : MonoBehaviour
 					}
 					break;
 				case Mission.Mission13:
-					int ddd5 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[7].upgradeLevel;
-					if (ddd5 > 0 && _newMissionLIst[CityID][12].isUnlocked == false)
+					int sausagePanLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[7].upgradeLevel;
+					if (sausagePanLevel > 0 && _newMissionLIst[CityID][12].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission13);
 					}
 					if (_newMissionLIst[CityID][12].isUnlocked == false && _newMissionLIst[CityID][12].currentProgress <= _newMissionLIst[CityID][12].targetProgress)
 					{
-						_newMissionLIst[CityID][12].currentProgress = ddd5;
+						_newMissionLIst[CityID][12].currentProgress = sausagePanLevel;
 					}
 					break;
 				case Mission.Mission15:
-					int ddd6 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[3].upgradeLevel;
-					if (ddd6 > 0 && _newMissionLIst[CityID][14].isUnlocked == false)
+					int platesLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[3].upgradeLevel;
+					if (platesLevel > 0 && _newMissionLIst[CityID][14].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission15);
 					}
 					if (_newMissionLIst[CityID][14].isUnlocked == false && _newMissionLIst[CityID][14].currentProgress <= _newMissionLIst[CityID][14].targetProgress)
 					{
-						_newMissionLIst[CityID][14].currentProgress = ddd6;
+						_newMissionLIst[CityID][14].currentProgress = platesLevel;
 					}
 					break;
 				case Mission.Mission16:
@@ -2174,16 +2174,16 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission17:
 
-					int count5 = 0;
+					int ownedIngredientAndProductCount = 0;
 
 					for (int i = 0; i < UpgradeManager.ingredientUpgardePerCity[7].ingredientUpgrade.Length; i++)
 					{
 						if (UpgradeManager.ingredientUpgardePerCity[7].ingredientUpgrade[i].upgradeLevel > 0)
 						{
-							count5++;
+							ownedIngredientAndProductCount++;
 							// Ownership is counted across ingredients and then products, and each
 							// loop stops once the target is reached.
-							if (count5 >= _newMissionLIst[CityID][16].targetProgress)
+							if (ownedIngredientAndProductCount >= _newMissionLIst[CityID][16].targetProgress)
 							{
 								break;
 							}
@@ -2194,32 +2194,32 @@ public partial class NewMissionManager : MonoBehaviour
 					{
 						if (UpgradeManager.productUpgradePerCity[7].productUpgrade[i].upgradeLevel > 0)
 						{
-							count5++;
-							if (count5 >= _newMissionLIst[CityID][16].targetProgress)
+							ownedIngredientAndProductCount++;
+							if (ownedIngredientAndProductCount >= _newMissionLIst[CityID][16].targetProgress)
 							{
 								break;
 							}
 						}
 					}
-					if (count5 >= _newMissionLIst[CityID][16].targetProgress && _newMissionLIst[CityID][16].isUnlocked == false)
+					if (ownedIngredientAndProductCount >= _newMissionLIst[CityID][16].targetProgress && _newMissionLIst[CityID][16].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission17);
 					}
 					if (_newMissionLIst[CityID][16].currentProgress < _newMissionLIst[CityID][16].targetProgress && _newMissionLIst[CityID][16].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][16].isUnlocked = false;
-						_newMissionLIst[CityID][16].currentProgress = count5;
+						_newMissionLIst[CityID][16].currentProgress = ownedIngredientAndProductCount;
 					}
 
 					break;
 				case Mission.Mission18:
-					int vv4 = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[5].upgradeLevel;
-					int vv3 = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[10].upgradeLevel;
-					int vv2 = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[8].upgradeLevel;
-					int vv1 = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[0].upgradeLevel;
+					int menuStandeeLevel = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[5].upgradeLevel;
+					int airHockeyLevel = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[10].upgradeLevel;
+					int magazineRackLevel = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[8].upgradeLevel;
+					int mascotLevel = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[0].upgradeLevel;
 
 					// Owning any one of interior items 5, 10, 8 or 0 unlocks this mission.
-					if (vv4 > 0 || vv3 > 0 || vv2 > 0 || vv1 > 0)
+					if (menuStandeeLevel > 0 || airHockeyLevel > 0 || magazineRackLevel > 0 || mascotLevel > 0)
 					{
 						if (_newMissionLIst[CityID][17].isUnlocked == false)
 						{
@@ -2258,17 +2258,17 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission22:
 					bool isDone9 = false;
-					int bbn = 0;
+					int interiorLevelSum = 0;
 
 					for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[7].interiorUpgrade.Length; i++)
 					{
 						if (UpgradeManager.exteriorUpgradePerCity[7].interiorUpgrade[i].upgradeLevel > 0)
 						{
-							bbn += UpgradeManager.exteriorUpgradePerCity[7].interiorUpgrade[i].upgradeLevel;
+							interiorLevelSum += UpgradeManager.exteriorUpgradePerCity[7].interiorUpgrade[i].upgradeLevel;
 						}
 					}
 
-					if (bbn >= _newMissionLIst[CityID][21].targetProgress)
+					if (interiorLevelSum >= _newMissionLIst[CityID][21].targetProgress)
 					{
 						isDone9 = true;
 					}
@@ -2279,7 +2279,7 @@ public partial class NewMissionManager : MonoBehaviour
 					if (_newMissionLIst[CityID][21].currentProgress < _newMissionLIst[CityID][21].targetProgress && _newMissionLIst[CityID][21].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][21].isUnlocked = false;
-						_newMissionLIst[CityID][21].currentProgress = bbn;
+						_newMissionLIst[CityID][21].currentProgress = interiorLevelSum;
 					}
 
 					break;
@@ -2348,21 +2348,21 @@ public partial class NewMissionManager : MonoBehaviour
 				case Mission.Mission4:
 
 					bool isDone11 = false;
-					int hhk2 = 0;
+					int ownedInteriorCount = 0;
 
 					for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length; i++)
 					{
 						if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i].upgradeLevel > 0)
 						{
-							InteriorUpgrade ggd1 = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
-							if (ggd1.upgradeLevel >= 1)
+							InteriorUpgrade interiorUpgrade = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
+							if (interiorUpgrade.upgradeLevel >= 1)
 							{
-								hhk2++;
+								ownedInteriorCount++;
 							}
 						}
 					}
 					// Every interior item must have a level. An empty array counts as done.
-					if (hhk2 == UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length)
+					if (ownedInteriorCount == UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length)
 					{
 						isDone11 = true;
 					}
@@ -2373,7 +2373,7 @@ public partial class NewMissionManager : MonoBehaviour
 					if (_newMissionLIst[CityID][3].currentProgress < _newMissionLIst[CityID][3].targetProgress && _newMissionLIst[CityID][3].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][3].isUnlocked = false;
-						_newMissionLIst[CityID][3].currentProgress = hhk2;
+						_newMissionLIst[CityID][3].currentProgress = ownedInteriorCount;
 					}
 					break;
 				case Mission.Mission5:
@@ -2484,7 +2484,7 @@ public partial class NewMissionManager : MonoBehaviour
 				case Mission.Mission14:
 
 					bool isDone17 = false;
-					int yy = 0;
+					int maxedSyrupCount = 0;
 
 					for (int i = 0; i < UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade.Length; i++)
 					{
@@ -2492,19 +2492,19 @@ public partial class NewMissionManager : MonoBehaviour
 						// three are required. A duplicate name in the array would add 1 more.
 						if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[i].upgradeLevel >= UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[i].maxUpgradeLevel && UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[i].ingredientName.Equals("Chocolate Syrup"))
 						{
-							yy++;
+							maxedSyrupCount++;
 						}
 						if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[i].upgradeLevel >= UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[i].maxUpgradeLevel && UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[i].ingredientName.Equals("Strawberry Syrup"))
 						{
-							yy++;
+							maxedSyrupCount++;
 						}
 						if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[i].upgradeLevel >= UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[i].maxUpgradeLevel && UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[i].ingredientName.Equals("Blueberry Syrup"))
 						{
-							yy++;
+							maxedSyrupCount++;
 						}
 					}
 
-					if (yy >= 3)
+					if (maxedSyrupCount >= 3)
 					{
 
 						isDone17 = true;
@@ -2517,7 +2517,7 @@ public partial class NewMissionManager : MonoBehaviour
 					if (_newMissionLIst[CityID][13].currentProgress < _newMissionLIst[CityID][13].targetProgress && _newMissionLIst[CityID][13].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][13].isUnlocked = false;
-						_newMissionLIst[CityID][13].currentProgress = yy;
+						_newMissionLIst[CityID][13].currentProgress = maxedSyrupCount;
 					}
 					break;
 				case Mission.Mission15:
@@ -2561,39 +2561,39 @@ public partial class NewMissionManager : MonoBehaviour
 					// Counts maxed appliances, and separately maxed ingredients and products. All
 					// items in all three arrays must be maxed.
 					bool isDone18 = true;
-					int uuu = 0;
-					int ll5 = 0;
+					int maxedApplianceCount = 0;
+					int maxedIngredientAndProductCount = 0;
 
 					for (int i = 0; i < UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length; i++)
 					{
-						ApplianceUpgrade s = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
-						if (s.upgradeLevel >= s.maxUpgradeLevel)
+						ApplianceUpgrade applianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
+						if (applianceUpgrade.upgradeLevel >= applianceUpgrade.maxUpgradeLevel)
 						{
-							uuu++;
+							maxedApplianceCount++;
 						}
 					}
 
 					for (int i = 0; i < UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade.Length; i++)
 					{
-						IngredientUpgrade s1 = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[i];
-						if (s1.upgradeLevel >= s1.maxUpgradeLevel)
+						IngredientUpgrade ingredientUpgrade = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[i];
+						if (ingredientUpgrade.upgradeLevel >= ingredientUpgrade.maxUpgradeLevel)
 						{
-							ll5++;
+							maxedIngredientAndProductCount++;
 						}
 					}
 
 					for (int i = 0; i < UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade.Length; i++)
 					{
-						ProductUpgrade s2 = UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[i];
-						if (s2.upgradeLevel >= s2.maxUpgradeLevel)
+						ProductUpgrade productUpgrade = UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[i];
+						if (productUpgrade.upgradeLevel >= productUpgrade.maxUpgradeLevel)
 						{
-							ll5++;
+							maxedIngredientAndProductCount++;
 						}
 					}
 
 					// Equality with the combined length means no item is below its maximum. Empty
 					// arrays give 0 == 0.
-					if ((uuu + ll5) == UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length + UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade.Length + UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade.Length)
+					if ((maxedApplianceCount + maxedIngredientAndProductCount) == UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length + UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade.Length + UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade.Length)
 					{
 						isDone18 = true;
 					}
@@ -2609,32 +2609,32 @@ public partial class NewMissionManager : MonoBehaviour
 					if (_newMissionLIst[CityID][17].currentProgress < _newMissionLIst[CityID][17].targetProgress && _newMissionLIst[CityID][17].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][17].isUnlocked = false;
-						_newMissionLIst[CityID][17].currentProgress = (uuu + ll5);
+						_newMissionLIst[CityID][17].currentProgress = (maxedApplianceCount + maxedIngredientAndProductCount);
 					}
 					break;
 				case Mission.Mission19:
 
-					int uii = 0;
+					int maxedInteriorCount = 0;
 
 					for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length; i++)
 					{
 						if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i].upgradeLevel > 0)
 						{
-							InteriorUpgrade ss4 = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
-							if (ss4.upgradeLevel >= ss4.maxUpgradeLevel)
+							InteriorUpgrade interiorUpgrade = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
+							if (interiorUpgrade.upgradeLevel >= interiorUpgrade.maxUpgradeLevel)
 							{
-								uii++;
+								maxedInteriorCount++;
 							}
 						}
 					}
-					if (uii >= _newMissionLIst[CityID][18].targetProgress && _newMissionLIst[CityID][18].isUnlocked == false)
+					if (maxedInteriorCount >= _newMissionLIst[CityID][18].targetProgress && _newMissionLIst[CityID][18].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission19);
 					}
 					if (_newMissionLIst[CityID][18].currentProgress < _newMissionLIst[CityID][18].targetProgress && _newMissionLIst[CityID][18].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][18].isUnlocked = false;
-						_newMissionLIst[CityID][18].currentProgress = uii;
+						_newMissionLIst[CityID][18].currentProgress = maxedInteriorCount;
 					}
 					break;
 			}
@@ -2767,66 +2767,66 @@ public partial class NewMissionManager : MonoBehaviour
 				case Mission.Mission9:
 
 					bool isDone21 = false;
-					int hh3 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0].upgradeLevel;
-					int hh4 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0].maxUpgradeLevel;
+					int iceCreamMakerLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0].upgradeLevel;
+					int iceCreamMakerMaxLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0].maxUpgradeLevel;
 
-					if (hh3 >= hh4)
+					if (iceCreamMakerLevel >= iceCreamMakerMaxLevel)
 					{
 						isDone21 = true;
 					}
 
 					// The target is reset to appliance 0's maximum level before it is used. The
 					// progress gate uses that same value.
-					_newMissionLIst[CityID][8].targetProgress = hh4;
+					_newMissionLIst[CityID][8].targetProgress = iceCreamMakerMaxLevel;
 					if (isDone21 == true && _newMissionLIst[CityID][8].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission9);
 					}
-					if (_newMissionLIst[CityID][8].currentProgress < hh4 && _newMissionLIst[CityID][8].isUnlocked == false)
+					if (_newMissionLIst[CityID][8].currentProgress < iceCreamMakerMaxLevel && _newMissionLIst[CityID][8].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][8].isUnlocked = false;
-						_newMissionLIst[CityID][8].currentProgress = hh3;
+						_newMissionLIst[CityID][8].currentProgress = iceCreamMakerLevel;
 					}
 					break;
 				case Mission.Mission10:
 
 					bool isDone22 = false;
-					int hh5 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[1].upgradeLevel;
-					int hh6 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[1].maxUpgradeLevel;
+					int candyFlossMakerLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[1].upgradeLevel;
+					int candyFlossMakerMaxLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[1].maxUpgradeLevel;
 
-					if (hh5 >= hh6)
+					if (candyFlossMakerLevel >= candyFlossMakerMaxLevel)
 					{
 						isDone22 = true;
 					}
 
-					_newMissionLIst[CityID][9].targetProgress = hh6;
+					_newMissionLIst[CityID][9].targetProgress = candyFlossMakerMaxLevel;
 					if (isDone22 == true && _newMissionLIst[CityID][9].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission10);
 					}
-					if (_newMissionLIst[CityID][9].currentProgress < hh6 && _newMissionLIst[CityID][9].isUnlocked == false)
+					if (_newMissionLIst[CityID][9].currentProgress < candyFlossMakerMaxLevel && _newMissionLIst[CityID][9].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][9].isUnlocked = false;
-						_newMissionLIst[CityID][9].currentProgress = hh5;
+						_newMissionLIst[CityID][9].currentProgress = candyFlossMakerLevel;
 					}
 					break;
 				case Mission.Mission11:
 
 					bool isDone23 = false;
-					int hh1 = 0;
+					int ownedInteriorCount = 0;
 
 					for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length; i++)
 					{
 						if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i].upgradeLevel > 0)
 						{
-							InteriorUpgrade ii = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
-							if (ii.upgradeLevel >= 1)
+							InteriorUpgrade interiorUpgrade = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
+							if (interiorUpgrade.upgradeLevel >= 1)
 							{
-								hh1++;
+								ownedInteriorCount++;
 							}
 						}
 					}
-					if (hh1 == UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length)
+					if (ownedInteriorCount == UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length)
 					{
 						isDone23 = true;
 					}
@@ -2841,7 +2841,7 @@ public partial class NewMissionManager : MonoBehaviour
 					if (_newMissionLIst[CityID][10].currentProgress < _newMissionLIst[CityID][10].targetProgress && _newMissionLIst[CityID][10].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][10].isUnlocked = false;
-						_newMissionLIst[CityID][10].currentProgress = hh1;
+						_newMissionLIst[CityID][10].currentProgress = ownedInteriorCount;
 					}
 					break;
 				case Mission.Mission12:
@@ -2858,93 +2858,93 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission13:
 
-					int hh2 = 0;
+					int iceCreamLevelSum = 0;
 
 					// Combined levels of ingredients 1, 3, 5 and 7. Those indices must exist for
 					// this city.
-					hh2 = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[1].upgradeLevel + UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[3].upgradeLevel + UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[5].upgradeLevel + UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[7].upgradeLevel;
+					iceCreamLevelSum = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[1].upgradeLevel + UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[3].upgradeLevel + UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[5].upgradeLevel + UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[7].upgradeLevel;
 
-					if (hh2 >= _newMissionLIst[CityID][12].targetProgress && _newMissionLIst[CityID][12].isUnlocked == false)
+					if (iceCreamLevelSum >= _newMissionLIst[CityID][12].targetProgress && _newMissionLIst[CityID][12].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission13);
 					}
 					if (_newMissionLIst[CityID][12].currentProgress < _newMissionLIst[CityID][12].targetProgress && _newMissionLIst[CityID][12].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][12].isUnlocked = false;
-						_newMissionLIst[CityID][12].currentProgress = hh2;
+						_newMissionLIst[CityID][12].currentProgress = iceCreamLevelSum;
 					}
 					break;
 				case Mission.Mission14:
 
-					int gg1 = 0;
+					int ownedSmoothieCount = 0;
 
 					if (UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[0].upgradeLevel >= 1)
 					{
-						gg1++;
+						ownedSmoothieCount++;
 					}
 
 					if (UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[1].upgradeLevel >= 1)
 					{
-						gg1++;
+						ownedSmoothieCount++;
 					}
 
 					if (UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[2].upgradeLevel >= 1)
 					{
-						gg1++;
+						ownedSmoothieCount++;
 					}
 
 
-					if (gg1 >= _newMissionLIst[CityID][13].targetProgress && _newMissionLIst[CityID][13].isUnlocked == false)
+					if (ownedSmoothieCount >= _newMissionLIst[CityID][13].targetProgress && _newMissionLIst[CityID][13].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission14);
 					}
 					if (_newMissionLIst[CityID][13].currentProgress < _newMissionLIst[CityID][13].targetProgress && _newMissionLIst[CityID][13].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][13].isUnlocked = false;
-						_newMissionLIst[CityID][13].currentProgress = gg1;
+						_newMissionLIst[CityID][13].currentProgress = ownedSmoothieCount;
 					}
 					break;
 				case Mission.Mission15:
 
-					int ff2 = 0;
+					int maxedListedInteriorCount = 0;
 
 					// Counts how many of interior items 0, 3, 5, 10 and 11 are at their maximum
 					// level, from 0 to 5.
 					if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[0].upgradeLevel >= UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[0].maxUpgradeLevel)
 					{
-						ff2++;
+						maxedListedInteriorCount++;
 					}
 
 					if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[3].upgradeLevel >= UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[3].maxUpgradeLevel)
 					{
-						ff2++;
+						maxedListedInteriorCount++;
 					}
 
 					if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[5].upgradeLevel >= UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[5].maxUpgradeLevel)
 					{
-						ff2++;
+						maxedListedInteriorCount++;
 					}
 
 					if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[10].upgradeLevel >= UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[10].maxUpgradeLevel)
 					{
-						ff2++;
+						maxedListedInteriorCount++;
 					}
 
 					if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[11].upgradeLevel >= UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[11].maxUpgradeLevel)
 					{
-						ff2++;
+						maxedListedInteriorCount++;
 					}
 
 
 
-					if (ff2 >= _newMissionLIst[CityID][14].targetProgress && _newMissionLIst[CityID][14].isUnlocked == false)
+					if (maxedListedInteriorCount >= _newMissionLIst[CityID][14].targetProgress && _newMissionLIst[CityID][14].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission15);
 					}
 					if (_newMissionLIst[CityID][14].currentProgress < _newMissionLIst[CityID][14].targetProgress && _newMissionLIst[CityID][14].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][14].isUnlocked = false;
-						_newMissionLIst[CityID][14].currentProgress = ff2;
+						_newMissionLIst[CityID][14].currentProgress = maxedListedInteriorCount;
 					}
 					break;
 				case Mission.Mission16:
@@ -2973,31 +2973,31 @@ public partial class NewMissionManager : MonoBehaviour
 
 					break;
 				case Mission.Mission18:
-					int ght = 0;
+					int maxedSmoothieCount = 0;
 
 					if (UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[0].upgradeLevel >= UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[0].maxUpgradeLevel)
 					{
-						ght++;
+						maxedSmoothieCount++;
 					}
 
 					if (UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[1].upgradeLevel >= UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[1].maxUpgradeLevel)
 					{
-						ght++;
+						maxedSmoothieCount++;
 					}
 
 					if (UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[2].upgradeLevel >= UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[2].maxUpgradeLevel)
 					{
-						ght++;
+						maxedSmoothieCount++;
 					}
 
-					if (ght >= _newMissionLIst[CityID][17].targetProgress && _newMissionLIst[CityID][17].isUnlocked == false)
+					if (maxedSmoothieCount >= _newMissionLIst[CityID][17].targetProgress && _newMissionLIst[CityID][17].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission18);
 					}
 					if (_newMissionLIst[CityID][17].currentProgress < _newMissionLIst[CityID][17].targetProgress && _newMissionLIst[CityID][17].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][17].isUnlocked = false;
-						_newMissionLIst[CityID][17].currentProgress = ght;
+						_newMissionLIst[CityID][17].currentProgress = maxedSmoothieCount;
 					}
 					break;
 				case Mission.Mission19:
@@ -3020,15 +3020,15 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission20:
 
-					int hhg = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[7].upgradeLevel;
-					if (hhg >= _newMissionLIst[CityID][19].targetProgress && _newMissionLIst[CityID][19].isUnlocked == false)
+					int gliderPlaneLevel = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[7].upgradeLevel;
+					if (gliderPlaneLevel >= _newMissionLIst[CityID][19].targetProgress && _newMissionLIst[CityID][19].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission20);
 					}
 					if (_newMissionLIst[CityID][19].currentProgress < _newMissionLIst[CityID][19].targetProgress && _newMissionLIst[CityID][19].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][19].isUnlocked = false;
-						_newMissionLIst[CityID][19].currentProgress = hhg;
+						_newMissionLIst[CityID][19].currentProgress = gliderPlaneLevel;
 					}
 					break;
 				case Mission.Mission22:
@@ -3046,53 +3046,53 @@ public partial class NewMissionManager : MonoBehaviour
 				case Mission.Mission23:
 
 					bool isDone25 = false;
-					int hj = 0;
-					int ss5 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
+					int maxedApplianceCount = 0;
+					int applianceCount = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
 
 					// The target is reset to the appliance count. Every appliance must be at its
 					// maximum level.
-					_newMissionLIst[CityID][22].targetProgress = ss5;
-					for (int i = 0; i < ss5; i++)
+					_newMissionLIst[CityID][22].targetProgress = applianceCount;
+					for (int i = 0; i < applianceCount; i++)
 					{
-						ApplianceUpgrade df = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
-						if (df.upgradeLevel >= df.maxUpgradeLevel)
+						ApplianceUpgrade applianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
+						if (applianceUpgrade.upgradeLevel >= applianceUpgrade.maxUpgradeLevel)
 						{
-							hj++;
+							maxedApplianceCount++;
 						}
 					}
-					if (hj >= _newMissionLIst[CityID][22].targetProgress && _newMissionLIst[CityID][22].isUnlocked == false)
+					if (maxedApplianceCount >= _newMissionLIst[CityID][22].targetProgress && _newMissionLIst[CityID][22].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission23);
 						Global.showOnBoardingForMissions = true;
 					}
 					if (_newMissionLIst[CityID][22].isUnlocked == false && _newMissionLIst[CityID][22].currentProgress <= _newMissionLIst[CityID][22].targetProgress)
 					{
-						_newMissionLIst[CityID][22].currentProgress = hj;
+						_newMissionLIst[CityID][22].currentProgress = maxedApplianceCount;
 					}
 					break;
 				case Mission.Mission24:
 
-					int hj2 = 0;
+					int maxedInteriorCount = 0;
 
 					for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length; i++)
 					{
 						if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i].upgradeLevel > 0)
 						{
-							InteriorUpgrade fr = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
-							if (fr.upgradeLevel >= fr.maxUpgradeLevel)
+							InteriorUpgrade interiorUpgrade = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
+							if (interiorUpgrade.upgradeLevel >= interiorUpgrade.maxUpgradeLevel)
 							{
-								hj2++;
+								maxedInteriorCount++;
 							}
 						}
 					}
-					if (hj2 >= _newMissionLIst[CityID][23].targetProgress && _newMissionLIst[CityID][23].isUnlocked == false)
+					if (maxedInteriorCount >= _newMissionLIst[CityID][23].targetProgress && _newMissionLIst[CityID][23].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission24);
 					}
 					if (_newMissionLIst[CityID][23].currentProgress < _newMissionLIst[CityID][23].targetProgress && _newMissionLIst[CityID][23].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][23].isUnlocked = false;
-						_newMissionLIst[CityID][23].currentProgress = hj2;
+						_newMissionLIst[CityID][23].currentProgress = maxedInteriorCount;
 					}
 					break;
 			}
@@ -3106,54 +3106,54 @@ public partial class NewMissionManager : MonoBehaviour
 			{
 				case Mission.Mission1:
 
-					int df2 = 0;
+					int ownedFlavourCountForMission1 = 0;
 
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[3].upgradeLevel >= 1)
 					{
-						df2++;
+						ownedFlavourCountForMission1++;
 					}
 
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[6].upgradeLevel >= 1)
 					{
-						df2++;
+						ownedFlavourCountForMission1++;
 					}
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[1].upgradeLevel >= 1)
 					{
-						df2++;
+						ownedFlavourCountForMission1++;
 					}
 
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[4].upgradeLevel >= 1)
 					{
-						df2++;
+						ownedFlavourCountForMission1++;
 					}
 
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[7].upgradeLevel >= 1)
 					{
-						df2++;
+						ownedFlavourCountForMission1++;
 					}
 
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[2].upgradeLevel >= 1)
 					{
-						df2++;
+						ownedFlavourCountForMission1++;
 					}
 
 					// Any one of the six listed ingredients at level 1 unlocks this mission.
 					// Progress shows how many of them are owned.
-					if (df2 >= 1 && _newMissionLIst[CityID][0].isUnlocked == false)
+					if (ownedFlavourCountForMission1 >= 1 && _newMissionLIst[CityID][0].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission1);
 					}
 					if (_newMissionLIst[CityID][0].currentProgress < _newMissionLIst[CityID][0].targetProgress && _newMissionLIst[CityID][0].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][0].isUnlocked = false;
-						_newMissionLIst[CityID][0].currentProgress = df2;
+						_newMissionLIst[CityID][0].currentProgress = ownedFlavourCountForMission1;
 					}
 					break;
 				case Mission.Mission3:
 
-					int ff3 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[2].upgradeLevel;
+					int tabletopLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[2].upgradeLevel;
 
-					if (ff3 > 0 && _newMissionLIst[CityID][2].isUnlocked == false)
+					if (tabletopLevel > 0 && _newMissionLIst[CityID][2].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission3);
 					}
@@ -3161,32 +3161,32 @@ public partial class NewMissionManager : MonoBehaviour
 					// with no extra isUnlocked write.
 					if (_newMissionLIst[CityID][2].isUnlocked == false && _newMissionLIst[CityID][2].currentProgress < _newMissionLIst[CityID][2].targetProgress)
 					{
-						_newMissionLIst[CityID][2].currentProgress = ff3;
+						_newMissionLIst[CityID][2].currentProgress = tabletopLevel;
 					}
 					break;
 				case Mission.Mission4:
-					int ff4 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[3].upgradeLevel;
+					int bobaSteamerLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[3].upgradeLevel;
 
-					if (ff4 > 0 && _newMissionLIst[CityID][3].isUnlocked == false)
+					if (bobaSteamerLevel > 0 && _newMissionLIst[CityID][3].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission4);
 					}
 					if (_newMissionLIst[CityID][3].isUnlocked == false && _newMissionLIst[CityID][3].currentProgress < _newMissionLIst[CityID][3].targetProgress)
 					{
-						_newMissionLIst[CityID][3].currentProgress = ff4;
+						_newMissionLIst[CityID][3].currentProgress = bobaSteamerLevel;
 					}
 					break;
 				case Mission.Mission6:
 
-					int ff5 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0].upgradeLevel;
+					int blenderLevelForMission6 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0].upgradeLevel;
 
-					if (ff5 > 0 && _newMissionLIst[CityID][5].isUnlocked == false)
+					if (blenderLevelForMission6 > 0 && _newMissionLIst[CityID][5].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission6);
 					}
 					if (_newMissionLIst[CityID][5].isUnlocked == false && _newMissionLIst[CityID][5].currentProgress < _newMissionLIst[CityID][5].targetProgress)
 					{
-						_newMissionLIst[CityID][5].currentProgress = ff5;
+						_newMissionLIst[CityID][5].currentProgress = blenderLevelForMission6;
 					}
 					break;
 				case Mission.Mission7:
@@ -3202,174 +3202,174 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission8:
 
-					int ff7 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4].upgradeLevel;
+					int pretzelOvenLevelForMission8 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4].upgradeLevel;
 
-					if (ff7 >= 1 && _newMissionLIst[CityID][7].isUnlocked == false)
+					if (pretzelOvenLevelForMission8 >= 1 && _newMissionLIst[CityID][7].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission8);
 					}
 					if (_newMissionLIst[CityID][7].isUnlocked == false && _newMissionLIst[CityID][7].currentProgress < _newMissionLIst[CityID][7].targetProgress)
 					{
-						_newMissionLIst[CityID][7].currentProgress = ff7;
+						_newMissionLIst[CityID][7].currentProgress = pretzelOvenLevelForMission8;
 					}
 					break;
 				case Mission.Mission9:
 
-					int ff6 = 0;
+					int ownedFlavourCountForMission9 = 0;
 
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[3].upgradeLevel >= 1)
 					{
-						ff6++;
+						ownedFlavourCountForMission9++;
 					}
 
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[6].upgradeLevel >= 1)
 					{
-						ff6++;
+						ownedFlavourCountForMission9++;
 					}
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[1].upgradeLevel >= 1)
 					{
-						ff6++;
+						ownedFlavourCountForMission9++;
 					}
 
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[4].upgradeLevel >= 1)
 					{
-						ff6++;
+						ownedFlavourCountForMission9++;
 					}
 
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[7].upgradeLevel >= 1)
 					{
-						ff6++;
+						ownedFlavourCountForMission9++;
 					}
 
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[2].upgradeLevel >= 1)
 					{
-						ff6++;
+						ownedFlavourCountForMission9++;
 					}
 
-					if (ff6 >= _newMissionLIst[CityID][8].targetProgress && _newMissionLIst[CityID][8].isUnlocked == false)
+					if (ownedFlavourCountForMission9 >= _newMissionLIst[CityID][8].targetProgress && _newMissionLIst[CityID][8].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission9);
 					}
 					if (_newMissionLIst[CityID][8].currentProgress < _newMissionLIst[CityID][8].targetProgress && _newMissionLIst[CityID][8].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][8].isUnlocked = false;
-						_newMissionLIst[CityID][8].currentProgress = ff6;
+						_newMissionLIst[CityID][8].currentProgress = ownedFlavourCountForMission9;
 					}
 					break;
 				case Mission.Mission10:
-					int ff8 = 0;
+					int ownedInteriorCount = 0;
 
 					for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length; i++)
 					{
 						if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i].upgradeLevel > 0)
 						{
-							ff8++;
+							ownedInteriorCount++;
 						}
 					}
-					if (ff8 >= _newMissionLIst[CityID][9].targetProgress && _newMissionLIst[CityID][9].isUnlocked == false)
+					if (ownedInteriorCount >= _newMissionLIst[CityID][9].targetProgress && _newMissionLIst[CityID][9].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission10);
 					}
 					if (_newMissionLIst[CityID][9].currentProgress < _newMissionLIst[CityID][9].targetProgress && _newMissionLIst[CityID][9].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][9].isUnlocked = false;
-						_newMissionLIst[CityID][9].currentProgress = ff8;
+						_newMissionLIst[CityID][9].currentProgress = ownedInteriorCount;
 					}
 					break;
 				case Mission.Mission11:
 
-					int ff9 = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[0].upgradeLevel;
+					int whippedCreamLevel = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[0].upgradeLevel;
 
-					if (ff9 >= _newMissionLIst[CityID][10].targetProgress && _newMissionLIst[CityID][10].isUnlocked == false)
+					if (whippedCreamLevel >= _newMissionLIst[CityID][10].targetProgress && _newMissionLIst[CityID][10].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission11);
 					}
 					if (_newMissionLIst[CityID][10].currentProgress < _newMissionLIst[CityID][10].targetProgress && _newMissionLIst[CityID][10].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][10].isUnlocked = false;
-						_newMissionLIst[CityID][10].currentProgress = ff9;
+						_newMissionLIst[CityID][10].currentProgress = whippedCreamLevel;
 					}
 					break;
 				case Mission.Mission12:
-					int ff10 = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[5].upgradeLevel;
+					int fruitGarnishLevel = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[5].upgradeLevel;
 
-					if (ff10 >= _newMissionLIst[CityID][11].targetProgress && _newMissionLIst[CityID][11].isUnlocked == false)
+					if (fruitGarnishLevel >= _newMissionLIst[CityID][11].targetProgress && _newMissionLIst[CityID][11].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission12);
 					}
 					if (_newMissionLIst[CityID][11].currentProgress < _newMissionLIst[CityID][11].targetProgress && _newMissionLIst[CityID][11].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][11].isUnlocked = false;
-						_newMissionLIst[CityID][11].currentProgress = ff10;
+						_newMissionLIst[CityID][11].currentProgress = fruitGarnishLevel;
 					}
 					break;
 				case Mission.Mission13:
-					int ff11 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0].upgradeLevel;
+					int blenderLevelForMission13 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0].upgradeLevel;
 
-					if (ff11 >= _newMissionLIst[CityID][12].targetProgress && _newMissionLIst[CityID][12].isUnlocked == false)
+					if (blenderLevelForMission13 >= _newMissionLIst[CityID][12].targetProgress && _newMissionLIst[CityID][12].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission13);
 					}
 					if (_newMissionLIst[CityID][12].isUnlocked == false && _newMissionLIst[CityID][12].currentProgress <= _newMissionLIst[CityID][12].targetProgress)
 					{
-						_newMissionLIst[CityID][12].currentProgress = ff11;
+						_newMissionLIst[CityID][12].currentProgress = blenderLevelForMission13;
 					}
 					break;
 				case Mission.Mission14:
 
-					int ff12 = 0;
+					int maxedFlavourCount = 0;
 
 					// Counts how many of the six listed ingredients are at their maximum level.
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[3].upgradeLevel >= UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[3].maxUpgradeLevel)
 					{
-						ff12++;
+						maxedFlavourCount++;
 					}
 
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[6].upgradeLevel >= UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[6].maxUpgradeLevel)
 					{
-						ff12++;
+						maxedFlavourCount++;
 					}
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[1].upgradeLevel >= UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[1].maxUpgradeLevel)
 					{
-						ff12++;
+						maxedFlavourCount++;
 					}
 
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[4].upgradeLevel >= UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[4].maxUpgradeLevel)
 					{
-						ff12++;
+						maxedFlavourCount++;
 					}
 
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[7].upgradeLevel >= UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[7].maxUpgradeLevel)
 					{
-						ff12++;
+						maxedFlavourCount++;
 					}
 
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[2].upgradeLevel >= UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[2].maxUpgradeLevel)
 					{
-						ff12++;
+						maxedFlavourCount++;
 					}
 
-					if (ff12 >= _newMissionLIst[CityID][13].targetProgress && _newMissionLIst[CityID][13].isUnlocked == false)
+					if (maxedFlavourCount >= _newMissionLIst[CityID][13].targetProgress && _newMissionLIst[CityID][13].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission14);
 					}
 					if (_newMissionLIst[CityID][13].currentProgress < _newMissionLIst[CityID][13].targetProgress && _newMissionLIst[CityID][13].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][13].isUnlocked = false;
-						_newMissionLIst[CityID][13].currentProgress = ff12;
+						_newMissionLIst[CityID][13].currentProgress = maxedFlavourCount;
 					}
 					break;
 				case Mission.Mission15:
 
-					int ff13 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4].upgradeLevel;
+					int pretzelOvenLevelForMission15 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4].upgradeLevel;
 
-					if (ff13 >= _newMissionLIst[CityID][14].targetProgress && _newMissionLIst[CityID][14].isUnlocked == false)
+					if (pretzelOvenLevelForMission15 >= _newMissionLIst[CityID][14].targetProgress && _newMissionLIst[CityID][14].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission15);
 					}
 					if (_newMissionLIst[CityID][14].isUnlocked == false && _newMissionLIst[CityID][14].currentProgress <= _newMissionLIst[CityID][14].targetProgress)
 					{
-						_newMissionLIst[CityID][14].currentProgress = ff13;
+						_newMissionLIst[CityID][14].currentProgress = pretzelOvenLevelForMission15;
 					}
 					break;
 				case Mission.Mission16:
@@ -3385,16 +3385,16 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission17:
 
-					int ff14 = UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[3].upgradeLevel;
+					int pretzelLevel = UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[3].upgradeLevel;
 
-					if (ff14 >= _newMissionLIst[CityID][16].targetProgress && _newMissionLIst[CityID][16].isUnlocked == false)
+					if (pretzelLevel >= _newMissionLIst[CityID][16].targetProgress && _newMissionLIst[CityID][16].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission17);
 					}
 					if (_newMissionLIst[CityID][16].currentProgress < _newMissionLIst[CityID][16].targetProgress && _newMissionLIst[CityID][16].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][16].isUnlocked = false;
-						_newMissionLIst[CityID][16].currentProgress = ff14;
+						_newMissionLIst[CityID][16].currentProgress = pretzelLevel;
 					}
 					break;
 				case Mission.Mission18:
@@ -3411,54 +3411,54 @@ public partial class NewMissionManager : MonoBehaviour
 				case Mission.Mission19:
 
 
-					int gg2 = 0;
-					int gg3 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
+					int maxedItemCount = 0;
+					int itemCount = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
 
-					for (int i = 0; i < gg3; i++)
+					for (int i = 0; i < itemCount; i++)
 					{
-						ApplianceUpgrade dd = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
+						ApplianceUpgrade applianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
 
-						if (dd.upgradeLevel >= dd.maxUpgradeLevel)
+						if (applianceUpgrade.upgradeLevel >= applianceUpgrade.maxUpgradeLevel)
 						{
-							gg2++;
+							maxedItemCount++;
 
 						}
 					}
-					if (gg2 >= _newMissionLIst[CityID][18].targetProgress && _newMissionLIst[CityID][18].isUnlocked == false)
+					if (maxedItemCount >= _newMissionLIst[CityID][18].targetProgress && _newMissionLIst[CityID][18].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission19);
 						Global.showOnBoardingForMissions = true;
 					}
 					if (_newMissionLIst[CityID][18].isUnlocked == false && _newMissionLIst[CityID][18].currentProgress <= _newMissionLIst[CityID][18].targetProgress)
 					{
-						_newMissionLIst[CityID][18].currentProgress = gg2;
+						_newMissionLIst[CityID][18].currentProgress = maxedItemCount;
 					}
 					break;
 				case Mission.Mission20:
-					gg2 = 0;
+					maxedItemCount = 0;
 
 					for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length; i++)
 					{
 						if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i].upgradeLevel > 0)
 						{
-							InteriorUpgrade dd = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
-							if (dd.upgradeLevel >= dd.maxUpgradeLevel)
+							InteriorUpgrade interiorUpgrade = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
+							if (interiorUpgrade.upgradeLevel >= interiorUpgrade.maxUpgradeLevel)
 							{
-								gg2++;
+								maxedItemCount++;
 							}
 						}
 					}
-					gg3 = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length;
+					itemCount = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length;
 					// The compare is against the interior item count directly, not the stored
 					// target, and progress is gated the same way.
-					if (gg2 >= gg3 && _newMissionLIst[CityID][19].isUnlocked == false)
+					if (maxedItemCount >= itemCount && _newMissionLIst[CityID][19].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission20);
 					}
-					if (_newMissionLIst[CityID][19].currentProgress < gg3 && _newMissionLIst[CityID][19].isUnlocked == false)
+					if (_newMissionLIst[CityID][19].currentProgress < itemCount && _newMissionLIst[CityID][19].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][19].isUnlocked = false;
-						_newMissionLIst[CityID][19].currentProgress = gg2;
+						_newMissionLIst[CityID][19].currentProgress = maxedItemCount;
 					}
 					break;
 			}
@@ -3474,18 +3474,18 @@ public partial class NewMissionManager : MonoBehaviour
 
 					// This mission and the next ones only unlock and do not update progress, so
 					// their saved progress stays as it was.
-					ApplianceUpgrade asfd = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[3];
-					asfd = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[3];
+					ApplianceUpgrade targetApplianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[3];
+					targetApplianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[3];
 
-					if (asfd.upgradeLevel >= _newMissionLIst[CityID][0].targetProgress && _newMissionLIst[CityID][0].isUnlocked == false)
+					if (targetApplianceUpgrade.upgradeLevel >= _newMissionLIst[CityID][0].targetProgress && _newMissionLIst[CityID][0].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission1);
 					}
 					break;
 				case Mission.Mission2:
-					asfd = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[2];
+					targetApplianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[2];
 
-					if (asfd.upgradeLevel >= _newMissionLIst[CityID][1].targetProgress && _newMissionLIst[CityID][1].isUnlocked == false)
+					if (targetApplianceUpgrade.upgradeLevel >= _newMissionLIst[CityID][1].targetProgress && _newMissionLIst[CityID][1].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission2);
 					}
@@ -3548,106 +3548,106 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission4:
 
-					ApplianceUpgrade ddss = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4];
-					if (ddss.upgradeLevel >= _newMissionLIst[CityID][3].targetProgress && _newMissionLIst[CityID][3].isUnlocked == false)
+					ApplianceUpgrade beerBatterUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4];
+					if (beerBatterUpgrade.upgradeLevel >= _newMissionLIst[CityID][3].targetProgress && _newMissionLIst[CityID][3].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission4);
 					}
 					break;
 				case Mission.Mission6:
-					int gg5 = 0;
+					int ownedSauceCount = 0;
 
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[0].upgradeLevel >= 1)
 					{
-						gg5++;
+						ownedSauceCount++;
 					}
 
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[3].upgradeLevel >= 1)
 					{
-						gg5++;
+						ownedSauceCount++;
 					}
 
-					if (gg5 >= _newMissionLIst[CityID][5].targetProgress && _newMissionLIst[CityID][5].isUnlocked == false)
+					if (ownedSauceCount >= _newMissionLIst[CityID][5].targetProgress && _newMissionLIst[CityID][5].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission6);
 					}
 					if (_newMissionLIst[CityID][5].currentProgress < _newMissionLIst[CityID][5].targetProgress && _newMissionLIst[CityID][5].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][5].isUnlocked = false;
-						_newMissionLIst[CityID][5].currentProgress = gg5;
+						_newMissionLIst[CityID][5].currentProgress = ownedSauceCount;
 					}
 					break;
 				case Mission.Mission9:
 
 					bool isDone27 = false;
-					int hh7 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0].upgradeLevel;
-					int hh8 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0].maxUpgradeLevel;
+					int ciderDispenserLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0].upgradeLevel;
+					int ciderDispenserMaxLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0].maxUpgradeLevel;
 
-					if (hh7 >= hh8)
+					if (ciderDispenserLevel >= ciderDispenserMaxLevel)
 					{
 						isDone27 = true;
 					}
 
-					_newMissionLIst[CityID][8].targetProgress = hh8;
+					_newMissionLIst[CityID][8].targetProgress = ciderDispenserMaxLevel;
 					if (isDone27 == true && _newMissionLIst[CityID][8].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission9);
 					}
-					if (_newMissionLIst[CityID][8].currentProgress < hh8 && _newMissionLIst[CityID][8].isUnlocked == false)
+					if (_newMissionLIst[CityID][8].currentProgress < ciderDispenserMaxLevel && _newMissionLIst[CityID][8].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][8].isUnlocked = false;
-						_newMissionLIst[CityID][8].currentProgress = hh7;
+						_newMissionLIst[CityID][8].currentProgress = ciderDispenserLevel;
 					}
 					break;
 				case Mission.Mission15:
 
 					bool isDone28 = false;
-					int hh9 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[7].upgradeLevel;
-					int hh10 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[7].maxUpgradeLevel;
+					int crumpetPanLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[7].upgradeLevel;
+					int crumpetPanMaxLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[7].maxUpgradeLevel;
 
-					if (hh9 >= hh10)
+					if (crumpetPanLevel >= crumpetPanMaxLevel)
 					{
 						isDone28 = true;
 					}
 
-					_newMissionLIst[CityID][14].targetProgress = hh10;
+					_newMissionLIst[CityID][14].targetProgress = crumpetPanMaxLevel;
 					if (isDone28 == true && _newMissionLIst[CityID][14].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission15);
 					}
-					if (_newMissionLIst[CityID][14].currentProgress < hh10 && _newMissionLIst[CityID][14].isUnlocked == false)
+					if (_newMissionLIst[CityID][14].currentProgress < crumpetPanMaxLevel && _newMissionLIst[CityID][14].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][14].isUnlocked = false;
-						_newMissionLIst[CityID][14].currentProgress = hh9;
+						_newMissionLIst[CityID][14].currentProgress = crumpetPanLevel;
 					}
 					break;
 				case Mission.Mission17:
 
 					bool isDone29 = false;
-					int hh11 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[3].upgradeLevel;
-					int hh12 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[3].maxUpgradeLevel;
+					int skilletPanLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[3].upgradeLevel;
+					int skilletPanMaxLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[3].maxUpgradeLevel;
 
-					if (hh11 >= hh12)
+					if (skilletPanLevel >= skilletPanMaxLevel)
 					{
 						isDone29 = true;
 					}
 
-					_newMissionLIst[CityID][16].targetProgress = hh12;
+					_newMissionLIst[CityID][16].targetProgress = skilletPanMaxLevel;
 					if (isDone29 == true && _newMissionLIst[CityID][16].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission17);
 					}
-					if (_newMissionLIst[CityID][16].currentProgress < hh12 && _newMissionLIst[CityID][16].isUnlocked == false)
+					if (_newMissionLIst[CityID][16].currentProgress < skilletPanMaxLevel && _newMissionLIst[CityID][16].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][16].isUnlocked = false;
-						_newMissionLIst[CityID][16].currentProgress = hh11;
+						_newMissionLIst[CityID][16].currentProgress = skilletPanLevel;
 					}
 
 					// Once this mission is unlocked, progress is pinned to appliance 3's maximum
 					// level, so it shows as complete.
 					if (_newMissionLIst[CityID][16].isUnlocked == true)
 					{
-						_newMissionLIst[CityID][16].currentProgress = hh12;
+						_newMissionLIst[CityID][16].currentProgress = skilletPanMaxLevel;
 					}
 
 					break;
@@ -3670,69 +3670,69 @@ public partial class NewMissionManager : MonoBehaviour
 					}
 					break;
 				case Mission.Mission14:
-					int gg6 = 0;
+					int maxedItemCount = 0;
 
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[0].upgradeLevel >= UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[0].maxUpgradeLevel)
 					{
-						gg6++;
+						maxedItemCount++;
 					}
 
 					if (UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[3].upgradeLevel >= UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[3].maxUpgradeLevel)
 					{
-						gg6++;
+						maxedItemCount++;
 					}
 
-					if (gg6 >= _newMissionLIst[CityID][13].targetProgress && _newMissionLIst[CityID][13].isUnlocked == false)
+					if (maxedItemCount >= _newMissionLIst[CityID][13].targetProgress && _newMissionLIst[CityID][13].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission14);
 					}
 					if (_newMissionLIst[CityID][13].currentProgress < _newMissionLIst[CityID][13].targetProgress && _newMissionLIst[CityID][13].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][13].isUnlocked = false;
-						_newMissionLIst[CityID][13].currentProgress = gg6;
+						_newMissionLIst[CityID][13].currentProgress = maxedItemCount;
 					}
 					break;
 				case Mission.Mission20:
-					gg6 = 0;
+					maxedItemCount = 0;
 
 					for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length; i++)
 					{
 						if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i].upgradeLevel > 0)
 						{
-							InteriorUpgrade df = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
-							if (df.upgradeLevel >= df.maxUpgradeLevel)
+							InteriorUpgrade interiorUpgrade = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
+							if (interiorUpgrade.upgradeLevel >= interiorUpgrade.maxUpgradeLevel)
 							{
-								gg6++;
+								maxedItemCount++;
 							}
 						}
 					}
-					int hh1 = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length;
-					if (gg6 >= hh1 && _newMissionLIst[CityID][19].isUnlocked == false)
+					int interiorCount = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length;
+					if (maxedItemCount >= interiorCount && _newMissionLIst[CityID][19].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission20);
 					}
-					if (_newMissionLIst[CityID][19].currentProgress < hh1 && _newMissionLIst[CityID][19].isUnlocked == false)
+					if (_newMissionLIst[CityID][19].currentProgress < interiorCount && _newMissionLIst[CityID][19].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][19].isUnlocked = false;
-						_newMissionLIst[CityID][19].currentProgress = gg6;
+						_newMissionLIst[CityID][19].currentProgress = maxedItemCount;
 					}
 					break;
 				case Mission.Mission19:
 
-					int gg7 = 0;
-					int gg8 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
+					int maxedApplianceCount = 0;
+					int applianceCount = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
 
-					for (int i = 0; i < gg8; i++)
+					for (int i = 0; i < applianceCount; i++)
 					{
-						ApplianceUpgrade dd2 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
+						ApplianceUpgrade applianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
 
-						if (dd2.upgradeLevel >= dd2.maxUpgradeLevel)
+						if (applianceUpgrade.upgradeLevel >= applianceUpgrade.maxUpgradeLevel)
 						{
-							gg7++;
+							maxedApplianceCount++;
 
 						}
 					}
-					if (gg7 >= _newMissionLIst[CityID][18].targetProgress && _newMissionLIst[CityID][18].isUnlocked == false)
+					if (maxedApplianceCount >= _newMissionLIst[CityID][18].targetProgress && _newMissionLIst[CityID][18].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission19);
 						Global.showOnBoardingForMissions = true;
@@ -3741,7 +3741,7 @@ public partial class NewMissionManager : MonoBehaviour
 					// count.
 					if (_newMissionLIst[CityID][18].isUnlocked == false && _newMissionLIst[CityID][18].currentProgress <= 5)
 					{
-						_newMissionLIst[CityID][18].currentProgress = gg7;
+						_newMissionLIst[CityID][18].currentProgress = maxedApplianceCount;
 					}
 					break;
 				case Mission.Mission5:
@@ -3846,93 +3846,93 @@ public partial class NewMissionManager : MonoBehaviour
 
 					break;
 				case Mission.Mission2:
-					ApplianceUpgrade fdg = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0];
-					fdg = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0];
+					ApplianceUpgrade targetApplianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0];
+					targetApplianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0];
 
-					if (fdg.upgradeLevel >= _newMissionLIst[CityID][1].targetProgress && _newMissionLIst[CityID][1].isUnlocked == false)
+					if (targetApplianceUpgrade.upgradeLevel >= _newMissionLIst[CityID][1].targetProgress && _newMissionLIst[CityID][1].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission2);
 					}
 					break;
 				case Mission.Mission3:
 
-					fdg = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4];
-					if (fdg.upgradeLevel >= _newMissionLIst[CityID][2].targetProgress && _newMissionLIst[CityID][2].isUnlocked == false)
+					targetApplianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4];
+					if (targetApplianceUpgrade.upgradeLevel >= _newMissionLIst[CityID][2].targetProgress && _newMissionLIst[CityID][2].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission3);
 					}
 					break;
 				case Mission.Mission4:
 
-					fdg = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[2];
-					if (fdg.upgradeLevel >= _newMissionLIst[CityID][3].targetProgress && _newMissionLIst[CityID][3].isUnlocked == false)
+					targetApplianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[2];
+					if (targetApplianceUpgrade.upgradeLevel >= _newMissionLIst[CityID][3].targetProgress && _newMissionLIst[CityID][3].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission4);
 					}
 
 					break;
 				case Mission.Mission5:
-					fdg = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[5];
-					if (fdg.upgradeLevel >= _newMissionLIst[CityID][4].targetProgress && _newMissionLIst[CityID][4].isUnlocked == false)
+					targetApplianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[5];
+					if (targetApplianceUpgrade.upgradeLevel >= _newMissionLIst[CityID][4].targetProgress && _newMissionLIst[CityID][4].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission5);
 					}
 					break;
 				case Mission.Mission6:
 
-					int ccc = 0;
-					int count02 = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length;
+					int ownedInteriorCount = 0;
+					int interiorCountForMission6 = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length;
 					// The target is reset to the interior item count, and each item needs at least
 					// level 1.
-					_newMissionLIst[CityID][5].targetProgress = count02;
+					_newMissionLIst[CityID][5].targetProgress = interiorCountForMission6;
 
-					for (int i = 0; i < count02; i++)
+					for (int i = 0; i < interiorCountForMission6; i++)
 					{
-						InteriorUpgrade fff2 = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
-						if (fff2.upgradeLevel >= 1)
+						InteriorUpgrade interiorUpgrade = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
+						if (interiorUpgrade.upgradeLevel >= 1)
 						{
-							ccc++;
+							ownedInteriorCount++;
 						}
 					}
-					if (ccc >= _newMissionLIst[CityID][5].targetProgress && _newMissionLIst[CityID][5].isUnlocked == false)
+					if (ownedInteriorCount >= _newMissionLIst[CityID][5].targetProgress && _newMissionLIst[CityID][5].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission6);
 					}
 					if (_newMissionLIst[CityID][5].isUnlocked == false && _newMissionLIst[CityID][5].currentProgress <= _newMissionLIst[CityID][5].targetProgress)
 					{
-						_newMissionLIst[CityID][5].currentProgress = ccc;
+						_newMissionLIst[CityID][5].currentProgress = ownedInteriorCount;
 					}
 					break;
 				case Mission.Mission8:
 
-					int ccc2 = 0;
+					int maxedListedInteriorCount = 0;
 					if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[2].upgradeLevel >= UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[2].maxUpgradeLevel)
 					{
-						ccc2++;
+						maxedListedInteriorCount++;
 					}
 
 					if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[7].upgradeLevel >= UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[7].maxUpgradeLevel)
 					{
-						ccc2++;
+						maxedListedInteriorCount++;
 					}
 
 					if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[10].upgradeLevel >= UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[10].maxUpgradeLevel)
 					{
-						ccc2++;
+						maxedListedInteriorCount++;
 					}
 
 					if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[11].upgradeLevel >= UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[11].maxUpgradeLevel)
 					{
-						ccc2++;
+						maxedListedInteriorCount++;
 					}
-					if (ccc2 >= _newMissionLIst[CityID][7].targetProgress && _newMissionLIst[CityID][7].isUnlocked == false)
+					if (maxedListedInteriorCount >= _newMissionLIst[CityID][7].targetProgress && _newMissionLIst[CityID][7].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission8);
 					}
 					if (_newMissionLIst[CityID][7].currentProgress < _newMissionLIst[CityID][7].targetProgress && _newMissionLIst[CityID][7].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][7].isUnlocked = false;
-						_newMissionLIst[CityID][7].currentProgress = ccc2;
+						_newMissionLIst[CityID][7].currentProgress = maxedListedInteriorCount;
 					}
 					break;
 				case Mission.Mission9:
@@ -3953,96 +3953,96 @@ public partial class NewMissionManager : MonoBehaviour
 				case Mission.Mission10:
 
 					bool isDone36 = false;
-					int hh13 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4].upgradeLevel;
-					int hh14 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4].maxUpgradeLevel;
+					int ovenLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4].upgradeLevel;
+					int ovenMaxLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4].maxUpgradeLevel;
 
-					if (hh13 >= hh14)
+					if (ovenLevel >= ovenMaxLevel)
 					{
 						isDone36 = true;
 					}
 
-					_newMissionLIst[CityID][9].targetProgress = hh14;
+					_newMissionLIst[CityID][9].targetProgress = ovenMaxLevel;
 					if (isDone36 == true && _newMissionLIst[CityID][9].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission10);
 					}
-					if (_newMissionLIst[CityID][9].currentProgress < hh14 && _newMissionLIst[CityID][9].isUnlocked == false)
+					if (_newMissionLIst[CityID][9].currentProgress < ovenMaxLevel && _newMissionLIst[CityID][9].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][9].isUnlocked = false;
-						_newMissionLIst[CityID][9].currentProgress = hh13;
+						_newMissionLIst[CityID][9].currentProgress = ovenLevel;
 					}
 					break;
 				case Mission.Mission12:
 
 					bool isDone37 = false;
-					int hh15 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0].upgradeLevel;
-					int hh16 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0].maxUpgradeLevel;
+					int sausagePanLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0].upgradeLevel;
+					int sausagePanMaxLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0].maxUpgradeLevel;
 
-					if (hh15 >= hh16)
+					if (sausagePanLevel >= sausagePanMaxLevel)
 					{
 						isDone37 = true;
 					}
 
-					_newMissionLIst[CityID][11].targetProgress = hh16;
+					_newMissionLIst[CityID][11].targetProgress = sausagePanMaxLevel;
 					if (isDone37 == true && _newMissionLIst[CityID][11].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission12);
 					}
-					if (_newMissionLIst[CityID][11].currentProgress < hh16 && _newMissionLIst[CityID][11].isUnlocked == false)
+					if (_newMissionLIst[CityID][11].currentProgress < sausagePanMaxLevel && _newMissionLIst[CityID][11].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][11].isUnlocked = false;
-						_newMissionLIst[CityID][11].currentProgress = hh15;
+						_newMissionLIst[CityID][11].currentProgress = sausagePanLevel;
 					}
 					break;
 				case Mission.Mission13:
 
 					bool isDone38 = false;
-					int hh17 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[5].upgradeLevel;
-					int hh18 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[5].maxUpgradeLevel;
+					int rostiPanLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[5].upgradeLevel;
+					int rostiPanMaxLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[5].maxUpgradeLevel;
 
-					if (hh17 >= hh18)
+					if (rostiPanLevel >= rostiPanMaxLevel)
 					{
 						isDone38 = true;
 					}
 
-					_newMissionLIst[CityID][12].targetProgress = hh18;
+					_newMissionLIst[CityID][12].targetProgress = rostiPanMaxLevel;
 					if (isDone38 == true && _newMissionLIst[CityID][12].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission13);
 					}
-					if (_newMissionLIst[CityID][12].currentProgress < hh18 && _newMissionLIst[CityID][12].isUnlocked == false)
+					if (_newMissionLIst[CityID][12].currentProgress < rostiPanMaxLevel && _newMissionLIst[CityID][12].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][12].isUnlocked = false;
-						_newMissionLIst[CityID][12].currentProgress = hh17;
+						_newMissionLIst[CityID][12].currentProgress = rostiPanLevel;
 					}
 					break;
 				case Mission.Mission14:
 
-					int ccc1 = 0;
+					int threeStarLevelCount = 0;
 					// Star checks read a slice of the flat per-level array. It starts at cityID
 					// times this city's level count, and its length is the target. For example,
 					// city 12 with 20 levels per city and a target of 5 reads indexes 240 to 244.
 					// This assumes every city before this one has the same number of levels.
-					int cc1 = Global.cityID * Global.totalLevelsPerCity[Global.cityID];
-					int count3 = _newMissionLIst[CityID][13].targetProgress;
-					int cc2 = cc1 + count3;
+					int firstLevelIndex = Global.cityID * Global.totalLevelsPerCity[Global.cityID];
+					int levelsToCheck = _newMissionLIst[CityID][13].targetProgress;
+					int endLevelIndex = firstLevelIndex + levelsToCheck;
 
-					for (int i = cc1; i < cc2; i++)
+					for (int i = firstLevelIndex; i < endLevelIndex; i++)
 					{
 						// Only 3 stars or more counts, and just the first target-many levels of
 						// the city are looked at.
 						if (Global.starsAchievedPerLevel[i] >= 3)
 						{
-							ccc1++;
+							threeStarLevelCount++;
 						}
 					}
-					if (ccc1 >= count3 && _newMissionLIst[CityID][13].isUnlocked == false)
+					if (threeStarLevelCount >= levelsToCheck && _newMissionLIst[CityID][13].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission14);
 					}
-					if (_newMissionLIst[CityID][13].isUnlocked == false && ccc1 < count3)
+					if (_newMissionLIst[CityID][13].isUnlocked == false && threeStarLevelCount < levelsToCheck)
 					{
-						_newMissionLIst[CityID][13].currentProgress = ccc1;
+						_newMissionLIst[CityID][13].currentProgress = threeStarLevelCount;
 					}
 					break;
 				case Mission.Mission15:
@@ -4060,66 +4060,66 @@ public partial class NewMissionManager : MonoBehaviour
 				case Mission.Mission17:
 
 
-					int dfv2 = 0;
+					int maxedInteriorCount = 0;
 
 					for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length; i++)
 					{
 						if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i].upgradeLevel > 0)
 						{
-							InteriorUpgrade dd3 = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
-							if (dd3.upgradeLevel >= dd3.maxUpgradeLevel)
+							InteriorUpgrade interiorUpgrade = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
+							if (interiorUpgrade.upgradeLevel >= interiorUpgrade.maxUpgradeLevel)
 							{
-								dfv2++;
+								maxedInteriorCount++;
 							}
 						}
 					}
-					int count1 = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length;
-					if (dfv2 >= count1 && _newMissionLIst[CityID][16].isUnlocked == false)
+					int interiorCountForMission17 = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length;
+					if (maxedInteriorCount >= interiorCountForMission17 && _newMissionLIst[CityID][16].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission17);
 					}
-					if (_newMissionLIst[CityID][16].currentProgress < count1 && _newMissionLIst[CityID][16].isUnlocked == false)
+					if (_newMissionLIst[CityID][16].currentProgress < interiorCountForMission17 && _newMissionLIst[CityID][16].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][16].isUnlocked = false;
-						_newMissionLIst[CityID][16].currentProgress = dfv2;
+						_newMissionLIst[CityID][16].currentProgress = maxedInteriorCount;
 					}
 
 					break;
 				case Mission.Mission18:
 
 					bool isDone39 = true;
-					int ff15 = 0;
-					int ff16 = 0;
+					int maxedApplianceCount = 0;
+					int maxedIngredientAndProductCount = 0;
 
 					for (int i = 0; i < UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length; i++)
 					{
-						ApplianceUpgrade of = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
-						if (of.upgradeLevel >= of.maxUpgradeLevel)
+						ApplianceUpgrade applianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
+						if (applianceUpgrade.upgradeLevel >= applianceUpgrade.maxUpgradeLevel)
 						{
-							ff15++;
+							maxedApplianceCount++;
 						}
 					}
 
 					for (int i = 0; i < UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade.Length; i++)
 					{
-						IngredientUpgrade o1 = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[i];
-						if (o1.upgradeLevel >= o1.maxUpgradeLevel)
+						IngredientUpgrade ingredientUpgrade = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[i];
+						if (ingredientUpgrade.upgradeLevel >= ingredientUpgrade.maxUpgradeLevel)
 						{
-							ff16++;
+							maxedIngredientAndProductCount++;
 						}
 					}
 
 					for (int i = 0; i < UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade.Length; i++)
 					{
-						ProductUpgrade o2 = UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[i];
-						if (o2.upgradeLevel >= o2.maxUpgradeLevel)
+						ProductUpgrade productUpgrade = UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[i];
+						if (productUpgrade.upgradeLevel >= productUpgrade.maxUpgradeLevel)
 						{
-							ff16++;
+							maxedIngredientAndProductCount++;
 						}
 					}
 
 					// All appliances, ingredients and products must be at their maximum level.
-					if ((ff15 + ff16) >= UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length + UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade.Length + UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade.Length)
+					if ((maxedApplianceCount + maxedIngredientAndProductCount) >= UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length + UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade.Length + UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade.Length)
 					{
 						isDone39 = true;
 					}
@@ -4135,30 +4135,30 @@ public partial class NewMissionManager : MonoBehaviour
 					if (_newMissionLIst[CityID][17].currentProgress < _newMissionLIst[CityID][17].targetProgress && _newMissionLIst[CityID][17].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][17].isUnlocked = false;
-						_newMissionLIst[CityID][17].currentProgress = (ff15 + ff16);
+						_newMissionLIst[CityID][17].currentProgress = (maxedApplianceCount + maxedIngredientAndProductCount);
 					}
 					break;
 				case Mission.Mission19:
 
-					ccc1 = 0;
-					cc1 = Global.cityID * Global.totalLevelsPerCity[Global.cityID];
-					count3 = _newMissionLIst[CityID][18].targetProgress;
-					cc2 = cc1 + count3;
+					threeStarLevelCount = 0;
+					firstLevelIndex = Global.cityID * Global.totalLevelsPerCity[Global.cityID];
+					levelsToCheck = _newMissionLIst[CityID][18].targetProgress;
+					endLevelIndex = firstLevelIndex + levelsToCheck;
 
-					for (int i = cc1; i < cc2; i++)
+					for (int i = firstLevelIndex; i < endLevelIndex; i++)
 					{
 						if (Global.starsAchievedPerLevel[i] >= 3)
 						{
-							ccc1++;
+							threeStarLevelCount++;
 						}
 					}
-					if (ccc1 >= count3 && _newMissionLIst[CityID][18].isUnlocked == false)
+					if (threeStarLevelCount >= levelsToCheck && _newMissionLIst[CityID][18].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission19);
 					}
-					if (_newMissionLIst[CityID][18].isUnlocked == false && ccc1 < count3)
+					if (_newMissionLIst[CityID][18].isUnlocked == false && threeStarLevelCount < levelsToCheck)
 					{
-						_newMissionLIst[CityID][18].currentProgress = ccc1;
+						_newMissionLIst[CityID][18].currentProgress = threeStarLevelCount;
 					}
 					break;
 			}
@@ -4170,20 +4170,20 @@ public partial class NewMissionManager : MonoBehaviour
 			switch (eMission)
 			{
 				case Mission.Mission1:
-					ApplianceUpgrade sx = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0];
+					ApplianceUpgrade targetApplianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0];
 
 
-					if (sx.upgradeLevel >= _newMissionLIst[CityID][0].targetProgress && _newMissionLIst[CityID][0].isUnlocked == false)
+					if (targetApplianceUpgrade.upgradeLevel >= _newMissionLIst[CityID][0].targetProgress && _newMissionLIst[CityID][0].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission1);
 					}
 
 					break;
 				case Mission.Mission2:
-					sx = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[2];
+					targetApplianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[2];
 
 
-					if (sx.upgradeLevel >= _newMissionLIst[CityID][1].targetProgress && _newMissionLIst[CityID][1].isUnlocked == false)
+					if (targetApplianceUpgrade.upgradeLevel >= _newMissionLIst[CityID][1].targetProgress && _newMissionLIst[CityID][1].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission2);
 					}
@@ -4191,9 +4191,9 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission3:
 
-					IngredientUpgrade fdd = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[2];
+					IngredientUpgrade marinatedOliveUpgrade = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[2];
 
-					if (fdd.upgradeLevel >= _newMissionLIst[CityID][2].targetProgress && _newMissionLIst[CityID][2].isUnlocked == false)
+					if (marinatedOliveUpgrade.upgradeLevel >= _newMissionLIst[CityID][2].targetProgress && _newMissionLIst[CityID][2].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission3);
 					}
@@ -4226,13 +4226,13 @@ public partial class NewMissionManager : MonoBehaviour
 				case Mission.Mission6:
 
 					int count = 0;
-					int count1 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
-					_newMissionLIst[CityID][5].targetProgress = count1;
+					int applianceCountForMission6 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
+					_newMissionLIst[CityID][5].targetProgress = applianceCountForMission6;
 
-					for (int i = 0; i < count1; i++)
+					for (int i = 0; i < applianceCountForMission6; i++)
 					{
-						ApplianceUpgrade fff3 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
-						if (fff3.upgradeLevel >= 1)
+						ApplianceUpgrade applianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
+						if (applianceUpgrade.upgradeLevel >= 1)
 						{
 							count++;
 						}
@@ -4251,12 +4251,12 @@ public partial class NewMissionManager : MonoBehaviour
 
 					bool isDone40 = false;
 
-					int jj = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[1].upgradeLevel;
+					int patatasBravasLevel = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[1].upgradeLevel;
 					// The ingredient's level is compared with the stored target, and progress
 					// follows that level.
-					int ggg = _newMissionLIst[CityID][6].targetProgress;
+					int targetLevel = _newMissionLIst[CityID][6].targetProgress;
 
-					if (jj >= ggg)
+					if (patatasBravasLevel >= targetLevel)
 					{
 						isDone40 = true;
 					}
@@ -4265,10 +4265,10 @@ public partial class NewMissionManager : MonoBehaviour
 					{
 						UnlockCity2Mission(CityID, Mission.Mission7);
 					}
-					if (_newMissionLIst[CityID][6].currentProgress < ggg && _newMissionLIst[CityID][6].isUnlocked == false)
+					if (_newMissionLIst[CityID][6].currentProgress < targetLevel && _newMissionLIst[CityID][6].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][6].isUnlocked = false;
-						_newMissionLIst[CityID][6].currentProgress = jj;
+						_newMissionLIst[CityID][6].currentProgress = patatasBravasLevel;
 					}
 
 					break;
@@ -4286,16 +4286,16 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission9:
 
-					int jj1 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[5].upgradeLevel;
+					int pineappleFrescaDispenserLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[5].upgradeLevel;
 
-					if (jj1 >= _newMissionLIst[CityID][8].targetProgress && _newMissionLIst[CityID][8].isUnlocked == false)
+					if (pineappleFrescaDispenserLevel >= _newMissionLIst[CityID][8].targetProgress && _newMissionLIst[CityID][8].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission9);
 					}
 					if (_newMissionLIst[CityID][8].currentProgress < _newMissionLIst[CityID][8].targetProgress && _newMissionLIst[CityID][8].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][8].isUnlocked = false;
-						_newMissionLIst[CityID][8].currentProgress = jj1;
+						_newMissionLIst[CityID][8].currentProgress = pineappleFrescaDispenserLevel;
 					}
 					break;
 				case Mission.Mission10:
@@ -4312,25 +4312,25 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission11:
 
-					int jj2 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[8].upgradeLevel;
+					int tamarindFrescaDispenserLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[8].upgradeLevel;
 
-					if (jj2 >= _newMissionLIst[CityID][10].targetProgress && _newMissionLIst[CityID][10].isUnlocked == false)
+					if (tamarindFrescaDispenserLevel >= _newMissionLIst[CityID][10].targetProgress && _newMissionLIst[CityID][10].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission11);
 					}
 					if (_newMissionLIst[CityID][10].currentProgress < _newMissionLIst[CityID][10].targetProgress && _newMissionLIst[CityID][10].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][10].isUnlocked = false;
-						_newMissionLIst[CityID][10].currentProgress = jj2;
+						_newMissionLIst[CityID][10].currentProgress = tamarindFrescaDispenserLevel;
 					}
 					break;
 				case Mission.Mission14:
 
 					bool isDone41 = false;
-					int jj3 = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[2].upgradeLevel;
-					int jj4 = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[2].maxUpgradeLevel;
+					int marinatedOliveLevel = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[2].upgradeLevel;
+					int marinatedOliveMaxLevel = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[2].maxUpgradeLevel;
 
-					if (jj3 >= jj4)
+					if (marinatedOliveLevel >= marinatedOliveMaxLevel)
 					{
 						isDone41 = true;
 					}
@@ -4338,136 +4338,136 @@ public partial class NewMissionManager : MonoBehaviour
 					{
 						UnlockCity2Mission(CityID, Mission.Mission14);
 					}
-					if (_newMissionLIst[CityID][13].currentProgress < jj4 && _newMissionLIst[CityID][13].isUnlocked == false)
+					if (_newMissionLIst[CityID][13].currentProgress < marinatedOliveMaxLevel && _newMissionLIst[CityID][13].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][13].isUnlocked = false;
-						_newMissionLIst[CityID][13].currentProgress = jj3;
+						_newMissionLIst[CityID][13].currentProgress = marinatedOliveLevel;
 					}
 					break;
 				case Mission.Mission15:
 
-					int jj5 = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[3].upgradeLevel;
+					int lemonSliceLevel = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[3].upgradeLevel;
 
-					if (jj5 >= _newMissionLIst[CityID][14].targetProgress && _newMissionLIst[CityID][14].isUnlocked == false)
+					if (lemonSliceLevel >= _newMissionLIst[CityID][14].targetProgress && _newMissionLIst[CityID][14].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission15);
 					}
 					if (_newMissionLIst[CityID][14].currentProgress < _newMissionLIst[CityID][14].targetProgress && _newMissionLIst[CityID][14].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][14].isUnlocked = false;
-						_newMissionLIst[CityID][14].currentProgress = jj5;
+						_newMissionLIst[CityID][14].currentProgress = lemonSliceLevel;
 					}
 					break;
 				case Mission.Mission16:
 
-					int jj6 = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[6].upgradeLevel;
+					int chilliAioliLevel = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[6].upgradeLevel;
 
-					if (jj6 >= _newMissionLIst[CityID][15].targetProgress && _newMissionLIst[CityID][15].isUnlocked == false)
+					if (chilliAioliLevel >= _newMissionLIst[CityID][15].targetProgress && _newMissionLIst[CityID][15].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission16);
 					}
 					if (_newMissionLIst[CityID][15].currentProgress < _newMissionLIst[CityID][15].targetProgress && _newMissionLIst[CityID][15].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][15].isUnlocked = false;
-						_newMissionLIst[CityID][15].currentProgress = jj6;
+						_newMissionLIst[CityID][15].currentProgress = chilliAioliLevel;
 					}
 					break;
 				case Mission.Mission17:
 
-					int ggg1 = 0;
+					int threeStarLevelCount = 0;
 					// This is the same star slice as in city 12: levels from cityID times the
 					// levels per city, over the first target-many levels.
-					int ff13 = Global.cityID * Global.totalLevelsPerCity[Global.cityID];
-					int ff17 = _newMissionLIst[CityID][16].targetProgress;
-					int ff18 = ff13 + ff17;
+					int firstLevelIndex = Global.cityID * Global.totalLevelsPerCity[Global.cityID];
+					int levelsToCheck = _newMissionLIst[CityID][16].targetProgress;
+					int endLevelIndex = firstLevelIndex + levelsToCheck;
 
-					for (int i = ff13; i < ff18; i++)
+					for (int i = firstLevelIndex; i < endLevelIndex; i++)
 					{
 						if (Global.starsAchievedPerLevel[i] >= 3)
 						{
-							ggg1++;
+							threeStarLevelCount++;
 						}
 					}
-					if (ggg1 >= ff17 && _newMissionLIst[CityID][16].isUnlocked == false)
+					if (threeStarLevelCount >= levelsToCheck && _newMissionLIst[CityID][16].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission17);
 					}
-					if (_newMissionLIst[CityID][16].isUnlocked == false && ggg1 < ff17)
+					if (_newMissionLIst[CityID][16].isUnlocked == false && threeStarLevelCount < levelsToCheck)
 					{
-						_newMissionLIst[CityID][16].currentProgress = ggg1;
+						_newMissionLIst[CityID][16].currentProgress = threeStarLevelCount;
 					}
 					break;
 				case Mission.Mission18:
-					int ggg2 = 0;
+					int maxedInteriorCount = 0;
 
 					for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length; i++)
 					{
 						if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i].upgradeLevel > 0)
 						{
-							InteriorUpgrade ca = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
-							if (ca.upgradeLevel >= ca.maxUpgradeLevel)
+							InteriorUpgrade interiorUpgrade = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
+							if (interiorUpgrade.upgradeLevel >= interiorUpgrade.maxUpgradeLevel)
 							{
-								ggg2++;
+								maxedInteriorCount++;
 							}
 						}
 					}
-					int hj1 = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length;
-					if (ggg2 >= hj1 && _newMissionLIst[CityID][17].isUnlocked == false)
+					int interiorCount = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length;
+					if (maxedInteriorCount >= interiorCount && _newMissionLIst[CityID][17].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission18);
 					}
-					if (_newMissionLIst[CityID][17].currentProgress < hj1 && _newMissionLIst[CityID][17].isUnlocked == false)
+					if (_newMissionLIst[CityID][17].currentProgress < interiorCount && _newMissionLIst[CityID][17].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][17].isUnlocked = false;
-						_newMissionLIst[CityID][17].currentProgress = ggg2;
+						_newMissionLIst[CityID][17].currentProgress = maxedInteriorCount;
 					}
 					break;
 				case Mission.Mission19:
 
-					int ggg3 = 0;
-					int ggg4 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
-					for (int i = 0; i < ggg4; i++)
+					int maxedApplianceCount = 0;
+					int applianceCountForMission19 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
+					for (int i = 0; i < applianceCountForMission19; i++)
 					{
-						ApplianceUpgrade ca1 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
+						ApplianceUpgrade applianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
 
-						if (ca1.upgradeLevel >= ca1.maxUpgradeLevel)
+						if (applianceUpgrade.upgradeLevel >= applianceUpgrade.maxUpgradeLevel)
 						{
-							ggg3++;
+							maxedApplianceCount++;
 
 						}
 					}
-					if (ggg3 >= _newMissionLIst[CityID][18].targetProgress && _newMissionLIst[CityID][18].isUnlocked == false)
+					if (maxedApplianceCount >= _newMissionLIst[CityID][18].targetProgress && _newMissionLIst[CityID][18].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission19);
 						Global.showOnBoardingForMissions = true;
 					}
 					// Progress is gated on the appliance count rather than the stored target.
-					if (_newMissionLIst[CityID][18].isUnlocked == false && _newMissionLIst[CityID][18].currentProgress <= ggg4)
+					if (_newMissionLIst[CityID][18].isUnlocked == false && _newMissionLIst[CityID][18].currentProgress <= applianceCountForMission19)
 					{
-						_newMissionLIst[CityID][18].currentProgress = ggg3;
+						_newMissionLIst[CityID][18].currentProgress = maxedApplianceCount;
 					}
 					break;
 				case Mission.Mission20:
-					ggg1 = 0;
-					ff13 = Global.cityID * Global.totalLevelsPerCity[Global.cityID];
-					ff17 = _newMissionLIst[CityID][19].targetProgress;
-					ff18 = ff13 + ff17;
+					threeStarLevelCount = 0;
+					firstLevelIndex = Global.cityID * Global.totalLevelsPerCity[Global.cityID];
+					levelsToCheck = _newMissionLIst[CityID][19].targetProgress;
+					endLevelIndex = firstLevelIndex + levelsToCheck;
 
-					for (int i = ff13; i < ff18; i++)
+					for (int i = firstLevelIndex; i < endLevelIndex; i++)
 					{
 						if (Global.starsAchievedPerLevel[i] >= 3)
 						{
 
-							ggg1++;
+							threeStarLevelCount++;
 						}
 					}
-					if (ggg1 >= ff17 && _newMissionLIst[CityID][19].isUnlocked == false)
+					if (threeStarLevelCount >= levelsToCheck && _newMissionLIst[CityID][19].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission20);
 					}
-					if (_newMissionLIst[CityID][19].isUnlocked == false && ggg1 < ff17)
+					if (_newMissionLIst[CityID][19].isUnlocked == false && threeStarLevelCount < levelsToCheck)
 					{
-						_newMissionLIst[CityID][19].currentProgress = ggg1;
+						_newMissionLIst[CityID][19].currentProgress = threeStarLevelCount;
 					}
 					break;
 			}
@@ -4493,16 +4493,16 @@ public partial class NewMissionManager : MonoBehaviour
 
 					break;
 				case Mission.Mission2:
-					ApplianceUpgrade ggg = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[2];
-					if (ggg.upgradeLevel >= _newMissionLIst[CityID][1].targetProgress && _newMissionLIst[CityID][1].isUnlocked == false)
+					ApplianceUpgrade targetApplianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[2];
+					if (targetApplianceUpgrade.upgradeLevel >= _newMissionLIst[CityID][1].targetProgress && _newMissionLIst[CityID][1].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission2);
 					}
 
 					break;
 				case Mission.Mission3:
-					ggg = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[1];
-					if (ggg.upgradeLevel >= _newMissionLIst[CityID][2].targetProgress && _newMissionLIst[CityID][2].isUnlocked == false)
+					targetApplianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[1];
+					if (targetApplianceUpgrade.upgradeLevel >= _newMissionLIst[CityID][2].targetProgress && _newMissionLIst[CityID][2].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission3);
 					}
@@ -4523,8 +4523,8 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission6:
 
-					ggg = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[5];
-					if (ggg.upgradeLevel >= _newMissionLIst[CityID][5].targetProgress && _newMissionLIst[CityID][5].isUnlocked == false)
+					targetApplianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[5];
+					if (targetApplianceUpgrade.upgradeLevel >= _newMissionLIst[CityID][5].targetProgress && _newMissionLIst[CityID][5].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission6);
 					}
@@ -4580,16 +4580,16 @@ public partial class NewMissionManager : MonoBehaviour
 					}
 					break;
 				case Mission.Mission11:
-					int ggg6 = UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[0].upgradeLevel;
+					int targetItemLevel = UpgradeManager.productUpgradePerCity[Global.cityID].productUpgrade[0].upgradeLevel;
 
-					if (ggg6 >= _newMissionLIst[CityID][10].targetProgress && _newMissionLIst[CityID][10].isUnlocked == false)
+					if (targetItemLevel >= _newMissionLIst[CityID][10].targetProgress && _newMissionLIst[CityID][10].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission11);
 					}
 					if (_newMissionLIst[CityID][10].currentProgress < _newMissionLIst[CityID][10].targetProgress && _newMissionLIst[CityID][10].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][10].isUnlocked = false;
-						_newMissionLIst[CityID][10].currentProgress = ggg6;
+						_newMissionLIst[CityID][10].currentProgress = targetItemLevel;
 					}
 
 					break;
@@ -4606,16 +4606,16 @@ public partial class NewMissionManager : MonoBehaviour
 					}
 					break;
 				case Mission.Mission14:
-					ggg6 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[3].upgradeLevel;
+					targetItemLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[3].upgradeLevel;
 
-					if (ggg6 >= _newMissionLIst[CityID][13].targetProgress && _newMissionLIst[CityID][13].isUnlocked == false)
+					if (targetItemLevel >= _newMissionLIst[CityID][13].targetProgress && _newMissionLIst[CityID][13].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission14);
 					}
 					if (_newMissionLIst[CityID][13].currentProgress < _newMissionLIst[CityID][13].targetProgress && _newMissionLIst[CityID][13].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][13].isUnlocked = false;
-						_newMissionLIst[CityID][13].currentProgress = ggg6;
+						_newMissionLIst[CityID][13].currentProgress = targetItemLevel;
 					}
 					break;
 				case Mission.Mission16:
@@ -4634,13 +4634,13 @@ public partial class NewMissionManager : MonoBehaviour
 
 					bool isDone43 = false;
 
-					int ssss = 0;
+					int ownedIngredientAndProductCount = 0;
 
 					for (int i = 0; i < UpgradeManager.ingredientUpgardePerCity[14].ingredientUpgrade.Length; i++)
 					{
 						if (UpgradeManager.ingredientUpgardePerCity[14].ingredientUpgrade[i].upgradeLevel > 0)
 						{
-							ssss++;
+							ownedIngredientAndProductCount++;
 						}
 					}
 
@@ -4648,12 +4648,12 @@ public partial class NewMissionManager : MonoBehaviour
 					{
 						if (UpgradeManager.productUpgradePerCity[14].productUpgrade[i].upgradeLevel > 0)
 						{
-							ssss++;
+							ownedIngredientAndProductCount++;
 						}
 					}
 
 
-					if (ssss >= _newMissionLIst[CityID][16].targetProgress)
+					if (ownedIngredientAndProductCount >= _newMissionLIst[CityID][16].targetProgress)
 					{
 						isDone43 = true;
 					}
@@ -4664,7 +4664,7 @@ public partial class NewMissionManager : MonoBehaviour
 					if (_newMissionLIst[CityID][16].currentProgress < _newMissionLIst[CityID][16].targetProgress && _newMissionLIst[CityID][16].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][16].isUnlocked = false;
-						_newMissionLIst[CityID][16].currentProgress = ssss;
+						_newMissionLIst[CityID][16].currentProgress = ownedIngredientAndProductCount;
 					}
 					break;
 				case Mission.Mission18:
@@ -4693,7 +4693,7 @@ public partial class NewMissionManager : MonoBehaviour
 					}
 					break;
 				case Mission.Mission20:
-					int nv = 0;
+					int tipValueCount = 0;
 
 
 					for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[14].interiorUpgrade.Length; i++)
@@ -4705,9 +4705,9 @@ public partial class NewMissionManager : MonoBehaviour
 							if (UpgradeManager.exteriorUpgradePerCity[14].interiorUpgrade[i].tipValue[j] > 0 && UpgradeManager.exteriorUpgradePerCity[14].interiorUpgrade[i].upgradeLevel > 0)
 							{
 
-								nv++;
+								tipValueCount++;
 
-								if (nv >= _newMissionLIst[CityID][19].targetProgress)
+								if (tipValueCount >= _newMissionLIst[CityID][19].targetProgress)
 								{
 									break;
 								}
@@ -4715,14 +4715,14 @@ public partial class NewMissionManager : MonoBehaviour
 						}
 					}
 
-					if (nv >= _newMissionLIst[CityID][19].targetProgress && _newMissionLIst[CityID][19].isUnlocked == false)
+					if (tipValueCount >= _newMissionLIst[CityID][19].targetProgress && _newMissionLIst[CityID][19].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission20);
 					}
 					if (_newMissionLIst[CityID][19].currentProgress < _newMissionLIst[CityID][19].targetProgress && _newMissionLIst[CityID][19].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][19].isUnlocked = false;
-						_newMissionLIst[CityID][19].currentProgress = nv;
+						_newMissionLIst[CityID][19].currentProgress = tipValueCount;
 					}
 
 					break;
@@ -4753,17 +4753,17 @@ public partial class NewMissionManager : MonoBehaviour
 				case Mission.Mission23:
 
 					bool isDone44 = false;
-					int ss6 = 0;
+					int ownedInteriorCount = 0;
 
 					for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[14].interiorUpgrade.Length; i++)
 					{
 						if (UpgradeManager.exteriorUpgradePerCity[14].interiorUpgrade[i].upgradeLevel > 0)
 						{
-							ss6++;
+							ownedInteriorCount++;
 						}
 					}
 					// Every interior item in city 14 must be owned.
-					if (ss6 == UpgradeManager.exteriorUpgradePerCity[14].interiorUpgrade.Length)
+					if (ownedInteriorCount == UpgradeManager.exteriorUpgradePerCity[14].interiorUpgrade.Length)
 					{
 						isDone44 = true;
 					}
@@ -4774,7 +4774,7 @@ public partial class NewMissionManager : MonoBehaviour
 					if (_newMissionLIst[CityID][22].currentProgress < _newMissionLIst[CityID][22].targetProgress && _newMissionLIst[CityID][22].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][22].isUnlocked = false;
-						_newMissionLIst[CityID][22].currentProgress = ss6;
+						_newMissionLIst[CityID][22].currentProgress = ownedInteriorCount;
 					}
 					break;
 				case Mission.Mission24:
@@ -4800,10 +4800,10 @@ public partial class NewMissionManager : MonoBehaviour
 			{
 
 				case Mission.Mission1:
-					ApplianceUpgrade ggg10 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0];
+					ApplianceUpgrade targetApplianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0];
 
 
-					if (ggg10.upgradeLevel >= _newMissionLIst[CityID][0].targetProgress && _newMissionLIst[CityID][0].isUnlocked == false)
+					if (targetApplianceUpgrade.upgradeLevel >= _newMissionLIst[CityID][0].targetProgress && _newMissionLIst[CityID][0].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission1);
 					}
@@ -4823,23 +4823,23 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission3:
 
-					ggg10 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0];
+					targetApplianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[0];
 
 
-					if (ggg10.upgradeLevel >= _newMissionLIst[CityID][2].targetProgress && _newMissionLIst[CityID][2].isUnlocked == false)
+					if (targetApplianceUpgrade.upgradeLevel >= _newMissionLIst[CityID][2].targetProgress && _newMissionLIst[CityID][2].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission3);
 					}
 					if (_newMissionLIst[CityID][2].isUnlocked == false && _newMissionLIst[CityID][2].currentProgress <= _newMissionLIst[CityID][2].targetProgress)
 					{
-						_newMissionLIst[CityID][2].currentProgress = ggg10.upgradeLevel;
+						_newMissionLIst[CityID][2].currentProgress = targetApplianceUpgrade.upgradeLevel;
 					}
 					break;
 				case Mission.Mission4:
-					ggg10 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4];
+					targetApplianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4];
 
 
-					if (ggg10.upgradeLevel >= _newMissionLIst[CityID][3].targetProgress && _newMissionLIst[CityID][3].isUnlocked == false)
+					if (targetApplianceUpgrade.upgradeLevel >= _newMissionLIst[CityID][3].targetProgress && _newMissionLIst[CityID][3].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission4);
 					}
@@ -4856,9 +4856,9 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission6:
 
-					int gg11 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4].upgradeLevel;
+					int kombuchaTeaDispenserLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[4].upgradeLevel;
 
-					if (gg11 >= _newMissionLIst[CityID][5].targetProgress && _newMissionLIst[CityID][5].isUnlocked == false)
+					if (kombuchaTeaDispenserLevel >= _newMissionLIst[CityID][5].targetProgress && _newMissionLIst[CityID][5].isUnlocked == false)
 					{
 
 						UnlockCity2Mission(CityID, Mission.Mission6);
@@ -4866,13 +4866,13 @@ public partial class NewMissionManager : MonoBehaviour
 					if (_newMissionLIst[CityID][5].currentProgress < _newMissionLIst[CityID][5].targetProgress && _newMissionLIst[CityID][5].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][5].isUnlocked = false;
-						_newMissionLIst[CityID][5].currentProgress = gg11;
+						_newMissionLIst[CityID][5].currentProgress = kombuchaTeaDispenserLevel;
 					}
 					break;
 				case Mission.Mission7:
-					int gg12 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[2].upgradeLevel;
+					int brothPotLevel = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[2].upgradeLevel;
 
-					if (gg12 >= _newMissionLIst[CityID][6].targetProgress && _newMissionLIst[CityID][6].isUnlocked == false)
+					if (brothPotLevel >= _newMissionLIst[CityID][6].targetProgress && _newMissionLIst[CityID][6].isUnlocked == false)
 					{
 
 						UnlockCity2Mission(CityID, Mission.Mission7);
@@ -4880,7 +4880,7 @@ public partial class NewMissionManager : MonoBehaviour
 					if (_newMissionLIst[CityID][6].currentProgress < _newMissionLIst[CityID][6].targetProgress && _newMissionLIst[CityID][6].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][6].isUnlocked = false;
-						_newMissionLIst[CityID][6].currentProgress = gg12;
+						_newMissionLIst[CityID][6].currentProgress = brothPotLevel;
 					}
 					break;
 
@@ -4897,24 +4897,24 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission9:
 
-					InteriorUpgrade fdgg = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[2];
+					InteriorUpgrade taikoDrumUpgrade = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[2];
 
-					if (fdgg.upgradeLevel >= _newMissionLIst[CityID][8].targetProgress && _newMissionLIst[CityID][8].isUnlocked == false)
+					if (taikoDrumUpgrade.upgradeLevel >= _newMissionLIst[CityID][8].targetProgress && _newMissionLIst[CityID][8].isUnlocked == false)
 					{
 
 						UnlockCity2Mission(CityID, Mission.Mission9);
 					}
 					if (_newMissionLIst[CityID][8].isUnlocked == false && _newMissionLIst[CityID][8].currentProgress <= _newMissionLIst[CityID][8].targetProgress)
 					{
-						_newMissionLIst[CityID][8].currentProgress = fdgg.upgradeLevel;
+						_newMissionLIst[CityID][8].currentProgress = taikoDrumUpgrade.upgradeLevel;
 					}
 					break;
 				case Mission.Mission10:
 					bool isDone45 = false;
-					int fdg1 = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[3].upgradeLevel;
-					int fdg2 = _newMissionLIst[CityID][9].targetProgress;
+					int boiledEggLevel = UpgradeManager.ingredientUpgardePerCity[Global.cityID].ingredientUpgrade[3].upgradeLevel;
+					int targetLevel = _newMissionLIst[CityID][9].targetProgress;
 
-					if (fdg1 >= fdg2)
+					if (boiledEggLevel >= targetLevel)
 					{
 						isDone45 = true;
 					}
@@ -4923,24 +4923,24 @@ public partial class NewMissionManager : MonoBehaviour
 					{
 						UnlockCity2Mission(CityID, Mission.Mission10);
 					}
-					if (_newMissionLIst[CityID][9].currentProgress < fdg2 && _newMissionLIst[CityID][9].isUnlocked == false)
+					if (_newMissionLIst[CityID][9].currentProgress < targetLevel && _newMissionLIst[CityID][9].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][9].isUnlocked = false;
-						_newMissionLIst[CityID][9].currentProgress = fdg1;
+						_newMissionLIst[CityID][9].currentProgress = boiledEggLevel;
 					}
 					break;
 				case Mission.Mission12:
 
-					ApplianceUpgrade vvs = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[5];
+					ApplianceUpgrade gyozaOvenUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[5];
 
-					if (vvs.upgradeLevel >= _newMissionLIst[CityID][11].targetProgress && _newMissionLIst[CityID][11].isUnlocked == false)
+					if (gyozaOvenUpgrade.upgradeLevel >= _newMissionLIst[CityID][11].targetProgress && _newMissionLIst[CityID][11].isUnlocked == false)
 					{
 
 						UnlockCity2Mission(CityID, Mission.Mission12);
 					}
 					if (_newMissionLIst[CityID][11].isUnlocked == false && _newMissionLIst[CityID][11].currentProgress <= _newMissionLIst[CityID][11].targetProgress)
 					{
-						_newMissionLIst[CityID][11].currentProgress = vvs.upgradeLevel;
+						_newMissionLIst[CityID][11].currentProgress = gyozaOvenUpgrade.upgradeLevel;
 					}
 					break;
 				case Mission.Mission14:
@@ -4957,42 +4957,42 @@ public partial class NewMissionManager : MonoBehaviour
 					break;
 				case Mission.Mission15:
 
-					int count0 = 0;
-					int count5 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
+					int ownedApplianceCount = 0;
+					int applianceCountForMission15 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
 					// The target is reset to the appliance count, and each appliance needs at
 					// least level 1.
-					_newMissionLIst[CityID][14].targetProgress = count5;
+					_newMissionLIst[CityID][14].targetProgress = applianceCountForMission15;
 
-					for (int i = 0; i < count5; i++)
+					for (int i = 0; i < applianceCountForMission15; i++)
 					{
-						ApplianceUpgrade ds = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
-						if (ds.upgradeLevel >= 1)
+						ApplianceUpgrade applianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
+						if (applianceUpgrade.upgradeLevel >= 1)
 						{
-							count0++;
+							ownedApplianceCount++;
 						}
 					}
-					if (count0 >= _newMissionLIst[CityID][14].targetProgress && _newMissionLIst[CityID][14].isUnlocked == false)
+					if (ownedApplianceCount >= _newMissionLIst[CityID][14].targetProgress && _newMissionLIst[CityID][14].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission15);
 						Global.showOnBoardingForMissions = true;
 					}
 					if (_newMissionLIst[CityID][14].isUnlocked == false && _newMissionLIst[CityID][14].currentProgress <= _newMissionLIst[CityID][14].targetProgress)
 					{
-						_newMissionLIst[CityID][14].currentProgress = count0;
+						_newMissionLIst[CityID][14].currentProgress = ownedApplianceCount;
 					}
 					break;
 				case Mission.Mission16:
 
-					int gg4 = 0;
+					int ownedInteriorCount = 0;
 
 					for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length; i++)
 					{
 						if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i].upgradeLevel > 0 && UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i].upgradeLevel >= 1)
 						{
-							gg4++;
+							ownedInteriorCount++;
 						}
 					}
-					if (gg4 >= _newMissionLIst[CityID][15].targetProgress && _newMissionLIst[CityID][15].isUnlocked == false)
+					if (ownedInteriorCount >= _newMissionLIst[CityID][15].targetProgress && _newMissionLIst[CityID][15].isUnlocked == false)
 					{
 
 						UnlockCity2Mission(CityID, Mission.Mission16);
@@ -5000,110 +5000,110 @@ public partial class NewMissionManager : MonoBehaviour
 					if (_newMissionLIst[CityID][15].currentProgress < _newMissionLIst[CityID][15].targetProgress && _newMissionLIst[CityID][15].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][15].isUnlocked = false;
-						_newMissionLIst[CityID][15].currentProgress = gg4;
+						_newMissionLIst[CityID][15].currentProgress = ownedInteriorCount;
 					}
 					break;
 				case Mission.Mission17:
 
-					int ggg14 = 0;
+					int threeStarLevelCountForMission17 = 0;
 					// Same star slice as the other cities: from cityID times the levels per city,
 					// for target-many levels.
-					int ff132 = Global.cityID * Global.totalLevelsPerCity[Global.cityID];
-					int ff171 = _newMissionLIst[CityID][16].targetProgress;
-					int ff181 = ff132 + ff171;
+					int firstLevelIndexForMission17 = Global.cityID * Global.totalLevelsPerCity[Global.cityID];
+					int levelsToCheckForMission17 = _newMissionLIst[CityID][16].targetProgress;
+					int endLevelIndexForMission17 = firstLevelIndexForMission17 + levelsToCheckForMission17;
 
-					for (int i = ff132; i < ff181; i++)
+					for (int i = firstLevelIndexForMission17; i < endLevelIndexForMission17; i++)
 					{
 						if (Global.starsAchievedPerLevel[i] >= 3)
 						{
-							ggg14++;
+							threeStarLevelCountForMission17++;
 						}
 					}
-					if (ggg14 >= ff171 && _newMissionLIst[CityID][16].isUnlocked == false)
+					if (threeStarLevelCountForMission17 >= levelsToCheckForMission17 && _newMissionLIst[CityID][16].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission17);
 					}
-					if (_newMissionLIst[CityID][16].isUnlocked == false && ggg14 < ff171)
+					if (_newMissionLIst[CityID][16].isUnlocked == false && threeStarLevelCountForMission17 < levelsToCheckForMission17)
 					{
-						_newMissionLIst[CityID][16].currentProgress = ggg14;
+						_newMissionLIst[CityID][16].currentProgress = threeStarLevelCountForMission17;
 					}
 
 					break;
 				case Mission.Mission18:
 
-					int rt = 0;
+					int maxedInteriorCount = 0;
 
 					for (int i = 0; i < UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length; i++)
 					{
 						if (UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i].upgradeLevel > 0)
 						{
-							InteriorUpgrade ght = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
-							if (ght.upgradeLevel >= ght.maxUpgradeLevel)
+							InteriorUpgrade interiorUpgrade = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade[i];
+							if (interiorUpgrade.upgradeLevel >= interiorUpgrade.maxUpgradeLevel)
 							{
-								rt++;
+								maxedInteriorCount++;
 							}
 						}
 					}
-					int dd5 = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length;
+					int interiorCount = UpgradeManager.exteriorUpgradePerCity[Global.cityID].interiorUpgrade.Length;
 
-					if (rt >= dd5 && _newMissionLIst[CityID][17].isUnlocked == false)
+					if (maxedInteriorCount >= interiorCount && _newMissionLIst[CityID][17].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission18);
 					}
-					if (_newMissionLIst[CityID][17].currentProgress < dd5 && _newMissionLIst[CityID][17].isUnlocked == false)
+					if (_newMissionLIst[CityID][17].currentProgress < interiorCount && _newMissionLIst[CityID][17].isUnlocked == false)
 					{
 						_newMissionLIst[CityID][17].isUnlocked = false;
-						_newMissionLIst[CityID][17].currentProgress = rt;
+						_newMissionLIst[CityID][17].currentProgress = maxedInteriorCount;
 					}
 					break;
 				case Mission.Mission19:
 
-					int rs = 0;
-					int cc = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
-					_newMissionLIst[CityID][18].targetProgress = cc;
+					int maxedApplianceCount = 0;
+					int applianceCountForMission19 = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade.Length;
+					_newMissionLIst[CityID][18].targetProgress = applianceCountForMission19;
 
-					for (int i = 0; i < cc; i++)
+					for (int i = 0; i < applianceCountForMission19; i++)
 					{
-						ApplianceUpgrade ffd = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
+						ApplianceUpgrade applianceUpgrade = UpgradeManager.applianceUpgradePerCity[Global.cityID].applianceUpgrade[i];
 
-						if (ffd.upgradeLevel >= ffd.maxUpgradeLevel)
+						if (applianceUpgrade.upgradeLevel >= applianceUpgrade.maxUpgradeLevel)
 						{
-							rs++;
+							maxedApplianceCount++;
 
 						}
 					}
-					if (rs >= _newMissionLIst[CityID][18].targetProgress && _newMissionLIst[CityID][18].isUnlocked == false)
+					if (maxedApplianceCount >= _newMissionLIst[CityID][18].targetProgress && _newMissionLIst[CityID][18].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission19);
 						Global.showOnBoardingForMissions = true;
 					}
 					if (_newMissionLIst[CityID][18].isUnlocked == false && _newMissionLIst[CityID][18].currentProgress <= _newMissionLIst[CityID][18].targetProgress)
 					{
-						_newMissionLIst[CityID][18].currentProgress = rs;
+						_newMissionLIst[CityID][18].currentProgress = maxedApplianceCount;
 					}
 					break;
 				case Mission.Mission20:
-					int ggg40 = 0;
+					int threeStarLevelCountForMission20 = 0;
 					// The same star slice, read again for Mission20's own target.
-					int fff0 = Global.cityID * Global.totalLevelsPerCity[Global.cityID];
-					int ggg20 = _newMissionLIst[CityID][19].targetProgress;
-					int ggg30 = fff0 + ggg20;
+					int firstLevelIndexForMission20 = Global.cityID * Global.totalLevelsPerCity[Global.cityID];
+					int levelsToCheckForMission20 = _newMissionLIst[CityID][19].targetProgress;
+					int endLevelIndexForMission20 = firstLevelIndexForMission20 + levelsToCheckForMission20;
 
-					for (int i = fff0; i < ggg30; i++)
+					for (int i = firstLevelIndexForMission20; i < endLevelIndexForMission20; i++)
 					{
 						if (Global.starsAchievedPerLevel[i] >= 3)
 						{
 
-							ggg40++;
+							threeStarLevelCountForMission20++;
 						}
 					}
-					if (ggg40 >= ggg20 && _newMissionLIst[CityID][19].isUnlocked == false)
+					if (threeStarLevelCountForMission20 >= levelsToCheckForMission20 && _newMissionLIst[CityID][19].isUnlocked == false)
 					{
 						UnlockCity2Mission(CityID, Mission.Mission20);
 					}
-					if (_newMissionLIst[CityID][19].isUnlocked == false && ggg40 < ggg20)
+					if (_newMissionLIst[CityID][19].isUnlocked == false && threeStarLevelCountForMission20 < levelsToCheckForMission20)
 					{
-						_newMissionLIst[CityID][19].currentProgress = ggg40;
+						_newMissionLIst[CityID][19].currentProgress = threeStarLevelCountForMission20;
 					}
 
 					break;
