@@ -854,16 +854,16 @@ public partial class PizzaKitchenManager : MonoBehaviour
 						{
 							DailyQuestManager.OnEventForQuest(e_QUEST_TYPE.SpecialItems, e_QUEST_SUB_TYPE.None);
 							AnalyticsManager.instance.SendAnalyticsEvent(AnalyticsManager.AnalyticsEventName.special_item_sold);
-							MoveCustomer sic = customer.GetComponent<MoveCustomer>();
+							MoveCustomer specialItemCustomer = customer.GetComponent<MoveCustomer>();
 							// Only slot 0 of customerOrderedSpecialItem is ever checked, so a
 							// customer has at most one special order in play.
-							if (sic.customerOrderedSpecialItem != null && sic.customerOrderedSpecialItem[0].IsOrdered)
+							if (specialItemCustomer.customerOrderedSpecialItem != null && specialItemCustomer.customerOrderedSpecialItem[0].IsOrdered)
 							{
-								if (!sic.customerOrderedSpecialItem[0].IsTimeOver)
+								if (!specialItemCustomer.customerOrderedSpecialItem[0].IsTimeOver)
 								{
-									sic.customerOrderedSpecialItem[0].IsServed = true;
-									CustomerHandler.instance.customerDetails[sic.customerID].IsServedSpecialItem = true;
-									CustomerHandler.instance.customerDetailsForTotal[sic.customerID].IsServedSpecialItem = true;
+									specialItemCustomer.customerOrderedSpecialItem[0].IsServed = true;
+									CustomerHandler.instance.customerDetails[specialItemCustomer.customerID].IsServedSpecialItem = true;
+									CustomerHandler.instance.customerDetailsForTotal[specialItemCustomer.customerID].IsServedSpecialItem = true;
 									Global.totalNoOfChocolateTruffleServed++;
 									Global.noOfChocolateTruffleServedInALevel++;
 									if (Global.noOfChocolateTruffleOrderedInALevel > 0)
@@ -884,7 +884,7 @@ public partial class PizzaKitchenManager : MonoBehaviour
 									// own handler, not through the child Destroy used for the
 									// other paths. A special serve also never sends the customer
 									// away on its own.
-									sic.DestroySpecialItem();
+									specialItemCustomer.DestroySpecialItem();
 									Global.totalItemsOrdered = CustomerHandler.instance.customerDetailsForTotal[specialCustomerId].NumberOfItemOrdered;
 									Global.totalItemsServed = CustomerHandler.instance.customerDetailsForTotal[specialCustomerId].NumberOfItemOrdered - CustomerHandler.instance.customerDetails[specialCustomerId].NumberOfItemOrdered;
 									Global.orderedItemsList = CustomerHandler.instance.customerDetails[specialCustomerId].ItemName;
