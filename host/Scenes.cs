@@ -2254,7 +2254,7 @@ public static class Scenes
             // it where the kitchen lists it (below)
             string[] tray = children.TryGetValue(cityKitchens[n - 1], out var kitchenObjects) ? Array.Find(kitchenObjects, o => Array.IndexOf(o, "SpecialItem2") > 0) : null;
             Add(tray ?? new[] { "SpecialItem2", "SpecialItem2", "BoxCollider:1,1,1" });
-            for (int i = 0; i < 8; i++) Add(new[] { (tray?[0] ?? "SpecialItem2") + "/#" + i, "ProductDetails" });
+            for (int i = 0; i < 8; i++) Add(new[] { (tray?[0] ?? "SpecialItem2") + "/#" + i, "ProductDetails", "SpriteRenderer" });
             specialItemFields = new GameObject("SpecialItem2 (inspector)").transform;
             Add(new[] { "BoostUIHandler", "BoostUIHandler" });
             Add(new[] { "BeverageManager", "BeverageManager" });

@@ -69,4 +69,17 @@ public class BakersKitchenTests : GameTest
         Assert.Equal(new[] { 67 }, CustomerHandler.instance.customerDetails[1].ItemID);
         Assert.Empty(PlayerLoop.Exceptions);
     }
+
+    [Fact]
+    public void ADonutTakenFromItsTrayAndLetGoGoesBackToItsSlot()
+    {
+        Global.DonutUnlocked = 1;
+        StartFirstLevel(3, 3);
+        Transform tray = Named("Donut Parent").transform;
+        Tap(tray.gameObject);
+        RunSeconds(1);
+        Assert.Empty(PlayerLoop.Exceptions);
+        Assert.True(tray.GetChild(0).GetComponent<SpriteRenderer>().enabled);
+        Assert.Equal(8, Global.DonutCount);
+    }
 }
