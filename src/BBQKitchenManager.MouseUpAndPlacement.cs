@@ -361,8 +361,7 @@ public partial class BBQKitchenManager : MonoBehaviour
             {
                 if (this.moved)
                 {
-                    Vector3 origin = this.selectedObject != null ? new Vector3(this.selectedObject.transform.position.x, this.selectedObject.transform.position.y, -5f) : Vector3.zero;
-                    if (this.selectedObject != null && Physics.Raycast(origin, Vector3.forward, out this.hit1, 5f))
+                    if (this.selectedObject != null && Physics.Raycast(new Vector3(this.selectedObject.transform.position.x, this.selectedObject.transform.position.y, -5f), Vector3.forward, out this.hit1, 5f))
                     {
                         // A drop onto "BG Overlay" ends the release at once, with the same skipped
                         // resets as above.

@@ -618,15 +618,12 @@ public partial class BreakfastKitchenManager : MonoBehaviour
                                         {
                                             selectedObject.transform.parent.GetComponent<FryingPanDetails>().ResetAfterPuttingInRightPlace();
                                         }
-                                        else if (selectedObject.transform.parent != null)
+                                        else if (selectedObject.transform.parent != null && selectedObject.transform.parent.name.Contains("Storage"))
                                         {
-                                            if (selectedObject.transform.parent.name.Contains("Storage"))
-                                            {
-                                                selectedObject.transform.parent.GetComponent<BoxCollider>().enabled = true;
-                                                selectedObject.GetComponent<IngredientDetails>().ID = -1;
-                                                selectedObject.GetComponent<IngredientDetails>().price = 0;
-                                                selectedObject.name = "Cooked Ingredients";
-                                            }
+                                            selectedObject.transform.parent.GetComponent<BoxCollider>().enabled = true;
+                                            selectedObject.GetComponent<IngredientDetails>().ID = -1;
+                                            selectedObject.GetComponent<IngredientDetails>().price = 0;
+                                            selectedObject.name = "Cooked Ingredients";
                                         }
 
                                         // Items fed from the auto cooker stay where they are. Only
