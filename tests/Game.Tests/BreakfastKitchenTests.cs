@@ -72,20 +72,14 @@ public class BreakfastKitchenTests : GameTest
         PlayerPrefs.SetInt("latestLevelUnlocked7", Global.Shuffle(10));
         Restart();
         EnterCity(7);
-        CustomerDetails first = LevelHandler.instance.levelDetails[9].customerDetails[0];
-        first.noOfItems = 2;                               // level 10's first customer orders two orange juices
-        first.itemID = new[] { 248, 248 };
+        OrderTwice(10, 0, 248);                            // level 10's first customer orders two orange juices
         MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(10);
         GameObject customer = Seated(0);
         RunSeconds(5);                                     // the juice pours
         GameObject juice = GameObject.Find("Main Beverage");
         int price = juice.GetComponent<ProductDetails>().price;
         Drag(juice, customer);
-        CustomerDetail order = CustomerHandler.instance.customerDetails[0];
-        Assert.Equal(new[] { 248 }, order.ItemID);
-        Assert.Equal(1, order.NumberOfItemOrdered);
-        Assert.Equal(price, order.BillAmount);
-        Assert.False(order.IsServed);
+        AssertOneOfTwoServed(0, 248, price);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 }

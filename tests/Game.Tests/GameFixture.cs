@@ -122,6 +122,24 @@ public abstract class GameTest : IDisposable
         Xunit.Assert.Equal(before + order.BillAmount + order.TipAmount, GameManager.coinsCollected);
     }
 
+    /// <summary>The level's order of this customer made two of the item, before the level starts.</summary>
+    protected static void OrderTwice(int level, int customerID, int itemID)
+    {
+        CustomerDetails order = LevelHandler.instance.levelDetails[level - 1].customerDetails[customerID];
+        order.noOfItems = 2;
+        order.itemID = new[] { itemID, itemID };
+    }
+
+    /// <summary>The customer who ordered the item twice was served and billed one of them, and still waits for the other.</summary>
+    protected static void AssertOneOfTwoServed(int customerID, int itemID, int price)
+    {
+        CustomerDetail order = CustomerHandler.instance.customerDetails[customerID];
+        Xunit.Assert.Equal(new[] { itemID }, order.ItemID);
+        Xunit.Assert.Equal(1, order.NumberOfItemOrdered);
+        Xunit.Assert.Equal(price, order.BillAmount);
+        Xunit.Assert.False(order.IsServed);
+    }
+
     /// <summary>The active object whose collider has that name, as the player sees it in the kitchen.</summary>
     protected static GameObject Named(string name) =>
         System.Array.Find(UnityEngine.Object.FindObjectsOfType<Collider>(), c => c.name == name && c.gameObject.activeInHierarchy).gameObject;

@@ -105,19 +105,13 @@ public class PastaKitchenTests : GameTest
         Global.isPastaOnBoardingDone = true;
         Global.isCoffeeOnBoardingDone = true;
         EnterCity(0);
-        CustomerDetails second = LevelHandler.instance.levelDetails[0].customerDetails[1];
-        second.noOfItems = 2;                              // the second customer orders two coffees
-        second.itemID = new[] { 4, 4 };
+        OrderTwice(1, 1, 4);                               // the second customer orders two coffees
         MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
         GameObject customer = Seated(1);
         GameObject coffee = GameObject.Find("Main Beverage");
         int price = coffee.GetComponent<ProductDetails>().price;
         Drag(coffee, customer);
-        CustomerDetail order = CustomerHandler.instance.customerDetails[1];
-        Assert.Equal(new[] { 4 }, order.ItemID);
-        Assert.Equal(1, order.NumberOfItemOrdered);
-        Assert.Equal(price, order.BillAmount);
-        Assert.False(order.IsServed);
+        AssertOneOfTwoServed(1, 4, price);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 }

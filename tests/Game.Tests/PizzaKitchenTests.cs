@@ -87,19 +87,13 @@ public class PizzaKitchenTests : GameTest
         Global.SaveCityDetails();
         Global.isPizzaFirstOrderOnBoardingDone = true;
         EnterCity(1);
-        CustomerDetails third = LevelHandler.instance.levelDetails[0].customerDetails[2];
-        third.noOfItems = 2;                               // the third customer orders two iced teas
-        third.itemID = new[] { 23, 23 };
+        OrderTwice(1, 2, 23);                              // the third customer orders two iced teas
         MenuSystem.instance.GetComponent<LevelSelection>().OnClickLevel(1);
         GameObject customer = Seated(2);
         GameObject tea = GameObject.Find("Main Beverage");
         int price = tea.GetComponent<ProductDetails>().price;
         Drag(tea, customer);
-        CustomerDetail order = CustomerHandler.instance.customerDetails[2];
-        Assert.Equal(new[] { 23 }, order.ItemID);
-        Assert.Equal(1, order.NumberOfItemOrdered);
-        Assert.Equal(price, order.BillAmount);
-        Assert.False(order.IsServed);
+        AssertOneOfTwoServed(2, 23, price);
         Assert.Empty(PlayerLoop.Exceptions);
     }
 }
