@@ -422,15 +422,14 @@ public partial class UpgradeMenuState : MenuState
 					productUpgradeDetails [0].upgradeDetailsForProduct [productID].itemInfoText.transform.parent.GetComponent<RectTransform> ().localPosition = _temp;
 				}
 				break;
-			// City 9 also uses product 3 and reads Global.CupCakeCount, paired here with the cake
-			// pop refill cost array.
+			// City 9 also uses product 3, with the cake pop counter and refill costs.
 			case 9:
 				if (productID == 3) 
 				{
 					
 					Vector2 _temp = Vector2.zero;
 
-					if (Global.CupCakeCount == 0) 
+					if (Global.CakePopCount == 0) 
 					{
 						productUpgradeDetails [0].upgradeDetailsForProduct [productID].gemForRefill.transform.parent.gameObject.SetActive (true);
 						productUpgradeDetails [0].upgradeDetailsForProduct [productID].gemForRefill.text = UpgradeManager.refillCostCakePop[UpgradeManager.productUpgradePerCity [Global.cityID].productUpgrade [productID].upgradeLevel].ToString ();

@@ -255,4 +255,18 @@ public class UpgradeTests : GameTest
         Assert.Equal(UpgradeManager.maxCountCakePop, Global.CakePopCount);
         Assert.Equal(15 - UpgradeManager.refillCostCakePop[0], GameManager.TG);
     }
+
+    [Fact]
+    public void IcecreamStreetsCakePopsRefillPanelShowsWhenTheCakePopsRunOutWhateverTheCupcakesLeft()
+    {
+        PlayerPrefsX.SetBool("CUL9", true);
+        PlayerPrefs.SetInt("latestLevelUnlocked9", Global.Shuffle(7));   // the cake pops' row is open
+        Global.CakePopUnlock = 1;
+        Global.CakePopCount = 0;
+        Restart();
+        RunHost("MainMenuState.OnClickPlayButton 0", "CitySelectionState.SetStatScreen 9", "CitySelectionState.LoadInteriorUpgradeScreen");
+        UpgradeMenuState screen = Object.FindObjectOfType<UpgradeMenuState>();
+        Assert.NotEqual(0, Global.CupCakeCount);
+        Assert.True(screen.productUpgradeDetails[0].upgradeDetailsForProduct[3].gemForRefill.transform.parent.gameObject.activeSelf);
+    }
 }
