@@ -46,7 +46,7 @@ public partial class AsianKitchenManager : MonoBehaviour
 					{
 						Transform transform = t.Find("Item");
 						// Fish is refused when the plate's Item already lists 35 or 37. Tofu
-						// refuses 35 or 36 here, and steak refuses 35 or 36.
+						// refuses 37 or 36, and steak refuses 35 or 36.
 						if (!transform.GetComponent<ProductManager>().ingredientIDs.Contains(35) && !transform.GetComponent<ProductManager>().ingredientIDs.Contains(37))
 						{
 							// On acceptance the object is sent back to itemPos with no sprite, so
@@ -78,7 +78,7 @@ public partial class AsianKitchenManager : MonoBehaviour
 					else if (selectedObject.name.Equals(text))
 					{
 						Transform transform2 = t.Find("Item");
-						if (!transform2.GetComponent<ProductManager>().ingredientIDs.Contains(35) && !transform2.GetComponent<ProductManager>().ingredientIDs.Contains(36))
+						if (!transform2.GetComponent<ProductManager>().ingredientIDs.Contains(37) && !transform2.GetComponent<ProductManager>().ingredientIDs.Contains(36))
 						{
 							selectedObject.transform.parent.GetComponent<FryingPanDetails>().ResetAfterPuttingInRightPlace();
 							selectedObject.transform.position = itemPos;
@@ -162,8 +162,8 @@ public partial class AsianKitchenManager : MonoBehaviour
 					else if (selectedObject.name.Equals(text))
 					{
 						Transform transform5 = t.Find("Item");
-						// Tofu from this source is refused when the Item lists 37 or 36, a
-						// different pair from the pan branch above.
+						// Tofu from this source is refused when the Item lists 37 or 36, as in
+						// the pan branch above.
 						if (!transform5.GetComponent<ProductManager>().ingredientIDs.Contains(37) && !transform5.GetComponent<ProductManager>().ingredientIDs.Contains(36))
 						{
 							if (selectedObject.transform.parent.parent.GetComponent<AutoCookerManager>())
