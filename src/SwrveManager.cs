@@ -359,6 +359,9 @@ public class SwrveManager : MonoBehaviour, ISwrveCustomButtonListener, ISwrveMes
         // Daily quest Enabled or not
         Global.isDailyQuestEnabledFromSwrve = dailyQuestABTest.Equals("ON");
 
+        Global.isPartyBusDisabled = false;
+        Global.isCasinoEnabled = true;
+
         if (Global.isDailyQuestEnabledFromSwrve)
         {
             string dailyQuestRewardTypeABTest = GetResourceForABTesting("b72aa064-450b-4566-a3da-7c05c0493751", "daily_quest_numbers", "DEFAULT");
@@ -386,9 +389,6 @@ public class SwrveManager : MonoBehaviour, ISwrveCustomButtonListener, ISwrveMes
             Global.isPartyBusDisabled = false;
             Global.isCasinoEnabled = true;
         }
-
-        Global.isPartyBusDisabled = false;
-        Global.isCasinoEnabled = true;
 
         //Cms_StoreActive
         string cms_storeActive = GetResourceForABTesting("1139c171-595a-485e-aad5-f97938dd74b8", "cms_store", "DEFAULT");

@@ -89,6 +89,15 @@ public class DailyQuestTests : GameTest
         Assert.Empty(PlayerLoop.Exceptions);
     }
 
+    [Fact]
+    public void QuestsTurnedOnSwitchThePartyBusAndTheCasinoOffSoTheCityMapShowsTheBussApology()
+    {
+        Global.IsPartyBusOnBoardingDone = true;
+        string[] printed = RunHost(false, "MainMenuState.OnClickPlayButton 0", "wait 10");
+        Assert.Contains("shown: DailyQuestUIHandler.go_partyBusRewardpopUp", printed);
+        Assert.False(Global.isCasinoEnabled);
+    }
+
     /// <summary>The program's start with the quests turned on by the A/B answer (and no network, if asked), the commands pressed; the lines it printed.</summary>
     string[] RunHost(bool offline, params string[] commands)
     {
