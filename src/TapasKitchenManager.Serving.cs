@@ -196,10 +196,8 @@ public partial class TapasKitchenManager : MonoBehaviour
 									// the order size. With base 12: one item gives 12, two give
 									// 22, three give 30.
 									tip = (baseTip - (orderCount - 1)) * orderCount;
-									// This branch adds 2 to the tip-giver count for one customer,
-									// while the snack branch adds 1. The every-customer check
-									// below compares the count against the number of customers.
-									Global.noOfCustomersGaveTipInALevel++;
+									// The every-customer check below compares the tip-giver count
+									// against the number of customers.
 									Global.noOfCustomersGaveTipInALevel++;
 									// When the tip count reaches the number of customers, the
 									// every-customer flag is set and missions are checked right
@@ -680,7 +678,6 @@ public partial class TapasKitchenManager : MonoBehaviour
 								int baseTip = 15;
 								int orderCount = CustomerHandler.instance.customerDetailsForTotal[drinkCustomerId].NumberOfItemOrdered;
 								tip = (baseTip - (orderCount - 1)) * orderCount;
-								Global.noOfCustomersGaveTipInALevel++;
 								Global.noOfCustomersGaveTipInALevel++;
 								if (Global.noOfCustomersGaveTipInALevel >= CustomerHandler.instance.customerDetails.Count)
 								{

@@ -61,6 +61,28 @@ public class TapasKitchenTests : GameTest
         Assert.Empty(PlayerLoop.Exceptions);
     }
 
+    /// <summary>Level 1's three customers served in time, each tipping: the mission of tips from every customer waits for the third.</summary>
+    [Fact]
+    public void TheTipFromEveryCustomerMissionIsCompletedOnlyWhenTheLastCustomerHasTipped()
+    {
+        Transform plate = CalamariOnPlate();
+        TapasKitchenManager kitchen = TapasKitchenManager.instance;
+        Drag(plate.gameObject, Seated(0));
+        AssertServedAndPaid(0);
+        plate = CalamariOnPlate(kitchen);
+        Drag(kitchen.marinatedOlive[0], plate.gameObject);
+        Drag(plate.gameObject, Seated(1));                 // the calamari with olives
+        AssertServedAndPaid(1);
+        Assert.True(CustomerHandler.instance.customerDetails[1].TipAmount > 0);
+        Assert.False(Global.isCollectTipFromEveryCustomerInTapas);
+
+        plate = CalamariOnPlate(kitchen);
+        Drag(plate.gameObject, Seated(2));
+        Assert.True(CustomerHandler.instance.customerDetails[2].TipAmount > 0);
+        Assert.True(Global.isCollectTipFromEveryCustomerInTapas);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
     /// <summary>The first level started, its first customer (calamari) seated, a plate taken and fried calamari put on it.</summary>
     static Transform CalamariOnPlate()
     {
