@@ -411,9 +411,7 @@ public partial class TapasKitchenManager : MonoBehaviour
 									}
 									Global.noOfCustomerServerdInTapasIn8Secs++;
 									Global.totalNoOfCustomersServed++;
-									// Bookkeeping mirrors the dish branch. The tip-giver count
-									// rises by 1 here, and isCollectTipFromEveryCustomerInTapas is
-									// then set without any condition.
+									// Bookkeeping mirrors the dish branch.
 									if (CustomQuestManager.isEligibleForQuest && MenuSystem.CheckInternetConnection() && PlayerPrefs.GetInt("levelCompletedForQuest", 0) >= 6 && Global.IsQuestActivatedOnBoardingDone)
 									{
 										CustomQuestManager.totalCustServed++;
@@ -445,7 +443,6 @@ public partial class TapasKitchenManager : MonoBehaviour
 											MissionSystemManager.instance.CheckMissions();
 										}
 									}
-									Global.isCollectTipFromEveryCustomerInTapas = true;
 									CustomerHandler.instance.customerDetails[snackCustomerId].IsServed = true;
 									CustomerHandler.instance.customerDetailsForTotal[snackCustomerId].IsServed = true;
 									CustomerHandler.instance.customerDetails[snackCustomerId].TipAmount = tip;
