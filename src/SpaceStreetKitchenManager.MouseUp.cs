@@ -68,7 +68,7 @@ public partial class SpaceStreetKitchenManager : MonoBehaviour
                     // Collider names decide the target, and the checks run in order: "Plate"
                     // first, then "Customer", "Storage", "DustBin". An object whose name matches
                     // more than one of these is always treated as the first match.
-                    if (hit1.collider.gameObject.name.Contains("Plate"))
+                    if (hit1.collider.gameObject.name.Contains("Plate") && !hit1.collider.gameObject.name.Contains("PlateChunk"))
                     {
                         // Plate chunks also contain "Plate" in their name but must not accept a
                         // drop.

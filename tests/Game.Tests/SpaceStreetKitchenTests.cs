@@ -46,6 +46,24 @@ public class SpaceStreetKitchenTests : GameTest
     }
 
     [Fact]
+    public void StarSteakLetGoOverThePlateStackGoesBackToItsPanAndTheNextTapPutsOutAPlate()
+    {
+        StartLevel();
+        Tap(GameObject.Find("Ingredient_StarSteak_Raw_0"));
+        RunSeconds(6);
+        GameObject steak = GameObject.Find("StarSteak");
+        Vector3 onPan = steak.transform.position;
+        Drag(steak, GameObject.Find("PlateChunk_0"));
+        RunSeconds(1);
+        Assert.Equal(onPan, steak.transform.position);
+
+        Tap(GameObject.Find("PlateChunk_0"));
+        RunSeconds(1);
+        Assert.False(SpaceStreetKitchenManager.instance.slab[0].GetComponent<PlateDetails>().isEmpty);
+        Assert.Empty(PlayerLoop.Exceptions);
+    }
+
+    [Fact]
     public void ResultScreenExplainsItselfOnceAndSavesItsFlag()
     {
         StartLevel();
