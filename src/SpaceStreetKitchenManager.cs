@@ -63,8 +63,8 @@ public partial class SpaceStreetKitchenManager : MonoBehaviour
             {
                 return;
             }
-            // The raw-food and coin branches only run when nothing is held. The switch below runs
-            // in either case.
+            // The raw-food and coin branches and the switch below run only when nothing is held; a
+            // held item is placed, served or sent back on release (OnMouseUpCustom).
             if (selectedObject == null)
             {
                 // The collider name has the current ingredient upgrade level added to the end, so
@@ -296,8 +296,8 @@ public partial class SpaceStreetKitchenManager : MonoBehaviour
                         }
                     }
                 }
-                // This switch runs whether or not something is held. Each case checks
-                // selectedObject itself, and the last else-branch drops whatever is held.
+                // This switch runs only while nothing is held, so its selectedObject checks and its
+                // last else-branch are not reached from here.
                 switch (inputType)
                 {
                     case InputType.SelectAndPut:  //dragPlate
