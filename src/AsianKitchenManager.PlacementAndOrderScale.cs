@@ -131,11 +131,11 @@ public partial class AsianKitchenManager : MonoBehaviour
 						Transform transform4 = t.Find("Item");
 						if (!transform4.GetComponent<ProductManager>().ingredientIDs.Contains(35) && !transform4.GetComponent<ProductManager>().ingredientIDs.Contains(37))
 						{
-							// Auto-cooker items are reset by index: 0 for fish, 1 for tofu and 2
+							// Auto-cooker items are reset by index: 0 for tofu, 1 for fish and 2
 							// for steak.
 							if (selectedObject.transform.parent.parent.GetComponent<AutoCookerManager>())
 							{
-								AutoCookerManager.instance.ResetAfterPuttingOnRightPlace(0);
+								AutoCookerManager.instance.ResetAfterPuttingOnRightPlace(1);
 							}
 							else
 							{
@@ -168,7 +168,7 @@ public partial class AsianKitchenManager : MonoBehaviour
 						{
 							if (selectedObject.transform.parent.parent.GetComponent<AutoCookerManager>())
 							{
-								AutoCookerManager.instance.ResetAfterPuttingOnRightPlace(1);
+								AutoCookerManager.instance.ResetAfterPuttingOnRightPlace(0);
 							}
 							else
 							{

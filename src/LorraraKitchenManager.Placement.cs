@@ -132,8 +132,7 @@ public partial class LorraraKitchenManager : MonoBehaviour
                             // found.
                             if (selectedObject.transform.parent.parent.GetComponent<AutoCookerManager>())
                             {
-                                // In this method the slot indices are steak 1, quesadilla 0 and
-                                // chimichanga 2. PutSelectedToTarget1 swaps steak and quesadilla.
+                                // The cooker's slots are quesadilla 0, steak 1 and chimichanga 2.
                                 AutoCookerManager.instance.ResetAfterPuttingOnRightPlace(1);
                             }
                             else
@@ -392,9 +391,7 @@ public partial class LorraraKitchenManager : MonoBehaviour
                         {
                             if (selectedObject.transform.parent.parent.GetComponent<AutoCookerManager>())
                             {
-                                // Here steak maps to cooker slot 0 and quesadilla to slot 1, the
-                                // reverse of PutSelectedToTarget.
-                                AutoCookerManager.instance.ResetAfterPuttingOnRightPlace(0);
+                                AutoCookerManager.instance.ResetAfterPuttingOnRightPlace(1);
                             }
                             else
                             {
@@ -420,7 +417,7 @@ public partial class LorraraKitchenManager : MonoBehaviour
                         {
                             if (selectedObject.transform.parent.parent.GetComponent<AutoCookerManager>())
                             {
-                                AutoCookerManager.instance.ResetAfterPuttingOnRightPlace(1);
+                                AutoCookerManager.instance.ResetAfterPuttingOnRightPlace(0);
                             }
                             else
                             {

@@ -117,7 +117,7 @@ public partial class SpaceStreetKitchenManager:MonoBehaviour
                         if (!itemImage.GetComponent<ProductManager> ().ingredientIDs.Contains (108) && !itemImage.GetComponent<ProductManager> ().ingredientIDs.Contains (110)) {
                             //this slab is for grilled crab....
                             if (selectedObject.transform.parent.parent.GetComponent<AutoCookerManager> ()) {
-                                AutoCookerManager.instance.ResetAfterPuttingOnRightPlace (0);
+                                AutoCookerManager.instance.ResetAfterPuttingOnRightPlace (1);
                             } else {
                                 // The holder is recycled. Its parent's collider is turned back on,
                                 // ID is set to -1 and price to 0, and it is renamed so the name
@@ -142,7 +142,7 @@ public partial class SpaceStreetKitchenManager:MonoBehaviour
                         if (!itemImage.GetComponent<ProductManager> ().ingredientIDs.Contains (110) && !itemImage.GetComponent<ProductManager> ().ingredientIDs.Contains (109)) {
                             //this slab is for star streak....
                             if (selectedObject.transform.parent.parent.GetComponent<AutoCookerManager> ()) {
-                                AutoCookerManager.instance.ResetAfterPuttingOnRightPlace (1);
+                                AutoCookerManager.instance.ResetAfterPuttingOnRightPlace (0);
                             } else {
                                 selectedObject.transform.parent.GetComponent<BoxCollider> ().enabled = true;
                                 selectedObject.GetComponent<IngredientDetails> ().ID = -1;
